@@ -1,0 +1,55 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using QuateTia.Screenpresso;
+
+namespace ImageEditor;
+internal static class AudioNormalization {
+    /// <summary>
+    /// Built with invariant culture so the values print as "-14" and "-1", never with a comma
+    /// decimal separator.
+    /// </summary>
+    private static readonly string LoudnormFilter = string.Format(CultureInfo.InvariantCulture, "loudnorm=I={0}:TP={1}:LRA={2}", -14.0, -1.0, 11.0);
+
+    internal const double IntegratedLoudnessTarget = -14.0;
+
+    internal const double TruePeakLimit = -1.0;
+
+    internal const double LoudnessRange = 11.0;
+
+    private const double SilenceLoudness = -70.0;
+
+    /// <summary>
+    /// The loudnorm pass writes its summary to stderr; -vn skips video decoding and "-f null -"
+    /// discards the output, so only the measurement is produced.
+    /// </summary>
+    internal static async Task<double?> MeasureLoudnessAsync(string executable, string video, CancellationToken cancellation) {
+        var report = await ua.hyu(executable, $$$"""-hide_banner -nostats -vn -i "{{{video}}}" -filter:a {{{LoudnormFilter}}} -f null -""", silent: true, cancellationToken: cancellation).ConfigureAwait(false);
+
+        var stderr = report.hyx;
+        return ReadMeasurement(stderr, "input_i");
+    }
+
+    /// <summary>
+    /// Returns null when the key is absent or unparsable; "-inf" and "inf" map to infinities, which
+    /// the report uses for silent input.
+    /// </summary>
+    private static double? ReadMeasurement(string report, string name) {
+        var match = Regex.Match(report, $$"""
+            "{{name}}"\s*:\s*"([^"]+)"
+            """);
+        if (!match.Success)
+            return null;
+
+        var value = match.Groups[1].Value.Trim();
+        if (value == "-inf")
+            return double.NegativeInfinity;
+        if (value == "inf")
+            return double.PositiveInfinity;
+
+        return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var number) ? number : null;
+    }
+}

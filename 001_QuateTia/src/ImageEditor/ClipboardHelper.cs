@@ -1,0 +1,341 @@
+namespace ImageEditor
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using QuateTia.Screenpresso;
+    using QuateTia.RalreTro;
+    using System.IO;
+    using System.Linq;
+    using System.Windows.Forms;
+    using QuateTia;
+    using System.Runtime.InteropServices;
+    using System.Security.Cryptography;
+    using System.Text;
+    using XNativeMethods = QuateTia.RalreTro.NativeMethods;
+
+  internal static class ClipboardHelper
+  {
+    private static readonly XLogger Log = new XLogger("ClipboardHelper", false);
+
+    public static Image GetImage()
+    {
+      IDataObject dataObject = Clipboard.GetDataObject();
+      if (dataObject.GetDataPresent(DataFormats.FileDrop))
+      {
+        try
+        {
+          if (dataObject.GetData(DataFormats.FileDrop) is string[] data && data.Length == 1)
+          {
+            string filePath = data[0];
+            if (MediaHelper.GetMediaType(filePath, true) == MediaType.Image && File.Exists(filePath))
+              return (Image) ImageHelper.LoadImage(filePath, true);
+          }
+        }
+        catch (Exception ex)
+        {
+        }
+      }
+      if (dataObject.GetDataPresent("PNG", false))
+      {
+        try
+        {
+          MemoryStream data = dataObject.GetData("PNG", false) as MemoryStream;
+          if (data != null)
+          {
+            Image image1 = Image.FromStream((Stream) data, false, true);
+            if (dataObject.GetDataPresent(DataFormats.Bitmap, true))
+            {
+              try
+              {
+                if (dataObject.GetData(DataFormats.Bitmap) is Image image2)
+                {
+                  int width1 = image1.Width;
+                  Size size = image2.Size;
+                  int width2 = size.Width;
+                  if (width1 != width2 || image1.Height != size.Height)
+                  {
+                    image1.Dispose();
+                    return image2;
+                  }
+                  image2.Dispose();
+                }
+              }
+              catch
+              {
+              }
+            }
+            return image1;
+          }
+        }
+        catch
+        {
+        }
+      }
+      if (App.Current.Settings.PasteSupportsDib && dataObject.GetDataPresent(DataFormats.Dib, true))
+      {
+        try
+        {
+          if (dataObject.GetData(DataFormats.Dib, false) is MemoryStream memoryStream && memoryStream.Length > 0L)
+          {
+            byte[] array = memoryStream.ToArray();
+            if (ClipboardHelper.IsDibWithinBuffer(array))
+            {
+              GCHandle gcHandle = GCHandle.Alloc((object) array, GCHandleType.Pinned);
+              try
+              {
+                Bitmap imageFromDib = ClipboardHelper.CreateBitmapFromDib(Marshal.UnsafeAddrOfPinnedArrayElement(array, 0), PixelFormat.Format32bppArgb);
+                if (imageFromDib != null)
+                  return (Image) imageFromDib;
+              }
+              finally
+              {
+                gcHandle.Free();
+              }
+            }
+          }
+        }
+        catch (Exception ex)
+        {
+        }
+      }
+      if (dataObject.GetDataPresent(DataFormats.Bitmap, true))
+      {
+        try
+        {
+          return (Image) dataObject.GetData(DataFormats.Bitmap);
+        }
+        catch
+        {
+        }
+      }
+      return (Image) null;
+    }
+
+    public static Bitmap CreateBitmapFromDib(IntPtr buffer, PixelFormat pixelFormat)
+    {
+      XNativeMethods.BitmapInfoStruct structure = (XNativeMethods.BitmapInfoStruct) Marshal.PtrToStructure(buffer, typeof (XNativeMethods.BitmapInfoStruct));
+      if (structure.Header.BitCount != 32 || structure.Header.Compression != 0 && structure.Header.Compression != 3)
+        return (Bitmap) null;
+      int x = (structure.Header.Width * structure.Header.BitCount + 31) / 32 * 4;
+      IntPtr scan0 = new IntPtr((long) buffer + structure.Header.Size + structure.Header.Compression * 4);
+      if (structure.Header.Height > 0)
+      {
+        int num = x * (structure.Header.Height - 1);
+        scan0 = new IntPtr((long) scan0 + (long) num);
+        x = -x;
+      }
+      using (Bitmap bitmap = new Bitmap(structure.Header.Width, structure.Header.Height, x, pixelFormat, scan0))
+        return ImageHelper.Clone(bitmap, "XClipboard2.GetImageFromDib", new PixelFormat?());
+    }
+
+    private static bool IsDibWithinBuffer(byte[] dib)
+    {
+      if (dib.Length < 20 || dib.Length < Marshal.SizeOf(typeof (XNativeMethods.BitmapInfoStruct)))
+        return false;
+      long headerSize = (long) BitConverter.ToUInt32(dib, 0);
+      long width = (long) BitConverter.ToInt32(dib, 4);
+      long height = Math.Abs((long) BitConverter.ToInt32(dib, 8));
+      long compression = (long) BitConverter.ToUInt32(dib, 16);
+      if (width <= 0L || height == 0L || width > (long) (int.MaxValue / 32))
+        return false;
+      long dataOffset = headerSize + compression * 4L;
+      long stride = width * 4L;
+      return dataOffset <= (long) dib.Length && stride * height <= (long) dib.Length - dataOffset;
+    }
+
+    public static void CopyFileToClipboard(Form owner, string filePath)
+    {
+      ClipboardHelper.CopyMediaToClipboard(owner, new string[1]{ filePath });
+    }
+
+    /// <summary>
+    /// Copies the specified photo and / or video files to the clipboard
+    /// </summary>
+    /// <remarks>If mediaFiles array contains one media file (photo or video), we copy :
+    /// - The file path of the media file;
+    /// - The media file itself;
+    /// - If the media file is a photo, the photo bitmap data.
+    /// <para />If mediaFiles array contains more than one media file, we copy :
+    /// - The list of the media files separated by a new line.</remarks>
+    /// <param name="owner">Owner form of the clipboard operation</param>
+    /// <param name="filesPaths">A list of absolute file paths.</param>
+    public static void CopyMediaToClipboard(
+      Form owner,
+      string[] filesPaths,
+      ClipboardDataType? forceClipboardContent = null)
+    {
+      ClipboardHelper.Log.StartMethod(nameof (CopyMediaToClipboard), new object[6]
+      {
+        (object) nameof (owner),
+        (object) owner,
+        (object) "filesPaths",
+        (object) filesPaths.ToStringLogger(),
+        (object) nameof (forceClipboardContent),
+        (object) forceClipboardContent
+      });
+      string step = "1";
+      ClipboardDataType? nullable1 = forceClipboardContent;
+      ClipboardDataType clipboardContent = nullable1.HasValue ? nullable1.GetValueOrDefault() : App.Current.Settings.ClipboardContent;
+      if (clipboardContent == ClipboardDataType.Nothing || filesPaths == null || filesPaths.Length == 0)
+      {
+        ClipboardHelper.Log.Info(nameof (CopyMediaToClipboard), 1, new object[2]
+        {
+          (object) "NothingToDo",
+          (object) true
+        });
+      }
+      else
+      {
+        MediaFile[] array = ((IEnumerable<string>) filesPaths).Select<string, MediaFile>((Func<string, MediaFile>) (filePath => new MediaFile(filePath))).ToArray<MediaFile>();
+        ClipboardHelper.Log.Info(nameof (CopyMediaToClipboard), 2, new object[2]
+        {
+          (object) nameof (clipboardContent),
+          (object) clipboardContent
+        });
+        try
+        {
+          step = "2";
+          DataObject dataObject1 = new DataObject();
+          bool flag1 = ClipboardHelper.ShallCopyAsImage(array, forceClipboardContent);
+          if (filesPaths.Length > 1 || !flag1 || clipboardContent == ClipboardDataType.ImageAndFilePath)
+          {
+            step = "3";
+            dataObject1.SetData(DataFormats.FileDrop, true, (object) filesPaths);
+            step = "4";
+            string data = string.Empty;
+            for (int index = 0; index < filesPaths.Length; ++index)
+              data = data + filesPaths[index] + Environment.NewLine;
+            string str = data.Trim('\n').Trim('\r');
+            step = "5";
+            if (!string.IsNullOrEmpty(str))
+              dataObject1.SetData(DataFormats.UnicodeText, false, (object) str);
+          }
+          Bitmap bitmap = (Bitmap) null;
+          if (array.Length == 1)
+          {
+            MediaFile mediaFile = array[0];
+            if (mediaFile.FileType == MediaType.Image && (clipboardContent == ClipboardDataType.ImageAndFilePath || clipboardContent == ClipboardDataType.Image))
+            {
+              string str = EditableImage.GetPressoFilePath(mediaFile.FilePath, false);
+              if (!string.IsNullOrEmpty(str) && File.Exists(str))
+                dataObject1.SetData("custom1", (object) str);
+              step = "6";
+              bitmap = ImageHelper.LoadImage(mediaFile.FilePath, true);
+              if (bitmap != null)
+              {
+                step = "7";
+                dataObject1.SetData(DataFormats.Bitmap, true, (object) bitmap);
+              }
+            }
+          }
+          step = "8";
+          try
+          {
+            if (owner == null || owner.IsDisposed)
+              owner = App.Current.MainForm;
+            XClipboard.SetDataObject(owner, (IDataObject) dataObject1, true);
+          }
+          catch (Exception ex)
+          {
+            ClipboardHelper.Log.Exception("CopyMediaToClipboard1", ex);
+          }
+          step = "9";
+          if (bitmap != null)
+          {
+            bitmap.Dispose();
+            bitmap = (Bitmap) null;
+          }
+        }
+        catch (Exception ex)
+        {
+          ClipboardHelper.Log.Exception(nameof (CopyMediaToClipboard), ex);
+          ExceptionReportForm.ShowException((IWin32Window) owner, ex, "SysTrayForm.CopyImagesToClipboard", "step " + step, false);
+        }
+      }
+    }
+
+    private static bool ShallCopyAsImage(
+      MediaFile[] mediaFiles,
+      ClipboardDataType? forceClipboardContent = null)
+    {
+      ClipboardDataType? nullable = forceClipboardContent;
+      ClipboardDataType clipboardDataType = nullable.HasValue ? nullable.GetValueOrDefault() : App.Current.Settings.ClipboardContent;
+      switch (mediaFiles)
+      {
+        case MediaFile[] _ when mediaFiles.Length == 1 && clipboardDataType == ClipboardDataType.FilePath:
+          return false;
+        case MediaFile[] _ when mediaFiles.Length == 1:
+          return mediaFiles[0].FileType == MediaType.Image;
+        default:
+          return false;
+      }
+    }
+  }
+
+  internal static class CryptoHelper
+  {
+    public static SymmetricAlgorithm CreateAes()
+    {
+      Aes aes = Aes.Create();
+      ((SymmetricAlgorithm) aes).Key = Convert.FromBase64String("AES_KEY_PLACEHOLDER");
+      ((SymmetricAlgorithm) aes).IV = Convert.FromBase64String("AES_IV_PLACEHOLDER");
+      return (SymmetricAlgorithm) aes;
+    }
+
+    public static string Encrypt(string decryptedText)
+    {
+      if (string.IsNullOrEmpty(decryptedText))
+        return decryptedText;
+      byte[] bytes = Encoding.ASCII.GetBytes(decryptedText);
+      using (SymmetricAlgorithm aes = CryptoHelper.CreateAes())
+      {
+        using (ICryptoTransform encryptor = aes.CreateEncryptor())
+          return Convert.ToBase64String(encryptor.TransformFinalBlock(bytes, 0, bytes.Length));
+      }
+    }
+
+    public static string Decrypt(string encryptedText)
+    {
+      if (string.IsNullOrEmpty(encryptedText))
+        return encryptedText;
+      byte[] inputBuffer = Convert.FromBase64String(encryptedText);
+      using (SymmetricAlgorithm aes = CryptoHelper.CreateAes())
+      {
+        using (ICryptoTransform decryptor = aes.CreateDecryptor())
+        {
+          byte[] finalBlock = decryptor.TransformFinalBlock(inputBuffer, 0, inputBuffer.Length);
+          return Encoding.ASCII.GetString(finalBlock);
+        }
+      }
+    }
+
+    public static HashAlgorithm CreateSha1() => (HashAlgorithm) SHA1.Create();
+
+    public static HashAlgorithm CreateSha256() => (HashAlgorithm) SHA256.Create();
+
+    public static string ComputeSaltedHash(string data, string key)
+    {
+      using (HashAlgorithm hashAlgorithm = CryptoHelper.CreateSha1())
+      {
+        byte[] bytes = Encoding.UTF8.GetBytes(data + key);
+        return Convert.ToBase64String(hashAlgorithm.ComputeHash(bytes, 0, bytes.Length));
+      }
+    }
+
+    public static RSACryptoServiceProvider CreateRsa512Provider()
+    {
+      RSACryptoServiceProvider cryptoServiceProvider = new RSACryptoServiceProvider(512);
+      cryptoServiceProvider.FromXmlString("<RSA" + "KeyValue><Modu" + "lus>2FwAhdlB/Lw3csW+hov2cz33ZkaIP2rsl9GjJHgZgOrI/JvulnebHRvFrnMY4Z9TCvV7MT0rtTZ3aV1WFfGgpQ==</Modulus><Exponent>AQAB</Exponent></RS" + "AKeyValue>");
+      return cryptoServiceProvider;
+    }
+
+    public static RSACryptoServiceProvider CreateRsa4096Provider()
+    {
+      RSACryptoServiceProvider cryptoServiceProvider = new RSACryptoServiceProvider(4096);
+      cryptoServiceProvider.FromXmlString("<RSA" + "KeyValue><Modu" + "lus>qp7ec+lknb8hCVpX2Yl+2cE0CCIO/NfgHqU8fIx5S7h260L0MJnLeL43GJihzLG2O8snUnNDZpGPji5hbVbT/zcc4XCxpbI0VUsTjCiqYyVSyVk3L9tNc1K4GPQx4xeR3Nmx1wAttJoi4ZE7kvGhSuFVRu9JOQ884HhNKiX2VLq7jTlVDFHIaH25LTmUyzEZiYBHkqTDrRjogSZAr8OzT24A7oqmSksLGgvWJJBZVqvRUJT3MXLaOeFf6x3pCcIYCcPTHmQU20gyxYb9Kb1oX+YUvOVlJlbB6BCWyWoI+eb2R/s5RIpPo/AM9BquerCL/cMaCoQYBmE30SDA5YRbGjndfR8jakLOvD/XMnlJypqqhpbgcKJjIkkZNrSTVs8z7QbCPKikHF+aSM5VfE5PBEMKx6/1SIpMU6gJ8A0F/P7alackSgOyaQ+VLG2ncQsUeufUgh6HUeF7DBjJmp7E9jh8Ta4M4+Z6E7MZOItrL+37yUtrnG0QbhI6fPuajLlMWpFOIyp/Pp+pVgHVrOZVKSx2BnjiAWXgT00EQSbfca7MlkmYEHOVPGxBd4xh6T0T3a7DZSPzUBV9BQlyJGE3vbGS1T2w2VCp77eamDS6lZ+UwaWMy/8M/J4g1FD1yjoerW5oMJkdxQGgtGBQNkwLEs3fHv7Mhdceq/2zXQBqejk=</Modulus><Exponent>AQAB</Exponent></RS" + "AKeyValue>");
+      return cryptoServiceProvider;
+    }
+  }
+}

@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using QuateTia.Screenpresso;
+using QuateTia.RalreTro.XAsync;
+
+namespace ImageEditor
+{
+    internal partial class DropboxSyncPropertiesControl : UserControl
+    {
+        /// <summary>
+        /// Account used to create the folder lister.
+        /// </summary>
+        private readonly DropboxAccount account;
+        private readonly DropboxSharingHelper dropboxHelper;
+        private readonly SyncSettingsDropbox syncSettings;
+        /// <summary>
+        /// Remaining part of the saved folder path still to be walked down, one segment per
+        /// completed listing; null or empty once restoring is done.
+        /// </summary>
+        private string pendingPath;
+        private IContainer components = null;
+        
+        private TreeView2 treeViewFolder;
+        private Label lblDescription;
+        private QuateTia.RalreTro.XTabControl tabCtrl;
+        private QuateTia.RalreTro.XTabPage tabPage1;
+        private QuateTia.RalreTro.XButton BtnHelp;
+
+        public DropboxSyncPropertiesControl(DropboxAccount sharingAccount, SyncSettingsDropbox syncSettings)
+        {
+            InitializeComponent();
+
+            this.account = sharingAccount;
+            this.syncSettings = syncSettings;
+            lblDescription.Text = String.Format(Resources2.SelectA0FolderToSynchronizeWith, "Dropbox");
+            this.dropboxHelper = new DropboxSharingHelper(this.account);
+            this.dropboxHelper.StatusChanged += this.DropboxHelperForFolder_StatusChanged;
+            // An empty saved path becomes "/", which never contains a slash, so restoring ends
+            // after the root listing.
+            if (String.IsNullOrWhiteSpace(this.syncSettings.RemoteFolderPath))
+            {
+                this.pendingPath = "/";
+            }
+            else
+            {
+                // Leading slashes are dropped so the first segment is the root's child, e.g.
+                // "/a/b" walks "a" then "b".
+                this.pendingPath = this.syncSettings.RemoteFolderPath.TrimStart('/');
+            }
+            
+            // The root node starts with a "@" placeholder child so it shows an expander; expanding
+            // it right away starts the first listing.
+            var t1 = this.treeViewFolder.Nodes.Add("/");
+            t1.Nodes.Add("@");
+            // Tag false marks a selectable folder; true marks an error node. BeforeSelect casts
+            // the Tag to bool, so every node needs a bool Tag.
+            t1.Tag = false;
+            t1.Expand();
+        }
+
+        private void TreeViewFolder_BeforeExpand(object sender, TreeViewCancelEventArgs e)
+        {
+            try
+            {
+                // Only a node whose single child is the "@" placeholder is listed, so each folder
+                // is fetched once.
+                if (e.Node.Nodes.Count == 1 && e.Node.Nodes[0].Text == "@")
+                {
+                    // One listing at a time: expanding during a running listing is refused and the
+                    // placeholder stays so it can be retried.
+                    if (this.dropboxHelper.Running)
+                        e.Cancel = true;
+                    else
+                    {
+                        e.Node.Nodes.Clear();
+                        // The path is built from node texts, so a folder's displayed name must
+                        // match its remote name.
+                        var root = GetFolderPath(e.Node);
+                        this.dropboxHelper.ListFolderInBackground(root, false, e.Node);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(this.FindForm(), ex, "DropboxSyncPropertiesUserControl.TreeViewFolder_BeforeExpand");
+            }
+        }
+
+        private void TreeViewFolder_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        {
+            try
+            {
+                // Blocks selection while listing and on error nodes, whose Tag is true.
+                e.Cancel = this.dropboxHelper.Running || e.Node == null || e.Node.Tag == null || (bool) e.Node.Tag;
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(this.FindForm(), ex, "DropboxSyncPropertiesUserControl.TreeViewFolder_BeforeSelect");
+            }
+        }
+
+        /// <summary>
+        /// Builds the path from the root by joining node texts, e.g. root "/" &gt; "a" &gt; "b"
+        /// gives "/a/b".
+        /// </summary>
+        private string GetFolderPath(TreeNode node)
+        {
+            if (node.Parent == null)
+                return "/"; //root node
+
+            var paths = this.GetFolderPath(node.Parent);
+            
+            // The root already returns "/", so no second slash is added after it.
+            if (!String.IsNullOrEmpty(paths))
+            {
+                if(!paths.EndsWith("/"))
+                    paths += "/";
+            }
+
+            return paths + node.Text;
+        }
+
+        /// <summary>
+        /// Runs on each listing status change: toggles progress, adds subfolders under the node
+        /// passed as Tag, then walks one step of pendingPath.
+        /// </summary>
+        private void DropboxHelperForFolder_StatusChanged(object sender, XStatusChangedEventArgs e)
+        {
+            try
+            {
+                // Late results after the control is closed or before its handle exists are
+                // ignored.
+                if (this.IsDisposed || !this.Created)
+                {
+                    return;
+                }
+
+                if (e.Running)
+                {
+                    this.treeViewFolder.ProgressVisible = true;
+                    return;
+                }
+
+                this.treeViewFolder.ProgressVisible = false;
+
+                if (e.Cancelled) return;
+
+                // Tag is the node being expanded; null adds entries at the top level.
+                var tn = (TreeNode)e.Tag;
+                TreeNode newTn = null;
+
+                if (e.Exception != null)
+                {
+                    // A failure is shown as a node holding the message, tagged true so
+                    // BeforeSelect refuses it.
+                    if (tn == null)
+                    {
+                        newTn = treeViewFolder.Nodes.Add(e.Exception.Message);
+                        newTn.Tag = true;
+                    }
+                    else
+                    {
+                        newTn = tn.Nodes.Add(e.Exception.Message);
+                        newTn.Tag = true;
+                        tn.Expand();
+                    }
+
+                    // On failure the restore walk stops here and pendingPath stays unchanged.
+                    return;
+                }
+
+                var dc = (CloudStorage.Models.ListFolderResult)e.Result;
+                if (dc != null)
+                {
+                    foreach (CloudStorage.Models.FileMetadata entry in dc.Entries)
+                    {
+                        // Only folders are shown; files cannot be picked as a sync target.
+                        if(entry.Kind != CloudStorage.Models.EntryKind.Folder)
+                            continue;
+
+                        if (tn == null)
+                        {
+                            newTn = treeViewFolder.Nodes.Add(entry.Name);
+                        }
+                        else
+                        {
+                            newTn = tn.Nodes.Add(entry.Name);
+                            tn.Expand();
+                        }
+                        newTn.Tag = false;
+                        // Each folder gets its own placeholder so it can be listed on demand.
+                        newTn.Nodes.Add("@");
+                    }
+                }
+
+                // Walk one segment of the saved path; the next step happens when the expanded
+                // child's listing completes.
+                if (!String.IsNullOrEmpty(pendingPath))
+                {
+                    // A folder with no subfolders ends the walk by selecting it.
+                    if (tn.Nodes.Count == 0)
+                    {
+                        this.SelectAndShowNode(tn);
+                    }
+                    else
+                    {
+                        string child;
+                        // Splits off the first segment, e.g. "a/b/c" gives child "a" and leaves
+                        // "b/c".
+                        var paths = this.pendingPath.IndexOf('/');
+                        if (paths == -1)
+                        {
+                            child = pendingPath;
+                            pendingPath = null;
+                        }
+                        else
+                        {
+                            child = this.pendingPath.Substring(0, paths);
+                            pendingPath = this.pendingPath.Substring(paths + 1);
+                        }
+
+                        newTn = null;
+
+                        foreach (TreeNode t in tn.Nodes)
+                        {
+                            if (t.Text == child)
+                            {
+                                newTn = t;
+                                break;
+                            }
+                        }
+
+                        // If the saved folder no longer exists, the deepest found parent is
+                        // selected instead.
+                        if (newTn == null)
+                        {
+                            this.SelectAndShowNode(tn);
+                        }
+                        else if (String.IsNullOrEmpty(this.pendingPath))
+                        {
+                            this.SelectAndShowNode(newTn);
+                        }
+                        else
+                        {
+                            // Expanding starts the next listing, which calls this handler again to
+                            // continue the walk.
+                            newTn.Expand();
+                        }
+                    }
+
+                    this.treeViewFolder.Focus();
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(null, ex, "DropboxSyncPropertiesUserControl.DropboxHelperForFolder_StatusChanged");
+            }
+        }
+
+        private void TreeViewFolder_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            try
+            {
+                if (e.Node == null) return;
+                this.syncSettings.ChangeFolder(GetFolderPath(e.Node));
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(null, ex, "DropboxSyncPropertiesUserControl.TreeViewFolder_AfterSelect");
+            }
+        }
+
+        private void SelectAndShowNode(TreeNode tn)
+        {
+            this.treeViewFolder.SelectedNode = tn;
+
+            if (this.treeViewFolder.SelectedNode != null)
+                this.treeViewFolder.SelectedNode.EnsureVisible();
+        }
+
+        private void BtnHelp_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var lst = new List<Control>(2);
+
+                var label = new Label { AutoSize = true, Text = String.Format(Resources2.ThisAllowsSynchronizationWith0, "Dropbox") };
+                lst.Add(label);
+
+                var frm = new QuateTia.RalreTro.XContextForm((Control)sender, QuateTia.RalreTro.XContextForm.XLocationStyle.Above, lst.ToArray(), false, false)
+                {
+                    BackColor = ThemedForm.FallbackBackColor,
+                    ForeColor = ThemedForm.FallbackForeColor,
+                    Padding = new Padding(8, 8, 8, 8),
+                    TopMost = true
+                };
+                frm.Show(this);
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(this.FindForm(), ex, "DropboxSyncPropertiesUserControl.BtnHelp_Click");
+            }
+        }
+
+        /// <summary>
+        /// A running listing is cancelled, waiting up to 1000, before disposal so it does not
+        /// report into a disposed control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (this.dropboxHelper.Running)
+                this.dropboxHelper.CancelOperation(1000);
+
+            if (disposing && components != null)
+                components.Dispose();
+
+            base.Dispose(disposing);
+        }
+        
+    }
+}

@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace ImageEditor
+{
+    /// <summary>
+    /// Root of the upload slot reply.
+    /// </summary>
+    internal sealed class FileUploadData
+    {
+        [JsonProperty("fileUpload")]
+        public FileUploadPayload FileUpload { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace ImageEditor
+{
+    /// <summary>
+    /// Top-level error reply; each entry in Errors describes one failure.
+    /// </summary>
+    internal sealed class GraphQlErrorResponse
+    {
+        [JsonProperty("errors")]
+        public GraphQlErrorEntry[] Errors { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using Newtonsoft.Json;
+
+namespace ImageEditor
+{
+    /// <summary>
+    /// Inline text leaf of a paragraph.
+    /// </summary>
+    internal sealed class TextNode : ContentNode
+    {
+        public const string TextTypeName = "text";
+
+        private string text;
+
+        public TextNode()
+        {
+            Type = TextTypeName;
+        }
+
+        [JsonProperty("text")]
+        public string Text
+        {
+            get
+            {
+                return text;
+            }
+            // Line breaks become a literal backslash-n, so "a" + newline + "b" is stored as a\nb;
+            // a null value throws.
+            set
+            {
+                text = value.Replace(Environment.NewLine, "\\n");
+            }
+        }
+    }
+}

@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Emgu.CV;
+using QuateTia.Screenpresso;
+using QuateTia.RalreTro;
+using QuateTia.XThirdParties;
+
+namespace ImageEditor
+{
+    /// <summary>
+    /// Screenshots a scrolling window page by page and stitches the pages into one bitmap. It stops
+    /// at the end of the content, after 100 steps, after 30 seconds, or once the summed offsets
+    /// pass 17000.
+    /// </summary>
+    internal class WindowScrollCapture
+    {
+		private readonly IntPtr windowHandle;
+
+		private readonly int sleepAfterScrollMs;
+
+		private readonly int scrollbarWidth;
+
+		public WindowScrollCapture(IntPtr windowToScroll, int sleepAfterScrollMs, int autoscrollScrollbarWidth)
+		{
+			windowHandle = windowToScroll;
+			this.sleepAfterScrollMs = sleepAfterScrollMs;
+			scrollbarWidth = autoscrollScrollbarWidth;
+		}
+
+		public Bitmap PerformCapture()
+		{
+			// Progress marker carried into ScreenStepException, so a failure shows which step
+			// threw.
+			string text = "1";
+			try
+			{
+				if (windowHandle == IntPtr.Zero)
+				{
+					return null;
+				}
+				text = "2";
+				NativeMethods.RECT rECT;
+				NativeMethods.GetWindowRect(windowHandle, out rECT);
+				Rectangle rectangle = new Rectangle(rECT.left, rECT.top, rECT.right - rECT.left, rECT.bottom - rECT.top);
+				if (rectangle.Width == 0 || rectangle.Height == 0)
+				{
+					return null;
+				}
+				try
+				{
+					text = "3";
+					uint lpdwProcessId;
+					NativeMethods.GetWindowThreadProcessId(windowHandle, out lpdwProcessId);
+					using (Process process = Process.GetProcessById((int)lpdwProcessId))
+					{
+						process.WaitForInputIdle(2000);
+						NativeMethods.BringWindowToTopRepeat(process.MainWindowHandle);
+					}
+				}
+				catch
+				{
+				}
+				text = "4";
+				// 277 is WM_VSCROLL. Codes 4 then 6 move the thumb to the top before the first
+				// capture.
+				NativeMethods.SendMessage(windowHandle, 277u, 4, 0);
+				NativeMethods.SendMessage(windowHandle, 277u, 6, 0);
+				Thread.Sleep(50);
+				List<Bitmap> list = new List<Bitmap>();
+				List<int> list2 = new List<int>();
+				// First guess of the scroll step in pixels. Each later pair of shots replaces it
+				// with the measured offset.
+				int num = 140;
+				int num2 = num;
+				bool flag = false;
+				text = "5";
+				// Strip along the right edge of the window. Its image is compared between steps to
+				// detect that the scrollbar stopped moving.
+				Rectangle rectangle2 = new Rectangle(rectangle.Right - scrollbarWidth, rectangle.Top, scrollbarWidth, rectangle.Height);
+				Bitmap bitmap = null;
+				Stopwatch stopwatch = new Stopwatch();
+				stopwatch.Start();
+				for (int i = 0; i < 100 && stopwatch.ElapsedMilliseconds < 30000L; i++)
+				{
+					bool flag2 = false;
+					// Starting from list2[0] counts the first offset twice. This keeps the
+					// estimate above the true stitched height.
+					if (list2.Count > 0)
+					{
+						int num3 = list2[0];
+						for (int j = 0; j < list2.Count; j++)
+						{
+							num3 += list2[j];
+							if (num3 > 17000)
+							{
+								flag2 = true;
+								break;
+							}
+						}
+					}
+					if (flag2)
+					{
+						break;
+					}
+					text = $"6.captureRect={rectangle}";
+					Bitmap bmp = ScreenCapture2.CaptureBitmap(rectangle);
+					text = $"7.rectScrollBar={rectangle2}";
+					Bitmap bitmap2 = ScreenCapture2.CaptureBitmap(rectangle2);
+					text = "8";
+					list.Add(bmp);
+					if (!flag && list.Count > 1)
+					{
+						text = "9";
+						FFTImageHelper.GetOffset(list[list.Count - 2], list[list.Count - 1], out var _, out var offsetY, false);
+						text = "10";
+						// Two consecutive measurements within 1 pixel of each other lock the step,
+						// and later shots skip the FFT.
+						if (Math.Abs(num - offsetY) < 2 && num > 0)
+						{
+							flag = true;
+							num = Math.Max(num, offsetY);
+							num2 = num;
+						}
+						else
+						{
+							num = offsetY;
+						}
+					}
+					if (list.Count > 1)
+					{
+						text = "11";
+						// One offset per shot after the first, so list2[k] is the step between
+						// list[k] and list[k+1].
+						list2.Add(num);
+					}
+					PrefetchWindow();
+					if (bitmap != null)
+					{
+						text = "12";
+						int num4 = ImageEffects.CompareImagesDiff(bitmap, bitmap2);
+						text = "13";
+						// An unchanged scrollbar strip means the last scroll did nothing. The
+						// newest shot duplicates the previous one.
+						if (num4 == 0)
+						{
+							// With at most two shots, nothing scrolled, so the first shot alone is
+							// returned.
+							if (list.Count <= 2)
+							{
+                                stopwatch.Stop();
+                                return list[0];
+							}
+							list.RemoveAt(list.Count - 1);
+							list2.RemoveAt(list2.Count - 1);
+							text = "14";
+							// The final real step is usually shorter than a full page. It is
+							// re-measured between the two shots that remain.
+							FFTImageHelper.GetOffset(list[list.Count - 2], list[list.Count - 1], out var _, out num2, false);
+							// A re-measured offset larger than the locked step is treated as
+							// unreliable, and the stored step is kept.
+							if (num2 > num)
+							{
+								num2 = num;
+								break;
+							}
+							list2.RemoveAt(list2.Count - 1);
+							list2.Add(num2);
+							break;
+						}
+					}
+					bitmap = bitmap2;
+				}
+				if (list.Count == 1)
+				{
+					text = "15";
+                    stopwatch.Stop();
+                    return list[0];
+				}
+				text = "16";
+				int num5 = list[0].Height;
+				for (int k = 0; k < list2.Count; k++)
+				{
+					num5 += list2[k];
+				}
+				// The source shots can be large. Collecting before allocating the tall bitmap
+				// lowers the chance of running out of memory.
+				GC.Collect();
+				Thread.Sleep(60);
+				text = $"17 - bitmaps.Count={list.Count} bitmaps[0].Width={list[0].Width} scrollbarWidth={scrollbarWidth} newHeight={num5}";
+				// The scrollbar column is cut from the output width.
+				Bitmap bitmap3 = new Bitmap(list[0].Width - scrollbarWidth, num5);
+				bitmap3.SetResolution(list[0].HorizontalResolution, list[0].VerticalResolution);
+				int num6 = 0;
+				text = "18";
+
+                using (var graphics = Graphics.FromImage(bitmap3))
+                {
+                    text = "19";
+                    graphics.DrawImageUnscaled(list[0], 0, 0);
+                    num6 = list[0].Height;
+                    list[0].Dispose();
+                    for (int l = 1; l < list.Count; l++)
+                    {
+                        text = "20";
+                        // The bottom 5 steps of each shot are drawn with 4 steps overlapping the
+                        // content already placed. This hides headers that are not repeated, which
+                        // only holds while 5*step ≤ shot height. With step 140 and y=600, the
+                        // strip covers 40..740.
+                        graphics.DrawImage(image: list[l], destRect: new Rectangle(0, num6 - 4 * list2[l - 1], bitmap3.Width, list2[l - 1] * 5), srcRect: new Rectangle(0, list[l].Height - list2[l - 1] * 5, bitmap3.Width, list2[l - 1] * 5), srcUnit: GraphicsUnit.Pixel);
+                        num6 += list2[l - 1];
+                        list[l].Dispose();
+                    }
+                }
+				text = "21";
+                stopwatch.Stop();
+                return bitmap3;
+			}
+			catch (Exception innerException)
+			{
+                    throw new ScreenStepException("WindowScrollCapture", "PerformCapture", text, innerException);
+			}
+		}
+
+		private void PrefetchWindow()
+		{
+			try
+			{
+				// Autoscroll here!
+				// Generic solution for all window types: send scroll events + keys
+				NativeMethods.SendMessage(windowHandle, 277u, 1, 0);
+				// 1 is SB_LINEDOWN and 8 is SB_ENDSCROLL. The Down key is also sent for windows
+				// that ignore scroll messages.
+				NativeMethods.SendMessage(windowHandle, 277u, 8, 0);
+                SendKeys.SendWait("{DOWN}");
+				Thread.Sleep(sleepAfterScrollMs);
+			}
+			catch
+			{
+			}
+		}
+	}
+}

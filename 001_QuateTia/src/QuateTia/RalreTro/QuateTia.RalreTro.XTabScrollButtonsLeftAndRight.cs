@@ -1,0 +1,52 @@
+using System;
+using System.Drawing;
+
+namespace QuateTia.RalreTro
+{
+   public class XTabScrollButtonsLeftAndRight : XTabScrollButtonsBase
+   {
+      public override XTabScrollButtonType ButtonType
+      {
+         get
+         {
+            return XTabScrollButtonType.LeftAndRight;
+         }
+      }
+
+      /// <summary>
+      /// The left Bounds starts at TabsBounds.X, and the right Bounds ends exactly at
+      /// TabsBounds.Right. Example: Right 300, padding 2, width 12, ShadowSize 0 gives X 285 and
+      /// width 15.
+      /// </summary>
+      public override void OnClientSizeChanged(EventArgs e)
+      {
+         Rectangle tabsBounds = this.Owner.TabsBounds;
+         int maxHeight = this.MaxHeight;
+         Size size;
+         using (Graphics graphics = this.Owner.CreateGraphics())
+         {
+            int num1;
+            // Values below Unix are the Win32 and WinCE platforms. On those, the arrow is one
+            // pixel taller.
+            if (Environment.OSVersion.Platform < PlatformID.Unix)
+               num1 = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height + 1;
+            else
+               num1 = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height;
+            int height = num1;
+            SizeF sizeF = graphics.MeasureString("A", this.Owner.Font);
+            size = new Size((int)sizeF.Width + 4, height);
+         }
+         Rectangle rectangle1 = new Rectangle(tabsBounds.Right - this.ScrollButtonPadding - size.Width - this.ShadowSize - 1, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding + 1, maxHeight);
+         this.ScrollRightButtonBounds = rectangle1;
+         // The right arrow is inset 2 pixels from the left edge of its Bounds.
+         Rectangle rectangle2 = new Rectangle(rectangle1.Left + 2, rectangle1.Bottom - 4 - size.Height, size.Width, size.Height);
+         this.ScrollRightButtonClientRectangle = rectangle2;
+         Rectangle rectangle3 = new Rectangle(tabsBounds.X, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding, maxHeight);
+         this.ScrollLeftButtonBounds = rectangle3;
+         // The left arrow is offset by ShadowSize and copies the right arrow's Y and size, so both
+         // arrows match.
+         Rectangle rectangle4 = new Rectangle(rectangle3.X + this.ShadowSize, rectangle2.Y, rectangle2.Width, rectangle2.Height);
+         this.ScrollLeftButtonClientRectangle = rectangle4;
+      }
+   }
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using QuateTia.Screenpresso;
+using QuateTia.RalreTro;
+using QuateTia.RalreTro.XAsync;
+
+namespace QuateTia.Screenpresso
+{
+	/// <summary>
+	/// Sharing dialog for OneDrive: uploads to the chosen folder with the chosen access type and
+	/// lists the returned edit and view links.
+	/// </summary>
+	public class OneDriveSharingForm : SharingForm
+	{
+		private readonly string[] dFileToUpload;
+
+		private readonly OneDriveAccount dAccount;
+
+		private readonly OneDriveHelper dDropboxHelper;
+
+		private IContainer components;
+
+		private OneDriveSharingUc sharingUc;
+
+		private static readonly XLogger logger = new XLogger("OneDriveSharingForm", false);
+
+		public OneDriveSharingForm(string[] filesPaths, OneDriveAccount account)
+		{
+			XLogger logger = OneDriveSharingForm.logger;
+			string methodName = "ctor";
+			object[] objArray = new object[2];
+			objArray[0] = "filesPaths";
+			objArray[1] = XLoggerExtensions.ToStringLogger(filesPaths);
+			logger.StartMethod(methodName, objArray);
+			this.InitializeComponent();
+			this.Text = "OneDrive";
+			this.SetSharingLogo(account.Image32, account.ImageKey);
+			this.dFileToUpload = filesPaths;
+			this.dAccount = account;
+			// The helper is built from the account's refresh token; the same instance is given to
+			// the control for folder browsing.
+			this.dDropboxHelper = new OneDriveHelper()
+			{
+				RefreshToken = this.dAccount.RefreshToken
+			};
+			if (App.Instance.Settings.SharingAutoClose)
+			{
+				this.btnSend.PerformClick();
+				return;
+			}
+			this.sharingUc.Start(filesPaths, this.dAccount, this.dDropboxHelper);
+		}
+
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			OneDriveSharingForm.logger.StartMethod("OnClosing", Array.Empty<object>());
+			try
+			{
+				this.sharingUc.Stop();
+				base.OnClosing(e);
+			}
+			catch (Exception exception)
+			{
+				ExceptionHelper.ShowException(this, exception, "OneDriveSharingForm.OnClosing");
+			}
+		}
+
+		protected override void OnSend()
+		{
+			OneDriveSharingForm.logger.StartMethod("OnSend", Array.Empty<object>());
+			try
+			{
+				// Without a chosen folder the send does nothing.
+				if (!string.IsNullOrEmpty(this.sharingUc.Folder))
+				{
+					// A running helper operation is cancelled, with up to 1000 ms wait and a
+					// message pump, so its final status is handled before handlers are attached
+					// again.
+					if (this.dDropboxHelper.Running)
+					{
+						this.dDropboxHelper.CancelOperation(1000);
+						Application.DoEvents();
+					}
+					string[] strArray = new string[(int)this.dFileToUpload.Length];
+					for (int i = 0; i < (int)this.dFileToUpload.Length; i++)
+					{
+						string str = this.dFileToUpload[i];
+						if (FileHelper.GetMediaType(str, true) != MediaType.Image)
+						{
+							strArray[i] = str;
+						}
+						else
+						{
+							strArray[i] = ImageHelper.ApplyCopyEffects(str);
+						}
+					}
+					this.sharingUc.Sharing();
+					this.dDropboxHelper.ProgressChanged += new EventHandler<XProgressChanged2EventArgs>(this.DropboxHelper_ProgressChanged);
+					this.dDropboxHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.DropboxHelper_StatusChanged);
+					this.dDropboxHelper.Upload(strArray, this.sharingUc.Folder, this.sharingUc.AccessType, null);
+				}
+			}
+			catch (Exception exception)
+			{
+				OneDriveSharingForm.logger.Exception("OnSend", exception);
+				XMessageBox.ShowError(this, exception.Message, "OneDriveSharingForm.OnSend");
+			}
+		}
+
+		protected override void OnCancel()
+		{
+			OneDriveSharingForm.logger.StartMethod("OnCancel", Array.Empty<object>());
+			try
+			{
+				if (this.dDropboxHelper != null && this.dDropboxHelper.Running)
+				{
+					this.dDropboxHelper.CancelOperation(1000);
+					this.DialogResult = System.Windows.Forms.DialogResult.None;
+				}
+				else
+				{
+					base.OnCancel();
+				}
+			}
+			catch (Exception exception)
+			{
+				OneDriveSharingForm.logger.Exception("OnSend", exception);
+				XMessageBox.ShowError(this, exception.Message, "OneDriveSharingForm.OnCancel");
+			}
+		}
+
+		private void DropboxHelper_ProgressChanged(object sender, XProgressChanged2EventArgs e)
+		{
+			OneDriveSharingForm.logger.StartMethod(XLoggerLevel.Debug, "OneDriveHelper_ProgressChanged", new object[] { "e.Percent", e.Percent });
+			try
+			{
+				this.progressBar.Value = e.Percent;
+			}
+			catch (Exception exception)
+			{
+				OneDriveSharingForm.logger.Exception("OneDriveHelper_ProgressChanged", exception);
+				ExceptionHelper.ShowException(this, exception, "OneDriveSharingForm.OneDriveHelper_ProgressChanged");
+			}
+		}
+
+		private void DropboxHelper_StatusChanged(object sender, XStatusChangedEventArgs e)
+		{
+			OneDriveSharingForm.logger.StartMethod("OneDriveHelper_StatusChanged", new object[] { "e.Running", e.Running, "e.Cancelled", e.Cancelled, "e.Exception", e.Exception });
+			try
+			{
+				if (this.IsDisposed || !this.Created)
+				{
+					return;
+				}
+				if (e.Running)
+				{
+					base.StartUpload();
+				}
+				else
+				{
+					this.dDropboxHelper.StatusChanged -= new EventHandler<XStatusChangedEventArgs>(this.DropboxHelper_StatusChanged);
+					this.dDropboxHelper.ProgressChanged -= new EventHandler<XProgressChanged2EventArgs>(this.DropboxHelper_ProgressChanged);
+					this.sharingUc.FinishSharing();
+					if (e.Cancelled)
+					{
+						base.CancelUpload();
+					}
+					else if (e.Exception == null)
+					{
+						// Results are read by position: the first is added as the edit link, the
+						// second and third as view links, and any beyond three are not listed.
+						List<string> results = (List<string>)e.Result;
+						if (results.Count > 0)
+						{
+							// The clipboard gets the last link; with one result that is the edit
+							// link, with three it is the third.
+							XClipboard.SetText(this, results[results.Count - 1], false);
+							base.AddResultData(this.dAccount, this.dFileToUpload, QuateTia.Screenpresso.Resources2.EditUrl, results[0], true);
+							if (results.Count > 1)
+							{
+								base.AddResultData(this.dAccount, this.dFileToUpload, QuateTia.Screenpresso.Resources2.ViewUrl, results[1], true);
+								if (results.Count > 2)
+								{
+									base.AddResultData(this.dAccount, this.dFileToUpload, QuateTia.Screenpresso.Resources2.ViewUrl, results[2], true);
+								}
+							}
+						}
+						WebApi.Current.AddFeature("Sharing", this.dAccount.SharingType.ToString(), ((int)this.dFileToUpload.Length).ToString());
+						// The folder is remembered only after success.
+						this.dAccount.Folder = this.sharingUc.Folder;
+						base.FinishUpload();
+					}
+					else
+					{
+						string message;
+						if (e.Exception.InnerException == null)
+						{
+							message = e.Exception.Message;
+						}
+						else
+						{
+							message = e.Exception.InnerException.Message;
+						}
+						OneDriveSharingForm.logger.Error("OneDriveHelper_StatusChanged", 1, new object[] { "message", message });
+						XMessageBox.ShowError(this, message, "OneDriveSharingForm_StatusChanged");
+						base.CancelUpload();
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				OneDriveSharingForm.logger.Exception("OneDriveHelper_StatusChanged", exception);
+				ExceptionHelper.ShowException(null, exception, "OneDriveSharingForm_StatusChanged");
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.sharingUc = new OneDriveSharingUc();
+			this.tpDestination.SuspendLayout();
+			this.SuspendLayout();
+			this.tpDestination.Controls.Add(this.sharingUc);
+			this.sharingUc.BackColor = Color.FromArgb(66, 66, 66);
+			this.sharingUc.Dock = DockStyle.Fill;
+			this.sharingUc.ForeColor = Color.White;
+			this.sharingUc.Location = new Point(3, 3);
+			this.sharingUc.Name = "dropboxSharingUc";
+			this.sharingUc.Size = new Size(460, 324);
+			this.sharingUc.TabIndex = 0;
+			this.Name = "OneDriveSharingForm";
+			this.Text = "OneDriveSharingForm";
+			this.tpDestination.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+	}
+}

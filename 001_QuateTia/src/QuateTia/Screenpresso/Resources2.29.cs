@@ -1,0 +1,538 @@
+/*
+ * Returns interface captions as static string properties, each choosing its text by switching on
+ * the shared lang value over the Languages cases. Nothing is cached: every getter recomputes its
+ * result on each read. A caption shown before lang changes therefore keeps its old text until the
+ * property is read again. Any language without its own case reaches the default branch, which
+ * returns English, so every property yields a non-null string. The captions cover resize choices,
+ * quality levels, conversion, opening files with another program, recording control and
+ * highlighting.
+ */
+using System;
+using System.Resources;
+using System.Windows;
+using Newtonsoft.Json;
+
+namespace QuateTia.Screenpresso
+{
+	public static partial class Resources2
+	{
+		/// <summary>
+		/// Caption for the resize option that fits an image to a maximum size. Chinese, ChineseTrad
+		/// and Japanese return the same text as the default branch, so those three languages see
+		/// English here even though they have their own cases.
+		/// </summary>
+		public static string ResizeFitMax
+		{
+			get
+			{
+				// The switch is evaluated on every get. Reading the property twice with a change
+				// to lang in between can give two different strings.
+				switch (lang)
+				{
+					case Languages.French: return "Ajusté";
+					case Languages.Spanish: return "Ajustar al maximo";
+					case Languages.Chinese: return "Fit Max";
+					case Languages.ChineseTrad: return "Fit Max";
+					case Languages.German: return "Max einpassen";
+					case Languages.Turkish: return "Maks. Uyarlama";
+					case Languages.Georgian: return "მორგება";
+					case Languages.Russian: return "Максимальная подгонка";
+					case Languages.Portuguese: return "Ajustar";
+					case Languages.Brazilian: return "Ajustar";
+					case Languages.Japanese: return "Fit Max";
+					case Languages.Arabic: return "اقصى ملائمة";
+					case Languages.Italian: return "Aggiusta";
+					case Languages.Ukrainian: return "Максимальний припасований";
+					case Languages.Polish: return "Maksymalna korekta";
+					case Languages.Danish: return "Pas til maks.";
+					case Languages.Hungarian: return "Maximális illesztés";
+					case Languages.Dutch: return "Maximum instellen";
+					case Languages.Swedish: return "Passa max";
+					case Languages.Czech: return "Přizpůsobit maximu";
+					case Languages.Norwegian: return "Tilpass maks";
+					case Languages.Korean: return "최대 크기에 맞춤";
+					case Languages.Vietnamese: return "Vừa kích thước tối đa";
+					// The default branch covers both English and any Languages value not listed
+					// above, so adding a new language without a case here silently gives English
+					// text rather than an error.
+					default: return "Fit Max";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for the option that leaves a value unchanged. Unlike its neighbours, this switch
+		/// has no case for Chinese, Portuguese, Japanese, Ukrainian or Danish. Those languages fall
+		/// through to the English default.
+		/// </summary>
+		public static string NoChange
+		{
+			get
+			{
+				// Only the languages listed below get translated text; the switch has no
+				// fall-through between cases, so each case returns its own string directly.
+				switch (lang)
+				{
+					case Languages.French: return "Pas de changement";
+					case Languages.Spanish: return "No modificar";
+					case Languages.ChineseTrad: return "不變更";
+					case Languages.German: return "Keine Änderung";
+					case Languages.Turkish: return "Değişiklik yok";
+					case Languages.Georgian: return "უცვლელი";
+					case Languages.Russian: return "Без изменений";
+					case Languages.Brazilian: return "Não alterar";
+					case Languages.Arabic: return "لا تغيير";
+					case Languages.Italian: return "Nessun cambiamento";
+					case Languages.Polish: return "Brak zmian";
+					case Languages.Hungarian: return "Nincs változás";
+					case Languages.Dutch: return "Geen wijziging";
+					case Languages.Swedish: return "Ingen ändring";
+					case Languages.Czech: return "Beze změn";
+					case Languages.Norwegian: return "Ingen endring";
+					case Languages.Korean: return "변경 없음";
+					case Languages.Vietnamese: return "Không thay đổi";
+					// Reached for English and for the five languages with no case above, giving
+					// "No change" in each of them.
+					default: return "No change";
+				}
+			}
+		}
+		/// <summary>
+		/// Label text for the resize type selector. Most translations end with a colon, and some
+		/// (French, Turkish, Polish, Danish, Dutch) put a space before it. The Italian text has no
+		/// colon at all, so a layout that relies on the colon is not consistent across languages.
+		/// </summary>
+		public static string ResizeType
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Redimensionnement :";
+					case Languages.Spanish: return "Tipo de redimensionado:";
+					case Languages.Chinese: return "调整大小的类型:";
+					case Languages.ChineseTrad: return "調整大小的類型:";
+					case Languages.German: return "Größe anpassen:";
+					case Languages.Turkish: return "Boyutlandırma türü :";
+					case Languages.Georgian: return "ზომის შეცვლა:";
+					case Languages.Russian: return "Тип изменения размера:";
+					case Languages.Portuguese: return "Tipo de redim.:";
+					case Languages.Brazilian: return "Tipo de redimens.:";
+					case Languages.Japanese: return "サイズ変更の種類：";
+					case Languages.Arabic: return "نوع التحجم:";
+					case Languages.Italian: return "Tipo ridimensionamento";
+					case Languages.Ukrainian: return "Тип зміни розміру:";
+					case Languages.Polish: return "Typ zmiany wielkości :";
+					case Languages.Danish: return "Størrelse :";
+					case Languages.Hungarian: return "Átméretezés típusa:";
+					case Languages.Dutch: return "Grootte aanpassen :";
+					case Languages.Swedish: return "Ändra storlekstyp:";
+					case Languages.Czech: return "Druh změny velikosti:";
+					case Languages.Norwegian: return "Endre type størrelse:";
+					case Languages.Korean: return "크기 조정 유형:";
+					case Languages.Vietnamese: return "Kiểu đổi kích thước:";
+					// English label, also used for any language without a case, ending with a
+					// colon like most of the translated forms.
+					default: return "Resize type:";
+				}
+			}
+		}
+		/// <summary>
+		/// First of three quality captions (High, Medium, Low) that share the same set of language
+		/// cases. A translation added to one of them needs matching cases in the other two, or that
+		/// language shows a mix of translated and English text.
+		/// </summary>
+		public static string QualityHigh
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Elevée";
+					case Languages.Spanish: return "Alto";
+					case Languages.Chinese: return "高";
+					case Languages.ChineseTrad: return "高";
+					case Languages.German: return "Hoch";
+					case Languages.Turkish: return "Yüksek";
+					case Languages.Georgian: return "მაღალი";
+					case Languages.Russian: return "Высокое";
+					case Languages.Portuguese: return "Elevado";
+					case Languages.Brazilian: return "Alto";
+					case Languages.Japanese: return "高";
+					case Languages.Arabic: return "عالي";
+					case Languages.Italian: return "Elevato";
+					case Languages.Ukrainian: return "Висока";
+					case Languages.Polish: return "Wysoki";
+					case Languages.Danish: return "Høj";
+					case Languages.Hungarian: return "Magas";
+					case Languages.Dutch: return "Hoog";
+					case Languages.Swedish: return "Hög";
+					case Languages.Czech: return "Vysoká";
+					case Languages.Norwegian: return "Høy";
+					case Languages.Korean: return "높음";
+					case Languages.Vietnamese: return "Cao";
+					// English text, also returned for any unlisted language.
+					default: return "High";
+				}
+			}
+		}
+		/// <summary>
+		/// Middle quality level. Danish, Swedish and Norwegian return the same word as the English
+		/// default.
+		/// </summary>
+		public static string QualityMedium
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Moyenne";
+					case Languages.Spanish: return "Medio";
+					case Languages.Chinese: return "中";
+					case Languages.ChineseTrad: return "中";
+					case Languages.German: return "Mittel";
+					case Languages.Turkish: return "Orta";
+					case Languages.Georgian: return "საშუალო";
+					case Languages.Russian: return "Среднее";
+					case Languages.Portuguese: return "Médio";
+					case Languages.Brazilian: return "Médio";
+					case Languages.Japanese: return "中";
+					case Languages.Arabic: return "متوسط";
+					case Languages.Italian: return "Medio";
+					case Languages.Ukrainian: return "Середня";
+					case Languages.Polish: return "Średni";
+					case Languages.Danish: return "Medium";
+					case Languages.Hungarian: return "Közepes";
+					case Languages.Dutch: return "Midden";
+					case Languages.Swedish: return "Medium";
+					case Languages.Czech: return "Střední";
+					case Languages.Norwegian: return "Medium";
+					case Languages.Korean: return "중간";
+					case Languages.Vietnamese: return "Trung bình";
+					default: return "Medium";
+				}
+			}
+		}
+		/// <summary>
+		/// Lowest quality level, following the same language cases as QualityHigh and
+		/// QualityMedium.
+		/// </summary>
+		public static string QualityLow
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Basse";
+					case Languages.Spanish: return "Bajo";
+					case Languages.Chinese: return "低";
+					case Languages.ChineseTrad: return "低";
+					case Languages.German: return "Niedrig";
+					case Languages.Turkish: return "Düşük";
+					case Languages.Georgian: return "დაბალი";
+					case Languages.Russian: return "Низкое";
+					case Languages.Portuguese: return "Reduzido";
+					case Languages.Brazilian: return "Baixo";
+					case Languages.Japanese: return "低";
+					case Languages.Arabic: return "منخفض";
+					case Languages.Italian: return "Minimo";
+					case Languages.Ukrainian: return "Низька";
+					case Languages.Polish: return "Niski";
+					case Languages.Danish: return "Lav";
+					case Languages.Hungarian: return "Alacsony";
+					case Languages.Dutch: return "Laag";
+					case Languages.Swedish: return "Låg";
+					case Languages.Czech: return "Nízká";
+					case Languages.Norwegian: return "Lav";
+					case Languages.Korean: return "낮음";
+					case Languages.Vietnamese: return "Thấp";
+					default: return "Low";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for the convert action. In Windows Forms control and menu text, an ampersand
+		/// marks the next character as the keyboard access key and is not drawn itself. Each
+		/// translation therefore picks its own access letter.
+		/// </summary>
+		public static string Convert
+		{
+			get
+			{
+				switch (lang)
+				{
+					// In French and Spanish the ampersand sits before "o", matching the English
+					// access key O.
+					case Languages.French: return "C&onvertir";
+					case Languages.Spanish: return "C&onvertir";
+					// The Chinese, ChineseTrad and Japanese texts contain no ampersand, so this
+					// caption has no access key in those languages.
+					case Languages.Chinese: return "转换";
+					case Languages.ChineseTrad: return "轉換";
+					// German places the access key on "l" and Turkish on "n", so the shortcut
+					// letter differs from English in these languages.
+					case Languages.German: return "Umwande&ln";
+					case Languages.Turkish: return "Dö&nüştür";
+					case Languages.Georgian: return "კ&ონვერტაცია";
+					case Languages.Russian: return "К&онвертировать";
+					case Languages.Portuguese: return "C&onverter";
+					case Languages.Brazilian: return "C&onverter";
+					case Languages.Japanese: return "変換";
+					case Languages.Arabic: return "تح&ويل";
+					case Languages.Italian: return "C&onverti";
+					// Ukrainian, Polish, Hungarian and Swedish put the ampersand first, making the
+					// first letter of the word the access key.
+					case Languages.Ukrainian: return "&Конвертувати";
+					case Languages.Polish: return "&Konwertuj";
+					case Languages.Danish: return "K&onvertér";
+					case Languages.Hungarian: return "&Konvertálás";
+					case Languages.Dutch: return "C&onverteren";
+					case Languages.Swedish: return "&Konvertera";
+					case Languages.Czech: return "K&onvertovat";
+					case Languages.Norwegian: return "K&onverter";
+					// Korean and Vietnamese keep the Latin access key O by adding it in
+					// parentheses after the native word, since that word has no letter O to mark.
+					case Languages.Korean: return "변환(&O)";
+					case Languages.Vietnamese: return "Chuyển đổi (&O)";
+					// English default with the access key on "o", also used for any unlisted
+					// language.
+					default: return "C&onvert";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for opening a file in another program. Most texts end in an ellipsis, which in
+		/// Windows conventions signals that the command asks for more input before acting. The
+		/// Japanese text is the only one without it.
+		/// </summary>
+		public static string OpenWith
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Ouvrir avec...";
+					case Languages.Spanish: return "Abrir con...";
+					case Languages.Chinese: return "打开方式...";
+					case Languages.ChineseTrad: return "打開方式...";
+					case Languages.German: return "Öffnen mit...";
+					case Languages.Turkish: return "Bununla aç...";
+					case Languages.Georgian: return "პროგრამით გახსნა...";
+					case Languages.Russian: return "Открыть с помощью...";
+					case Languages.Portuguese: return "Abrir com...";
+					case Languages.Brazilian: return "Abrir com...";
+					case Languages.Japanese: return "プログラムから開く";
+					case Languages.Arabic: return "فتح مع...";
+					case Languages.Italian: return "Apri con...";
+					case Languages.Ukrainian: return "Відкрити за допомогою...";
+					case Languages.Polish: return "Otwórz za pomocą...";
+					case Languages.Danish: return "Åben med...";
+					case Languages.Hungarian: return "Megnyitás más programmal...";
+					case Languages.Dutch: return "Openen met...";
+					case Languages.Swedish: return "Öppna med...";
+					case Languages.Czech: return "Otevřít v...";
+					case Languages.Norwegian: return "Åpne med...";
+					case Languages.Korean: return "연결 프로그램...";
+					case Languages.Vietnamese: return "Mở bằng...";
+					default: return "Open with...";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for the command that starts a recording. Every language in the enumeration used
+		/// elsewhere has a case here, so only English and unlisted values reach the default.
+		/// </summary>
+		public static string StartRecording
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Démarrer l'enregistrement";
+					case Languages.Spanish: return "Comenzar la grabación";
+					case Languages.Chinese: return "開始錄音";
+					case Languages.ChineseTrad: return "開始錄音";
+					case Languages.German: return "Aufnahme starten";
+					case Languages.Turkish: return "Kaydı başlat";
+					case Languages.Georgian: return "გადაღების დაწყება";
+					case Languages.Russian: return "Начать запись";
+					case Languages.Portuguese: return "Iniciar gravação";
+					case Languages.Brazilian: return "Iniciar gravação";
+					// The Japanese text names both audio and video recording, separated by a
+					// slash.
+					case Languages.Japanese: return "録音/録画を開始";
+					case Languages.Arabic: return "بدء التسجيل";
+					case Languages.Italian: return "Inizia registrazione";
+					case Languages.Ukrainian: return "Почати запис";
+					case Languages.Polish: return "Zacznij nagrywanie";
+					case Languages.Danish: return "Start optagelse";
+					case Languages.Hungarian: return "Felvétel indítása";
+					case Languages.Dutch: return "Start opname";
+					case Languages.Swedish: return "Starta inspelning";
+					case Languages.Czech: return "Začít nahrávat";
+					case Languages.Norwegian: return "Start opptak";
+					case Languages.Korean: return "녹화 시작";
+					case Languages.Vietnamese: return "Bắt đầu quay";
+					// English text, returned for English and for any language without its own
+					// case.
+					default: return "Start recording";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for starting a recording again from the beginning. It follows the same set of
+		/// language cases as StartRecording.
+		/// </summary>
+		public static string RestartRecording
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Redémarrer l'enregistrement";
+					// The Spanish text is returned exactly as written, without an accent on
+					// "grabacion", unlike the StartRecording caption.
+					case Languages.Spanish: return "Reiniciar la grabacion";
+					case Languages.Chinese: return "重新录音";
+					case Languages.ChineseTrad: return "重新錄音";
+					case Languages.German: return "Aufnahme erneut starten";
+					case Languages.Turkish: return "Kaydı tekrar başlat";
+					case Languages.Georgian: return "ჩაწერის ხელახლა დაწყება";
+					case Languages.Russian: return "Перезапуск записи";
+					case Languages.Portuguese: return "Recomeçar a gravação";
+					case Languages.Brazilian: return "Reiniciar Gravação";
+					case Languages.Japanese: return "録画をやり直す";
+					case Languages.Arabic: return "اعادة التسجيل";
+					case Languages.Italian: return "Riavvia registrazione";
+					case Languages.Ukrainian: return "Перезапуск запису";
+					case Languages.Polish: return "Restart nagrywania";
+					case Languages.Danish: return "Genstart optagelse";
+					case Languages.Hungarian: return "Rögzítés újrakezdése";
+					case Languages.Dutch: return "Herstart opname";
+					case Languages.Swedish: return "Starta om inspelning";
+					case Languages.Czech: return "Obnovit nahrávání";
+					case Languages.Norwegian: return "Start opptaket på nytt";
+					case Languages.Korean: return "녹화 다시 시작";
+					case Languages.Vietnamese: return "Quay lại từ đầu";
+					default: return "Restart recording";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for the stop command. Several languages (Italian, Polish, Danish, Dutch,
+		/// Swedish) return the same word as the English default, but each still has an explicit
+		/// case.
+		/// </summary>
+		public static string Stop
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Arrêter";
+					case Languages.Spanish: return "Detener";
+					case Languages.Chinese: return "停止";
+					case Languages.ChineseTrad: return "取消";
+					case Languages.German: return "Stopp";
+					case Languages.Turkish: return "Durdur";
+					case Languages.Georgian: return "გაჩერება";
+					case Languages.Russian: return "Остановить";
+					case Languages.Portuguese: return "Parar";
+					case Languages.Brazilian: return "Parar";
+					case Languages.Japanese: return "停止";
+					case Languages.Arabic: return "قف";
+					case Languages.Italian: return "Stop";
+					case Languages.Ukrainian: return "Зупинити";
+					case Languages.Polish: return "Stop";
+					case Languages.Danish: return "Stop";
+					case Languages.Hungarian: return "Megállítás";
+					case Languages.Dutch: return "Stop";
+					case Languages.Swedish: return "Stop";
+					case Languages.Czech: return "Zastavit";
+					case Languages.Norwegian: return "Stopp";
+					case Languages.Korean: return "중지";
+					case Languages.Vietnamese: return "Dừng";
+					// English text and the result for any language not matched above.
+					default: return "Stop";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for leaving video mode. Each case returns a full phrase rather than a single
+		/// word, so the space it needs varies widely between languages.
+		/// </summary>
+		public static string ExitVideoMode
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Quitter le mode vidéo";
+					case Languages.Spanish: return "Salir del modo de video";
+					case Languages.Chinese: return "退出视频模式";
+					case Languages.ChineseTrad: return "退出視頻模式";
+					case Languages.German: return "Videomodus verlassen";
+					case Languages.Turkish: return "Video modundan çık";
+					case Languages.Georgian: return "ვიდეო რეჟიმიდან გამოსვლა";
+					case Languages.Russian: return "Выход из видео-режима";
+					case Languages.Portuguese: return "Sair do modo de vídeo";
+					case Languages.Brazilian: return "Sair do modo de vídeo";
+					case Languages.Japanese: return "動画モードを終了";
+					case Languages.Arabic: return "خروج وضع الفيديو";
+					case Languages.Italian: return "Esci dalla modalità video";
+					case Languages.Ukrainian: return "Вийти з відео-режиму";
+					case Languages.Polish: return "Wyjdź z trybu wideo";
+					// The Danish text is a different phrase from the other translations rather
+					// than a word-for-word match.
+					case Languages.Danish: return "Luk videooptageren";
+					case Languages.Hungarian: return "Videó mód elhagyása";
+					case Languages.Dutch: return "Verlaat video modus";
+					case Languages.Swedish: return "Avsluta videoläge";
+					case Languages.Czech: return "Ukončit režim videa";
+					case Languages.Norwegian: return "Avslutt videomodus";
+					case Languages.Korean: return "동영상 모드 종료";
+					case Languages.Vietnamese: return "Thoát chế độ video";
+					default: return "Exit video mode";
+				}
+			}
+		}
+		/// <summary>
+		/// Caption for the highlight tool. The property name speaks of a region, but every returned
+		/// string, including the English default, is just the single word for highlight.
+		/// </summary>
+		public static string HighlightRegion
+		{
+			get
+			{
+				switch (lang)
+				{
+					case Languages.French: return "Surligne";
+					case Languages.Spanish: return "Resaltar";
+					case Languages.Chinese: return "强调";
+					case Languages.ChineseTrad: return "強調";
+					case Languages.German: return "Hervorheben";
+					case Languages.Turkish: return "Vurgula";
+					case Languages.Georgian: return "გამოკვეთა";
+					case Languages.Russian: return "Подсветка";
+					case Languages.Portuguese: return "Realçar";
+					case Languages.Brazilian: return "Destacar";
+					case Languages.Japanese: return "強調";
+					case Languages.Arabic: return "شيء مهم";
+					case Languages.Italian: return "Evidenzia";
+					case Languages.Ukrainian: return "Підсвітити";
+					case Languages.Polish: return "Podświetlenie";
+					case Languages.Danish: return "Fremhæv";
+					case Languages.Hungarian: return "Kiemelés";
+					case Languages.Dutch: return "Markeer";
+					case Languages.Swedish: return "Framhäv";
+					case Languages.Czech: return "Zvýraznit";
+					case Languages.Norwegian: return "Fremhev";
+					case Languages.Korean: return "강조 표시";
+					case Languages.Vietnamese: return "Tô sáng";
+					// English default, returned for English and for any Languages value with no
+					// case above.
+					default: return "Highlight";
+				}
+			}
+		}
+	}
+}

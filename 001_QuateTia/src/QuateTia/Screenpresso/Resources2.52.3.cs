@@ -1,0 +1,314 @@
+using ColorPicker.Translations;
+using Screenpresso.Properties;
+
+namespace QuateTia.Screenpresso
+{
+    public static partial class Resources2
+    {
+        /// <summary>
+        /// ScreenpressoCloud is an easy way to publish and share a screenshot or a screencast on the internet.
+        /// </summary>
+        public static string SpCloudTermOfUse1
+        {
+            // Every property here follows the same pattern. A switch on `lang` returns a literal
+            // for each listed language, and the English text after the switch is returned
+            // otherwise.
+            get
+            {
+                // `lang` is read on every access, so each call returns the text for the language
+                // in effect at that moment. A caller that stores the returned string keeps the old
+                // language after a switch.
+                switch (lang)
+                {
+                    // Only the listed `Languages` values get their own text. Any other value,
+                    // including one added to the enum later, falls through to the English return
+                    // below. A new language therefore needs a case in each of these properties.
+                    case Languages.Spanish:
+                        return "ScreenpressoCloud es una forma fácil de publicar y compartir una captura o un screencast en internet.";
+                    case Languages.Chinese:
+                        return "ScreenpressoCloud是一种在网上发布和分享屏幕截图截屏视频的最简单方式.";
+                    case Languages.ChineseTrad:
+                        return "ScreenpressoCloud是壹種在網上發布和分享屏幕截圖截屏視頻的最簡單方式.";
+                    case Languages.German:
+                        return "ScreenpressoCloud ist ein einfacher Weg um Screenshots oder Screencasts im Internet zu veröffentlichen.";
+                    case Languages.Turkish:
+                        return "ScreenpressoCloud; İnternet'te ekran görüntüsü veya ekran videosu yayınlamanın ve paylaşmanın en kolay bir yoludur.";
+                    case Languages.Georgian:
+                        return "ScreenpressoCloud არის იოლი გზა სურათების და ვიდეოების ინტერნეტში გამოსაქვეყნებლად და გასაზიარებლად.";
+                    case Languages.Russian:
+                        return "ScreenpressoCloud это простой способ публикации и обмена снимками и видео в Интернете одним щелчком мыши.";
+                    case Languages.Portuguese:
+                        return "ScreenpressoCloud é uma forma fácil de publicar e partilhar uma partilha de ecrã ou uma screencast na Internet.";
+                    case Languages.Brazilian:
+                        return "ScreenpressoCloud é uma forma fácil para publicar e compartilhar uma captura na internet.";
+                    case Languages.Japanese:
+                        return "ScreenpressoCloudはワンクリックで画像や動画を簡単に共有できるサービスです。";
+                    case Languages.Arabic:
+                        return "على شبكة الانترنت screencast وسيلة سهلة لنشر وتبادل لقطة اوScreenpressoCloud ";
+                    case Languages.Italian:
+                        return "ScreenpressoCloud è un sistema semplice per pubblicare e condividere screenshot o screencast su internet.";
+                    case Languages.Ukrainian:
+                        return "ScreenpressoCloud — простий спосіб публікування та обміну знімками та відео в Інтернеті в один притиск.";
+                    case Languages.Polish:
+                        return "ScreenpressoCloud jest łatwym sposobem na publikowanie i udostępnianie zrzutu ekranu lub screencastu w internecie.";
+                    case Languages.Danish:
+                        return "ScreenpressoCloud gør det let at dele billeder og videoer på nettet.";
+                    case Languages.Hungarian:
+                        return "A ScreenpressoCloud képernyőmentések vagy képernyőfelvételek könnyű megosztási vagy közzétevési módja az interneten.";
+                    case Languages.Dutch:
+                        return "ScreenpressoCloud is een eenvoudige manier voor het publiceren en delen van een screenshot of een screencast op het internet.";
+                    case Languages.Swedish:
+                        return "ScreenpressoCloud är ett enkelt sätt att publicera och dela skärmdumpar eller screencast på internet.";
+                    case Languages.Czech:
+                        return "ScreenpressoCloud je jednoduchý způsob jak publikovat a sdílet snímky obrazovky nebo pro živé sdílení obrazovky přes internet.";
+                    case Languages.Norwegian:
+                        return "ScreenpressoCloud er en enkel måte å publisere og dele et skjermbilde eller en skjermkast på internett.";
+                    case Languages.Vietnamese:
+                        return "ScreenpressoCloud là cách đơn giản để đăng và chia sẻ ảnh chụp hoặc video màn hình trên Internet.";
+                    case Languages.Korean:
+                        return "ScreenpressoCloud로 스크린샷이나 화면 녹화를 인터넷에 쉽게 게시하고 공유할 수 있습니다.";
+                    case Languages.French:
+                        return "ScreenpressoCloud est un moyen simple de publier et de partager une image ou une vidéo sur internet en 1 click.";
+                }
+                // This is the English fallback. It matches the summary above, so a change to one
+                // should be made to the other.
+                return "ScreenpressoCloud is an easy way to publish and share a screenshot or a screencast on the internet.";
+            }
+        }
+
+        /// <summary>
+        /// Returns the terms of use as a single multi-line string: a heading line, then one rule
+        /// per line, each starting with "- ".
+        /// </summary>
+        public static string SpCloudTermOfUse2
+        {
+            get
+            {
+                // Each case holds the whole text, so adding or removing a rule means editing every
+                // translation and the English fallback separately.
+                switch (lang)
+                {
+                    case Languages.Spanish:
+                        // The line breaks are written as "\r\n" escapes in a regular literal,
+                        // where they become a real carriage return and line feed. In an @ verbatim
+                        // literal the same characters would stay as four visible characters.
+                        return
+                            "Condiciones de uso:\r\n- El contenido compartido por los usuarios deber cumplir con las leyes internacionales del Copyright.\r\n- No está permitido a los usuarios publicar material que contenga pornografía y contenidos que fomenten El odio o la violencia.\r\n- Nuestros servicios No pueden ser utilizador con propósitos ilegales o para la promoción de actividades peligrosas o ilegales.\r\n- Es nuestra política responder a declaraciones de infracción de los derechos de Copyright.\r\n- Los usuarios permiten a QUATETIA SAS publicar sus archivos seleccionados en el servicio de compartición ScreenpressoCloud y en sus URLs.";
+                    case Languages.Chinese:
+                        return "使用條款\r\n- 用户所共享的内容必须符合国际版权法:\r\n- 用戶不得發佈涉及色情、侮蔑及暴力內容的言論.\r\n- 不應利用我們的服務從事非法用途或扇動非法的危險活動.\r\n- 我们响应涉嫌侵权的通知.\r\n- QUATETIA SAS有權發佈用戶在共享服務ScreenpressoCloud及其網頁中所選定的檔案.";
+                    case Languages.ChineseTrad:
+                        return "使用條款\r\n- 用户所共享的内容必须符合国际版权法:\r\n- 用戶不得發佈涉及色情、侮蔑及暴力內容的言論.\r\n- 不應利用我們的服務從事非法用途或扇動非法的危險活動.\r\n- 我们响应涉嫌侵权的通知.\r\n- QUATETIA SAS有權發佈用戶在共享服務ScreenpressoCloud及其網頁中所選定的檔案.";
+                    case Languages.German:
+                        return
+                            "Nutzungsbedingungen:\r\n- Die geteilten Inhalte von Nutzern müssen mit internationalen Urheberrechten konform sein.\r\n- Es ist nicht gestattet, Material mit pornographischem, hasserfülltem oder gewalttätigem Inhalt zu veröffentlichen.\r\n- Unsere Dienste dürfen nicht für rechtswidrige Zwecke oder zur Förderung gefährlicher und illegaler Aktivitäten verwendet werden.\r\n- Es steht uns frei, bei Hinweisen auf mutmaßliche Urheberrechtsverletzungen zu reagieren und diese Inhalte zu löschen.\r\n- Der Nutzer erlaubt QUATETIA SAS, ihre ausgewählten Dateien auf dem Sharing-Dienst ScreenpressoCloud und dessen URLs zu veröffentlichen.";
+                    case Languages.Turkish:
+                        return
+                            "Kullanım şartları:\r\n- Kullanıcıların paylaştığı içerik, uluslararası telif hakları yasalarıyla uyumlu olmalıdır.\r\n- Kullanıcılar; pornografi, nefret söylemi veya şiddet unsuru içeren öğeler yayınlayamaz.\r\n- Hizmetlerimiz hukuka aykırı amaçlarla veya tehlikeli ve kanundışı etkinliklerin propagandasını yapmak için kullanılamaz.\r\n- Telif hakkı ihlali iddialarına ilişkin açık bildirimlere yanıt vermek bizim politikamızdır.\r\n- Kullanıcılar, seçili dosyalarını; ScreenpressoCloud paylaşım servisi üzerinden ve kendi adresinde yayınlanması için QUATETIA SAS'a izin verir.";
+                    case Languages.Georgian:
+                        return
+                            "Terms of use:\r\n- გაზიარებული მასალა უნდა შეესაბამებოდეს საერთაშორისო საავტორო უფლების სტანდარტებს.\r\n- მომხმარებლებს არ აქვთ უფლება, გაავრცელონ მასალა, რომელიც შეიცავს პორნოგრაფიას, ზიზღის ან ძალადობის ელემენტებს.\r\n- არ არის ნებადართული, ჩვენი მომსახურება გამოყენებულ იქნას არასამართლებრივი მიზნებისთვის ან საშიში თუ არალეგალური ქმედებებისთვის .\r\n- მომხმარებელი უფლებას აძლევს QUATETIA SAS-ს, რომ მითითებული ფაილები გამოქვეყნდეს საჯარო სერვისზე ScreenpressoCloud და მის მისამართებზე.";
+                    case Languages.Russian:
+                        return
+                            "Условия использования:\r\n- Содержание выложенных материалов должно соответствовать международному законодательству об авторских правах.\r\n- Пользователи не могут публиковать материалы, содержащие порнографию, изображающие насилие и ненависть.\r\n- Сервис нельзя использовать с противозаконной целью или для пропаганды опасной или незаконной деятельности.\r\n- Наша политика предусматривает немедленное реагирование на заявления о возможном нарушении авторских прав.\r\n- Пользователи разрешают QUATETIA SAS публиковать свои выложенные на сервисе обмена содержимым ScreenpressoCloud файлы и ссылки на них.";
+                    case Languages.Portuguese:
+                        return
+                            "Termos de utilização:\r\n- O conteúdo partilhado pelo os utilizadores deve estar em conformidade com as leis de direitos de autor internacionais.\r\n- Os utilizadores estão proibidos de publicar material que contenha pornografia e conteúdos ofensivos ou violentos.\r\n- Os nossos serviços não devem ser usados para questões fora da lei ou para promover atividades perigosas e ilegais.\r\n- É da nossa política responder a avisos de alegadas violações de direitos de autor.\r\n- Utilizadores permitem QUATETIA SAS publicar os seus ficheiros selecionados no serviço de partilha ScreenpressoCloud e os seus URLs.";
+                    case Languages.Brazilian:
+                        return
+                            "Termos de uso:\r\n- O conteúdo compartilhado O conteúdo compartilhado dos usuários deve estar em conformidade com a lei internacional de direitos autorais.\r\n- Os usuários não têm permissão para publicar material que conteúdos de pornografia, conteúdo de ódio ou conteúdo violento.\r\n- Nossos serviços não devem ser usados para fins ilegais ou para a promoção de atividades perigosas e ilegais.\r\n- É nossa política responder a avisos claros de suposta violação de direitos autorais.\r\n- Os usuários permitem que QUATETIA SAS publique seus arquivos selecionados no serviço de compartilhamento ScreenpressoCloud e nas suas URLs.";
+                    case Languages.Japanese:
+                        return
+                            "使用条件:\r\n- コンテンツを共有する場合は著作権に関する国際法を遵守していなくてはなりません。\r\n- 暴力的、侮蔑的、猥褻的な内容を公開してはいけません。\r\n- 危険な行為や犯罪行為を促すような目的で利用してはいけません。\r\n- 著作権の侵害が明らかになった場合は、然るべき措置を取ります。\r\n- ScreenpressoCloud、及びそのサイトで共有されたコンテンツはQUATETIA SASで公開されてもよいことに同意したうえでご利用ください。";
+                    case Languages.Arabic:
+                        return
+                            "شروط الاستخدام:\r\n-المحتوى المشترك من المستخدمين يجب ان يكون متوافقا مع قانون حقوق التاليف والنشر الدولية.\r\n-المستخدمين غير مسموح بنشر مواد محتويات المواد الاباحية، محتوى يحض على الكراهية او محتوى عنيف.\r\n-وينبغي ان لا تستخدم خدماتنا لاغراض غير قانونية او لترويج انشطة خطرة او غير مشروعة.\r\n-انها سياستنا على الاستجابة لمسح اشعارات انتهاك مزعوم لحقوق الطبع والنشر.\r\n-المستخدمين تسمح ساس ليرنبولسي نشر ملفاتك المحددة على خدمة مشاركة كلودبريسو وعلى محددات مواقع المعلومات به";
+                    case Languages.Italian:
+                        return
+                            "Termini d'uso:\r\n- Il contenuto condiviso dagli utenti deve essere conforme alle leggi di copyright internazionali.\r\n- Gli utenti non sono autorizzati a pubblicare materiale contenente pornografia, incitanti all'odio o violenti.\r\n- Il nostro servizio non deve essere usato per scopi illeciti o per la promozione di attività pericolose e illegali;\r\n# NAME?\r\n- Gli utenti autorizzano QUATETIA SAS a pubblicare i file selezionati sul servizio di condivisione Cluodpresso e sui suoi URLs";
+                    case Languages.Ukrainian:
+                        return
+                            "Умови використання:\r\n- Вміст викладених матеріалів повинен відповідати міжнародному законодавству щодо авторських прав.\r\n- Користувачі не можуть викладати матеріали, що містять порнографію, зображають насильство та ненависть.\r\n- Сервіс не можна використовувати з протизаконною метою або для пропаганди небезпечної або незаконної діяльності.\r\n- Наша політика передбачає негайне реагування на заяви про ймовірне порушення авторських прав.\r\n- Користувачі дозволяють QUATETIA SAS викладати свої вибрані файли на сервісі обміну вмістом ScreenpressoCloud та у посиланнях.";
+                    case Languages.Polish:
+                        return
+                            "Warunki użytkowania:\r\n- Materiały udostępniane przez użytkowników muszą być zgodne z międzynarodowym prawem autorskim.\r\n- Użytkownikom nie wolno publikować matriałów zawierających pornografię, treści rasistowskie lub brutalne.\r\n- Nasze usługi nie powinny być wykorzystywane do celów niezgodnych z prawem lub do promocji działań niebezpiecznych i nielegalnych.\r\n- Naszą polityką jest reagować na zawiadomienia o przypuszczalnym naruszeniu praw autorskich\r\n- Użytkownicy zezwalają QUATETIA SAS na publikowanie wybranych plików w usłudze udostępniania ScreenpressoCloud i na ich odnośnikach.";
+                    case Languages.Danish:
+                        return
+                            "Betingelser :\r\n- Det delte materiale skal være i overensstemmelse med international lov om ophavsret.\r\n- Det er ikke tilladt at offentliggøre pornografisk, hadefuldt eller voldeligt materiale.\r\n- Vores ydelser bør ikke anvendes til ulovlige formål, eller til at fremme farlige og ulovlige aktiviteter.\r\n- Det er vores politik at reagere på meddelelser om påståede krænkelser af ophavsretten.\r\n- Brugeren giver QUATETIA SAS ret til at publicere dine filer på ScreenpressoCloud og tilhørende sider.";
+                    case Languages.Dutch:
+                        return
+                            "Gebruiksvoorwaarden:\r\n=- de inhoud van de gedeelde bestanden mogen niet in strijd zijn met de internationele wetgeving inzake de auteursrechten.\r\n=- Het is de gebruikers niet toegestaan materiaal te publiceren Die pornografie, haatzaaiende of geweldadige inhoud bevat.\r\n=- Onze diensten mag niet worden gebruikt voor onrechtmatige doeleinden of voor promotie van gevaarlijke en illegale activiteiten.\r\n=- Het is ons beleid om met duidelijke kennisgevingen te reageren op vermeende inbreuk op auteursrechten.\r\n- Gebruikers geven QUATETIA SAS toestemming tot het publiceren van uw geselecteerde bestanden op de deel service ScreenpressoCloud en op zijn URLs.";
+                    case Languages.Swedish:
+                        return
+                            "Användarvillkor: \r\nDet delade innehållet från användare måste överensstämma med den internationella \r\nupphovsrättslagen.- Användare har inte rätt att publicera material som innehåller innehåll, pornografi, hatligt innehåll eller våldsamt \r\ninnehåll.- Våra tjänster ska användas för olagliga ändamål eller för främjande av farliga och olagliga aktiviteter.- Det är vår policy att \r\nreagera på tydliga meddelanden om påstådd upphovsrättsintrång.- Användare tillåter QUATETIA SAS att publicera dina valda filer på delningstjänsten \r\nScreenPressCloud och på dess webbadresser. ";
+                    case Languages.Czech:
+                        return
+                            "Podmínky použití:\r\n- Sdílený obsah od uživatelů musí být v souladu s mezinárodním autorským právem.\r\n- Uživatelé nejsou oprávněni publikovat materiál který obsahuje pornografii, nenávistný obsah nebo násilný obsah.\r\n- Naše služby nesmějí být používány k protiprávním účelům nebo za účelem propagace nebezpečných nebo nelegálních činností.\r\n- Naše politika je odpovídat na jasné podněty k udajnému porušení autorského práva.\r\n- Uživatele opravňují QUATETIA SAS k publikování jejich vybraných souborů na službě sdílení ScreenpressoCloud a na jejich URL.";
+                    case Languages.Norwegian:
+                        return
+                            "Vilkår for bruk:\r\n– Det delte innholdet fra brukere må være i samsvar med internasjonal lov om opphavsrett.\r\n- Brukere har ikke lov til å publisere materiale som inneholder pornografi, hatefullt innhold eller voldelig innhold.\r\n– Tjenestene våre skal ikke brukes til ulovlige formål eller for å fremme farlige og ulovlige aktiviteter.\r\n– Det er vår policy å svare på tydelige varsler om påståtte brudd på opphavsretten.\r\n- Brukere lar QUATETIA SAS publisere de valgte filene dine på delingstjenesten ScreenpressoCloud og på dens URL-er. ";
+                    case Languages.Vietnamese:
+                        return
+                            "Điều khoản sử dụng:\n- Nội dung người dùng chia sẻ phải tuân thủ luật bản quyền quốc tế.\n- Không được đăng nội dung khiêu dâm, thù hận hoặc bạo lực.\n- Không được dùng dịch vụ cho mục đích trái pháp luật hoặc quảng bá các hoạt động nguy hiểm và bất hợp pháp.\n- Chúng tôi có chính sách phản hồi các thông báo rõ ràng về cáo buộc vi phạm bản quyền.\n- Người dùng cho phép QUATETIA SAS đăng các tệp đã chọn lên dịch vụ chia sẻ ScreenpressoCloud và các URL của dịch vụ.";
+                    case Languages.Korean:
+                        return
+                            "이용 약관:\n- 사용자가 공유하는 콘텐츠는 국제 저작권법을 준수해야 합니다.\n- 음란물, 혐오 콘텐츠 또는 폭력적인 콘텐츠를 게시할 수 없습니다.\n- 불법적인 목적이나 위험하고 불법적인 활동의 홍보에 서비스를 사용할 수 없습니다.\n- 당사는 저작권 침해 혐의에 대한 명확한 통지에 대응하는 것을 정책으로 합니다.\n- 사용자는 QUATETIA SAS가 선택한 파일을 ScreenpressoCloud 공유 서비스와 해당 URL에 게시하는 것을 허용합니다.";
+                    case Languages.French:
+                        return
+                            "Conditions d'utilisation :\r\n- Le contenu partagé par les utilisateurs doit être conforme aux lois internationales relatives aux droits d'auteurs.\r\n- Le service ne doit pas être utilisé à des fins illicites ou de promotion d'activités dangereuses ou illégales.\r\n- Nous nous engageons à répondre à toute déclaration clairement formulée de violation des droits d'auteur.\r\n- Les utilisateurs autorisent QUATETIA SAS à publier le contenu sélectionné sur le service de partage ScreenpressoCloud et sur ses URLs.";
+                }
+                // English fallback, returned for every `lang` value without a case above.
+                return
+                    "Terms of use:\r\n- The shared content from users must be compliant with international copyright law.\r\n- Users are not allowed to publish material that contents pornography, hateful content or violent content.\r\n- Our services should not be used for unlawful purposes or for promotion of dangerous and illegal activities.\r\n- It is our policy to respond to clear notices of alleged copyright infringement.\r\n- Users allow QUATETIA SAS to publish your selected files on the sharing service ScreenpressoCloud and on its URLs.";
+            }
+        }
+
+        /// <summary>
+        /// Composite format string whose property name lists its arguments in order: {0} is the
+        /// file, {1} is its size and {2} is the maximum allowed size.
+        /// </summary>
+        public static string File0IsTooLargeToBeUploadedFileSize1MaxAllowedFileSize2
+        {
+            get
+            {
+                // Every translation must keep the placeholders {0}, {1} and {2}. string.Format
+                // throws FormatException when a placeholder index is not smaller than the number
+                // of arguments passed. A placeholder left out of a translation just drops that
+                // value from the message, with no error.
+                switch (lang)
+                {
+                    case Languages.Spanish:
+                        // The size unit is part of each translation ("MB", "Mo", "Mб", "მბ" and so
+                        // on) and follows the placeholder directly. Callers therefore pass the
+                        // sizes as bare numbers already in megabytes, not as text that carries its
+                        // own unit.
+                        return "El archivo {0} es demasiado grande para ser enviado.\nTamaño de archivo: {1}MB\nTamaño de archivo máximo permitido: {2}MB";
+                    case Languages.Chinese:
+                        return "文件{0}太大,未能上传.\n文件大小: {1}MB\n文件大小上限: {2}MB";
+                    case Languages.ChineseTrad:
+                        return "檔案{0}太大,未能上傳.\n檔案大小: {1}MB\n檔案大小上限: {2}MB";
+                    case Languages.German:
+                        return "Datei {0} ist zu groß zum Hochladen.\nDateigröße: {1}MB\nMaximal erlaubte Dateigröße: {2}MB";
+                    case Languages.Turkish:
+                        return
+                            "{0} dosyası yüklenemeyecek kadar çok büyük.\nDosya boyutu: {1}MB\nİzin verilen azami dosya boyutu: {2}MB";
+                    case Languages.Georgian:
+                        return "ფაილი {0} ძალიან დიდია იმისათვის, რომ აიტვირთოს.\nფაილის ზომა: {1}მბ\nდაშვებული ზომა: {2}მბ";
+                    case Languages.Russian:
+                        return
+                            "Файл {0} слишком большой для загрузки.\nРазмер файла: {1}Mб\nМаксимально разрешённый размер файла: {2}Mб";
+                    case Languages.Portuguese:
+                        return
+                            @"Ficheiro {0} é demasiado largo para ser carregado. Tamanho do ficheiro: {1}MB Tamanho de ficheiro máximo permitido: {2}MB";
+                    case Languages.Brazilian:
+                        return "Arquivo {0} é muito grande para ser enviado.\nTamanho do arquivo: {1} MB\nMáximo permitido: {2} MB";
+                    case Languages.Japanese:
+                        return "ファイル{0}は容量が大きすぎて送信できません。\nファイルのサイズ: {1}MB\n最大サイズ: {2}MB";
+                    case Languages.Arabic:
+                        return
+                            "ملف {0} كبير جدا لكي يرسل. \n حجم ملف: {1} م ب \n الحد الاقصى المسموح به لحجم الملف: {2} م ب";
+                    case Languages.Italian:
+                        return
+                            "Il file {0} è troppo grande per essere caricato.\nDimensione: {1}MB\nDimensione massima consentita: {2}MB";
+                    case Languages.Ukrainian:
+                        return
+                            "Файл {0} завеликий для вивантаження.\nРозмір файла: {1} МБ\nМаксимальний дозволений розмір: {2} МБ";
+                    case Languages.Polish:
+                        return "Plik {0} jest zbyt duży aby go wysłać.\nRozmiar pliku: {1}MB\nMaksymalny rozmiar pliku: {2}MB";
+                    case Languages.Danish:
+                        return "Filen {0} er for stor til upload.\nFilstørrelse: {1}MB\nMaks. tilladt: {2}MB";
+                    case Languages.Hungarian:
+                        return
+                            "A(z) {0} túl nagy méretű a feltöltéshez.\nFájlméret: {1}Maximálisan engedélyezett fájlméret: {2}MB";
+                    case Languages.Dutch:
+                        return
+                            "Bestand {0} is te groot om te uploaden.\nbestands grootte is: {1}MB\nMaximaal toegestane bestands grootte: {2}MB";
+                    case Languages.Swedish:
+                        return "Filen {0} är för stor för att kunna laddas upp. \nFil storlek: {1} MB \nMax tillåten filstorlek: {2} MB";
+                    case Languages.Czech:
+                        return
+                            "Soubor {0} je příliš velký pro nahrání.\nVelikost souboru: {1}MB\nPovolená maximální velikost souboru: {2}MB";
+                    case Languages.Norwegian:
+                        return "Filen {0} er for stor til å lastes opp.\nFilstørrelse: {1}MB\nMaks tillatt filstørrelse: {2} MB";
+                    case Languages.Vietnamese:
+                        return "Tệp {0} quá lớn để tải lên.\nKích thước tệp: {1} MB\nKích thước tối đa cho phép: {2} MB";
+                    case Languages.Korean:
+                        return "{0} 파일이 너무 커서 업로드할 수 없습니다.\n파일 크기: {1}MB\n최대 허용 크기: {2}MB";
+                    case Languages.French:
+                        return "Le fichier {0} est trop volumineux pour être envoyé.\nTaille du fichier: {1}Mo\nTaille max autorisée: {2}Mo";
+                }
+                // English fallback. For example, string.Format(text, "clip.mp4", 120, 100) gives
+                // "File clip.mp4 is too large to be uploaded.\nFile size: 120MB\nMax allowed file
+                // size: 100MB", which shows as three lines.
+                return "File {0} is too large to be uploaded.\nFile size: {1}MB\nMax allowed file size: {2}MB";
+            }
+        }
+
+        /// <summary>
+        /// A plain sentence with no placeholders, so it is used as is and not passed through
+        /// string.Format.
+        /// </summary>
+        public static string OnlyMp4FilesAreSupported
+        {
+            get
+            {
+                // Same fallback rule as the other properties: any `lang` value without a case here
+                // gets the English sentence after the switch.
+                switch (lang)
+                {
+                    case Languages.Spanish:
+                        // This verbatim @ literal has no escapes or quotes, so it equals the
+                        // regular literal. If a line break were added, "\n" would stay two
+                        // characters here, and a double quote would have to be written as "".
+                        return @"Solo se soportan archivos MP4.";
+                    case Languages.Chinese:
+                        return @"仅支持MP4文件.";
+                    case Languages.ChineseTrad:
+                        return @"僅支持MP4檔案.";
+                    case Languages.German:
+                        return "Nur MP4-Dateien werden unterstützt.";
+                    case Languages.Turkish:
+                        return "Sadece MP4 dosyaları desteklenmektedir.";
+                    case Languages.Georgian:
+                        return "მხარდაჭერილია მხოლოდ MP4 ფაილი.";
+                    case Languages.Russian:
+                        return "Поддерживаются файлы только формата MP4.";
+                    case Languages.Portuguese:
+                        return "Apenas ficheiros MP4 são suportados.";
+                    case Languages.Brazilian:
+                        return "Somente arquivos MP4 são suportados.";
+                    case Languages.Japanese:
+                        return "MP4のファイルのみ対応";
+                    case Languages.Arabic:
+                        return "فقط MP4 يتم دعم ملفات.";
+                    case Languages.Italian:
+                        return "Sono supportati solo i files MP4.";
+                    case Languages.Ukrainian:
+                        return "Підтримуються лише файли MP4.";
+                    case Languages.Polish:
+                        return "Tylko pliki MP4 są wspierane.";
+                    case Languages.Danish:
+                        return "Kun MP4 filer understøttes.";
+                    case Languages.Hungarian:
+                        return "Csak MP4 fájlok támogatottak.";
+                    case Languages.Dutch:
+                        return "Alleen MP4 bestanden worden ondersteund.";
+                    case Languages.Swedish:
+                        return "Endast MP4-filer stöds.";
+                    case Languages.Czech:
+                        return "Jsou podporovány pouze soubory formátu MP4.";
+                    case Languages.Norwegian:
+                        return "Kun MP4-filer støttes.";
+                    case Languages.Vietnamese:
+                        return "Chỉ hỗ trợ tệp MP4.";
+                    case Languages.Korean:
+                        return "MP4 파일만 지원됩니다.";
+                    case Languages.French:
+                        return "Seuls les fichier MP4 sont supportés.";
+                }
+
+                // English fallback.
+                return "Only MP4 files are supported.";
+            }
+        }
+    }
+}

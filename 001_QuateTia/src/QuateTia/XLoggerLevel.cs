@@ -1,0 +1,13 @@
+namespace QuateTia {
+    public enum XLoggerLevel {
+        /// <summary>
+        /// Levels rise in detail from None (0) to Verbose (5).
+        /// </summary>
+        None,
+        Error,
+        Warning,
+        Info,
+        Debug,
+        Verbose
+    }
+}
