@@ -5,6 +5,12 @@ using System.Windows.Media.Imaging;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
+using ScreenEnvironment = global::ImageEditor.ScreenInfo;
+using ScreenRectHelper = global::ImageEditor.GeometryExtensions;
+using CapturedCursor = global::ImageEditor.CapturedCursor;
+using ScreenCapture = global::ImageEditor.ScreenCapture2;
+using CursorCapture = global::ImageEditor.CursorInfo2;
+using HdrBitmap = global::ImageEditor.HdrImage;
 
 namespace ImageEditing
 {
@@ -201,13 +207,13 @@ namespace ImageEditing
         /// <param name="settings">Capture time settings.</param>
         public static CaptureResult CaptureAllScreens(CaptureSettings settings)
         {
-            Logger.StartMethod("DoScreenshotAllScreens", "ScreenBounds", ScreenEnvironment.AllScreensBounds);
+            Logger.StartMethod("DoScreenshotAllScreens", "ScreenBounds", ScreenEnvironment.UnionBounds);
             using (XDpiAware.Activate("CaptureEngine.DoScreenshotAllScreens"))
             {
                 var windowContext = WindowContext.Snapshot();
                 var screenImage = ScreenCapture.Capture();
                 var cursor2 = GetCursor(null, settings);
-                return DoScreenshotFinish(FinishCapture(screenImage, null, null, cursor2), windowContext, ScreenEnvironment.AllScreensBounds);
+                return DoScreenshotFinish(FinishCapture(screenImage, null, null, cursor2), windowContext, ScreenEnvironment.UnionBounds);
             }
         }
 
@@ -330,7 +336,7 @@ namespace ImageEditing
             }
 
             Logger.StartMethod("GetCursor", "selectedAreaDesktop", selectedAreaDesktop);
-            CursorInfo2 cursor = CursorInfo2.Capture(canCaptureMouseCursor: true);
+            CapturedCursor cursor = CapturedCursor.Capture();
             if (cursor == null)
             {
                 return null;

@@ -4,6 +4,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using QuateTia;
 using QuateTia.Screenpresso;
+using HdrBitmap = global::ImageEditor.HdrImage;
 
 namespace ImageEditing
 {
@@ -36,7 +37,7 @@ namespace ImageEditing
 
             if (windowHandle != null && windowHandle.Value != IntPtr.Zero)
             {
-                WindowHandle = windowHandle.Value.ToInt64();
+                WindowHandle = (long)windowHandle.Value;
             }
         }
 

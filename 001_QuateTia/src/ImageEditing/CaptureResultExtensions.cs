@@ -3,6 +3,7 @@ using System.Drawing;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
+using ScreenRectHelper = global::ImageEditor.GeometryExtensions;
 
 namespace ImageEditing
 {
@@ -21,7 +22,7 @@ namespace ImageEditing
 
             // Converts the stored Rect to integer desktop units. Returns null for results without
             // a Rect.
-            return ScreenRectHelper.ToDesktopRectangle(captureResult.Rect.Value);
+            return ScreenRectHelper.ToDrawingRectangle(captureResult.Rect.Value);
         }
 
         /// <summary>Gets the handle of the window associated with the capture result.</summary>
@@ -53,6 +54,12 @@ namespace ImageEditing
                 Location = captureResult.GetCursorLocation().Value,
                 Size = captureResult.GetCursorSize().Value
             };
+        }
+
+        /// <summary>Gets the captured image as a new <see cref="System.Drawing.Bitmap"/>, or null when the result holds no image.</summary>
+        public static System.Drawing.Bitmap GetImage(this CaptureResult captureResult)
+        {
+            return captureResult.CapturedImage?.ToBitmap();
         }
 
         /// <summary>Gets the cursor as a <see cref="Bitmap"/>.</summary>

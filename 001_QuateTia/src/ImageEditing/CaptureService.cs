@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows;
 using QuateTia.Screenpresso;
+using ScreenRectHelper = global::ImageEditor.GeometryExtensions;
 
 namespace ImageEditing
 {
@@ -56,7 +57,7 @@ namespace ImageEditing
             // on.
             return CaptureEngine.CaptureRect(new CaptureSettings
             {
-                Rect = ScreenRectHelper.ToRect(rect),
+                Rect = ScreenRectHelper.ToWindowsRect(rect),
                 CaptureMouseCursor = canCaptureMouseCursor && App.Instance.Settings.CaptureMouseCursor
             });
         }

@@ -1,3 +1,4 @@
+using oc = global::SettingsForms.DriveHelper;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -371,7 +372,7 @@ internal class DriveSyncEngine : SyncEngineBase
         lock (base.Sync)
         {
             syncSettings.UpdateDatabase(files, pageToken);
-            CustomSettings.Save(App.ahty.Settings, false);
+            CustomSettings.Save(App.Instance.Settings, false);
         }
         LicenseManager2.ActionTracker.hdz("Sharing", "Sync", "Drive");
         FireProgressChanged(100.0);
@@ -412,7 +413,7 @@ internal class DriveSyncEngine : SyncEngineBase
                 item = driveSyncFile.ID;
             }
             list.Add(Tuple.Create(relativeFilePath, item));
-            if (!App.ahty.Settings.SyncNoOriginalsFolder)
+            if (!App.Instance.Settings.SyncNoOriginalsFolder)
             {
                 switch (mediaType)
                 {
@@ -489,7 +490,7 @@ internal class DriveSyncEngine : SyncEngineBase
             .ToDictionary(
                 (SyncSettingsDrive.DriveSyncFile plf) => plf.ID,
                 (SyncSettingsDrive.DriveSyncFile plf) => plf.RelativeFilePath);
-        if (dictionary.Count == 0 || App.ahty.Settings.SyncNoOriginalsFolder)
+        if (dictionary.Count == 0 || App.Instance.Settings.SyncNoOriginalsFolder)
         {
             return dictionary;
         }

@@ -1,3 +1,7 @@
+using WebRequestHelper = global::ImageEditor.HttpHelper;
+using CloudStorage.Models;
+using ListFolderLongpollResult = global::CloudStorage.Models.PollResult;
+using AccountUsage = global::CloudStorage.Models.SpaceUsage;
 using System;
 using System.IO;
 using System.Linq;
@@ -312,7 +316,7 @@ namespace ImageEditing
 
         #region DownloadFile
 
-        public byte[] Download(string remoteFilePath, ImageFileDeleter.ProgressDelegate progress = null)
+        public byte[] Download(string remoteFilePath, global::ImageEditor.FileUtilities.ProgressDelegate progress = null)
         {
             var settings = new JsonSerializerSettings();
             settings.StringEscapeHandling = StringEscapeHandling.EscapeNonAscii;
@@ -402,7 +406,7 @@ namespace ImageEditing
         /// <param name="filePath">the full path to the file to be uploaded</param>
         /// <param name="destFolderPath">full path to the folder representing the path that the file should be uploaded to</param>
         /// <returns>the remote path of the uploaded file, or null when the upload was cancelled</returns>
-        public string Upload(string filePath, string destFolderPath, ImageFileDeleter.ProgressDelegate progress = null)
+        public string Upload(string filePath, string destFolderPath, global::ImageEditor.FileUtilities.ProgressDelegate progress = null)
         {
             var settings = new JsonSerializerSettings();
             settings.StringEscapeHandling = StringEscapeHandling.EscapeNonAscii;

@@ -77,7 +77,7 @@ namespace ImageEditing
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(parentForm, ex, "EffectBorderControl.OnLoad");
+                global::ImageEditor.ExceptionReportForm.ShowException(parentForm, ex, "EffectBorderControl.OnLoad");
             }
         }
 

@@ -1,9 +1,10 @@
+using FtpHelper = global::ImageEditor.FtpClient;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditing;
 

@@ -23,7 +23,7 @@ namespace ImageEditing
 		internal void AlignToNeighbors(DrawableContainer elementChanging, ref int x, ref int y)
 		{
 			// Holding Shift or Alt turns snapping off for this move.
-			if (containers == null || !App.ahty.Settings.EditorAutoAlignItems || ModifierKeys.HasFlag(Keys.Shift) || ModifierKeys.HasFlag(Keys.Alt) || (elementChanging != null && (elementChanging.ContainerType == DrawableContainerType.Polygon || elementChanging.ContainerType == DrawableContainerType.MagnifyingGlass || elementChanging.ContainerType == DrawableContainerType.WatermarkImage || elementChanging.ContainerType == DrawableContainerType.WatermarkText)))
+			if (containers == null || !App.Instance.Settings.EditorAutoAlignItems || ModifierKeys.HasFlag(Keys.Shift) || ModifierKeys.HasFlag(Keys.Alt) || (elementChanging != null && (elementChanging.ContainerType == DrawableContainerType.Polygon || elementChanging.ContainerType == DrawableContainerType.MagnifyingGlass || elementChanging.ContainerType == DrawableContainerType.WatermarkImage || elementChanging.ContainerType == DrawableContainerType.WatermarkText)))
 			{
 				return;
 			}
@@ -127,16 +127,16 @@ namespace ImageEditing
 			try
 			{
 				step = "2";
-				if (App.ahty.Settings.WindowsTitleBackColor.HasValue)
+				if (App.Instance.Settings.WindowsTitleBackColor.HasValue)
 				{
 					step = "3";
-					TitleBarBackColor = App.ahty.Settings.WindowsTitleBackColor.Value;
+					TitleBarBackColor = App.Instance.Settings.WindowsTitleBackColor.Value;
 				}
 				step = "4";
-				if (App.ahty.Settings.WindowsTitleTextForeColor.HasValue)
+				if (App.Instance.Settings.WindowsTitleTextForeColor.HasValue)
 				{
 					step = "5";
-					TextForeColor = App.ahty.Settings.WindowsTitleTextForeColor.Value;
+					TextForeColor = App.Instance.Settings.WindowsTitleTextForeColor.Value;
 				}
 				step = "6";
 				RedimForm();
@@ -153,10 +153,10 @@ namespace ImageEditing
 					FullRefresh("OnLoad", true);
 				}));
 				step = "11";
-				if (!App.ahty.Settings.EditorShowProperties)
+				if (!App.Instance.Settings.EditorShowProperties)
 				{
 					step = "12";
-					SetPropertiesVisible(App.ahty.Settings.EditorShowProperties);
+					SetPropertiesVisible(App.Instance.Settings.EditorShowProperties);
 				}
 				step = "13";
 				AnalyticsHub.ActionTracker.hdz("Editor", "Load", string.Empty);

@@ -92,7 +92,7 @@ namespace ImageEditing
             {
                 // Policy hides both OCR items. Otherwise the blur item shows only with an OCR
                 // engine and at least one pattern. Any error hides both.
-                if (App.lic.Policies.NoOcr)
+                if (App.Instance.Policies.NoOcr)
                 {
                     contextMenuCopyOcr.Visible = false;
                     contextMenuBlurSensitiveData.Visible = false;
@@ -231,7 +231,7 @@ namespace ImageEditing
                 return;
             }
 
-            CustomSettings set = App.lic.Settings;
+            CustomSettings set = App.Instance.Settings;
 
             System.Windows.Point dpi = ScreenEnvironment.GetDisplayInfo().Dpi;
             // resolution must be int
@@ -368,7 +368,7 @@ namespace ImageEditing
 
         private void SaveWindowBounds()
         {
-            CustomSettings set = App.lic.Settings;
+            CustomSettings set = App.Instance.Settings;
             if (!set.EditorSavePosition || isDragging2 || !Created || IsDisposed)
             {
                 return;

@@ -148,7 +148,7 @@ namespace ImageEditing
 					var sharingAccount = listSharing[0];
 					if (App.Instance.Policies.GetSharing(sharingAccount.SharingType))
 					{
-						App.Instance.Routines.PerformSharing(new[] { new ImageFileItem(currentFilePath) }, this, sharingAccount, "ImageEditor.BtnPublish_Click");
+						App.Instance.Workspace.PerformSharing(new[] { new ImageFileItem(currentFilePath) }, this, sharingAccount, "ImageEditor.BtnPublish_Click");
 						return;
 					}
 				}

@@ -996,7 +996,7 @@ namespace ImageEditing
                 return;
             }
 
-            fom = new ProgressForm("Processing image...");
+            fom = new ImageEditor.ProgressForm("Processing image...");
             fom.Show(this);
 
             // Background removal runs on a thread pool thread. The continuation returns to the UI

@@ -48,7 +48,7 @@ namespace ImageEditing;
 			InstallDiagnostics.Add(entries, Resources2.InstallSettingsTemplate, (() => InstallDiagnostics.GetSettingsTemplateInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppStoreDetector.ProgramFilesFolder, Path.GetDirectoryName(AppInfo.ExecutablePath))));
 			InstallDiagnostics.Add(entries, Resources2.InstallFfmpeg, (() => InstallDiagnostics.GetFfmpegInformation()));
 			InstallDiagnostics.Add(entries, Resources2.InstallAdb, (() => InstallDiagnostics.GetAdbInformation()));
-			InstallDiagnostics.Add(entries, Resources2.InstallLicense, (() => !AnalyticsHub.ValidLicense ? Resources2.InstallLicenseFree : Resources2.InstallLicensePro));
+			InstallDiagnostics.Add(entries, Resources2.InstallLicense, (() => !ImageEditor.LicenseManager2.ValidLicense ? Resources2.InstallLicenseFree : Resources2.InstallLicensePro));
 			InstallDiagnostics.Add(entries, Resources2.InstallActivationKey, (() => string.IsNullOrWhiteSpace(App.Instance.Settings.ActivationKey) ? Resources2.InstallNone : App.Instance.Settings.ActivationKey));
 			InstallDiagnostics.Add(entries, Resources2.InstallActivationSource, (() => InstallDiagnostics.GetLicenseSource()));
 			InstallDiagnostics.Add(entries, Resources2.InstallActivationFiles, (() => InstallDiagnostics.GetLicenseFiles()));
@@ -296,8 +296,8 @@ namespace ImageEditing;
 
 		private static string GetLicenseSource()
 		{
-			if (AnalyticsHub.IsActivationComingFromActivationLicFile())
-				return Resources2.InstallSourceFile + AnalyticsHub.GetActivationLicFile();
+			if (ImageEditor.LicenseManager2.IsActivationComingFromActivationLicFile())
+				return Resources2.InstallSourceFile + ImageEditor.LicenseManager2.GetActivationLicFile();
 			return !string.IsNullOrWhiteSpace(App.Instance.Settings.ActivationKey) ? Resources2.InstallSourceSettings : Resources2.InstallNone;
 		}
 
@@ -309,7 +309,7 @@ namespace ImageEditing;
 			};
 			bool found = false;
 			int num = 0;
-			foreach (string licenseLocation in AnalyticsHub.GetActivationLicFileCandidates())
+			foreach (string licenseLocation in ImageEditor.LicenseManager2.GetCandidateActivationPaths())
 			{
 				bool exists = File.Exists(licenseLocation);
 				// Only the first existing candidate is reported as found; later existing files are

@@ -192,7 +192,7 @@ namespace ImageEditing
         private static void OnContextFormControlRemoved(object sender, System.Windows.Forms.ControlEventArgs e)
         {
             XButton xButton = (XButton)e.Control;
-            QuateTia.Screenpresso.CustomSettings settings = QuateTia.Screenpresso.App.ahty.Settings;
+            QuateTia.Screenpresso.CustomSettings settings = QuateTia.Screenpresso.App.Instance.Settings;
             System.Collections.Generic.List<QuateTia.Screenpresso.LineSettings> lsel = settings.LineSettingsExtraList;
             // Maps the button's position to a list index: positions 3 and 4 give 0, position 5
             // gives 1, and positions 1 or 2 give -1, which takes the promote branch.
@@ -241,7 +241,7 @@ namespace ImageEditing
                 ShowBorders = XBorderVisibility.Always,
                 ShowBordersShadow = false
             };
-            if (QuateTia.Screenpresso.App.ahty.Settings.PreviewDrawableDefaultItems)
+            if (QuateTia.Screenpresso.App.Instance.Settings.PreviewDrawableDefaultItems)
             {
                 xButton.Image = DrawableSettingsForm.RenderPreview(rs.Clone(), QuateTia.Screenpresso.DrawableContainerType.Line, null);
                 // The width fits the image plus about ten pixels per character: a 40×20 preview

@@ -155,7 +155,7 @@ namespace ImageEditing
 				ShowBordersShadow = false,
 				ShowFocus = false
 			};
-			if (!App.ahty.Settings.PreviewDrawableDefaultItems)
+			if (!App.Instance.Settings.PreviewDrawableDefaultItems)
 			{
 				xButton.BackColor = rs.ForeColor;
 				// Width grows by 10 pixels per character with a 25-pixel minimum, so "Preset"
@@ -197,7 +197,7 @@ namespace ImageEditing
 		private static void ContextForm_ControlRemoved(object sender, ControlEventArgs e)
 		{
 			XButton button = (XButton)e.Control;
-			CustomSettings settings = App.ahty.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			List<MagnifyingGlassSettings> mgsel = settings.MagnifyingGlassSettingsExtraList;
 			try
 			{

@@ -11,6 +11,7 @@ using QuateTia.RalreTro;
 
 using QuateTia;
 using QuateTia.Screenpresso;
+using VideoDocument = ImageEditor.EditableVideo;
 namespace ImageEditing {
 	internal partial class MediaPlayerForm : EditorFormBase {
 		private static readonly XLogger Log = new XLogger("MediaPlayerForm", false) ;
@@ -544,7 +545,7 @@ namespace ImageEditing {
 
 				step = "1";
 				// The first load waits without a timeout, while reloads after edits use kek.
-				await videoPlayerControl.kez(playedFilePath, App.ahty.Settings.MediaPlayerAutoPlay, Timeout.InfiniteTimeSpan).ConfigureAwait(true);
+				await videoPlayerControl.kez(playedFilePath, App.Instance.Settings.MediaPlayerAutoPlay, Timeout.InfiniteTimeSpan).ConfigureAwait(true);
 
 				step = "2";
 				// The trim bar needs MediaDuration, which is only valid after the load.
@@ -639,7 +640,7 @@ namespace ImageEditing {
 			UseWaitCursor = true;
 
 			var cancellation = new CancellationTokenSource();
-			var progressForm = new ProgressForm(Resources2.NormalizingSound, (s, args) => cancellation.Cancel(), ProgressBarStyle.Marquee)
+			var progressForm = new ImageEditor.ProgressForm(Resources2.NormalizingSound, (s, args) => cancellation.Cancel(), ProgressBarStyle.Marquee)
 				{ StartPosition = FormStartPosition.Manual } ;
 			progressForm.Location = new Point(Left + (Width - progressForm.Width) / 2, Top + (Height - progressForm.Height) / 2) ;
 			progressForm.Show(this);
@@ -796,7 +797,7 @@ namespace ImageEditing {
 			var screenBounds = Screen.GetBounds(this);
 			// The window maximizes when the video reaches 4/5 of the screen in either direction.
 			// On 1920×1080 that is 1536 wide or 864 high.
-			if (App.ahty.Settings.EditorAlwaysMaximize || videoSize.Width >= screenBounds.Width * 4 / 5 || videoSize.Height >= screenBounds.Height * 4 / 5) {
+			if (App.Instance.Settings.EditorAlwaysMaximize || videoSize.Width >= screenBounds.Width * 4 / 5 || videoSize.Height >= screenBounds.Height * 4 / 5) {
 				WindowState = FormWindowState.Maximized;
 			} else {
 				// Otherwise the window is sized to the video plus the space around the video
@@ -1038,7 +1039,7 @@ namespace ImageEditing {
 						return;
 					}
 					string fileName = CustomSettings.GetDefaultScreenShotFilePath("screenshot", null, null);
-					if (FileFormats.SaveToFile(image, fileName, App.ahty.Settings.ScreenshotQuality, true, true, true, 5)) {
+					if (FileFormats.SaveToFile(image, fileName, App.Instance.Settings.ScreenshotQuality, true, true, true, 5)) {
 						ShowExportedFeedback();
 					}
 				}
@@ -1206,7 +1207,7 @@ namespace ImageEditing {
 				}
 
 				using (VideoFormatDialog videoPropertiesForm = new VideoFormatDialog(playedFilePath)) {
-					var settings = App.ahty.Settings;
+					var settings = App.Instance.Settings;
 					step = "2a";
 					videoPropertiesForm.aimq = parameters.Format;
 

@@ -4,7 +4,7 @@
  * positions. Each control handler then writes its change back into the same NumSettings object on
  * the container and asks the container to redraw. CanClose keeps the panel open while a colour
  * drop-down or the set-default form is showing. A static context form and the nested handler
- * classes keep the default style and the saved-style list in App.ahty.Settings, mapping each
+ * classes keep the default style and the saved-style list in App.Instance.Settings, mapping each
  * button's position among its parent's controls to a list index and recording it in
  * CurrentNumSettingsIndex.
  */
@@ -231,7 +231,7 @@ internal partial class NumSettingsForm : DrawableSettingsForm
 			ShowBorders = XBorderVisibility.Always,
 			ShowFocus = false
 		};
-		if (!App.ahty.Settings.PreviewDrawableDefaultItems)
+		if (!App.Instance.Settings.PreviewDrawableDefaultItems)
 		{
 			button.BackColor = rs.ForeColor;
 			button.Size = new Size(Math.Max(25, btnText.Length * 10), 25);
@@ -272,7 +272,7 @@ internal partial class NumSettingsForm : DrawableSettingsForm
 	private static void ContextForm_ControlRemoved(object sender, ControlEventArgs e)
 	{
 		XButton button = (XButton)e.Control;
-		QuateTia.Screenpresso.CustomSettings settings = App.ahty.Settings;
+		QuateTia.Screenpresso.CustomSettings settings = App.Instance.Settings;
 		System.Collections.Generic.List<QuateTia.Screenpresso.NumSettings> list = settings.NumSettingsExtraList;
 		int index = (button.Parent.Controls.IndexOf(button) + 1) / 2 - 2;
 		// A negative index stands for the default style: the first saved style becomes the new

@@ -1,3 +1,4 @@
+using WebRequestHelper = global::ImageEditor.HttpHelper;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -138,7 +139,7 @@ namespace ImageEditing
 			byte[] bytes = OAuthClient.SendRequest(url, httpMethod, consumerKey, consumerSecret, accesssToken, accessTokenSecret, null);
 			return Encoding.UTF8.GetString(bytes);
 		}
-		public static byte[] SendRequest(string url, string httpMethod, string consumerKey, string consumerSecret, string accesssToken, string accessTokenSecret, ImageFileDeleter.ProgressDelegate progress = null)
+		public static byte[] SendRequest(string url, string httpMethod, string consumerKey, string consumerSecret, string accesssToken, string accessTokenSecret, global::ImageEditor.FileUtilities.ProgressDelegate progress = null)
 		{
 			// Parentheses are escaped up front so the URL that is sent and the path used in the
 			// signature base carry the same %28/%29 form.

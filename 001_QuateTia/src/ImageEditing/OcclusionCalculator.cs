@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using WindowInfo2 = ImageEditor.WindowInfo2;
 
 namespace ImageEditing
 {
@@ -22,7 +23,7 @@ namespace ImageEditing
             foreach (WindowInfo2 window in windows)
             {
                 // Reset first, so windows skipped below never keep an old value.
-                window.OccludedPercent = 0d;
+                window.CoveredPercent = 0d;
             }
 
             if (visibleArea <= 0L)
@@ -45,7 +46,7 @@ namespace ImageEditing
 
                 // Example: for a 100x100 area and a window clipped to 50x40 with 500 of that
                 // covered, 1500 * 100 / 10000 = 15.
-                window.OccludedPercent = visibleCurrentArea * 100d / visibleArea;
+                window.CoveredPercent = visibleCurrentArea * 100d / visibleArea;
                 // Added even when fully covered, so it still covers every later window.
                 occluders.Add(windowBounds);
             }
@@ -60,8 +61,8 @@ namespace ImageEditing
 
             // Windows showing nothing are dropped. Equal shares go to the lower ZOrder first.
             return windows
-                .Where(w => w.OccludedPercent > 0d)
-                .OrderByDescending(w => w.OccludedPercent)
+                .Where(w => w.CoveredPercent > 0d)
+                .OrderByDescending(w => w.CoveredPercent)
                 .ThenBy(w => w.ZOrder)
                 .ToList();
         }

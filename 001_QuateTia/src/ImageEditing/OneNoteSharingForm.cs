@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using QuateTia;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using QuateTia.Screenpresso;
 
 namespace ImageEditing
@@ -65,7 +65,7 @@ namespace ImageEditing
 			helper = new OneNoteUploadOperation { RefreshToken = account.RefreshToken };
 			
 			// Comes after helper is created, so a send started here finds the operation ready.
-			if (App.Info.Settings.SharingAutoClose) btnSend.PerformClick();
+			if (App.Instance.Settings.SharingAutoClose) btnSend.PerformClick();
 		}
 
 		

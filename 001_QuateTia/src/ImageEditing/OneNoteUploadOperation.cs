@@ -1,3 +1,4 @@
+using WebRequestHelper = global::ImageEditor.HttpHelper;
 /*
  * Builds an HTML page from captured files and uploads it, together with the files themselves, as
  * one multipart form to the OneNote pages endpoint. StartUpload runs Upload as a background
@@ -11,7 +12,7 @@ using System;
 using System.Text;
 using System.IO;
 using Newtonsoft.Json;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using QuateTia.Screenpresso;
 
 namespace ImageEditing
@@ -100,7 +101,7 @@ namespace ImageEditing
 			
 			foreach (var paramEarly in _params.ToArray())
 			{
-				if (paramEarly.Type == WebRequestHelper.WebFormParam.ParamType.Value) paramsLate.AddValue(paramEarly.Name, paramEarly.Value);
+				if (paramEarly.Type == WebRequestHelper.WebFormParam.WebFormParmType.FormTypeValue) paramsLate.AddValue(paramEarly.Name, paramEarly.Value);
 				else paramsLate.AddFile(paramEarly.Name, paramEarly.Value);
 			}
 

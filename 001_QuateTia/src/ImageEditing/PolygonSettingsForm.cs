@@ -194,7 +194,7 @@ namespace ImageEditing
 		private static void ContextForm_ControlRemoved(object sender, ControlEventArgs e)
 		{
 			XButton xButton = (XButton)e.Control;
-			CustomSettings customSettings = (App.ahty.Settings as CustomSettings);
+			CustomSettings customSettings = (App.Instance.Settings as CustomSettings);
 			List<PolygonSettings> list = customSettings.PolygonSettingsExtraList;
 			// Integer division maps a button's position to a preset index, so position 1 gives -1
 			// and position 5 gives 1.
@@ -233,7 +233,7 @@ namespace ImageEditing
 			XButton xButton = new XButton();
 			xButton.ShowBorders = XBorderVisibility.Always;
 			xButton.ShowBordersShadow = false;
-			CustomSettings customSettings = (App.ahty.Settings as CustomSettings);
+			CustomSettings customSettings = (App.Instance.Settings as CustomSettings);
 			if (customSettings.PreviewDrawableDefaultItems)
 			{
 				// A clone is rendered, so drawing the preview cannot change the stored preset.

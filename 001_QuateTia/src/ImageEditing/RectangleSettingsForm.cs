@@ -142,7 +142,7 @@ namespace ImageEditing
         private static void ContextForm_ControlRemoved(object sender, ControlEventArgs e)
         {
             XButton parent = (XButton)e.Control;
-            CustomSettings settings = App.ahty.Settings;
+            CustomSettings settings = App.Instance.Settings;
             List<RectangleSettings> rectSettingsExtraList = settings.RectSettingsExtraList;
             int index = (parent.Parent.Controls.IndexOf((Control)parent) + 1) / 2 - 2;
             // A negative index stands for the default slot. The first extra preset is promoted to
@@ -191,7 +191,7 @@ namespace ImageEditing
                 ShowBorders = XBorderVisibility.Always,
                 ShowBordersShadow = false
             };
-            if (!App.ahty.Settings.PreviewDrawableDefaultItems)
+            if (!App.Instance.Settings.PreviewDrawableDefaultItems)
             {
                 xbutton.BackColor = rs.ForeColor;
                 // The width is 10 px per character with a 25 px minimum; an eight-character label

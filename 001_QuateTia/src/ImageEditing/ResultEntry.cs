@@ -70,7 +70,7 @@ namespace ImageEditing
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(FindForm(), ex, $"UrlSharingResult.{nameof(LnkUrl_LinkClicked)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(FindForm(), ex, $"UrlSharingResult.{nameof(LnkUrl_LinkClicked)}");
             }
         }
 

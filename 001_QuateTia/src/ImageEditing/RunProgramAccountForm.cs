@@ -247,7 +247,7 @@ namespace ImageEditing
             catch (Exception ex)
             {
                 // Errors are reported to the user instead of escaping the click handler.
-                ErrorReporter.ShowException(this, ex, "RunProgramAccountForm.BtnBrowse_Click");
+                global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "RunProgramAccountForm.BtnBrowse_Click");
             }
         }
 

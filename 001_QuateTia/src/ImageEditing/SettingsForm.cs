@@ -433,7 +433,7 @@ internal partial class SettingsForm : BaseForm
 		{
 			// Re-reads the proxy settings from the app-wide settings even when the diagnostics
 			// dialog failed, since that dialog can change them.
-			CustomSettings.ProxySettings = App.ahty.Settings.ProxySettings?.Clone();
+			CustomSettings.ProxySettings = App.Instance.Settings.ProxySettings?.Clone();
 		}
 	}
 
@@ -664,7 +664,7 @@ internal partial class SettingsForm : BaseForm
 					CustomSettings.DefaultWorkspace = txtWorkingFolder.Text;
 				}
 			}
-			if (tpSupport.Tag != null && !App.ahty.Policies.NoStats)
+			if (tpSupport.Tag != null && !App.Instance.Policies.NoStats)
 			{
 				CustomSettings.SendDiagnosticData = chkSendDiagnosticData.Checked;
 			}
@@ -683,7 +683,7 @@ internal partial class SettingsForm : BaseForm
 				CustomSettings.ScreenshotCaptureMouse = cbCaptureMouseCursor.Checked;
 				CustomSettings.ScreenshotCaptureContext = chkCaptureContext.Checked;
 				CustomSettings.WatermarkScreenshotIsEnabled = chkWatermarkScreenshot.Checked;
-				if (!App.ahty.Policies.NoOcr)
+				if (!App.Instance.Policies.NoOcr)
 				{
 					CustomSettings.BlurSensitiveData = chkBlurSensitiveData.Checked;
 				}
@@ -705,7 +705,7 @@ internal partial class SettingsForm : BaseForm
 				CustomSettings.AudioMicrophoneAutoGain = chkMicrophoneAutoGain.Checked;
 				CustomSettings.AudioMicrophoneGainDb = (int)numMicrophoneGain.Value;
 				CustomSettings.WatermarkVideoEnable = chkWatermarkVideo.Checked;
-				if (!App.ahty.Policies.NoOcr && VideoBlurFeature.era)
+				if (!App.Instance.Policies.NoOcr && VideoBlurFeature.era)
 				{
 					CustomSettings.VideoBlurSensitiveData = chkVideoBlurSensitiveData.Checked;
 				}
@@ -1054,7 +1054,7 @@ internal partial class SettingsForm : BaseForm
 	/// </summary>
 	private void ApplyPolicies()
 	{
-		QuateTia.Screenpresso.Policies policies = App.ahty.Policies;
+		QuateTia.Screenpresso.Policies policies = App.Instance.Policies;
 		chkSendDiagnosticData.Enabled = !policies.NoStats;
 		btnSendBugReportNow.Enabled = !policies.NoStats && !policies.NoErrorReportingEmail;
 		if (policies.NoUpdate)
@@ -1217,7 +1217,7 @@ internal partial class SettingsForm : BaseForm
 				return;
 			}
 			Cursor.Current = Cursors.WaitCursor;
-			QuateTia.Screenpresso.Policies policies = App.ahty.Policies;
+			QuateTia.Screenpresso.Policies policies = App.Instance.Policies;
 			initialized = false;
 			int selectedIndex = tabCtrl.SelectedIndex;
 			Log.StartMethod("TabCtrl_SelectedIndexChanged", "selectedIndex", selectedIndex);
@@ -1444,8 +1444,8 @@ internal partial class SettingsForm : BaseForm
 				chkLiveUpdate.CheckedChanged += CbLiveUpdate_CheckedChanged;
 			}
 			// Copied so that saving this form does not overwrite keys entered during validation.
-			CustomSettings.ActivationKey = App.ahty.Settings.ActivationKey;
-			CustomSettings.LicenseKey = App.ahty.Settings.LicenseKey;
+			CustomSettings.ActivationKey = App.Instance.Settings.ActivationKey;
+			CustomSettings.LicenseKey = App.Instance.Settings.LicenseKey;
 		}
 		catch (Exception ex)
 		{
@@ -1555,8 +1555,8 @@ internal partial class SettingsForm : BaseForm
 			btnUpgradeToPro.Visible = !LicenseManager2.ValidLicense;
 			// The license dialog may have changed the app-wide keys, so they are copied into the
 			// settings being edited.
-			CustomSettings.ActivationKey = App.ahty.Settings.ActivationKey;
-			CustomSettings.LicenseKey = App.ahty.Settings.LicenseKey;
+			CustomSettings.ActivationKey = App.Instance.Settings.ActivationKey;
+			CustomSettings.LicenseKey = App.Instance.Settings.LicenseKey;
 		}
 		catch (Exception ex)
 		{
@@ -1600,12 +1600,12 @@ internal partial class SettingsForm : BaseForm
 				bool flag = false;
 				if (!string.IsNullOrWhiteSpace(CustomSettings.ActivationKey))
 				{
-					App.ahty.Settings.ActivationKey = CustomSettings.ActivationKey;
+					App.Instance.Settings.ActivationKey = CustomSettings.ActivationKey;
 					flag = true;
 				}
 				if (!string.IsNullOrWhiteSpace(CustomSettings.LicenseKey))
 				{
-					App.ahty.Settings.LicenseKey = CustomSettings.LicenseKey;
+					App.Instance.Settings.LicenseKey = CustomSettings.LicenseKey;
 					flag = true;
 				}
 				if (flag)
@@ -2241,7 +2241,7 @@ internal partial class SettingsForm : BaseForm
 		{
 			return;
 		}
-		QuateTia.Screenpresso.Policies policies = App.ahty.Policies;
+		QuateTia.Screenpresso.Policies policies = App.Instance.Policies;
 		// Listing starts at the second account in SharingAccounts. Accounts whose type is blocked
 		// by policy are not listed.
 		for (int num = 1; num < list.Count; num++)
@@ -2591,7 +2591,7 @@ internal partial class SettingsForm : BaseForm
 		{
 			errorReporter.ShowDialog(this);
 		}
-		CustomSettings.BugReportEmail = App.ahty.Settings.BugReportEmail;
+		CustomSettings.BugReportEmail = App.Instance.Settings.BugReportEmail;
 	}
 
 	/// <summary>
@@ -3541,7 +3541,7 @@ internal partial class SettingsForm : BaseForm
 		internal void PlaceContentGroup()
 		{
 			PlaceRow(checkRow, itemLeft, form.lblVideoContent);
-			PlaceWrappedRow(subItemLeft, App.ahty.Policies.NoOcr ? null : form.chkVideoBlurSensitiveData, form.chkWatermarkVideo);
+			PlaceWrappedRow(subItemLeft, App.Instance.Policies.NoOcr ? null : form.chkVideoBlurSensitiveData, form.chkWatermarkVideo);
 		}
 	}
 

@@ -1,3 +1,4 @@
+using AmazonSharingControl = global::SettingsForms.AmazonSharingControl;
 /*
  * Dialog that sends the given files to an Amazon S3 bucket. It configures an AmazonHelper from the
  * saved account, lets the embedded AmazonSharingControl choose the folder and clipboard template,
@@ -78,7 +79,7 @@ namespace ImageEditing
 			catch (Exception ex)
 			{
 				ms.Exception("OnFormClosing", ex);
-				ErrorReporter.ShowException(this, ex, "AmazonSharingForm.OnFormClosing");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "AmazonSharingForm.OnFormClosing");
 			}
 		}
 
@@ -167,7 +168,7 @@ namespace ImageEditing
 			catch (Exception ex)
 			{
 				ms.Exception("AmazonHelper_ProgressChanged", ex);
-				ErrorReporter.ShowException(this, ex, "AmazonSharingForm.AmazonHelper_ProgressChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "AmazonSharingForm.AmazonHelper_ProgressChanged");
 			}
 		}
 
@@ -269,7 +270,7 @@ namespace ImageEditing
 								XClipboard.SetText(this, clipboardText, false);
 							}
 
-							AnalyticsHub.Tracker.TrackEvent("Sharing", account.SharingType.ToString(), filesPaths.Length.ToString());
+							ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", account.SharingType.ToString(), filesPaths.Length.ToString());
 							// The folder and template used are saved back on the account.
 							account.Folder = sharingUc.CurrentPath;
 							account.Clipboard = sharingUc.ClipboardText;
@@ -289,7 +290,7 @@ namespace ImageEditing
 			catch (Exception ex)
 			{
 				ms.Exception("Helper_StatusChanged", ex);
-				ErrorReporter.ShowException(null, ex, "AmazonSharingForm.Helper_StatusChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "AmazonSharingForm.Helper_StatusChanged");
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace ImageEditing
             SetupForm();
             InitializeStrings();
 
-            if (App.ahty.Policies.NoSettings)
+            if (App.Instance.Policies.NoSettings)
             {
                 lnkSharingAccounts.Visible = false;
             }
@@ -75,14 +75,14 @@ namespace ImageEditing
             {
                 flowLayoutContainer.Controls.Clear();
 
-                List<SharingAccount> accounts = App.ahty.Settings.SharingAccounts;
+                List<SharingAccount> accounts = App.Instance.Settings.SharingAccounts;
 
                 if (AppStoreDetector.IsManagedByAppStore)
                 {
                     // App-store-managed installs never offer e-mail destinations.
                     accounts = accounts.Where(account => account.SharingType != CustomSettings.ShareActionType.EMail).ToList();
                 }
-                Policies policies = App.ahty.Policies;
+                Policies policies = App.Instance.Policies;
                 accounts = accounts.Where(account => policies.GetSharing(account.SharingType)).ToList();
                 int accountsCount = accounts.Count;
                 step = "2";
@@ -178,7 +178,7 @@ namespace ImageEditing
                 // Closes the form hosting this control before sharing starts; the parentForm field
                 // is still passed as the owner.
                 ParentForm.Close();
-                App.ahty.aifg.PerformSharing(mediaItems, parentForm, sa, "SharingUserControl");
+                App.Instance.Workspace.PerformSharing(mediaItems, parentForm, sa, "SharingUserControl");
             }
             catch (Exception ex)
             {
@@ -251,7 +251,7 @@ namespace ImageEditing
         private void SetMenuButtonItems()
         {
             // A null item list counts as zero entries.
-            int count = App.ahty.Settings.SharingHistory.Items?.Count ?? 0;
+            int count = App.Instance.Settings.SharingHistory.Items?.Count ?? 0;
             btnSharingHistory.Text = count > 0 ? I.History + " · " + count.ToString() : I.History;
             // Adds 40 scaled pixels of padding to the measured text width.
             btnSharingHistory.Width = TextRenderer.MeasureText(btnSharingHistory.Text, btnSharingHistory.Font).Width + (int)(40 * XForm.ScaleFactor.Width);

@@ -226,10 +226,10 @@ namespace ImageEditing
 		{
 			XButton xButton = (XButton)e.Control;
 			int num = (xButton.Parent.Controls.IndexOf(xButton) + 1) / 2 - 2;
-			List<TextBubbleSettings> textBubbleSettingsExtraList = App.ahty.Settings.TextBubbleSettingsExtraList;
+			List<TextBubbleSettings> textBubbleSettingsExtraList = App.Instance.Settings.TextBubbleSettingsExtraList;
 			if (num < 0 && textBubbleSettingsExtraList.Count > 0)
 			{
-				App.ahty.Settings.TextBubbleSettingsDefault = textBubbleSettingsExtraList[0];
+				App.Instance.Settings.TextBubbleSettingsDefault = textBubbleSettingsExtraList[0];
 				textBubbleSettingsExtraList.RemoveAt(0);
 			}
 			else if (textBubbleSettingsExtraList.Count > 0)
@@ -240,7 +240,7 @@ namespace ImageEditing
 			{
 				xButton.FindForm().Close();
 			}
-			App.ahty.Settings.CurrentTextBubbleSettingsIndex = -1;
+			App.Instance.Settings.CurrentTextBubbleSettingsIndex = -1;
 		}
 
 		/// <summary>
@@ -269,7 +269,7 @@ namespace ImageEditing
 				ShowBordersShadow = false,
 				ShowFocus = false
 			};
-			if (App.ahty.Settings.PreviewDrawableDefaultItems)
+			if (App.Instance.Settings.PreviewDrawableDefaultItems)
 			{
 				xButton.Image = DrawableSettingsForm.RenderPreview(rs.Clone(), DrawableContainerType.Bubble, null);
 				xButton.Size = new Size(Math.Max(25 + xButton.Image.Width, btnText.Length * 10 + xButton.Image.Width), xButton.Image.Height + 4);

@@ -219,7 +219,7 @@ internal partial class TextSettingsForm : DrawableSettingsForm
     private static void OnPresetButtonRemoved(object sender, ControlEventArgs e)
     {
         XButton xButton = (XButton)e.Control;
-        List<QuateTia.Screenpresso.TextSettings> tSELIST = QuateTia.Screenpresso.App.ahty.Settings.TextSettingsExtraList;
+        List<QuateTia.Screenpresso.TextSettings> tSELIST = QuateTia.Screenpresso.App.Instance.Settings.TextSettingsExtraList;
         // Integer division: index 5 gives (5+1)/2-2 = 1, and index 1 gives 1-2 = -1.
         int num = (xButton.Parent.Controls.IndexOf(xButton) + 1) / 2 - 2;
         if (num >= 0 && tSELIST.Count > 0)
@@ -228,7 +228,7 @@ internal partial class TextSettingsForm : DrawableSettingsForm
         }
         else if (num < 0 && tSELIST.Count > 0)
         {
-            QuateTia.Screenpresso.App.ahty.Settings.TextSettingsDefault = tSELIST[0];
+            QuateTia.Screenpresso.App.Instance.Settings.TextSettingsDefault = tSELIST[0];
             tSELIST.RemoveAt(0);
         }
 
@@ -239,7 +239,7 @@ internal partial class TextSettingsForm : DrawableSettingsForm
             xButton.FindForm().Close();
         }
 
-        QuateTia.Screenpresso.App.ahty.Settings.CurrentTextSettingsIndex = -1;
+        QuateTia.Screenpresso.App.Instance.Settings.CurrentTextSettingsIndex = -1;
     }
 
     /// <summary>
@@ -269,7 +269,7 @@ internal partial class TextSettingsForm : DrawableSettingsForm
         // With previews on, the button shows a rendered image of the preset. Its width is the
         // larger of 25 or 10 pixels per character, plus the image width: for a 40-pixel image and
         // a 4-character label that is max(65, 80) = 80. Its height is the image height plus 4.
-        if (QuateTia.Screenpresso.App.ahty.Settings.PreviewDrawableDefaultItems)
+        if (QuateTia.Screenpresso.App.Instance.Settings.PreviewDrawableDefaultItems)
         {
             xButton.Image = DrawableSettingsForm.RenderPreview(rs.Clone(), QuateTia.Screenpresso.DrawableContainerType.Text, null);
             xButton.Size = new Size(Math.Max(25 + xButton.Image.Width, btnText.Length * 10 + xButton.Image.Width), xButton.Image.Height + 4);

@@ -1,3 +1,4 @@
+using WebRequestHelper = global::ImageEditor.HttpHelper;
 using System;
 using System.Collections.Generic;
 using System.IO;

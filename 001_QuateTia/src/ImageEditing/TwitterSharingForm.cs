@@ -43,7 +43,7 @@ namespace ImageEditing
                     AccessTokenSecret = this.account.AccessTokenSecret
                 };
 
-            if (App.ahty.Settings.SharingAutoClose)
+            if (App.Instance.Settings.SharingAutoClose)
             {
                 btnSend.PerformClick();
             }
@@ -122,7 +122,7 @@ namespace ImageEditing
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(this, ex, $"{nameof(TwitterSharingForm)}.{nameof(TbMessage_TextChanged)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(this, ex, $"{nameof(TwitterSharingForm)}.{nameof(TbMessage_TextChanged)}");
             }
         }
 
@@ -134,7 +134,7 @@ namespace ImageEditing
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(this, ex, $"{nameof(TwitterSharingForm)}.{nameof(BtnShorterUrls_Click)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(this, ex, $"{nameof(TwitterSharingForm)}.{nameof(BtnShorterUrls_Click)}");
             }
         }
         #endregion
@@ -152,7 +152,7 @@ namespace ImageEditing
             catch (Exception ex)
             {
                 log.Exception("TwitterHelper_ProgressChanged", ex);
-                ErrorReporter.ShowException(this, ex, $"{nameof(TwitterSharingForm)}.TwitterHelper_ProgressChanged");
+                global::ImageEditor.ExceptionReportForm.ShowException(this, ex, $"{nameof(TwitterSharingForm)}.TwitterHelper_ProgressChanged");
             }
         }
 
@@ -199,7 +199,7 @@ namespace ImageEditing
                         XClipboard.SetText(this, viewUrl, false);
                     }
 
-                    LicenseManager2.ActionTracker.hdz("Sharing", account.SharingType.ToString());
+                    ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", account.SharingType.ToString());
                     FinishUpload();
                 }
                 finally
@@ -211,7 +211,7 @@ namespace ImageEditing
             catch (Exception ex)
             {
                 log.Exception(nameof(Helper_StatusChanged), ex);
-                ErrorReporter.ShowException((Form)null, ex, $"{nameof(TwitterSharingForm)}.{nameof(Helper_StatusChanged)}");
+                global::ImageEditor.ExceptionReportForm.ShowException((Form)null, ex, $"{nameof(TwitterSharingForm)}.{nameof(Helper_StatusChanged)}");
             }
         }
         #endregion

@@ -338,15 +338,15 @@ namespace ImageEditing
 			// Holding Alt during recording pauses instead of stopping.
 			if (vm.RecordingMode && (Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt)))
 			{
-				App.Instance.Workflows.VideoWorkflow.Pause();
+				App.Instance.Workspace.VideoWorkflow.Pause();
 				return;
 			}
-			App.Instance.Workflows.VideoWorkflow.StartStop();
+			App.Instance.Workspace.VideoWorkflow.StartStop();
 		}
 
 		private void Toolbar_Closed(object a, EventArgs __)
 		{
-			VideoWorkflow2 videoWorkflow = App.Instance.Workflows.VideoWorkflow;
+			VideoWorkflow2 videoWorkflow = App.Instance.Workspace.VideoWorkflow;
 			// Closing the toolbar aborts an active or paused recording.
 			if (videoWorkflow.State == VideoWorkflowState.Recording || videoWorkflow.IsPaused)
 			{

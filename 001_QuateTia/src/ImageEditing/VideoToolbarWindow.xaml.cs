@@ -432,7 +432,7 @@ namespace ImageEditing
 
         private void BtnRestart_Click(object sender, RoutedEventArgs e)
         {
-            SettingsNavigator instance = App.Instance.Controller;
+            SettingsNavigator instance = App.Instance.Workspace;
             VideoWorkflow2 videoWorkflow = instance.VideoWorkflow;
             // True only when recording was running. It is then paused so the question is asked
             // with capture halted.
@@ -477,7 +477,7 @@ namespace ImageEditing
 
         private void BtnSleep_Click(object sender, RoutedEventArgs e)
         {
-            App.Instance.Controller.menuItemPause.PerformClick();
+            App.Instance.Workspace.menuItemPause.PerformClick();
         }
 
         private void BtnStartStop_Click(object sender, RoutedEventArgs e)

@@ -51,7 +51,7 @@ namespace ImageEditing
             {
                 base.OnLoad(e);
 
-                CustomSettings settings = App.Current.Settings;
+                CustomSettings settings = App.Instance.Settings;
 
                 if (settings.WorkspaceSelectorLocation != null)
                 {
@@ -101,7 +101,7 @@ namespace ImageEditing
 
                 if (this.initialized)
                 {
-                    App.Current.Settings.WorkspaceSelectorLocation = this.Location;
+                    App.Instance.Settings.WorkspaceSelectorLocation = this.Location;
                 }
             }
             catch (Exception ex)
@@ -118,7 +118,7 @@ namespace ImageEditing
 
                 if (this.initialized)
                 {
-                    App.Current.Settings.WorkspaceSelectorSize = this.Size;
+                    App.Instance.Settings.WorkspaceSelectorSize = this.Size;
                 }
             }
             catch (Exception ex)

@@ -167,7 +167,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser("https://aws.amazon.com", false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://aws.amazon.com", false);
                 this.lnkCreateAnAccount.LinkVisited = true;
             }
             catch (Exception ex)

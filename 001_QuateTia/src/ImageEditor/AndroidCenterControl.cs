@@ -118,7 +118,7 @@ namespace ImageEditor
 			string step = "1";
 			try
 			{
-				if (App.ahpv.aibg.Processing)
+				if (App.Instance.Workspace.Processing)
 				{
 					return;
 				}
@@ -139,16 +139,16 @@ namespace ImageEditor
 				}
 
 				step = "2";
-				App.ahpv.aibg.HideWorkspace();
+				App.Instance.Workspace.HideWorkspace();
 				// This creates outputReceiver, so it must come before the shell command that uses
 				// it.
 				UpdateDisplayForRecording(true);
 				step = "3";
 				string bitRate = string.Empty;
-				int? androidBitRate = App.ahpv.Settings.AndroidBitRate;
+				int? androidBitRate = App.Instance.Settings.AndroidBitRate;
 				if (androidBitRate.HasValue)
 				{
-					androidBitRate = App.ahpv.Settings.AndroidBitRate;
+					androidBitRate = App.Instance.Settings.AndroidBitRate;
 					bitRate = string.Format("--bit-rate {0}M ", androidBitRate.Value);
 				}
 
@@ -214,13 +214,13 @@ namespace ImageEditor
 				}
 
 				step = "11";
-				LicenseManager2.Tracker.hcx("Screenshots", "VideoAndroid");
-				LicenseManager2.Tracker.hcx("Video", "RecordType", "Android");
+				LicenseManager2.Tracker.TrackEvent("Screenshots", "VideoAndroid");
+				LicenseManager2.Tracker.TrackEvent("Video", "RecordType", "Android");
 				File.SetCreationTime(defaultVideoFilePath, DateTime.Now);
 				ClipboardHelper.CopyFileToClipboard(FindForm(), defaultVideoFilePath);
 				Cursor.Current = Cursors.Default;
 				step = "12";
-				CustomSettings settings = App.ahpv.Settings;
+				CustomSettings settings = App.Instance.Settings;
 				VideoConverterParameters videoConverterParameter = VideoConverterParameters.FromSettings(defaultVideoFilePath);
 				if (settings.DisplayPreview)
 				{
@@ -237,7 +237,7 @@ namespace ImageEditor
 							File.Delete(defaultVideoFilePath);
 							if (settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.DoNothing && settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.Print)
 							{
-								App.ahpv.aibg.DisplayWorkspace("AndroidCenterUserControl.OnFormClosed");
+								App.Instance.Workspace.DisplayWorkspace("AndroidCenterUserControl.OnFormClosed");
 								return;
 							}
 						}
@@ -272,7 +272,7 @@ namespace ImageEditor
 				ClipboardHelper.CopyFileToClipboard(FindForm(), defaultVideoFilePath);
 				if (settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.DoNothing && settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.Print)
 				{
-					WorkspaceForm workspace = App.ahpv.aibg.DisplayWorkspace(defaultVideoFilePath, "AndroidCenterUserControl.BtnVideo_Click");
+					WorkspaceForm workspace = App.Instance.Workspace.DisplayWorkspace(defaultVideoFilePath, "AndroidCenterUserControl.BtnVideo_Click");
 					foreach (SharingAccount sharingAccount in settings.SharingAccounts)
 					{
 						if (sharingAccount.AutoRun && sharingAccount.SupportedMedias.HasFlag(MediaType.Video))
@@ -311,7 +311,7 @@ namespace ImageEditor
 			RawImage rawImage = null;
 			try
 			{
-				if (!App.ahpv.aibg.Processing)
+				if (!App.Instance.Workspace.Processing)
 				{
 					Cursor.Current = Cursors.WaitCursor;
 					str = "2";
@@ -324,8 +324,8 @@ namespace ImageEditor
 						str = "5";
 						// str is passed by ref so FinishCapture can advance the step shown in an
 						// exception report.
-						App.ahpv.aibg.aigz.FinishCapture((Bitmap)image, ref str, null, null);
-						LicenseManager2.Tracker.hcx("Screenshots", "ScreenshotAndroid");
+						App.Instance.Workspace.Capture.FinishCapture((Bitmap)image, ref str, null, null);
+						LicenseManager2.Tracker.TrackEvent("Screenshots", "ScreenshotAndroid");
 					}
 					else
 					{

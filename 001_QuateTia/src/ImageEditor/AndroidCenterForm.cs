@@ -112,7 +112,7 @@ namespace ImageEditor
                 base.OnFormClosed(e);
                 // The result is discarded on purpose; the workspace is shown again without waiting
                 // for it.
-                _ = App.Context.Workspace.DisplayWorkspace("AndroidCenterForm.OnFormClosed");
+                _ = App.Instance.Workspace.DisplayWorkspace("AndroidCenterForm.OnFormClosed");
             }
             catch (Exception ex)
             {
@@ -248,12 +248,12 @@ namespace ImageEditor
                 {
                     // Only select the device's tab
                     this.tabControl.SelectedIndex = i;
-                    ((DevicePanel)(this.tabControl.SelectedTab.Controls[0])).SetDevice(device);
+                    ((AndroidCenterControl)(this.tabControl.SelectedTab.Controls[0])).SetDevice(device);
                     return;
                 }
 
                 // Device was added to the list
-                DevicePanel page = new DevicePanel(device);
+                AndroidCenterControl page = new AndroidCenterControl(device);
                 XTabPage tabPage = new XTabPage
                 {
                     BackColor = this.BackColor,

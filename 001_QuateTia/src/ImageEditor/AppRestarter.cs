@@ -18,7 +18,7 @@ namespace ImageEditor
             _logger.StartMethod("RestartApp");
             // The restart runs from the exit handler, so the new process is only started once this
             // one is shutting down.
-            App.Instance.ApplicationExits = new EventHandler(App_ApplicationExits);
+            App.Instance.ExitHandler = new EventHandler(App_ApplicationExits);
             System.Windows.Forms.Application.Exit();
         }
 

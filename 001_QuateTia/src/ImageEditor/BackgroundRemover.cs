@@ -146,7 +146,7 @@ namespace ImageEditor
                     if (whiteBackground)
                     {
                         // Colour removal takes the top-left pixel as the background colour.
-                        ImageHelper.ReplaceColor(result, result.GetPixel(0, 0), Color.White);
+                        ImageHelper.ReplaceColor(result, result.GetPixel(0, 0), System.Drawing.Color.White);
                     }
                     else
                     {
@@ -161,7 +161,7 @@ namespace ImageEditor
                         bitmap2.SetResolution(source.HorizontalResolution, source.VerticalResolution);
                         using (Graphics graphics = Graphics.FromImage(bitmap2))
                         {
-                            graphics.Clear(Color.White);
+                            graphics.Clear(System.Drawing.Color.White);
                             // The extracted foreground is composited over white at the same size,
                             // so transparency becomes white.
                             graphics.DrawImageUnscaled(result, Point.Empty);

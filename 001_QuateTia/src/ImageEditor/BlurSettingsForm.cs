@@ -96,7 +96,7 @@ namespace ImageEditor
 			try
 			{
 				// A clone is stored so later edits to this shape do not change the saved default.
-				App.ahpv.Settings.BlurSettings = (BlurSettings)blurContainer.DrawSettings.Clone();
+				App.Instance.Settings.BlurSettings = (BlurSettings)blurContainer.DrawSettings.Clone();
 				Close();
 			}
 			catch (Exception ex)

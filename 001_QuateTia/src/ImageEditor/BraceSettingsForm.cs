@@ -229,7 +229,7 @@ namespace ImageEditor
 		private static void PresetsFormControlRemoved(object sender, ControlEventArgs e)
 		{
 			XButton button = (XButton)e.Control;
-			CustomSettings settings = App.ahpv.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			List<BraceSettings> extraList = settings.BraceSettingsExtraList;
 			// Two controls per entry, shifted by two: positions 1–2 give -1 (the default), 3–4
 			// give 0, 5–6 give 1.
@@ -274,7 +274,7 @@ namespace ImageEditor
 			};
 			// With previews on, the button shows a rendered preview image; otherwise it is filled
 			// with the preset colour.
-			if (App.ahpv.Settings.PreviewDrawableDefaultItems)
+			if (App.Instance.Settings.PreviewDrawableDefaultItems)
 			{
 				val.Image = DrawableSettingsForm.RenderPreviewBitmap(rs.Clone(), DrawableContainerType.Brace, null);
 				// Width allows about 10 px per character of text, plus the image, and never less

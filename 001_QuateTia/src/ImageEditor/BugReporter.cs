@@ -1,7 +1,8 @@
 namespace ImageEditor;
 
 using QuateTia;
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
+using Resources2 = QuateTia.Screenpresso.Resources2;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -33,15 +34,15 @@ internal static class BugReporter
         {
             // A missing policy object counts as enabled; either flag set to true disables
             // reporting.
-            var policies = QuateTia.Obrovio.App.ahpv?.Policies;
+            var policies = QuateTia.Screenpresso.App.Instance?.Policies;
             return policies?.NoStats != true && policies?.NoErrorReportingEmail != true;
         };
         internal Func<string> GetVersion = () => AppInfo.Version.ToString();
-        internal Func<string> GetLanguage = () => QuateTia.Obrovio.Resources2.TwoLetterISOLanguageName;
+        internal Func<string> GetLanguage = () => QuateTia.Screenpresso.Resources2.TwoLetterISOLanguageName;
         internal Func<bool> HasValidLicense = () => LicenseManager2.ValidLicense;
         internal Func<string> GetSessionId = TelemetryClient.GetMachineGuid;
         internal Func<string> GetUserId = TelemetryClient.GetCurrentUserSid;
-        internal Func<string, HttpWebRequest> CreateWebRequest = url => QuateTia.Obrovio.ProxySettings.CreateNewWebRequest(url, false, null);
+        internal Func<string, HttpWebRequest> CreateWebRequest = url => QuateTia.Screenpresso.ProxySettings.CreateNewWebRequest(url, false, null);
         internal Func<Uri, bool> IsTrustedUploadUri = uri =>
             uri.Scheme == Uri.UriSchemeHttps && uri.Port == 443 &&
             string.IsNullOrEmpty(uri.UserInfo) &&

@@ -70,7 +70,7 @@ namespace ImageEditor
 			Stopwatch stopwatch = Stopwatch.StartNew();
 			hdr = false;
 			IntPtr monitor = CaptureSource.GetMonitor(screen);
-			bool captureHardwareRendering = App.UiSettings?.Settings.CaptureHardwareRendering ?? true;
+			bool captureHardwareRendering = App.Instance?.Settings.CaptureHardwareRendering ?? true;
 			using (Factory1 factory = new Factory1())
 			{
 				for (int adapterIndex = 0; adapterIndex < factory.GetAdapterCount1(); adapterIndex++)
@@ -90,7 +90,7 @@ namespace ImageEditor
 							{
 								// HDR means the output uses the PQ / BT.2020 color space. Outputs
 								// that do not expose Output6 are always treated as SDR.
-								hdr = (ignoreHdrSetting || (App.UiSettings?.Settings.ScreenshotHdr ?? true)) && output2 != null && output2.Description1.ColorSpace == ColorSpaceType.RgbFullG2084NoneP2020;
+								hdr = (ignoreHdrSetting || (App.Instance?.Settings.ScreenshotHdr ?? true)) && output2 != null && output2.Description1.ColorSpace == ColorSpaceType.RgbFullG2084NoneP2020;
 							}
 							AdapterDescription1 description = adapter.Description1;
 							Logger.Info("FindAdapter", 1, new object[]

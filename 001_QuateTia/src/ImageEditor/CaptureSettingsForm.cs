@@ -48,8 +48,8 @@ sealed class CaptureSettingsForm : System.Windows.Forms.Form
         {
             Text = "Automatically blur sensitive text in video (PRO)",
             AutoSize = true,
-            Checked = FeatureGate.eqm && settings.VideoBlurSensitiveData,
-            Enabled = FeatureGate.eqm,
+            Checked = FeatureGate.VideoBlurEnabled && settings.VideoBlurSensitiveData,
+            Enabled = FeatureGate.VideoBlurEnabled,
         };
         var quality = new System.Windows.Forms.ComboBox
         {
@@ -149,7 +149,7 @@ sealed class CaptureSettingsForm : System.Windows.Forms.Form
         {
             // Both license checks run before any setting is written, so a rejected click changes
             // nothing. DialogResult is not set, so the dialog stays open showing the message.
-            if (privacy.Checked && (!LicenseManager2.ValidLicense || global::QuateTia.Screenpresso.App.ahpv.Policies.NoOcr)) { status.Text = "Video privacy detection requires PRO and Windows OCR to be enabled."; return; }
+            if (privacy.Checked && (!LicenseManager2.ValidLicense || global::QuateTia.Screenpresso.App.Instance.Policies.NoOcr)) { status.Text = "Video privacy detection requires PRO and Windows OCR to be enabled."; return; }
             if (gate.Checked && !LicenseManager2.ValidLicense) { status.Text = "Microphone noise reduction requires PRO."; return; }
             settings.CaptureHardwareAcquisition = capture.Checked;
             settings.CaptureHardwareRendering = rendering.Checked;
@@ -159,7 +159,7 @@ sealed class CaptureSettingsForm : System.Windows.Forms.Form
             settings.VideoCompressionHardwareAcceleration = hardware.Checked;
             // When the gate is off, the checkbox is forced unchecked and disabled. Skipping the
             // write keeps the stored value as it was.
-            if (FeatureGate.eqm) settings.VideoBlurSensitiveData = privacy.Checked;
+            if (FeatureGate.VideoBlurEnabled) settings.VideoBlurSensitiveData = privacy.Checked;
             settings.AudioNoiseGate = gate.Checked;
             settings.AudioNoiseGateThreshold = (float)threshold.Value;
             settings.AudioLoopbackVsMicrophoneBalance = (float)balance.Value;

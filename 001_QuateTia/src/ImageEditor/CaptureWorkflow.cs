@@ -1,16 +1,24 @@
+using SharingAccount = QuateTia.Screenpresso.SharingAccount;
 using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using QuateTia;
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
+using Resources2 = QuateTia.Screenpresso.Resources2;
 using QuateTia.RalreTro;
 using System.IO;
 using System.Diagnostics;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using System.Drawing.Drawing2D;
+using CaptureType = QuateTia.Screenpresso.CaptureType;
+using ImageContainer = QuateTia.Screenpresso.ImageContainer;
+using BlurContainer = QuateTia.Screenpresso.BlurContainer;
+using EditableImageMetadata = QuateTia.Screenpresso.EditableImageMetadata;
+using WindowContext = ImageEditing.WindowContext;
+using CursorInfo = ImageEditing.CursorInfo;
 namespace ImageEditor
 {
 	internal partial class CaptureWorkflow
@@ -112,18 +120,214 @@ namespace ImageEditor
 			}
 		}
 
+		/// <summary>
+		/// Runs the capture chosen in CurrentCaptureType: a screenshot goes through CaptureService
+		/// and then FinishCapture; a scrolling capture starts the live scroll; a video shows the
+		/// video target. A given region (command line) is captured as it is, without selection.
+		/// processing stays set while a scrolling capture or a video target is open; the other
+		/// kinds reset the workflow when they return.
+		/// </summary>
+		private void DoVideoOrScreenshot(bool fromMenu, bool fromCommandLine, Rectangle? region, bool fromHotkey)
+		{
+			CaptureType captureType = this.CurrentCaptureType;
+			CaptureWorkflow.Log.StartMethod("DoVideoOrScreenshot", new object[]
+			{
+				"captureType",
+				captureType,
+				"fromMenu",
+				fromMenu,
+				"fromCommandLine",
+				fromCommandLine,
+				"region",
+				region,
+				"fromHotkey",
+				fromHotkey
+			});
+			if (this.processing || captureType == CaptureType.None)
+			{
+				CaptureWorkflow.Log.Warn("DoVideoOrScreenshot", 1, new object[]
+				{
+					"processing",
+					this.processing
+				});
+				return;
+			}
+			this.processing = true;
+			bool keepProcessing = false;
+			string errorTitle = "DoVideoOrScreenshot";
+			try
+			{
+				this.systrayForm.QuickCaptureFormVisible(false);
+				switch (captureType)
+				{
+				case CaptureType.Video:
+				case CaptureType.VideoRegion:
+					// Video shows the target with its toolbar; VideoRegion only the target frame.
+					this.ShowVideoTargetManager(captureType == CaptureType.Video);
+					keepProcessing = true;
+					break;
+				case CaptureType.ScreenshotAutoscroll:
+				case CaptureType.ScreenshotAutoscrollHelp:
+					if (captureType == CaptureType.ScreenshotAutoscrollHelp || !App.ahpv.Settings.FirstTimeSettings.NoLiveScrollHelpForm)
+					{
+						using (ScrollingCaptureHelpForm helpForm = new ScrollingCaptureHelpForm())
+						{
+							if (helpForm.ShowDialog() != DialogResult.OK)
+							{
+								break;
+							}
+						}
+					}
+					keepProcessing = this.DoLiveScroll(region);
+					break;
+				case CaptureType.ScreenshotDelay:
+					if (this.ShowCountdown(true))
+					{
+						this.FinishCaptureResult(ImageEditing.CaptureService.CaptureFullScreen(), captureType, ref errorTitle);
+					}
+					break;
+				default:
+					this.FinishCaptureResult(this.CaptureScreenshot(captureType, region), captureType, ref errorTitle);
+					break;
+				}
+			}
+			catch (Exception exception)
+			{
+				CaptureWorkflow.Log.Exception("DoVideoOrScreenshot", exception);
+				keepProcessing = false;
+				CaptureWorkflow.ReportCaptureFailure(exception, captureType, "DoVideoOrScreenshot", fromCommandLine);
+				ExceptionReportForm.ShowException(null, exception, "CaptureWorkflow.DoVideoOrScreenshot", errorTitle, false);
+			}
+			finally
+			{
+				if (!keepProcessing)
+				{
+					this.EndDoVideoOrScreenshot();
+				}
+			}
+		}
+
+		/// <summary>
+		/// The screenshot of one capture kind; null when the kind takes no screenshot. The region
+		/// kinds wait for the countdown when it is on.
+		/// </summary>
+		private ImageEditing.CaptureResult CaptureScreenshot(CaptureType captureType, Rectangle? region)
+		{
+			if (region != null)
+			{
+				return ImageEditing.CaptureService.CaptureRectangle(region.Value, true);
+			}
+			switch (captureType)
+			{
+			case CaptureType.ScreenshotActiveWindow:
+				return ImageEditing.CaptureService.CaptureActiveWindow();
+			case CaptureType.ScreenshotFullScreen:
+				return ImageEditing.CaptureService.CaptureFullScreen();
+			case CaptureType.ScreenshotAllScreens:
+				return ImageEditing.CaptureService.CaptureAllScreens();
+			case CaptureType.ColorPicker:
+				return ImageEditing.CaptureService.ColorPicker();
+			case CaptureType.ScreenshotLastRegion:
+				if (this.lastRegion != null)
+				{
+					return ImageEditing.CaptureService.CaptureRectangle(this.lastRegion.Value, true);
+				}
+				return this.ShowCountdown(false) ? ImageEditing.CaptureService.CaptureRegion(App.ahpv.Settings.CaptureMouseCursor) : null;
+			case CaptureType.ScreenshotRegion:
+			case CaptureType.ScreenshotRect:
+			case CaptureType.ReconizeText:
+			case CaptureType.ReconizeQRCode:
+				return this.ShowCountdown(false) ? ImageEditing.CaptureService.CaptureRegion(App.ahpv.Settings.CaptureMouseCursor) : null;
+			default:
+				CaptureWorkflow.Log.Warn("CaptureScreenshot", 1, new object[]
+				{
+					"captureType",
+					captureType
+				});
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Hands a capture result on: a colour goes to the clipboard, a text or QR-code capture
+		/// to recognition, any other image to FinishCapturePrivate. A cancelled capture (command
+		/// result) does nothing.
+		/// </summary>
+		private void FinishCaptureResult(ImageEditing.CaptureResult result, CaptureType captureType, ref string errorTitle)
+		{
+			if (result == null || result.OutputType == ImageEditing.OutputType.CommandResult)
+			{
+				CaptureWorkflow.Log.Info("FinishCaptureResult", 1, new object[]
+				{
+					"output",
+					(result != null) ? result.Output : null
+				});
+				return;
+			}
+			if (result.OutputType == ImageEditing.OutputType.Color)
+			{
+				XClipboard.SetText(this.systrayForm, ImageEditing.CaptureResultExtensions.FormatPixelColor(result, true), true);
+				return;
+			}
+			Bitmap bitmap = ImageEditing.CaptureResultExtensions.GetImage(result);
+			Rectangle? captured = ImageEditing.CaptureResultExtensions.GetCaptureRectangle(result);
+			if (captured != null)
+			{
+				this.lastRegion = captured;
+			}
+			LicenseManager2.Tracker.hcx("Screenshots", captureType.ToString());
+			if (captureType == CaptureType.ReconizeText)
+			{
+				this.FinishCaptureReconizeText(bitmap);
+				return;
+			}
+			if (captureType == CaptureType.ReconizeQRCode)
+			{
+				this.FinishCaptureReconizeQRCode(bitmap);
+				return;
+			}
+			using (bitmap)
+			{
+				this.FinishCapturePrivate(bitmap, ref errorTitle, ImageEditing.CaptureResultExtensions.GetCursorInfo(result), null, result.Context, result.ImageInfo);
+			}
+		}
+
+		/// <summary>
+		/// Selects the region (unless given) and starts the live scroll; false when the selection
+		/// was cancelled.
+		/// </summary>
+		private bool DoLiveScroll(Rectangle? region)
+		{
+			WindowContext windowContext = null;
+			if (region == null)
+			{
+				ImageEditing.CaptureResult result = ImageEditing.CaptureService.CaptureRegion(false);
+				region = (result != null && result.OutputType == ImageEditing.OutputType.Bitmap) ? ImageEditing.CaptureResultExtensions.GetCaptureRectangle(result) : null;
+				windowContext = (result != null) ? result.Context : null;
+			}
+			if (region == null || region.Value.Width <= 0 || region.Value.Height <= 0)
+			{
+				return false;
+			}
+			this.liveScrollWindowContext = windowContext;
+			Rectangle area = region.Value;
+			// StartLiveScroll resets the workflow itself when it fails.
+			this.StartLiveScroll(area, new System.Windows.Rect(area.X, area.Y, area.Width, area.Height));
+			return true;
+		}
+
 		private static void OpenBrowserExtensionPage(IntPtr windowHandle)
 		{
 			if (windowHandle == IntPtr.Zero)
 			{
 				return;
 			}
-			FirstTimeSettings firstTimeSettings = App.ahpv.Settings.FirstTimeSettings;
+			FirstTimeSettings firstTimeSettings = App.Instance.Settings.FirstTimeSettings;
 			if (firstTimeSettings.InstallBrowserExtensionDone)
 			{
 				return;
 			}
-			App.ahpv.aibg.BeginInvoke(new MethodInvoker(delegate()
+			App.Instance.Workspace.BeginInvoke(new MethodInvoker(delegate()
 			{
 				try
 				{
@@ -146,7 +350,7 @@ namespace ImageEditor
 
 		private static string SelectScreenshotsFolder()
 		{
-			CustomSettings settings = App.ahpv.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			// The workspace picker appears only when asking is enabled and more than one workspace
 			// exists. Cancelling returns null, and choosing no workspace clears CurrentWorkspace.
 			if (settings.WorkspacesAlwaysAsk && settings.WorkspaceSettings.Count > 1)
@@ -233,11 +437,11 @@ namespace ImageEditor
 
 		private bool ShowCountdown(bool displayWhateverSettings)
 		{
-			if (!displayWhateverSettings && !App.ahpv.Settings.ScreenshotCountdown)
+			if (!displayWhateverSettings && !App.Instance.Settings.ScreenshotCountdown)
 			{
 				return true;
 			}
-			using (CountdownCaptureForm frm = new CountdownCaptureForm(App.ahpv.Settings.ScreenshotCaptureDelay))
+			using (CountdownCaptureForm frm = new CountdownCaptureForm(App.Instance.Settings.ScreenshotCaptureDelay))
 			{
 				frm.StartPosition = FormStartPosition.CenterScreen;
 				return frm.ShowDialog() == DialogResult.OK;
@@ -255,7 +459,7 @@ namespace ImageEditor
 			CaptureWorkflow.Log.StartMethod("FinishCaptureReconizeQRCode", new object[0]);
 			// The image is disposed immediately after decoding, so callers must not use it
 			// afterwards. A null result means no QR code was found.
-			string text = QrCodeDecoder.jqu(img);
+			string text = QrCodeHelper.ReadQrCode(img);
 			img.Dispose();
 			CaptureWorkflow.Log.Info("FinishCaptureReconizeQRCode", 1, new object[]
 			{
@@ -269,7 +473,7 @@ namespace ImageEditor
 			}
 			// URL-like text is opened in the browser and copied to the clipboard without a
 			// notification; other text is copied and a balloon tip is shown.
-			if (App.ahpv.Settings.QrcodeOpenBrowser && (text.StartsWith("http://") || text.StartsWith("https://") || text.StartsWith("www.")))
+			if (App.Instance.Settings.QrcodeOpenBrowser && (text.StartsWith("http://") || text.StartsWith("https://") || text.StartsWith("www.")))
 			{
 				XClipboard.SetText(this.systrayForm, text, false);
 				AboutBox.OpenInDefaultBrowser(text, false);
@@ -361,7 +565,7 @@ namespace ImageEditor
 			});
 			try
 			{
-				using (XDpiAware.Activate("CaptureWorkflow.StartLiveScroll", true))
+				using (QuateTia.Screenpresso.XDpiAware.Activate("CaptureWorkflow.StartLiveScroll", true))
 				{
 					CaptureWorkflow stateContainer = this;
 					VideoTargetWindow videoTargetWindow = new VideoTargetWindow(new VideoTargetViewModel
@@ -405,7 +609,7 @@ namespace ImageEditor
 					};
 					this.scrollingPreview.Show();
 				}
-				ScrollingCaptureSession result = new ScrollingCaptureSession(region, App.ahpv.Settings.ScrollingCaptureMaxPixels, this.scrollingPreview.ahpz);
+				ScrollingCaptureSession result = new ScrollingCaptureSession(region, App.Instance.Settings.ScrollingCaptureMaxPixels, this.scrollingPreview.ahpz);
 				result.Progress += this.OnLiveScrollProgress;
 				result.ahsf += this.OnLiveScrollError;
 				this.liveScrollSession = result;
@@ -569,7 +773,7 @@ namespace ImageEditor
 				}
 				else
 				{
-					LicenseManager2.Tracker.hcx("Screenshots", CaptureType.ScreenshotAutoscroll.ToString());
+					LicenseManager2.Tracker.TrackEvent("Screenshots", CaptureType.ScreenshotAutoscroll.ToString());
 					// The window context is consumed once and cleared so that a later scroll
 					// capture cannot reuse it.
 					WindowContext windowContext = this.liveScrollWindowContext;
@@ -638,7 +842,7 @@ namespace ImageEditor
 					CaptureWorkflow.Log.Exception("SaveScreenshot", exception);
 				}
 			}
-			return MediaHelper.SaveToFile(bitmap, filePath, App.ahpv.Settings.ScreenshotQuality, true, true, true, 5);
+			return MediaHelper.SaveToFile(bitmap, filePath, App.Instance.Settings.ScreenshotQuality, true, true, true, 5);
 		}
 
 		/// <summary>
@@ -674,7 +878,7 @@ namespace ImageEditor
 				"bitmap.Height",
 				bitmap.Height
 			});
-			CustomSettings settings = App.ahpv.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			// Raw pixels are captured only when an HDR capture exists and a JXR target is
 			// possible, before resize, effects or overlays change the bitmap; SaveScreenshot later
 			// matches the HDR data against these bytes.
@@ -686,7 +890,7 @@ namespace ImageEditor
 			errorTitle = "FinishCapture3";
 			if (settings.DefaultResizeEnable)
 			{
-				LicenseManager2.Tracker.hcx("Screenshot actions", "Auto resize");
+				LicenseManager2.Tracker.TrackEvent("Screenshot actions", "Auto resize");
 				// ResizeImage and ApplyEffects return a new bitmap that replaces the local
 				// reference; the caller's bitmap is not reassigned.
 				bitmap = ImageHelper.ResizeImage(bitmap, settings.DefaultResize, SmoothingMode.HighQuality, InterpolationMode.HighQualityBicubic);
@@ -694,7 +898,7 @@ namespace ImageEditor
 			errorTitle = "FinishCapture4";
 			if (settings.DefaultEffectsEnable && settings.DefaultEffects != null)
 			{
-				LicenseManager2.Tracker.hcx("Screenshot actions", "Auto effect");
+				LicenseManager2.Tracker.TrackEvent("Screenshot actions", "Auto effect");
 				// A failing effect is reported but does not abort the capture; the unmodified
 				// bitmap continues down the pipeline.
 				try
@@ -816,7 +1020,7 @@ namespace ImageEditor
 				}
 			}
 			errorTitle = "FinishCapture14";
-			LicenseManager2.Tracker.hcx("File format", Path.GetExtension(imgFilepath));
+			LicenseManager2.Tracker.TrackEvent("File format", Path.GetExtension(imgFilepath));
 			errorTitle = "FinishCapture15";
 			if (settings.CaptureAutoPrint)
 			{
@@ -919,7 +1123,7 @@ namespace ImageEditor
 					case CustomSettings.ScreenshotAction.OpenEditor:
 					{
 						errorTitle = "FinishCapture22b";
-						Form imageEditorForm = App.ahpv.aibg.OpenImageEditor(imgFilepath);
+						Form imageEditorForm = App.Instance.Workspace.OpenImageEditor(imgFilepath);
 						if (imageEditorForm != null)
 						{
 							// Sharing and the optional workspace display are deferred until the
@@ -989,7 +1193,7 @@ namespace ImageEditor
 					ws = this.systrayForm.DisplayWorkspace(imgFilepath, "PerformAfterScreenshotActions");
 				}
 				step = "3";
-				List<SharingAccount> sharingAcounts = (from sa in App.ahpv.Settings.SharingAccounts
+				List<SharingAccount> sharingAcounts = (from sa in App.Instance.Settings.SharingAccounts
 				where sa.AutoRun && sa.SupportedMedias.HasFlag(MediaType.Image)
 				select sa).ToList<SharingAccount>();
 				step = "4";
@@ -1049,9 +1253,9 @@ namespace ImageEditor
 			// This runs after NumberOfCaptures is incremented. For unlicensed use it prompts when
 			// the count is at least 20 and a multiple of 40: at 40, 80, 120 and so on, but not at
 			// 20.
-			if (!LicenseManager2.ValidLicense && App.ahpv.Settings.NumberOfCaptures >= 20UL && App.ahpv.Settings.NumberOfCaptures % 40UL == 0UL)
+			if (!LicenseManager2.ValidLicense && App.Instance.Settings.NumberOfCaptures >= 20UL && App.Instance.Settings.NumberOfCaptures % 40UL == 0UL)
 			{
-				string text = string.Format(Resources2.OScreenshotsTakeAFewMomentToPurchaseTheProVersionAndGetMoreFeatures, App.ahpv.Settings.NumberOfCaptures);
+				string text = string.Format(Resources2.OScreenshotsTakeAFewMomentToPurchaseTheProVersionAndGetMoreFeatures, App.Instance.Settings.NumberOfCaptures);
 				PurchaseForm.ValidateLicense(null, "numberofcaptures", FeatureTier.AfterScreenshot, text);
 			}
 		}
@@ -1079,6 +1283,8 @@ namespace ImageEditor
 		private VideoTargetWindow videoTargetWindow;
 
 		private CaptureType currentCaptureType;
+
+		private Rectangle? lastRegion;
 
 		private bool hideWorkspace;
 

@@ -73,7 +73,7 @@ namespace ImageEditor
         {
         }
       }
-      if (App.Current.Settings.PasteSupportsDib && dataObject.GetDataPresent(DataFormats.Dib, true))
+      if (App.Instance.Settings.PasteSupportsDib && dataObject.GetDataPresent(DataFormats.Dib, true))
       {
         try
         {
@@ -177,7 +177,7 @@ namespace ImageEditor
       });
       string step = "1";
       ClipboardDataType? nullable1 = forceClipboardContent;
-      ClipboardDataType clipboardContent = nullable1.HasValue ? nullable1.GetValueOrDefault() : App.Current.Settings.ClipboardContent;
+      ClipboardDataType clipboardContent = nullable1.HasValue ? nullable1.GetValueOrDefault() : App.Instance.Settings.ClipboardContent;
       if (clipboardContent == ClipboardDataType.Nothing || filesPaths == null || filesPaths.Length == 0)
       {
         ClipboardHelper.Log.Info(nameof (CopyMediaToClipboard), 1, new object[2]
@@ -234,7 +234,7 @@ namespace ImageEditor
           try
           {
             if (owner == null || owner.IsDisposed)
-              owner = App.Current.MainForm;
+              owner = App.Instance.Workspace;
             XClipboard.SetDataObject(owner, (IDataObject) dataObject1, true);
           }
           catch (Exception ex)
@@ -261,7 +261,7 @@ namespace ImageEditor
       ClipboardDataType? forceClipboardContent = null)
     {
       ClipboardDataType? nullable = forceClipboardContent;
-      ClipboardDataType clipboardDataType = nullable.HasValue ? nullable.GetValueOrDefault() : App.Current.Settings.ClipboardContent;
+      ClipboardDataType clipboardDataType = nullable.HasValue ? nullable.GetValueOrDefault() : App.Instance.Settings.ClipboardContent;
       switch (mediaFiles)
       {
         case MediaFile[] _ when mediaFiles.Length == 1 && clipboardDataType == ClipboardDataType.FilePath:

@@ -118,7 +118,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser("https://cloudinary.com/", false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://cloudinary.com/", false);
                 lnkCreateAnAccount.LinkVisited = true;
             }
             catch (Exception ex)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditor {
     /// <summary>
@@ -50,7 +50,7 @@ namespace ImageEditor {
             this.helper = new CloudinaryHelper { CloudName = this.account.CloudName, AccessKey = this.account.AccessKey, SecretAccessKey = this.account.SecretAccessKey };
             this.sharingUc.SetAccount(this.account);
 
-            if (!App.ahpv.Settings.SharingAutoClose) {
+            if (!App.Instance.Settings.SharingAutoClose) {
                 this.sharingUc.Init(filesPaths, this.helper);
             } else {
                 this.btnSend.PerformClick();
@@ -242,7 +242,7 @@ namespace ImageEditor {
                             foreach (CloudinaryHelper.CloudifyUploadResult r in results) {
                                 this.AddResultData(this.account, this.filesPaths, Resources2.ViewUrl, r.ViewUrl, null);
                             }
-                            LicenseManager2.Tracker.hcx("Sharing", this.account.SharingType.ToString(), this.filesPaths.Length.ToString());
+                            LicenseManager2.Tracker.TrackEvent("Sharing", this.account.SharingType.ToString(), this.filesPaths.Length.ToString());
 
                             // Update the last values
                             this.account.Folder = this.sharingUc.DestinationFolder;

@@ -89,7 +89,7 @@ namespace ImageEditor
 
 			// The settings are cloned so a proxy edit made while the test runs cannot change the
 			// remaining probes; null means the system default proxy is used.
-			ProxySettings proxySettings = App.ahpv.Settings.ProxySettings?.Clone();
+			ProxySettings proxySettings = App.Instance.Settings.ProxySettings?.Clone();
 			if (proxySettings == null)
 				AppendDetail(Resources2.ConnectionDefaultProxy + Environment.NewLine);
 

@@ -33,19 +33,14 @@ namespace ImageEditor
         }
     }
 
-    internal class DrawableControl : QuateTia.RalreTro.XPictureBox
+    internal class DrawableControl : SettingsForms.EffectPictureBox
     {
-        /// <summary>
-        /// Defaults to 100. The setter stores any value without a range check.
-        /// </summary>
-        private int _opacity = 100;
         private int _offset;
 
         /// <summary>
         /// Visible makes the Windows Forms designer write this value into the generated form code.
+        /// Opacity (100 by default) comes from EffectPictureBox, the canvas the shapes take.
         /// </summary>
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public int Opacity { get => _opacity; set => _opacity = value; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int Offset { get => _offset; set => _offset = value; }
     }

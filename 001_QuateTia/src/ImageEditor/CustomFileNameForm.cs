@@ -46,7 +46,7 @@ namespace ImageEditor
 			{
 				// A preview is built with sample values; if the full path cannot be formed from
 				// it, Ok stays disabled.
-				string testFilename = CustomSettings.CreateUserDefinedMediaFilename(FileNameText, 1, DateTime.Now, App.ahpv.Settings.ScreenshotDefaultExt, "WindowTitle", "custom", false);
+				string testFilename = CustomSettings.CreateUserDefinedMediaFilename(FileNameText, 1, DateTime.Now, App.Instance.Settings.ScreenshotDefaultExt, "WindowTitle", "custom", false);
 				try
 				{
 					Path.GetFullPath(testFilename);
@@ -74,7 +74,7 @@ namespace ImageEditor
 				// Only image names use the user's screenshot extension; video previews always use
 				// .mp4.
 				if (forImage)
-					ext = App.ahpv.Settings.ScreenshotDefaultExt;
+					ext = App.Instance.Settings.ScreenshotDefaultExt;
 				else
 					ext = ".mp4";
 				string customValue = CustomSettings.GetUserCustomValue(FileNameText);

@@ -535,7 +535,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				App.Instance.Controller.DisplayWorkspace("BtnAddImages_Click");
+				App.Instance.Workspace.DisplayWorkspace("BtnAddImages_Click");
 			}
 			catch (Exception caption)
 			{

@@ -1,7 +1,8 @@
+using DriveHelper = global::SettingsForms.DriveHelper;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.ComponentModel;
 using System.Threading;
@@ -31,7 +32,7 @@ namespace ImageEditor
 			this.sharingUc.LoadAccount(this.account);
 			// With auto-close on, the folder tree is never initialised and the upload starts at
 			// once into the account's saved folder.
-			if (!App.ahpv.Settings.SharingAutoClose)
+			if (!App.Instance.Settings.SharingAutoClose)
 			{
 				this.sharingUc.Init(filesPaths, this.helper);
 				return;
@@ -104,7 +105,7 @@ namespace ImageEditor
 					this.account.GeneratePublicLink = this.sharingUc.ShouldGeneratePublicLink;
 					// The folder id is passed again as the state tag so the success branch can
 					// save it as the account's folder.
-					this.helper.UploadAsync(array, tag, this.sharingUc.ShouldGeneratePublicLink, tag);
+					this.helper.BeginUpload(array, tag, this.sharingUc.ShouldGeneratePublicLink, tag);
 				}
 			}
 			catch (Exception exception)

@@ -1,6 +1,7 @@
+using DriveHelper = global::SettingsForms.DriveHelper;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -131,7 +132,7 @@ namespace ImageEditor
 					{
 						e.Node.Nodes.Clear();
 						string text = (string)e.Node.Tag;
-						this.helper.ScanDirectoryAsync(text, e.Node);
+						this.helper.BeginScanDirectory(text, e.Node);
 					}
 				}
 			}

@@ -1,9 +1,10 @@
+using DriveHelper = global::SettingsForms.DriveHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditor
 {
@@ -53,7 +54,7 @@ namespace ImageEditor
             // it right away starts the first listing.
             var t1 = this.treeViewFolder.Nodes.Add("/");
             t1.Nodes.Add("@");
-            // Tag is passed to ScanDirectoryAsync as the folder to list, and to ChangeFolder on
+            // Tag is passed to BeginScanDirectory as the folder to list, and to ChangeFolder on
             // select; error nodes get a bool tag instead.
             t1.Tag = "root";
             t1.Expand();
@@ -77,7 +78,7 @@ namespace ImageEditor
                         // empty node.
                         e.Node.Nodes.Clear();
                         var root = (string)e.Node.Tag;
-                        driveHelper.ScanDirectoryAsync(root, e.Node);
+                        driveHelper.BeginScanDirectory(root, e.Node);
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using DropboxSharingHelper = global::ImageEditing.DropboxClient;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -205,7 +206,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				AboutBox.OpenInDefaultBrowser("https://www.dropbox.com/register",false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://www.dropbox.com/register",false);
 				lnkCreateAnAccount.LinkVisited = true;
 			}
 			catch(Exception ex)

@@ -1,9 +1,10 @@
+using DropboxSharingHelper = global::ImageEditing.DropboxClient;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditor
 {
@@ -78,7 +79,7 @@ namespace ImageEditor
                         // The path is built from node texts, so a folder's displayed name must
                         // match its remote name.
                         var root = GetFolderPath(e.Node);
-                        this.dropboxHelper.ListFolderInBackground(root, false, e.Node);
+                        this.dropboxHelper.ListFolderAsync(root, false, e.Node);
                     }
                 }
             }
@@ -177,7 +178,7 @@ namespace ImageEditor
                     foreach (CloudStorage.Models.FileMetadata entry in dc.Entries)
                     {
                         // Only folders are shown; files cannot be picked as a sync target.
-                        if(entry.Kind != CloudStorage.Models.EntryKind.Folder)
+                        if(entry.Kind != CloudStorage.Models.ItemKind.Folder)
                             continue;
 
                         if (tn == null)

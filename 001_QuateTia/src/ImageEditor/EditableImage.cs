@@ -168,7 +168,7 @@ namespace ImageEditor
 				return filepath;
 			}
 			string text = Path.GetDirectoryName(filepath);
-			if (text == App.ahpv.Settings.GetScreenShotsWithBrandingFolder(returnDefaultIfMissing: false))
+			if (text == App.Instance.Settings.GetScreenShotsWithBrandingFolder(returnDefaultIfMissing: false))
 			{
 				filepath = Path.Combine(Path.GetDirectoryName(text), Path.GetFileName(filepath));
 			}
@@ -176,7 +176,7 @@ namespace ImageEditor
 			if (createFolder && !Directory.Exists(text2))
 			{
 				DirectoryInfo directoryInfo = Directory.CreateDirectory(text2);
-				if (!App.ahpv.Settings.ShowTechnicalSubFolders)
+				if (!App.Instance.Settings.ShowTechnicalSubFolders)
 				{
 					// The side folder is hidden unless the user chose to see technical subfolders.
 					directoryInfo.Attributes |= FileAttributes.Hidden;
@@ -585,9 +585,9 @@ namespace ImageEditor
 
 		public void ApplyWatermarkIfEnabled()
 		{
-			if (App.ahpv.Settings.WatermarkScreenshotIsEnabled)
+			if (App.Instance.Settings.WatermarkScreenshotIsEnabled)
 			{
-				SetWaterMark(App.ahpv.Settings.WaterMarkSettings, forVideo: false);
+				SetWaterMark(App.Instance.Settings.WaterMarkSettings, forVideo: false);
 			}
 		}
 

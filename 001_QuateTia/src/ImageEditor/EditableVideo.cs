@@ -6,6 +6,7 @@ using System.Windows;
 using QuateTia;
 using QuateTia.Screenpresso;
 
+using ClipMetadata = ImageEditor.VideoMetadata;
 namespace ImageEditor
 {
     class EditableVideo
@@ -88,7 +89,7 @@ namespace ImageEditor
                 logger.Debug(nameof(GetVideoFile), 6);
                 var info = Directory.CreateDirectory(dir);
                 // The folder is hidden unless the user asked to see technical subfolders.
-                if (!App.ahpv.Settings.ShowTechnicalSubFolders)
+                if (!App.Instance.Settings.ShowTechnicalSubFolders)
                     info.Attributes |= FileAttributes.Hidden;
             }
 
@@ -130,7 +131,7 @@ namespace ImageEditor
             if (createFolder && !Directory.Exists(dir))
             {
                 var info = Directory.CreateDirectory(dir);
-                if (!App.ahpv.Settings.ShowTechnicalSubFolders)
+                if (!App.Instance.Settings.ShowTechnicalSubFolders)
                     info.Attributes |= FileAttributes.Hidden;
             }
             var file = Path.GetFileName(Path.ChangeExtension(filePath, "." + PressoExtension));

@@ -1,3 +1,4 @@
+using TagInputControl = global::SettingsForms.TagEditor;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -7,7 +8,7 @@ using Evernote.EDAM.Error;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditor
 {
@@ -431,7 +432,7 @@ namespace ImageEditor
 
                     if (tagNames != null)
                     {
-                      this.tagCtrl.AutoCompleteTags = tagNames;
+                      this.tagCtrl.AutoCompleteItems = tagNames;
                     }
                   }
 
@@ -442,7 +443,7 @@ namespace ImageEditor
 
                   this.ValidateForm();
 
-                  if (this.btnSend.Enabled && App.ahpv.Settings.SharingAutoClose)
+                  if (this.btnSend.Enabled && App.Instance.Settings.SharingAutoClose)
                   {
                     this.btnSend.PerformClick();
                   }
@@ -502,7 +503,7 @@ namespace ImageEditor
                 }
 
                 this.AddResultData(this.account, this.filesPaths, Resources2.EvernoteHome + ": ", "https://www.evernote.com/Login.action?targetUrl=/Home.action");
-                LicenseManager2.Analytics.hcx("Sharing", "Evernote", "1");
+                LicenseManager2.Tracker.TrackEvent("Sharing", "Evernote", "1");
                 this.FinishUpload();
               }
             }
@@ -622,7 +623,7 @@ namespace ImageEditor
 
       // tagCtrl
       this.tagCtrl.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right));
-      this.tagCtrl.AutoCompleteTags = new string[] {};
+      this.tagCtrl.AutoCompleteItems = new string[] {};
       this.tagCtrl.BackColor = Color.Transparent;
       this.tagCtrl.Enabled = false;
       this.tagCtrl.Location = new Point(90, 51);

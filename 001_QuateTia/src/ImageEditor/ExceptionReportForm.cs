@@ -1,4 +1,4 @@
-using App.Clipboard;
+using AppParts.Clipboard;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
@@ -85,7 +85,7 @@ namespace ImageEditor
             btnCopy.Text = Resources2.Copy;
             btnSendMail.Text = Resources2.SendMail;
             lblEmail.Text = Resources2.BugReportYourEmail;
-            txtEmail.Text = QuateTia.Screenpresso.App.AppInstance?.Settings?.BugReportEmail ?? string.Empty;
+            txtEmail.Text = QuateTia.Screenpresso.App.Instance?.Settings?.BugReportEmail ?? string.Empty;
             lblDescription.Text = Resources2.BugReportDescription;
             TextBoxHintWindow.SetPlaceholder(txtEmail, Resources2.BugReportEmailPlaceholder);
             TextBoxHintWindow.SetPlaceholder(txtDescription, Resources2.BugReportDescriptionPlaceholder);
@@ -95,7 +95,7 @@ namespace ImageEditor
             btnCheckForUpdate.Text = Resources2.CheckForUpdate;
             this.Text = string.Format("{0} {1} - {2}", AppInfo.Title, AppInfo.Version, location);
 
-            var app = QuateTia.Screenpresso.App.AppInstance;
+            var app = QuateTia.Screenpresso.App.Instance;
             if (app != null  &&  app.Policies != null)
                 btnCheckForUpdate.Visible = !app.Policies.NoUpdate;
 
@@ -177,7 +177,7 @@ namespace ImageEditor
             }
             if (!String.IsNullOrEmpty(message))
                 content = content + " - " + message;
-            LicenseManager2.Tracker.AddLog("Exceptions", location, content);
+            LicenseManager2.Tracker.TrackEvent("Exceptions", location, content);
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace ImageEditor
                 try
                 {
                     var mail = new MailComposer();
-                    mail.AddTo(AboutBox.SupportEmailAddress);
+                    mail.AddTo(global::SettingsForms.AboutBox.SupportEmailAddress);
                     foreach (string log in GetAttachmentPaths())
                         mail.AddAttachment(log);
                     mail.Display(subject, body, false);
@@ -308,7 +308,7 @@ namespace ImageEditor
                     {
                         // mailto URLs have a length limit in many clients, so a long body may be
                         // cut off or rejected.
-                        Process.Start($"mailto:{AboutBox.SupportEmailAddress}?subject={HttpUtility.UrlEncode(subject)}&body={HttpUtility.UrlEncode(body)}");
+                        Process.Start($"mailto:{global::SettingsForms.AboutBox.SupportEmailAddress}?subject={HttpUtility.UrlEncode(subject)}&body={HttpUtility.UrlEncode(body)}");
                     }
                     catch { }
                 }
@@ -326,7 +326,7 @@ namespace ImageEditor
         private static IEnumerable<string> GetAttachmentPaths()
         {
             var list = new List<string>(XLogger.GetAllLogFilesPaths());
-            var path = QuateTia.Screenpresso.App.AppInstance?.Settings?.FilePath;
+            var path = QuateTia.Screenpresso.App.Instance?.Settings?.FilePath;
             if (path == null)
             {
                 try
@@ -363,7 +363,7 @@ namespace ImageEditor
         {
             var proGlobal = string.Format("{0} {1} v{2} {3} {4} (installed={5})", AppInfo.Title, LicenseManager2.ValidLicense ? "PRO" : "FREE", AppInfo.Version, Resources2.TwoLetterISOLanguageName, string.Format(".NET {0}", AppInfo.FrameworkVersion), Installer.IsAlreadyInstalled());
             // Uptime since app start; zero when no app instance exists.
-            var timeInUse = QuateTia.Screenpresso.App.AppInstance == null ? TimeSpan.Zero : DateTime.UtcNow - QuateTia.Screenpresso.App.AppInstance.StartedAt;
+            var timeInUse = QuateTia.Screenpresso.App.Instance == null ? TimeSpan.Zero : DateTime.UtcNow - QuateTia.Screenpresso.App.Instance.StartedAt;
             string timeDays;
             // The days part is dropped under one day, e.g. 1 day 3h 5m 2s becomes "1 days 3h 5m
             // 2s" but 3h 5m 2s becomes " 3h 5m 2s" with a leading space.
@@ -528,7 +528,7 @@ namespace ImageEditor
             }
             string description = txtDescription.Text.Trim();
 
-            var settings = QuateTia.Screenpresso.App.AppInstance?.Settings;
+            var settings = QuateTia.Screenpresso.App.Instance?.Settings;
             // A changed address is remembered for the next report; a save failure is only logged
             // and the send continues.
             if (settings != null  &&  settings.BugReportEmail != email)

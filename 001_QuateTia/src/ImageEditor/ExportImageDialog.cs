@@ -14,7 +14,7 @@ namespace ImageEditor
     internal partial class ExportImageDialog : ThemedForm
     {
         //Wait window (can be cancelled if btnCancel.Click)
-        ProgressDialog toDialog;
+        ProgressForm toDialog;
         /// <summary>
         /// Set by the progress dialog's cancel callback on the UI thread and read by the export
         /// worker thread, so it is volatile.
@@ -123,7 +123,7 @@ namespace ImageEditor
                     historyData += " - Effects";
             }
             // Builds a label such as "Resize", "Effects" or "Resize - Effects".
-            LicenseManager2.Analytics.AddScreenshotHistory("History", "Export", historyData, imageFilepath.Length);
+            LicenseManager2.Tracker.TrackEvent("History", "Export", historyData, imageFilepath.Length);
 
             int processedPercent = 0;
             foreach (string filepath in this.imageFilepath)
@@ -172,7 +172,7 @@ namespace ImageEditor
                 {
                     // On the first failure the dialog is filled, the error is shown and the whole
                     // batch stops, leaving the remaining files unexported.
-                    toDialog.SetPercent(100);
+                    toDialog.SetProgressValue(100);
                     XMessageBox.ShowError(null, ex.Message, string.Format(Resources2.UnableToExportImage0, Path.GetFileName(filepath)));
                     // The dialog was created on the UI thread, so it is disposed through Invoke
                     // and not from this worker.
@@ -183,7 +183,7 @@ namespace ImageEditor
                 //Progress
                 processedPercent++;
                 // Integer percent of files done, for example 2 of 3 files gives 66.
-                toDialog.SetPercent(processedPercent * 100 / imageFilepath.Length);
+                toDialog.SetProgressValue(processedPercent * 100 / imageFilepath.Length);
             }
 
             //Launch explorer
@@ -215,7 +215,7 @@ namespace ImageEditor
             App.Instance.Settings.ExportEffects = imageEffectsTemp;
 
             // Show wait dialog (ends when thread finishes)
-            toDialog = new ProgressDialog(Resources2.ExportingImages, delegate (object s, EventArgs args) { toDialog_cancelled = true; }, ProgressBarStyle.Continuous);
+            toDialog = new ProgressForm(Resources2.ExportingImages, delegate (object s, EventArgs args) { toDialog_cancelled = true; }, ProgressBarStyle.Continuous);
             toDialog.Show();
             toDialog_cancelled = false;
 

@@ -70,7 +70,7 @@ namespace ImageEditor
             }
             try
             {
-                WorkspaceForm workspace = App.Instance.Form.Workspace;
+                WorkspaceForm workspace = App.Instance.Workspace.Workspace;
                 if (workspace != null)
                 {
                     workspace.TopMost = false;
@@ -113,7 +113,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser(this.lnkUrl.Text, false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(this.lnkUrl.Text, false);
             }
             catch (Exception exc)
             {

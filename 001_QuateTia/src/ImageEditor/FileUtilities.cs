@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using QuateTia;
-using QuateTia.Screenpresso.App;
+using static QuateTia.Screenpresso.App;
 using Microsoft.VisualBasic.FileIO;
 
 namespace ImageEditor
@@ -215,7 +215,7 @@ namespace ImageEditor
         {
             // Returns false without touching anything when the recycle bin is disabled, so the
             // caller has to delete by other means.
-            if (!App.Settings.UseRecycleBin)
+            if (!App.Instance.Settings.UseRecycleBin)
                 return false;
 
             // Empty or nonexistent paths are dropped and duplicates removed case-insensitively,
@@ -345,7 +345,7 @@ namespace ImageEditor
         {
             try
             {
-                var recycle = App.Settings.UseRecycleBin;
+                var recycle = App.Instance.Settings.UseRecycleBin;
                 if (trials == 0)
                     Logger.StartMethod("DeleteFilePrivate", "filePath", filePath, "UseRecycleBin", recycle);
                 // A null, empty or already removed path counts as done, which also ends a retry
@@ -386,7 +386,7 @@ namespace ImageEditor
         {
             try
             {
-                var recycle = App.Settings.UseRecycleBin;
+                var recycle = App.Instance.Settings.UseRecycleBin;
                 if (trials == 0)
                     Logger.StartMethod("DeleteFolderPrivate", "folderPath", folderPath, "UseRecycleBin", recycle);
                 // A missing folder counts as already deleted.

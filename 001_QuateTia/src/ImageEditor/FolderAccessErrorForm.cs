@@ -31,7 +31,7 @@ namespace ImageEditor
 			{
 				try
 				{
-					AboutBox.OpenInDefaultBrowser("windowsdefender://history/", false);
+					global::SettingsForms.AboutBox.OpenInDefaultBrowser("windowsdefender://history/", false);
 				}
 				catch (Exception ex)
 				{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditor
 {

@@ -1,4 +1,4 @@
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -35,7 +35,7 @@ sealed class GeminiClient : IDisposable
     {
         // An explicit key wins over the one from the app settings; with neither, construction
         // fails before any HttpClient is created.
-        this.apiKey = apiKey ?? App.ahpv?.Settings.GeminiApiKey;
+        this.apiKey = apiKey ?? App.Instance?.Settings.GeminiApiKey;
         if (string.IsNullOrWhiteSpace(this.apiKey))
         {
             throw new ArgumentException("Enter a Google Gemini API key.", nameof(apiKey));
@@ -150,7 +150,7 @@ sealed class GeminiClient : IDisposable
 
     private static void EnsureAiAllowed()
     {
-        QuateTia.Obrovio.Policies policies = App.ahpv?.Policies;
+        QuateTia.Screenpresso.Policies policies = App.Instance?.Policies;
         if (policies?.NoAI ?? false)
         {
             throw new InvalidOperationException("AI features are disabled by your administrator.");

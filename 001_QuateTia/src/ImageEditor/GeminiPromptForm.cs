@@ -20,7 +20,7 @@ namespace ImageEditor
             this.result = result;
             this.cancellationToken = cancellationToken;
             this.parent = parent;
-            this.settings = settings ?? App.ahpv.Settings;
+            this.settings = settings ?? App.Instance.Settings;
 
             // init components (required)
             InitializeComponent();
@@ -68,7 +68,7 @@ namespace ImageEditor
 
         private void LnkApiKeyRequest_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AboutBox.OpenInDefaultBrowser("https://ai.google.dev/gemini-api/docs/api-key", false);
+            global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://ai.google.dev/gemini-api/docs/api-key", false);
         }
 
         

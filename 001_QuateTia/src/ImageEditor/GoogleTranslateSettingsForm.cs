@@ -45,7 +45,7 @@ namespace ImageEditor
                 }
                 // Matching is by display name, not code; if the saved name is not in the list,
                 // nothing is selected and OK leaves the settings unchanged.
-                this.cmbTargetLanguage.SelectedItem = App.ahpv.Settings.GoogleTranslateTargetDescription;
+                this.cmbTargetLanguage.SelectedItem = App.Instance.Settings.GoogleTranslateTargetDescription;
                 Cursor.Current = Cursors.Default;
             }
             catch (HttpRequestException ex)
@@ -80,8 +80,8 @@ namespace ImageEditor
                         // straight back to the code/name pair; sorting or filtering the combo
                         // would break this.
                         KeyValuePair<string, string> keyValuePair = this.languages[selectedIndex];
-                        App.ahpv.Settings.GoogleTranslateTargetIdentifier = keyValuePair.Key;
-                        App.ahpv.Settings.GoogleTranslateTargetDescription = keyValuePair.Value;
+                        App.Instance.Settings.GoogleTranslateTargetIdentifier = keyValuePair.Key;
+                        App.Instance.Settings.GoogleTranslateTargetDescription = keyValuePair.Value;
                     }
                 }
                 base.OnFormClosed(e);

@@ -23,6 +23,25 @@ namespace ImageEditor
         private bool autoClose;
 
         /// <summary>
+        /// Starts collapsed: the first Expand slides the control in.
+        /// </summary>
+        public HoverAutoHidePanel(Control control)
+        {
+            this.control = control;
+            maxHeight = control.Height;
+            control.Height = 0;
+            visible = true;
+            hideTimer = new System.Windows.Forms.Timer { Interval = 5000 };
+            delayTimer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer = new System.Windows.Forms.Timer { Interval = 10 };
+            hideTimer.Tick += HideTimer_Tick;
+            delayTimer.Tick += DelayTimer_Tick;
+            timer.Tick += Timer_Tick;
+            control.MouseHover += Control_MouseHover;
+            control.MouseLeave += Control_MouseLeave;
+        }
+
+        /// <summary>
         /// Set control visible.
         /// </summary>
         /// <param name="autoClose">Should control hide after AutoTimer period.</param>

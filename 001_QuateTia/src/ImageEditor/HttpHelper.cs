@@ -330,6 +330,68 @@ namespace ImageEditor
             return "application/octet-stream";
         }
 
+        // Names the callers use for the members above.
+        public static string khj(string value) => UrlEncode(value);
+
+        public static string khk(string fileName) => GetMimeType(fileName);
+
+        public static byte[] khn(HttpWebRequest webRequest) => MakeBinaryWebRequest(webRequest);
+
+        public static byte[] DownloadData(HttpWebRequest webRequest, string postData, FileUtilities.ProgressDelegate progress) => MakeBinaryWebRequest(webRequest, postData, progress);
+
+        /// <summary>
+        /// POSTs the fields as a form and reads the JSON answer as T (OAuth token requests).
+        /// </summary>
+        public static T kht<T>(string url, System.Collections.Generic.IDictionary<string, string> fields)
+        {
+            HttpWebRequest request = QuateTia.Screenpresso.ProxySettings.CreateNewWebRequest(url, true, null);
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            var body = new System.Text.StringBuilder();
+            foreach (System.Collections.Generic.KeyValuePair<string, string> field in fields)
+            {
+                if (body.Length > 0) body.Append('&');
+                body.Append(Uri.EscapeDataString(field.Key)).Append('=').Append(Uri.EscapeDataString(field.Value ?? string.Empty));
+            }
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(MakeWebRequest(request, body.ToString(), true));
+        }
+
+        /// <summary>
+        /// POSTs JSON with an "Authorization: tokenType accessToken" header. An error status gives
+        /// the server's body back instead of throwing, so the caller can read the error JSON.
+        /// </summary>
+        public static string khs(string url, string json, string tokenType, string accessToken)
+        {
+            HttpWebRequest request = QuateTia.Screenpresso.ProxySettings.CreateNewWebRequest(url, true, null);
+            request.Method = "POST";
+            request.ContentType = "application/json";
+            request.Headers[HttpRequestHeader.Authorization] = (string.IsNullOrEmpty(tokenType) ? "Bearer" : tokenType) + " " + accessToken;
+            byte[] data = System.Text.Encoding.UTF8.GetBytes(json);
+            request.ContentLength = data.Length;
+            using (Stream stream = request.GetRequestStream())
+            {
+                stream.Write(data, 0, data.Length);
+            }
+            try
+            {
+                using (WebResponse response = request.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
+            catch (WebException ex) when (ex.Response != null)
+            {
+                using (WebResponse response = ex.Response)
+                using (var reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
+        }
+
+        public static void khv(string filePath, string url, Action<long> progress, Func<bool> cancelled, System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, object>> headers) => HttpClientFactory.UploadFile(filePath, url, progress, cancelled, headers);
+
         /// <summary>
         /// Timeout is in milliseconds. Error statuses from the server are returned, not thrown, so
         /// callers must check StatusCode.

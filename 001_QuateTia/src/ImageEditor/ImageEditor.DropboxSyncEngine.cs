@@ -1,3 +1,4 @@
+using DropboxSharingHelper = global::ImageEditing.DropboxClient;
 using System;
 using System.IO;
 using System.Linq;
@@ -125,9 +126,9 @@ namespace ImageEditor {
 			var filesSize = GetFilesToDownload(entries).Sum(entry => entry.Size);
 
 			// - upload changes/new local files
-			var localFiles = GetLocalFiles();
+			var localFiles = GetLocalFileNames();
 
-			var sizeToUpload = GetFilesToUpload(localFiles).Sum(relativeFilePath => new FileInfo(GetAbsolutePath(relativeFilePath)).Length);
+			var sizeToUpload = GetFilesToUpload(localFiles).Sum(relativeFilePath => new FileInfo(GetFullFilePath(relativeFilePath)).Length);
 
 			var processBytes = filesSize + sizeToUpload;
 			// Adds 20% so the bar stays below 100% until Commit reports completion; for example
@@ -159,7 +160,7 @@ namespace ImageEditor {
 				}
 
 				var relativeFilePath = ToRelativePath(entry.PathLower);
-				var absoluteFilePath = GetAbsolutePath(relativeFilePath);
+				var absoluteFilePath = GetFullFilePath(relativeFilePath);
 				if (File.Exists(absoluteFilePath)) {
 					FileUtilities.DeleteFile(absoluteFilePath);
 				}
@@ -176,7 +177,7 @@ namespace ImageEditor {
 				}
 
 				var relativeFilePath = ToRelativePath(entry.PathLower);
-				var absoluteFilePath = GetAbsolutePath(relativeFilePath);
+				var absoluteFilePath = GetFullFilePath(relativeFilePath);
 
 				try {
 					var fileContents = helper.Download(entry.PathLower, Helper_ProgressChanged);
@@ -217,7 +218,7 @@ namespace ImageEditor {
 		}
 
 		private void UploadFiles() {
-			var localFiles = GetLocalFiles();
+			var localFiles = GetLocalFileNames();
 
 			List<string> hashesOfFilesToDelete = GetFilesToDeleteRemote(localFiles);
 			if (hashesOfFilesToDelete != null && hashesOfFilesToDelete.Count > 0) {
@@ -246,7 +247,7 @@ namespace ImageEditor {
 					// Strips the file name from the remote path to get the parent folder; for
 					// "/Apps/x/a.png" this gives "/Apps/x".
 					var parentFolderPath = hashOfFile.Substring(0, hashOfFile.Length - Path.GetFileName(f).Length).TrimEnd('/');
-					var absoluteFilePath = GetAbsolutePath(f);
+					var absoluteFilePath = GetFullFilePath(f);
 					helper.Upload(absoluteFilePath, parentFolderPath, Helper_ProgressChanged);
 
 					processedPaths.Add(hashOfFile.ToLower(), null);
@@ -286,7 +287,7 @@ namespace ImageEditor {
 					continue;
 				}
 
-				var absoluteFilePath = GetAbsolutePath(relativeFilePath);
+				var absoluteFilePath = GetFullFilePath(relativeFilePath);
 				SyncSettingsDropbox.DropboxSyncFile fileInfo;
 				if (files.TryGetValue(relativeFilePath, out fileInfo)) {
 					var fileDateTime = File.GetLastWriteTime(absoluteFilePath);
@@ -307,14 +308,14 @@ namespace ImageEditor {
 					case MediaType.Image:
 						var originalImage = EditableImage.GetPressoFilePath(absoluteFilePath, false);
 						if (originalImage != null && File.Exists(originalImage)) {
-							originalImage = GetRelativePath(originalImage);
+							originalImage = GetRelativeFilePath(originalImage);
 							filesToUpload.Add(originalImage);
 						}
 						break;
 					case MediaType.Document:
 						var originalDocument = EditableDocument.GetPressoDocFile(absoluteFilePath, false);
 						if (originalDocument != null && File.Exists(originalDocument)) {
-							originalDocument = GetRelativePath(originalDocument);
+							originalDocument = GetRelativeFilePath(originalDocument);
 							filesToUpload.Add(originalDocument);
 						}
 						break;
@@ -338,13 +339,13 @@ namespace ImageEditor {
 				switch (mediaType) {
 					case MediaType.Image:
 						var originalImage = EditableImage.GetPressoFilePath(absoluteFilePath, false);
-						originalImage = GetRelativePath(originalImage);
+						originalImage = GetRelativeFilePath(originalImage);
 						originalImage = ToRemotePath(originalImage);
 						filesToDelete.Add(originalImage);
 						break;
 					case MediaType.Document:
 						var originalDocument = EditableDocument.GetPressoDocFile(absoluteFilePath, false);
-						originalDocument = GetRelativePath(originalDocument);
+						originalDocument = GetRelativeFilePath(originalDocument);
 						originalDocument = ToRemotePath(originalDocument);
 						filesToDelete.Add(originalDocument);
 						break;

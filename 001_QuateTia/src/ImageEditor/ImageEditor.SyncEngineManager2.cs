@@ -1,3 +1,4 @@
+using GoogleDriveSyncEngine = global::ImageEditor.SyncEngineDrive;
 using System;
 using QuateTia;
 using System.Collections.Generic;
@@ -77,7 +78,7 @@ namespace ImageEditor {
 			foreach (var engine in engines.Values) {
 				// Engines already running are asked to start again too; how a second start is
 				// handled is up to the engine.
-				engine.StartSynchronization(null);
+				engine.SynchronizeFolder(null);
 			}
 		}
 
@@ -91,7 +92,7 @@ namespace ImageEditor {
 			foreach (var engine in engines.Values) {
 				// Each engine gets 1500 ms to cancel, and the overall wait is capped at 2000 ms so
 				// shutdown cannot hang.
-				var canceledTask = engine.CancelAsync(1500);
+				var canceledTask = engine.CancelOperationAsync(1500);
 				tasks.Add(canceledTask);
 			}
 			Task.WaitAll(tasks.ToArray(), 2000);

@@ -119,7 +119,7 @@ namespace ImageEditor {
                 // The zoom goes back to 100% only when the form is resized. Otherwise the current
                 // zoom is kept for the new image.
                 this.trkZoom.Value = 100;
-                this.drawableCtrl.ZoomLevel = 100;
+                this.drawableCtrl.Zoom = 100;
             }
             SetSelectedElement(null);
 
@@ -160,7 +160,7 @@ namespace ImageEditor {
             // The form is sized and centered, then the scale and offset are reset, and then it is
             // sized and centered again. The second pass runs with scale 1 and offset 0, so the
             // final layout uses the reset values.
-            this.drawableCtrl.ScrollOffset = 0;
+            this.drawableCtrl.Offset = 0;
             if (redimForm)
                 RedimForm();
             CenterPictureBoxInPanel();
@@ -373,7 +373,7 @@ namespace ImageEditor {
                     // neither of them is filled. This flag is passed on so the editor state can
                     // treat that element as live, without fully compositing it over the clip
                     // region.
-                    bool hasDynDrawable = !this.IsFilled(this.drawingElement) && !this.IsFilled(this.activeContainer) && (this.drawingElement != null || this.activeContainer != null);
+                    bool hasDynDrawable = !IsFilled(this.drawingElement) && !IsFilled(this.activeContainer) && (this.drawingElement != null || this.activeContainer != null);
 
                     this.editorState.GetImageWithElements(this.containers, ref this.effectsBaseImage, e.ClipRectangle, r, hasImageOverlay, hasDynDrawable);
                 }

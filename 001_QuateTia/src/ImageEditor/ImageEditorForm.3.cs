@@ -345,7 +345,7 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
             // current values.
             UpdateMetadata();
 
-            using EditableImage fileWriter = new(originalImage, containers, canvas, drawableCtrl.Zoom, imageMetadata);
+            using EditableImage fileWriter = new(originalImage, containers, canvas, drawableCtrl.LastNumber, imageMetadata);
             fileWriter.Save(currentFilePath);
             isModified = false;
         }
@@ -435,7 +435,7 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
             canvas = fileReader.Canvas;
             // The canvas is marked as not ready, so it is built again from the restored values.
             isCanvasReady = false;
-            drawableCtrl.Zoom = fileReader.ContainerCounter;
+            drawableCtrl.LastNumber = fileReader.ContainerCounter;
         }
         catch (Exception)
         {
@@ -1101,7 +1101,7 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
 
                 if (MediaHelper.GetExtension(saveDialog.FileName) == "presso")
                 {
-                    using EditableImage presso = new(originalImage, containers, canvas, drawableCtrl.Zoom, imageMetadata);
+                    using EditableImage presso = new(originalImage, containers, canvas, drawableCtrl.LastNumber, imageMetadata);
                     presso.Save(saveDialog.FileName);
                 }
                 else

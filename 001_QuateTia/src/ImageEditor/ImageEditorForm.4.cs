@@ -27,7 +27,7 @@ namespace ImageEditor
             logger.StartMethod("BtnCopyImg_Click");
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "Copy Image");
+                LicenseManager2.Tracker.TrackEvent("Editor", "Copy Image");
 
                 // Every edit mode is ended first, so no crop or selection frame is left over when
                 // the image is refreshed.
@@ -95,7 +95,7 @@ namespace ImageEditor
             logger.StartMethod("ContextMenuCopyArea_Click");
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "Copy Image area");
+                LicenseManager2.Tracker.TrackEvent("Editor", "Copy Image area");
 
                 StopCroppingMode();
                 StopCutOutMode();
@@ -392,7 +392,7 @@ namespace ImageEditor
             logger.StartMethod("BtnNew_Click");
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "New image");
+                LicenseManager2.Tracker.TrackEvent("Editor", "New image");
 
                 StopCroppingMode();
                 StopCutOutMode();
@@ -423,7 +423,7 @@ namespace ImageEditor
             logger.StartMethod("BtnOpen_Click");
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "Open image");
+                LicenseManager2.Tracker.TrackEvent("Editor", "Open image");
 
                 StopCroppingMode();
                 StopCutOutMode();
@@ -449,7 +449,7 @@ namespace ImageEditor
                 if (App.Instance.Settings.ConfirmDelete && XMessageBox.Show(this, Resources2.DeleteFile, Resources2.ConfirmDeletion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                     return;
 
-                LicenseManager2.Tracker.LogPageView("Editor", "Delete image");
+                LicenseManager2.Tracker.TrackEvent("Editor", "Delete image");
 
                 // The list is read before the file is deleted, so index still points into the list
                 // as it was. files[index + 1] is the entry that came right after the deleted file.
@@ -498,7 +498,7 @@ namespace ImageEditor
                     panelPicture.Bounds = new Rectangle(3, TitleBarHeight, this.ClientRectangle.Width - 6, this.ClientRectangle.Height - TitleBarHeight - 3);
                     panelPicture.Tag = "fullscreen";
 
-                    LicenseManager2.Tracker.LogPageView("Editor", "FullScreen", string.Empty);
+                    LicenseManager2.Tracker.TrackEvent("Editor", "FullScreen", string.Empty);
 
                 }
                 CenterPictureBoxInPanel();
@@ -514,9 +514,9 @@ namespace ImageEditor
             logger.StartMethod("BtnHelp_Click");
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "About box");
+                LicenseManager2.Tracker.TrackEvent("Editor", "About box");
 
-                AboutBox.ShowHelp(this);
+                global::SettingsForms.AboutBox.ShowHelp(this);
             }
             catch (Exception ex)
             {
@@ -529,9 +529,9 @@ namespace ImageEditor
             logger.StartMethod("BtnAbout_Click");
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "About box");
+                LicenseManager2.Tracker.TrackEvent("Editor", "About box");
 
-                using (AboutBox about = new AboutBox())
+                using (global::SettingsForms.AboutBox about = new global::SettingsForms.AboutBox())
                     about.ShowOrActivate(this);
             }
             catch (Exception ex)
@@ -545,7 +545,7 @@ namespace ImageEditor
             logger.StartMethod("BtnPrint_Click");
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "Print");
+                LicenseManager2.Tracker.TrackEvent("Editor", "Print");
 
                 FullRefresh("BtnPrint_Click", true);
                 logger.Info("BtnPrint_Click", 1);
@@ -808,7 +808,7 @@ namespace ImageEditor
                 {
                     step= "2";
 
-                    LicenseManager2.Tracker.LogPageView("Editor", "Crop", "Applying");
+                    LicenseManager2.Tracker.TrackEvent("Editor", "Crop", "Applying");
                     CropImage(activeCrop.Rect);
                     btnCrop.Text = Resources2.Crop;
                     btnCrop.Checked = false;
@@ -863,7 +863,7 @@ namespace ImageEditor
             string step = "1";
             try
             {
-                LicenseManager2.Tracker.LogPageView("Editor", "Rotate", left.ToString());
+                LicenseManager2.Tracker.TrackEvent("Editor", "Rotate", left.ToString());
 
                 FullRefresh("Rotate", true);
                 // The restore point is taken before rotating, so undo returns to the unrotated

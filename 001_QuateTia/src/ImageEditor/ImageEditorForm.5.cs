@@ -155,7 +155,7 @@ namespace ImageEditor
                         float val2_2 = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.HeightDimMax;
                         // Centimetre limits are turned into inches, because width divided by DPI
                         // gives inches.
-                        if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.SizeUnit == QuateTia.Screenpresso.ResizeSizeUnit.Centimeter)
+                        if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.SizeUnit == QuateTia.Screenpresso.ResizeUnit.Cm)
                         {
                             val2_1 /= 2.54f;
                             val2_2 /= 2.54f;

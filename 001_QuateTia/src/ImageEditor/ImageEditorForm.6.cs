@@ -1,5 +1,14 @@
-using QuateTia.Obrovio;
-using QuateTia.Obrovio.Properties;
+using SharingAccount = QuateTia.Screenpresso.SharingAccount;
+using DrawableContainer = QuateTia.Screenpresso.DrawableContainer;
+using ImageContainer = QuateTia.Screenpresso.ImageContainer;
+using NumContainer = QuateTia.Screenpresso.NumContainer;
+using App = QuateTia.Screenpresso.App;
+using AppInfo = QuateTia.Screenpresso.AppInfo;
+using CustomSettings = QuateTia.Screenpresso.CustomSettings;
+using Resources = QuateTia.Screenpresso.Properties.Resources;
+using QuateTia.Screenpresso;
+using Resources2 = QuateTia.Screenpresso.Resources2;
+using QuateTia.Screenpresso.Properties;
 using QuateTia.RalreTro;
 using System;
 using System.Collections.Generic;
@@ -63,7 +72,7 @@ namespace ImageEditor
         }
         private void ContextCut_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextCut_Click", new object[0]);
+            logger.StartMethod("ContextCut_Click", new object[0]);
             try
             {
                 CutSelectedElements();
@@ -74,13 +83,13 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextCut_Click", exception);
+                logger.Exception("ContextCut_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextCut_Click");
             }
         }
         private void ContextCopy_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextCopy_Click", new object[0]);
+            logger.StartMethod("ContextCopy_Click", new object[0]);
             try
             {
                 CopySelectedElements();
@@ -91,61 +100,61 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextCopy_Click", exception);
+                logger.Exception("ContextCopy_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextCopy_Click");
             }
         }
         private void ContextPaste_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextPaste_Click", new object[0]);
+            logger.StartMethod("ContextPaste_Click", new object[0]);
             try
             {
                 Paste();
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextPaste_Click", exception);
+                logger.Exception("ContextPaste_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextPaste_Click");
             }
         }
 
         private void ContextDelete_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextDelete_Click", new object[0]);
+            logger.StartMethod("ContextDelete_Click", new object[0]);
             try
             {
                 DeleteSelectedElements();
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextDelete_Click", exception);
+                logger.Exception("ContextDelete_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextDelete_Click");
             }
         }
         private void ContextDeleteAll_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextDeleteAll_Click", Array.Empty<object>());
+            logger.StartMethod("ContextDeleteAll_Click", Array.Empty<object>());
             try
             {
                 this.DeleteAllElements();
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextDeleteAll_Click", exception);
+                logger.Exception("ContextDeleteAll_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextDeleteAll_Click");
             }
         }
 
         private void ContextBringToForward_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextBringToForward_Click", Array.Empty<object>());
+            logger.StartMethod("ContextBringToForward_Click", Array.Empty<object>());
             try
             {
                 if (this.activeContainer == null)
                 {
                     return;
                 }
-                LicenseManager2.Tracker.ReportInfo("Editor", "BringForward");
+                LicenseManager2.Tracker.TrackEvent("Editor", "BringForward");
                 int num = this.containers.IndexOf(this.activeContainer);
                 // Nothing to do if the element is not in the list or is already last, which is the
                 // top of the drawing order.
@@ -170,21 +179,21 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextBringToForward_Click", exception);
+                logger.Exception("ContextBringToForward_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextBringToForward_Click");
             }
         }
 
         private void ContextSendBackward_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextSendBackward_Click", Array.Empty<object>());
+            logger.StartMethod("ContextSendBackward_Click", Array.Empty<object>());
             try
             {
                 if (this.activeContainer == null)
                 {
                     return;
                 }
-                LicenseManager2.Tracker.ReportInfo("Editor", "SendBackward");
+                LicenseManager2.Tracker.TrackEvent("Editor", "SendBackward");
                 int num = this.containers.IndexOf(this.activeContainer);
                 // Index 0 is already at the bottom, and -1 means it is not in the list; both leave
                 // the order unchanged.
@@ -207,7 +216,7 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextSendBackward_Click", exception);
+                logger.Exception("ContextSendBackward_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextSendBackward_Click");
             }
         }
@@ -257,7 +266,7 @@ namespace ImageEditor
 
         private void ContextChangeMainImage_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("ContextChangeMainImage_Click", Array.Empty<object>());
+            logger.StartMethod("ContextChangeMainImage_Click", Array.Empty<object>());
             try
             {
                 // Unlicensed users first get the purchase dialog, and cancelling it aborts. The
@@ -277,7 +286,7 @@ namespace ImageEditor
                 {
                     return;
                 }
-                LicenseManager2.Tracker.ReportInfo("Editor", "Change main image");
+                LicenseManager2.Tracker.TrackEvent("Editor", "Change main image");
                 // Any active crop, cut-out or selection mode is ended before the base image is
                 // replaced, so it cannot act on the old bitmap.
                 StopCroppingMode();
@@ -285,7 +294,7 @@ namespace ImageEditor
                 StopImageSelection();
                 MediaHelper.SetImageFileFilter(this.openFileDialog, false);
                 this.openFileDialog.FileName = Path.GetFileNameWithoutExtension(this.currentFilePath);
-                this.openFileDialog.InitialDirectory = App.LogicLayer.Settings.ScreenShotsFolder;
+                this.openFileDialog.InitialDirectory = App.Instance.Settings.ScreenShotsFolder;
                 if (this.openFileDialog.ShowDialog(this) == DialogResult.OK)
                 {
                     string fileName = this.openFileDialog.FileName;
@@ -312,7 +321,7 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextChangeMainImage_Click", exception);
+                logger.Exception("ContextChangeMainImage_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextChangeMainImage_Click");
             }
         }
@@ -324,7 +333,7 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextProperties_Click", exception);
+                logger.Exception("ContextProperties_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextProperties_Click");
             }
         }
@@ -408,7 +417,7 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("DeleteAllElements", exception);
+                logger.Exception("DeleteAllElements", exception);
                 throw new ScreenStepException("ImageEditorFormOld", "DeleteAllElements", text, exception);
             }
         }
@@ -495,7 +504,7 @@ namespace ImageEditor
                 }
                 if (drawableContainer == null)
                 {
-                    this.logger.Info("Paste", "No data to paste", Array.Empty<object>());
+                    logger.Info("Paste", "No data to paste", Array.Empty<object>());
                 }
                 else
                 {
@@ -524,7 +533,7 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("Paste", exception);
+                logger.Exception("Paste", exception);
                 // Paste failures show a message with the step marker instead of the exception
                 // report used by the other commands.
                 XMessageBox.ShowError(this, Resources2.FailedToPaste + "\n" + ExceptionReportForm.GetRootException(exception).Message + "\nStep: " + text, AppInfo.Title);
@@ -532,7 +541,7 @@ namespace ImageEditor
         }
         private void BtnPublish_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("BtnPublish_Click", Array.Empty<object>());
+            logger.StartMethod("BtnPublish_Click", Array.Empty<object>());
             try
             {
                 this.StopCroppingMode();
@@ -541,19 +550,19 @@ namespace ImageEditor
                 this.FullRefresh("BtnPublish_Click", true);
                 // The image and the editable file are saved before sharing, so the shared file
                 // matches what is on screen.
-                MediaHelper.SaveToFile(this.effectsBaseImage, this.currentFilePath, App.LogicLayer.Settings.ScreenshotQuality, true, true, true, 5);
+                MediaHelper.SaveToFile(this.effectsBaseImage, this.currentFilePath, App.Instance.Settings.ScreenshotQuality, true, true, true, 5);
                 this.SaveEditableImage(true);
                 // The app's own cloud account is left out when counting. With exactly one other
                 // account that policy allows, sharing runs at once without showing the picker.
-                List<SharingAccount> list = new List<SharingAccount>(from sa in App.LogicLayer.Settings.SharingAccounts
+                List<SharingAccount> list = new List<SharingAccount>(from sa in App.Instance.Settings.SharingAccounts
                                                                      where sa.SharingType != CustomSettings.ShareActionType.ObrovioCloud
                                                                      select sa);
                 if (list.Count == 1)
                 {
                     SharingAccount sharingAccount = list[0];
-                    if (App.LogicLayer.Policies.GetSharing(sharingAccount.SharingType))
+                    if (App.Instance.Policies.GetSharing(sharingAccount.SharingType))
                     {
-                        App.LogicLayer.ShareProvider.PerformSharing(new MediaFile[]
+                        App.Instance.Workspace.PerformSharing(new MediaFile[]
                         {
                             new MediaFile(this.currentFilePath)
                         }, this, sharingAccount, "ImageEditor.BtnPublish_Click");
@@ -583,62 +592,62 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("BtnPublish_Click", exception);
+                logger.Exception("BtnPublish_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.BtnPublish_Click");
             }
         }
         private void PbLogo_DoubleClick(object sender, EventArgs e)
         {
-            this.logger.StartMethod("PbLogo_DoubleClick", Array.Empty<object>());
+            logger.StartMethod("PbLogo_DoubleClick", Array.Empty<object>());
             try
             {
                 this.Close();
             }
             catch (Exception exception)
             {
-                this.logger.Exception("PbLogo_DoubleClick", exception);
+                logger.Exception("PbLogo_DoubleClick", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.PbLogo_DoubleClick");
             }
         }
         private void PnlToolbar_MouseDown(object sender, MouseEventArgs e)
         {
-            this.logger.StartMethod("PnlToolbar_MouseDown", Array.Empty<object>());
+            logger.StartMethod("PnlToolbar_MouseDown", Array.Empty<object>());
             try
             {
                 if (e.Button != MouseButtons.Right)
                 {
                     return;
                 }
-                this.tsDisplayToTheRight.Checked = App.LogicLayer.Settings.EditorToolbarToTheRight;
+                this.tsDisplayToTheRight.Checked = App.Instance.Settings.EditorToolbarToTheRight;
                 this.contextMenuToolbar.Show((Control)sender, e.Location);
             }
             catch (Exception exception)
             {
-                this.logger.Exception("PnlToolbar_MouseDown", exception);
+                logger.Exception("PnlToolbar_MouseDown", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.PnlToolbar_MouseDown");
             }
         }
         private void TsDisplayToTheRight_Click(object sender, EventArgs e)
         {
-            this.logger.StartMethod("TsDisplayToTheRight_Click", Array.Empty<object>());
+            logger.StartMethod("TsDisplayToTheRight_Click", Array.Empty<object>());
             try
             {
-                App.LogicLayer.Settings.EditorToolbarToTheRight = !App.LogicLayer.Settings.EditorToolbarToTheRight;
+                App.Instance.Settings.EditorToolbarToTheRight = !App.Instance.Settings.EditorToolbarToTheRight;
                 this.MoveToolbar();
             }
             catch (Exception exception)
             {
-                this.logger.Exception("TsDisplayToTheRight_Click", exception);
+                logger.Exception("TsDisplayToTheRight_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.TsDisplayToTheRight_Click");
             }
         }
         private void MoveToolbar()
         {
-            this.logger.StartMethod("MoveToolbar", Array.Empty<object>());
+            logger.StartMethod("MoveToolbar", Array.Empty<object>());
             string a = "0";
             try
             {
-                if (App.LogicLayer.Settings.EditorToolbarToTheRight)
+                if (App.Instance.Settings.EditorToolbarToTheRight)
                 {
                     a = "1";
                     // The extra 2 pixels keep the toolbar off the right edge. The Anchor changes
@@ -663,7 +672,7 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("MoveToolbar", exception);
+                logger.Exception("MoveToolbar", exception);
                 // A failure is rethrown with the step marker; the caller's handler shows it to the
                 // user.
                 throw new ScreenStepException("ImageEditor", "TsDisplayToTheRight_Click", a, exception);
@@ -674,7 +683,7 @@ namespace ImageEditor
             // This flag is set before anything is disposed, so code that checks it can tell the
             // form is closing.
             this.isClosing = true;
-            this.logger.StartMethod("Dispose", new object[]
+            logger.StartMethod("Dispose", new object[]
             {
             "disposing",
             disposing
@@ -717,7 +726,7 @@ namespace ImageEditor
         private void UpdateAiButtonVisibility()
         {
             this.btnAI.Text = Resources2.AI;
-            if (App.LogicLayer.Policies.NoSharing || App.LogicLayer.Policies.NoAI)
+            if (App.Instance.Policies.NoSharing || App.Instance.Policies.NoAI)
             {
                 this.btnAI.Visible = false;
                 // When the AI button is hidden, Publish takes its place so no gap is left in the
@@ -730,7 +739,7 @@ namespace ImageEditor
         }
         private void RunAiEdit(object sender, EventArgs eventArgs)
         {
-            if (this.originalImage == null || App.LogicLayer.Policies.NoSharing || App.LogicLayer.Policies.NoAI || !PurchaseForm.ValidateLicense(this, "AIGemini", true))
+            if (this.originalImage == null || App.Instance.Policies.NoSharing || App.Instance.Policies.NoAI || !PurchaseForm.ValidateLicense(this, "AIGemini", true))
             {
                 return;
             }
@@ -745,7 +754,7 @@ namespace ImageEditor
                 this.StopCutOutMode();
                 this.StopImageSelection();
                 this.FullRefresh("BtnAI_Click", true);
-                MediaHelper.SaveToFile(this.effectsBaseImage, this.currentFilePath, App.LogicLayer.Settings.ScreenshotQuality, true, true, true, 5);
+                MediaHelper.SaveToFile(this.effectsBaseImage, this.currentFilePath, App.Instance.Settings.ScreenshotQuality, true, true, true, 5);
                 this.SaveEditableImage(true);
                 XContextForm contextForm = new XContextForm((Control)sender, XContextForm.XLocationStyle.Under, null, false, false)
                 {
@@ -816,7 +825,7 @@ namespace ImageEditor
             // Candidates come from clipboardElements, not the visible selection, and must still be
             // on the canvas and editable.
             return from item in this.clipboardElements.OfType<NumContainer>()
-                   where this.IsImageEditable(item) && this.containers.Contains(item)
+                   where IsImageEditable(item) && this.containers.Contains(item)
                    select item;
         }
         private void UpdateRenumberMenuVisibility()
@@ -831,7 +840,7 @@ namespace ImageEditor
             }
             catch (Exception exception)
             {
-                this.logger.Exception("ContextRenumber_Click", exception);
+                logger.Exception("ContextRenumber_Click", exception);
                 ExceptionReportForm.ShowException(this, exception, "ImageEditorForm.ContextRenumber_Click");
             }
         }

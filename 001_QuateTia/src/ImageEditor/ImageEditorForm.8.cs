@@ -107,7 +107,7 @@ namespace ImageEditor
                 {
                     return;
                 }
-                LicenseManager2.Tracker.hcx("Editor", "Remove the background");
+                LicenseManager2.Tracker.TrackEvent("Editor", "Remove the background");
                 await this.RemoveContextBackground();
             }
             catch (OperationCanceledException)
@@ -141,7 +141,7 @@ namespace ImageEditor
             bool whiteBackground = imageContainer == null && MediaHelper.GetExtension(this.currentFilePath) != "png";
             // When the policy forbids AI, removal runs without it and the model chooser below is
             // bypassed.
-            bool useAI = !App.ahpv.Policies.NoAI;
+            bool useAI = !App.Instance.Policies.NoAI;
             bool wasEnabled = this.Enabled;
             bool hadWaitCursor = this.UseWaitCursor;
             CancellationTokenSource cancellation = new CancellationTokenSource();
@@ -161,14 +161,14 @@ namespace ImageEditor
                     {
                         return;
                     }
-                    if (useAI && App.ahpv.Settings.EditorBackgroundRemovalModelChooser)
+                    if (useAI && App.Instance.Settings.EditorBackgroundRemovalModelChooser)
                     {
                         ModelStore cache = new ModelStore(null);
                         // Each model the dialog tries runs on the thread pool. All of them share
                         // one ModelStore and the run's cancellation token.
                         Func<BackgroundModel, IProgress<string>, CancellationToken, Task<Bitmap>> removal = (model, progress, token) =>
-                            Task.Run<Bitmap>(() => BackgroundRemover.RemoveBackgroundWithModelAsync(source, whiteBackground, !App.ahpv.Policies.NoAI, model, cache, progress, token));
-                        using (BackgroundRemovalForm removalForm = new BackgroundRemovalForm(App.ahpv.Settings.EditorBackgroundRemovalModel, cache, cancellation.Token, removal))
+                            Task.Run<Bitmap>(() => BackgroundRemover.RemoveBackgroundWithModelAsync(source, whiteBackground, !App.Instance.Policies.NoAI, model, cache, progress, token));
+                        using (BackgroundRemovalForm removalForm = new BackgroundRemovalForm(App.Instance.Settings.EditorBackgroundRemovalModel, cache, cancellation.Token, removal))
                         {
                             if (removalForm.ShowDialog(this) != DialogResult.OK)
                             {
@@ -179,8 +179,8 @@ namespace ImageEditor
                             result = removalForm.TakeResult();
                             // The chosen model is saved only after a successful dialog, so it is
                             // preselected next time.
-                            App.ahpv.Settings.EditorBackgroundRemovalModel = removalForm.SelectedModel.Id;
-                            CustomSettings.Save(App.ahpv.Settings, false);
+                            App.Instance.Settings.EditorBackgroundRemovalModel = removalForm.SelectedModel.Id;
+                            CustomSettings.Save(App.Instance.Settings, false);
                         }
                     }
                     else
@@ -285,7 +285,7 @@ namespace ImageEditor
                 try
                 {
                     this.Owner.SetPropertiesVisible(true);
-                    App.ahpv.Settings.EditorShowProperties = this.visible;
+                    App.Instance.Settings.EditorShowProperties = this.visible;
                 }
                 catch (Exception ex)
                 {
@@ -347,14 +347,19 @@ namespace ImageEditor
             Left = 4,
             Right = 5,
             TopLeft = 6,
-            BottomRight = 7
+            BottomRight = 7,
+            Middle = 8,
+            DistributeHorizontally = 9,
+            DistributeVertically = 10
         }
 
         private enum DrawMode
         {
             Pointer,
             Line,
-            None
+            None,
+            ResultCenter,
+            Gradient
         }
 
         private sealed class HitTestState

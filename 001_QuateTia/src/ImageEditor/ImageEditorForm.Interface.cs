@@ -301,7 +301,7 @@ namespace ImageEditor
                     case Keys.F1:
                         step = "1";
                         logger.StartMethod(nameof(ProcessCmdKey), "Shortcut for ShowHelp", true);
-                        AboutBox.ShowHelp(this);
+                        global::SettingsForms.AboutBox.ShowHelp(this);
                         return true;
                     // F3 : éditer le titre
                     case Keys.F3:

@@ -380,7 +380,7 @@ namespace ImageEditor
         private System.Collections.Generic.List<DrawableContainer> GetSelectedShapes()
         {
             return (from element in this.containers
-                    where this.visibleElements.Contains(element) && this.IsImageEditable(element)
+                    where this.visibleElements.Contains(element) && IsImageEditable(element)
                     select element).ToList<DrawableContainer>();
         }
 

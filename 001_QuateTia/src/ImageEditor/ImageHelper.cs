@@ -651,7 +651,7 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  float imgHeight = bmp.Height / bmp.VerticalResolution;
  float widthDimMax = settings.WidthDimMax;
  float heightDimMax = settings.HeightDimMax;
- if (settings.SizeUnit == SizeUnit.Centimeter)
+ if (settings.SizeUnit == ResizeUnit.Cm)
  {
  // Centimetre limits are turned into inches so they can be compared with the DPI-based sizes.
  widthDimMax /= (float)2.54;

@@ -118,7 +118,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser("https://imgur.com/register", false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://imgur.com/register", false);
                 this.lnkCreateAnAccount.LinkVisited = true;
             }
             catch (Exception ex)

@@ -39,8 +39,8 @@ namespace ImageEditor
             this.chkIncludeLicense.Text = Resources2.IncludeLicense;
             // Under the no-licence-management policy the box is hidden and unchecked, so import
             // keeps the current keys and export leaves them out.
-            this.chkIncludeLicense.Visible = !App.Config.Policies.NoLicenseManagement;
-            this.chkIncludeLicense.Checked = !App.Config.Policies.NoLicenseManagement;
+            this.chkIncludeLicense.Visible = !App.Instance.Policies.NoLicenseManagement;
+            this.chkIncludeLicense.Checked = !App.Instance.Policies.NoLicenseManagement;
             this.btnOk.Text = Resources2.OK;
             this.btnCancel.Text = Resources2.Cancel;
             this.Text = Resources2.ImportOrExportSettings;

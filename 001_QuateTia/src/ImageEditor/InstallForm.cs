@@ -61,7 +61,7 @@ namespace ImageEditor
         this.toolTip.SetToolTip((Control) this.btnRun, (string) null);
       }
       else
-        this.chkAgree.Checked = App.ahpv.Settings.FirstTimeSettings.LicenseAgreed;
+        this.chkAgree.Checked = App.Instance.Settings.FirstTimeSettings.LicenseAgreed;
     }
 
     public static bool DoSplash()
@@ -73,7 +73,7 @@ namespace ImageEditor
         // A packaged build never shows the dialog and is always recorded as installed.
         if (PackageInfo.Current.IsPackaged)
         {
-          LicenseManager2.Tracker.hcx("Install", "RunInstalled");
+          LicenseManager2.Tracker.TrackEvent("Install", "RunInstalled");
           return true;
         }
         bool result;
@@ -87,9 +87,9 @@ namespace ImageEditor
         // Checked again after the dialog because the user may have installed from it; this decides
         // which path gets recorded.
         if (!Installer.IsAlreadyInstalled())
-          LicenseManager2.Tracker.hcx("Install", "RunWithoutInstall");
+          LicenseManager2.Tracker.TrackEvent("Install", "RunWithoutInstall");
         else
-          LicenseManager2.Tracker.hcx("Install", "RunInstalled");
+          LicenseManager2.Tracker.TrackEvent("Install", "RunInstalled");
       }
       catch
       {
@@ -99,6 +99,20 @@ namespace ImageEditor
       // during the dialog is swallowed and leaves the OK default, so failures fall through to
       // running.
       return dialogResult == DialogResult.OK;
+    }
+
+    /// <summary>Texts in the current language; called again after a language button is chosen.</summary>
+    private void InitializeStrings()
+    {
+      this.Text = string.Format(Resources2.WelcomeTo0, (object) AppInfo.Title);
+      this.lblMessage.Text = string.Format(Resources2.Install0OnYourHardDriveAddAShortcutToStartupMenuAndAuToStartWithWindows, (object) AppInfo.Title);
+      this.lblReadLicenseAgreement.Text = Resources2.ReadTheLicenseAgreementBeforeUsingTheTool;
+      this.txtLicense.Text = Resources2.LicenseAgreement;
+      this.chkAgree.Text = Resources2.IAgree;
+      this.btnInstall.Text = Resources2.Install;
+      this.btnRun.Text = string.Format(Resources2.Run0WithoutInstallation, (object) AppInfo.Title);
+      this.tsInstallForAllUsers.Text = Resources2.InstallForAllUsers;
+      this.toolTip.SetToolTip((Control) this.btnInstall, Resources2.InstallOnThisComputer);
     }
 
     protected override void OnShown(EventArgs e)
@@ -131,10 +145,10 @@ namespace ImageEditor
             ((XButton) control).ShowBorders = XBorderVisibility.HotOrPressed;
           xbtnLanguage.ShowBorders = XBorderVisibility.Always;
           Languages tag = (Languages) xbtnLanguage.Tag;
-          App.ahpv.Settings.Language = tag;
+          App.Instance.Settings.Language = tag;
           // Saved at once so the chosen language is kept even if the dialog is cancelled; the
           // strings are then reloaded in place.
-          CustomSettings.Save(App.ahpv.Settings, true);
+          CustomSettings.Save(App.Instance.Settings, true);
           this.InitializeStrings();
         }
       }
@@ -154,10 +168,10 @@ namespace ImageEditor
         this.btnRun.Enabled = this.chkAgree.Checked;
         // Saves only on a real change, so restoring the stored state in the constructor writes
         // nothing.
-        if (App.ahpv.Settings.FirstTimeSettings.LicenseAgreed == this.chkAgree.Checked)
+        if (App.Instance.Settings.FirstTimeSettings.LicenseAgreed == this.chkAgree.Checked)
           return;
-        App.ahpv.Settings.FirstTimeSettings.LicenseAgreed = this.chkAgree.Checked;
-        CustomSettings.Save(App.ahpv.Settings, false);
+        App.Instance.Settings.FirstTimeSettings.LicenseAgreed = this.chkAgree.Checked;
+        CustomSettings.Save(App.Instance.Settings, false);
       }
       catch (Exception ex)
       {
@@ -242,7 +256,7 @@ namespace ImageEditor
         // Only in the full first-run mode, where the checkbox is visible: with update checks on,
         // running needs a writable app folder, so the dialog stays open and asks for an install
         // instead.
-        if (this.chkAgree.Visible && App.ahpv.Settings.CheckForUpdate && !Installer.CanWriteToAppDirectory())
+        if (this.chkAgree.Visible && App.Instance.Settings.CheckForUpdate && !Installer.CanWriteToAppDirectory())
         {
           int num = (int) XMessageBox.Show((Form) this, string.Format(Resources2.CannotRun0FromAReadOnlyFolderPleaseInstall, (object) AppInfo.Title), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
           this.DialogResult = DialogResult.None;

@@ -54,7 +54,7 @@ namespace ImageEditor
                 Add(entries, Resources2.InstallPackage,
                     () => deployment.FamilyName);
             }
-            else if (CustomSettings.PortableMode != PortableModeFlags.none)
+            else if (CustomSettings.PortableMode != PortableModeFlags.None)
             {
                 Add(entries, Resources2.InstallPortableMode,
                     () => CustomSettings.PortableMode.ToString());

@@ -421,14 +421,14 @@ namespace ImageEditor
 					? Resources2.OSuccessfullyInstalledUseControlPanelToUninstallItApplicationWillNowRestart
 					: Resources2.OSuccessfullyInstalled;
 				Alert(string.Format(message, Application.ProductName), false);
-				LicenseManager2.Tracker.IncrementCounter("Install", "Install");
+				LicenseManager2.Tracker.TrackEvent("Install", "Install");
 
 				if (!silent) PurchaseForm.ShowInstallSurvey();
 
 				if (restart)
 				{
 					// start the new version but wait to close the current version
-					App.Instance.AfterExit = (sender, e) => { StartNewVersion(targetPath); };
+					App.Instance.ExitHandler = (sender, e) => { StartNewVersion(targetPath); };
 					Application.Exit();
 				}
 
@@ -498,7 +498,7 @@ namespace ImageEditor
 
 				// Successful message
 				Alert(Resources2.UninstallSucceed, false);
-				LicenseManager2.Tracker.IncrementCounter("Install", "Uninstall");
+				LicenseManager2.Tracker.TrackEvent("Install", "Uninstall");
 
 				if (!silent) PurchaseForm.ShowUninstallSurvey();
 
@@ -1672,15 +1672,15 @@ namespace ImageEditor
 
 			try
 			{
-				string file = AboutBox.GetHelpFileName(false);
+				string file = global::SettingsForms.AboutBox.GetHelpFileName(false);
 				string sourceFile = Path.Combine(sourceFolder, file);
 				if (File.Exists(sourceFile))
 				{
 					FileUtilities.Copy(sourceFile, Path.Combine(installFolder, file));
 				}
-				else if (App.Instance.Settings.Language != Lng.English)
+				else if (App.Instance.Settings.Language != Languages.English)
 				{
-					file = AboutBox.GetHelpFileName(true);
+					file = global::SettingsForms.AboutBox.GetHelpFileName(true);
 					sourceFile = Path.Combine(sourceFolder, file);
 					if (File.Exists(sourceFile))
 					{

@@ -1,7 +1,7 @@
 using QuateTia;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.App;
+using static QuateTia.Screenpresso.App;
 
 namespace ImageEditor
 {
@@ -13,7 +13,7 @@ namespace ImageEditor
         {
             // The name settingIsOk reflects whether the RPC interceptor setting is on;
             // canUseRpcServer is always true here, so only the setting decides.
-            var settingIsOk = App.Settings.KeyInterceptorRpcServer;
+            var settingIsOk = App.Instance.Settings.KeyInterceptorRpcServer;
             var canUseRpcServer = true;
             Logger.StartMethod("Create", "settingIsOk", settingIsOk, "canUseRpcServer", canUseRpcServer);
 
@@ -29,9 +29,9 @@ namespace ImageEditor
                 // something is wrong with RPC server, we cannot start, we should dispose RPc server.
                 rpcKeyInterceptor.Dispose();
             }
-            Logger.Info("Create", 1, "ShortcutLegacyMode", App.Settings.ShortcutLegacyMode);
+            Logger.Info("Create", 1, "ShortcutLegacyMode", App.Instance.Settings.ShortcutLegacyMode);
             // when RPC server is not available.
-            if (App.Settings.ShortcutLegacyMode)
+            if (App.Instance.Settings.ShortcutLegacyMode)
                 return new XKeyInterceptorViaForm();
             else
                 return new CombinedKeyInterceptor();

@@ -7,6 +7,7 @@ using System.IO;
 using System.Runtime.Versioning;
 using System.Threading;
 using System.Windows.Forms;
+using KeyInterceptorRequest = QuateTia.Screenpresso.KeyInterceptorMessage;
 
 namespace ImageEditor
 {
@@ -276,7 +277,7 @@ namespace ImageEditor
                 // The hotkey callback is marshalled onto the main window's UI thread, and this
                 // call blocks until it finishes. The reply is always true, whatever the callback
                 // returned.
-                App.Instance.Window.Invoke(new MethodInvoker(delegate
+                App.Instance.Workspace.Invoke(new MethodInvoker(delegate
                 {
                     processed = HotKey(id.Value);
                 }));
@@ -293,7 +294,7 @@ namespace ImageEditor
         {
             log.StartMethod("ExceptionHandler", "pipeName", pipeName, "location", location, "critical", critical);
             log.Exception("ExceptionHandler", ex);
-            Form owner = App.Instance.Window.Workspace ?? App.Instance.Window;
+            Form owner = (Form)App.Instance.Workspace.Workspace ?? App.Instance.Workspace;
             ExceptionReportForm.ShowException(owner, ex, string.Format("KeyInterceptorRpcServer.ExceptionHandler - {0}" + Environment.NewLine + "PipeName: {1}", location, pipeName));
             // Only critical pipe errors close the pipes. After that, hotkeys stay dead until Start
             // is called again.

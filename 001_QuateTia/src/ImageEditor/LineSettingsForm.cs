@@ -131,7 +131,7 @@ namespace ImageEditor
         private static void OnContextFormControlRemoved(object sender, ControlEventArgs e)
         {
             var xButton = (XButton)e.Control;
-            CustomSettings customSettings = App.ahpv.Settings;
+            CustomSettings customSettings = App.Instance.Settings;
             List<LineSettings> list = customSettings.LineSettingsExtraList;
             // Maps the removed button's position in its parent to a preset slot, which assumes two
             // controls per preset entry ahead of the extra list. For example position 5 gives
@@ -179,7 +179,7 @@ namespace ImageEditor
                 ShowBorders = XBorderVisibility.Always,
                 ShowBordersShadow = false
             };
-            if (App.ahpv.Settings.PreviewDrawableDefaultItems)
+            if (App.Instance.Settings.PreviewDrawableDefaultItems)
             {
                 // Renders from a clone so drawing the preview cannot change the stored preset.
                 xButton.Image = DrawableSettingsForm.RenderPreviewBitmap(rs.Clone(), DrawableContainerType.Line, null);

@@ -295,7 +295,7 @@ namespace ImageEditor
                         filterIndex = i;
                     filterList += string.Format( "{0} (*.{1})|*.{1}|", _supportedDocFormat_Display_Label[i], it );
                 }
-                if( File.Exists( EditableDocument.GetPressoDocDir( defaultFilepath ) ) )
+                if( File.Exists( EditableDocument.GetPressoDocFile( defaultFilepath, false ) ) )
                     filterList += string.Format( "{0} (*.{1})|*.{1}|", AppInfo.Title, "pressodoc" );
             }
 
@@ -308,7 +308,7 @@ namespace ImageEditor
                 ? CustomSettings.GetDefaultScreenShotFilePath( "screenshot" )
                 : defaultFilepath;
             dlg.FileName = Path.GetFileNameWithoutExtension( path );
-            dlg.InitialDirectory = App.AppInstance.Settings.DefaultSaveAsPath;
+            dlg.InitialDirectory = App.Instance.Settings.DefaultSaveAsPath;
         }
 
         public static void SaveMediaFiles( Form owner, string[] filesPaths, string destFilePath, MediaType? destFileType = null )
@@ -332,10 +332,10 @@ namespace ImageEditor
                             {
                                 if( image != null )
                                 {
-                                    SaveToFile( image, destFilePath, App.AppInstance.Settings.ScreenshotQuality, true, true, true, 5 );
+                                    SaveToFile( image, destFilePath, App.Instance.Settings.ScreenshotQuality, true, true, true, 5 );
                                 }
                             }
-                            App.AppInstance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
+                            App.Instance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
                             break;
 
                         case MediaType.Video:
@@ -350,13 +350,13 @@ namespace ImageEditor
                                 var converter = new VideoConverter();
                                 converter.CreateHtmlPlayer( destFilePath, filesPaths );
                                 System.Diagnostics.Process.Start( "Explorer", "/select," + destFilePath );
-                                LicenseManager2.Tracker.ActionEvent( "FileHelper", "CopyTransformFiles", "html" );
+                                LicenseManager2.Tracker.TrackEvent( "FileHelper", "CopyTransformFiles", "html" );
                                 return;
                             }
 
                             if( srcFilepath.ToLower() != destFilePath.ToLower() )
                                 FileUtilities.Copy( srcFilepath, destFilePath );
-                            App.AppInstance.Settings.SaveAsVideoLastDirectory = Path.GetDirectoryName( destFilePath );
+                            App.Instance.Settings.SaveAsVideoLastDirectory = Path.GetDirectoryName( destFilePath );
                             break;
 
                         case MediaType.Document:
@@ -368,7 +368,7 @@ namespace ImageEditor
                             {
                                 SaveToDocument( owner, new EditableDocument( filesPaths ), destFilePath );
                             }
-                            App.AppInstance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
+                            App.Instance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
                             break;
 
                         case MediaType.Presso:
@@ -382,12 +382,12 @@ namespace ImageEditor
                                 }
                             }
                             FileUtilities.Copy( pressoFilesPath, destFilePath );
-                            App.AppInstance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
+                            App.Instance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
                             break;
 
                         case MediaType.PressoDoc:
                             FileUtilities.Copy( EditableImage.GetPressoFilePath( filesPaths[0], true ), destFilePath );
-                            App.AppInstance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
+                            App.Instance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
                             break;
 
                         default:
@@ -398,7 +398,7 @@ namespace ImageEditor
                 {
                     SaveToDocument( owner, new EditableDocument( filesPaths ), destFilePath );
                 }
-                LicenseManager2.Tracker.ActionEvent( "FileHelper", "CopyTransformFiles", destFileType.ToString() );
+                LicenseManager2.Tracker.TrackEvent( "FileHelper", "CopyTransformFiles", destFileType.ToString() );
             }
             finally
             {
@@ -430,7 +430,7 @@ namespace ImageEditor
 
         public static string GetTemplatePath(bool forWrite = false)
         {
-            if (CustomSettings.PortableMode == PortableModeFlags.Normal || CustomSettings.PortableMode == PortableModeFlags.PortableFolder)
+            if (CustomSettings.PortableMode == PortableModeFlags.UsbKey || CustomSettings.PortableMode == PortableModeFlags.PortableFolder)
             {
                 var filename = Path.Combine(CustomSettings.GetConfigFolder(true), MediaHelper.TemplateFileName);
                 if (forWrite)
@@ -511,7 +511,7 @@ namespace ImageEditor
                         }
                     }
 
-                    LicenseManager2.Tracker.ActionEvent( "FileHelper", "SaveToDocument", "gif" );
+                    LicenseManager2.Tracker.TrackEvent( "FileHelper", "SaveToDocument", "gif" );
                     Cursor.Current = Cursors.Default;
                     return true;
                 }
@@ -541,7 +541,7 @@ namespace ImageEditor
 
                 double pageWidth;
                 double pageHeight;
-                if( App.AppInstance.Settings.DocumentMaximumImageSize )
+                if( App.Instance.Settings.DocumentMaximumImageSize )
                 {
                     pageWidth = section.PageSetup.PageWidth - 4;
                     pageHeight = section.PageSetup.PageHeight;
@@ -589,7 +589,7 @@ namespace ImageEditor
                 var maxImageWidth = (float) LengthUnitConverter.Convert( pageWidth, LengthUnit.Point, LengthUnit.Inch );
                 var maxImageHeight = (float) LengthUnitConverter.Convert( pageHeight, LengthUnit.Point, LengthUnit.Inch );
 
-                if( App.AppInstance.Settings.DocumentMaximumImageSize )
+                if( App.Instance.Settings.DocumentMaximumImageSize )
                 {
                     maxImageWidth += 1.5f;
                 }
@@ -654,7 +654,7 @@ namespace ImageEditor
                 }
 
                 document.Save( destPath );
-                LicenseManager2.Tracker.ActionEvent( "FileHelper", "SaveToDocument", GetExtension( destPath ) );
+                LicenseManager2.Tracker.TrackEvent( "FileHelper", "SaveToDocument", GetExtension( destPath ) );
                 Cursor.Current = Cursors.Default;
                 return true;
             }
@@ -839,7 +839,7 @@ namespace ImageEditor
                     dispose = false;
                 }
 
-                if( applyRecompressSetting && App.AppInstance.Settings.DefaultRecompressEnable )
+                if( applyRecompressSetting && App.Instance.Settings.DefaultRecompressEnable )
                 {
                     var recompressedImage = ImageHelper.Quantize( outputImage, false );
                     if( recompressedImage != null )
@@ -997,7 +997,7 @@ namespace ImageEditor
                 // on TiffBitmapEncoder.Save
                 image.Save( ms, ImageFormat.Tiff );
 
-                var encoder = new System.Windows.Media.Imaging.TiffBitmapEncoder { Compression = (System.Windows.Media.Imaging.TiffCompressOption) App.AppInstance.Settings.TiffCompressOption };
+                var encoder = new System.Windows.Media.Imaging.TiffBitmapEncoder { Compression = (System.Windows.Media.Imaging.TiffCompressOption) App.Instance.Settings.TiffCompressOption };
                 
                 var createFrame = System.Windows.Media.Imaging.BitmapFrame.Create( ms );
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
 
 namespace ImageEditor
 {

@@ -1128,7 +1128,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.ShowHelp(this);
+                global::SettingsForms.AboutBox.ShowHelp(this);
             }
             catch (Exception ex)
             {

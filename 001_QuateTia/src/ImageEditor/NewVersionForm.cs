@@ -73,7 +73,7 @@ namespace ImageEditor
 			{
 				InitializeComponent();
 				btnDisableLiveUpdate.Text = Resources2.DisableLiveUpdate;
-				btnDisableLiveUpdate.Visible = (App.ahpv.Settings != null && App.ahpv.Settings.CheckForUpdate);
+				btnDisableLiveUpdate.Visible = (App.Instance.Settings != null && App.Instance.Settings.CheckForUpdate);
 				btnSkipThisVersion.Text = Resources2.SkipThisVersion;
 				btnSkipThisVersion.Visible = LicenseManager2.ValidLicense;
 				btnBuyARenewal.Text = Resources2.BuyRenewal;
@@ -83,11 +83,11 @@ namespace ImageEditor
 				linkUrl.Text = newVersion.ReleaseUrl;
 				if (Resources2.Lang == Languages.Default || Resources2.Lang == Languages.French)
 				{
-					lblText.Text = string.Format(Resources2.Version0IsAvailable1PleaseUpgradeToGetTheLatestNewFeaturesAndFixes2, AppInfo.clj(newVersion.Version), AppInfo.clj(AppInfo.Version), Environment.NewLine);
+					lblText.Text = string.Format(Resources2.Version0IsAvailable1PleaseUpgradeToGetTheLatestNewFeaturesAndFixes2, AppInfo.FormatVersion(newVersion.Version), AppInfo.FormatVersion(AppInfo.Version), Environment.NewLine);
 				}
 				else
 				{
-					lblText.Text = string.Format(Resources2.Version0IsAvailable1PleaseUpgradeToGetTheLatestNewFeaturesAndFixes, AppInfo.clj(newVersion.Version), Environment.NewLine);
+					lblText.Text = string.Format(Resources2.Version0IsAvailable1PleaseUpgradeToGetTheLatestNewFeaturesAndFixes, AppInfo.FormatVersion(newVersion.Version), Environment.NewLine);
 				}
 				if (newVersion.ReleaseNotesUri != null)
 				{
@@ -163,7 +163,7 @@ namespace ImageEditor
 			CoreWebView2Environment result;
 			try
 			{
-				if (App.ahpv.Settings.DisableEdge)
+				if (App.Instance.Settings.DisableEdge)
 				{
 					Log.Info("CanUseEdgeWebBrowser", 1, new object[]
 					{
@@ -241,7 +241,7 @@ namespace ImageEditor
 				}
 			};
 			Log.Info("InitializeEdgeBrowser", 4, new object[0]);
-			LicenseManager2.Tracker.hcx("NewVersionForm", "WebBrowser", "Edge", true);
+			LicenseManager2.Tracker.TrackEvent("NewVersionForm", "WebBrowser", "Edge", true);
 			this.PlaceWebBrowser(edgeBrowser);
 		}
 
@@ -254,7 +254,7 @@ namespace ImageEditor
 				ScriptErrorsSuppressed = true
 			};
 			ieBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.WebBrowser_DocumentCompleted);
-			LicenseManager2.Tracker.hcx("NewVersionForm", "WebBrowser", "IE8", true);
+			LicenseManager2.Tracker.TrackEvent("NewVersionForm", "WebBrowser", "IE8", true);
 			this.PlaceWebBrowser(ieBrowser);
 		}
 
@@ -279,7 +279,7 @@ namespace ImageEditor
 			Log.StartMethod("LinkUrlLink_Click", new object[0]);
 			try
 			{
-				AboutBox.OpenInDefaultBrowser((string)((LinkLabel)sender).Tag, false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser((string)((LinkLabel)sender).Tag, false);
 			}
 			catch (Exception exception)
 			{
@@ -295,8 +295,8 @@ namespace ImageEditor
 			{
 				if (PurchaseForm.ValidateLicense(this, "liveupdate", false))
 				{
-					App.ahpv.Settings.CheckForUpdate = false;
-					CustomSettings.Save(App.ahpv.Settings, false);
+					App.Instance.Settings.CheckForUpdate = false;
+					CustomSettings.Save(App.Instance.Settings, false);
 					base.DialogResult = DialogResult.OK;
 				}
 			}
@@ -569,7 +569,7 @@ namespace ImageEditor
 							});
 							try
 							{
-								CustomSettings.Save(App.ahpv.Settings, false);
+								CustomSettings.Save(App.Instance.Settings, false);
 								System.Diagnostics.Process.Start(fileName, args);
 								success = true;
 								this.restartRequested = true;
@@ -638,7 +638,7 @@ namespace ImageEditor
 			try
 			{
 				this.TopMost = false;
-				AboutBox.OpenInDefaultBrowser(LicenseManager2.ProtectedActivationKey, false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser(LicenseManager2.ProtectedActivationKey, false);
 			}
 			catch (Exception exception)
 			{

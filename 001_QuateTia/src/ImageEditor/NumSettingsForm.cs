@@ -176,7 +176,7 @@ namespace ImageEditor
 			};
 			// With previews on, the button shows a rendered preview and grows to fit it. Otherwise
 			// it is a plain swatch in the preset's fill colour.
-			if (App.ahpv.Settings.PreviewDrawableDefaultItems)
+			if (App.Instance.Settings.PreviewDrawableDefaultItems)
 			{
 				xButton.Image = DrawableSettingsForm.RenderPreviewBitmap(rs.Clone(), DrawableContainerType.Num, null);
 				// For example, a 40 px preview with the text "Default" (7 chars) gives a width of
@@ -211,7 +211,7 @@ namespace ImageEditor
 		private static void OnContextFormControlRemoved(object sender, ControlEventArgs e)
 		{
 			XButton xButton = (XButton)e.Control;
-			CustomSettings settings = App.ahpv.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			List<NumSettings> numSettingsExtraList = settings.NumSettingsExtraList;
 			// Maps the removed button's control position to an extra-preset index. Position 1
 			// gives -1, the default preset. Position 3 gives 0 and position 5 gives 1.

@@ -56,7 +56,7 @@ namespace ImageEditor
 
         public static void Authorize(string url)
         {
-            AboutBox.OpenInDefaultBrowser(url, false);
+            global::SettingsForms.AboutBox.OpenInDefaultBrowser(url, false);
         }
 
         public static bool TryGetAccessToken(string url, string consumerKey, string consumerSecret, string requestToken, string requestTokenSecret, string pinId, out string accessToken, out string accessTokenSecret)

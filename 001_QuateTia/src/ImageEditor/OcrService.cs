@@ -14,7 +14,7 @@ namespace ImageEditor
     internal class OcrService
     {
         private static readonly XLogger log = new XLogger("OCR");
-        private ProgressDialog ocrProgress;
+        private ProgressForm ocrProgress;
 
         public static string[] SupportedLanguages
         {
@@ -93,7 +93,7 @@ namespace ImageEditor
 
             WindowsOcr ocrAsync = new WindowsOcr();
             ocrAsync.StatusChanged += OCR_StatusChanged;
-            ocrProgress = new ProgressDialog(Resources2.ExtractingText, (a, b) => ocrAsync.CancelOperation(), ProgressBarStyle.Marquee);
+            ocrProgress = new ProgressForm(Resources2.ExtractingText, (a, b) => ocrAsync.CancelOperation(), ProgressBarStyle.Marquee);
             // OCR starts only once the progress dialog is shown, so the completion callback always
             // has a dialog to close or to own message boxes.
             ocrProgress.Shown += (a, b) => ocrAsync.BeginDoOCR(settings.Image, language, settings);
@@ -141,7 +141,7 @@ namespace ImageEditor
                         Form owner = ocrProgress.Owner;
                         ocrProgress.Dispose();
                         ocrProgress = null;
-                        LicenseManager2.Tracker.Send("Editor", "OCR");
+                        LicenseManager2.Tracker.TrackEvent("Editor", "OCR");
                         stepId = "4";        
 
                         if (App.Instance.Settings.OcrCopyAllAlways)

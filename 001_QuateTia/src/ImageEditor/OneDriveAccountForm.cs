@@ -128,7 +128,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser("https://onedrive.live.com", false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://onedrive.live.com", false);
                 this.lnkCreateAnAccount.LinkVisited = true;
             }
             catch (Exception exception1)

@@ -14,14 +14,14 @@ using Newtonsoft.Json.Linq;
 
 namespace ImageEditor
 {
-    internal sealed class GraphClient : IDisposable
+    internal sealed class OneDriveGraphClient : IDisposable
     {
         private static readonly string[] Scopes = { "User.Read", "Files.ReadWrite" };
         private readonly HttpClient httpClient;
         private readonly Func<CancellationToken, Task<string>> tokenProvider;
         private InteractiveBrowserCredential credential;
         private byte[] authenticationRecord;
-        public GraphClient(HttpMessageHandler handler = null, Func<CancellationToken, Task<string>> tokenProvider = null)
+        public OneDriveGraphClient(HttpMessageHandler handler = null, Func<CancellationToken, Task<string>> tokenProvider = null)
         {
             HttpMessageHandler messageHandler = handler;
             if (handler == null)
@@ -40,7 +40,7 @@ namespace ImageEditor
         /// <summary>
         /// Clearing the credential makes the next token request rebuild it from the new record.
         /// </summary>
-        public byte[] AuthenticationRecordData { get { return this.authenticationRecord; } set { this.authenticationRecord = value; this.credential = null; } }
+        public byte[] Buffer { get { return this.authenticationRecord; } set { this.authenticationRecord = value; this.credential = null; } }
         private InteractiveBrowserCredential CreateCredential()
         {
             // With automatic authentication disabled, a token request never opens the browser. It
@@ -68,6 +68,19 @@ namespace ImageEditor
             try { AccessToken token = await this.credential.GetTokenAsync(new TokenRequestContext(Scopes), cancellationToken).ConfigureAwait(false); return token.Token; }
             catch (AuthenticationRequiredException ex) { throw new InvalidOperationException("Reconnect this OneDrive account in sharing settings. Interactive sign-in is required.", ex); }
         }
+        /// <summary>
+        /// Signs in (unless a token provider is set) and reads the drive once, so a bad account
+        /// throws here.
+        /// </summary>
+        public async Task VerifyAsync(CancellationToken cancellationToken)
+        {
+            if (this.tokenProvider == null) await this.Authenticate(cancellationToken).ConfigureAwait(false);
+            using (await this.SendAsync(HttpMethod.Get, "me/drive", null, null, cancellationToken).ConfigureAwait(false)) { }
+        }
+        /// <summary>
+        /// A delta link is kept as the next cursor; it must point back at Microsoft Graph.
+        /// </summary>
+        public static void ValidateDeltaLink(string deltaLink) { BuildGraphUri(deltaLink); }
         internal static Uri BuildGraphUri(string path)
         {
             Uri uri = new Uri(new Uri("https://graph.microsoft.com/v1.0/"), path);
@@ -112,7 +125,7 @@ namespace ImageEditor
                     {
                         HttpStatusCode status = response.StatusCode;
                         response.Dispose();
-                        throw new GraphRequestException(status);
+                        throw new OneDriveHttpException(status);
                     }
                     return response;
                 }
@@ -125,5 +138,5 @@ namespace ImageEditor
         }
         public void Dispose() { this.httpClient.Dispose(); }
     }
-    internal sealed class GraphRequestException : HttpRequestException { private readonly HttpStatusCode statusCode; public HttpStatusCode StatusCode { get { return this.statusCode; } } public GraphRequestException(HttpStatusCode status) : base("OneDrive request failed (HTTP " + ((int)status) + ").") { this.statusCode = status; } }
+    internal sealed class OneDriveHttpException : HttpRequestException { private readonly HttpStatusCode statusCode; public HttpStatusCode StatusCode { get { return this.statusCode; } } public OneDriveHttpException(HttpStatusCode status) : base("OneDrive request failed (HTTP " + ((int)status) + ").") { this.statusCode = status; } }
 }

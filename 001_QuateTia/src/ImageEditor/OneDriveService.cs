@@ -43,6 +43,11 @@ namespace ImageEditor
             }
         }
 
+        // Names the older SettingsForms callers use for Buffer and VerifyConnectionAsync.
+        public byte[] Token { get => Buffer; set => Buffer = value; }
+
+        public System.Threading.Tasks.Task<bool> RequestAccessAsync() => VerifyConnectionAsync();
+
         /// <summary>
         /// Returns true only when the check finishes. A failed check throws and never returns
         /// false.

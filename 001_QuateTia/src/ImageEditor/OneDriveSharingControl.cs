@@ -1,5 +1,5 @@
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using QuateTia.Screenpresso;
 using System;
 using System.ComponentModel;

@@ -211,8 +211,8 @@ namespace ImageEditor
 		{
 			var grandTotalToProcess = GetActualEntries(entries).Sum(entry => entry.Size);
 
-			var localFiles = GetFilesRecursively();
-			grandTotalToProcess += NewerOrSingles(localFiles).Sum(relativeFilePath => new FileInfo(GetFullPath(relativeFilePath)).Length);
+			var localFiles = GetLocalFileNames();
+			grandTotalToProcess += NewerOrSingles(localFiles).Sum(relativeFilePath => new FileInfo(GetFullFilePath(relativeFilePath)).Length);
 
 			// For example, 1,000,000 bytes of work gives a total of 1,200,000.
 			return (long)((double)grandTotalToProcess * 1.2);
@@ -246,7 +246,7 @@ namespace ImageEditor
 				}
 
 				var file = GetLocalRelativePath(item.Path);
-				var localFile = GetFullPath(file);
+				var localFile = GetFullFilePath(file);
 				if (File.Exists(localFile))
 				{
 					FileUtilities.DeleteFile(localFile);
@@ -271,7 +271,7 @@ namespace ImageEditor
 
 				var file = GetLocalRelativePath(item.Path);
 
-				var localFile = GetFullPath(file);
+				var localFile = GetFullFilePath(file);
 				try
 				{
 					var remoteContent = _service.Download(item.Path, this.Helper_ProgressChanged);
@@ -324,7 +324,7 @@ namespace ImageEditor
 		private void UploadFiles()
 		{
 			// make the list of local files
-			var localFiles = GetFilesRecursively();
+			var localFiles = GetLocalFileNames();
 
 			// Deletions are computed before uploads and from the same local listing, so a file
 			// missing locally is deleted remotely rather than re-uploaded.
@@ -357,7 +357,7 @@ namespace ImageEditor
 					// Strips the file name from the encoded remote path; for example
 					// "Root/sub/a.png" gives "Root/sub".
 					var remoteFolder = remoteFile.Substring(0, remoteFile.Length - Path.GetFileName(relativeFilepath).Length).TrimEnd('/');
-					string localFile = GetFullPath(relativeFilepath);
+					string localFile = GetFullFilePath(relativeFilepath);
 					var uploaded = _service.Upload(localFile, remoteFolder, this.Helper_ProgressChanged);
 					//when upload complete, ignore next event to avoid double work or conflicts
 					folders.Add(remoteFile.ToLower(), null);
@@ -386,7 +386,7 @@ namespace ImageEditor
 				CustomSettings.Save(App.Instance.Settings, false);
 			}
 
-			LicenseManager2.Analytics.IncreaseUsage("Sharing", "Sync", "OneDrive");
+			LicenseManager2.Tracker.TrackEvent("Sharing", "Sync", "OneDrive");
 
 			this.FireProgressChanged(100);
 		}
@@ -415,7 +415,7 @@ namespace ImageEditor
 					case MediaType.Image:
 						{
 							var original = EditableImage.GetPressoFilePath(file, false);
-							original = GetRelativePath(original);
+							original = GetRelativeFilePath(original);
 							original = EncodeFilename(original);
 
 							remoteFiles.Add(original);
@@ -424,7 +424,7 @@ namespace ImageEditor
 					case MediaType.Document:
 						{
 							var original = EditableDocument.GetPressoDocFile(file, false);
-							original = GetRelativePath(original);
+							original = GetRelativeFilePath(original);
 							original = EncodeFilename(original);
 
 							remoteFiles.Add(original);
@@ -457,7 +457,7 @@ namespace ImageEditor
 					continue;
 				}
 
-				var localFile = this.GetFullPath(relativeFilepath);
+				var localFile = this.GetFullFilePath(relativeFilepath);
 				// Only exact equality of the write time counts as unchanged; any difference, or a
 				// file not yet tracked, queues an upload.
 				if (this.files.TryGetValue(relativeFilepath, out SyncSettingsOneDrive.OneDriveSyncFile f1) && f1.TimeStamp == File.GetLastWriteTime(localFile))
@@ -484,7 +484,7 @@ namespace ImageEditor
 							var original = EditableImage.GetPressoFilePath(localFile, false);
 							if (original != null && File.Exists(original))
 							{
-								original = GetRelativePath(original);
+								original = GetRelativeFilePath(original);
 								ret.Add(original);
 							}
 							break;
@@ -494,7 +494,7 @@ namespace ImageEditor
 							var original = EditableDocument.GetPressoDocFile(localFile, false);
 							if (original != null && File.Exists(original))
 							{
-								original = GetRelativePath(original);
+								original = GetRelativeFilePath(original);
 								ret.Add(original);
 							}
 							break;

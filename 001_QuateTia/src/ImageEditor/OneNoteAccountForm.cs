@@ -61,8 +61,8 @@ namespace ImageEditor
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string AccessToken
         {
-            get { return m_oauth2LiveSdkHelper.Token; }
-            set { m_oauth2LiveSdkHelper.Token = value; }
+            get { return m_oauth2LiveSdkHelper.RefreshToken; }
+            set { m_oauth2LiveSdkHelper.RefreshToken = value; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -100,7 +100,7 @@ namespace ImageEditor
 
             try
             {
-                if (m_oauth2LiveSdkHelper.ShowDialog(this))
+                if (m_oauth2LiveSdkHelper.Authorize(this))
                 {
                     FillAccount();
                 }
@@ -115,7 +115,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser("https://www.onenote.com", false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://www.onenote.com", false);
                 lnkCreateAnAccount.LinkVisited = true;
             }
             catch (Exception ex)
@@ -138,7 +138,7 @@ namespace ImageEditor
                 Cursor.Current = Cursors.WaitCursor;
                 // A failed lookup restores the request button and keeps OK disabled, so no account
                 // can be saved without a valid token.
-                var result = m_oauth2LiveSdkHelper.GetUserInfo();
+                var result = m_oauth2LiveSdkHelper.GetAccountInfo();
 
                 txtAccountName.Text = result.UserName;
 

@@ -1,7 +1,7 @@
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -64,7 +64,7 @@ namespace ImageEditor
             };
             // With auto-close enabled the send starts straight from the constructor, without
             // waiting for input.
-            if (App.Current.Settings.SharingAutoClose)
+            if (App.Instance.Settings.SharingAutoClose)
             {
                 btnSend.PerformClick();
             }

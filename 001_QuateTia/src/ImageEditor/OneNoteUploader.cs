@@ -4,7 +4,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using Newtonsoft.Json;
 
 namespace ImageEditor
@@ -53,7 +53,7 @@ namespace ImageEditor
         {
             // The token is fetched before any file is read, so an authentication failure stops the
             // upload before any work is done.
-            var tokenAccess = GetTokenAccess(null);
+            var tokenAccess = GetAccessToken(null);
             var parameters = new HttpHelper.WebFormParams();
             // The argument is only an initial capacity; the buffer grows as each file's markup is
             // appended.
@@ -133,7 +133,7 @@ namespace ImageEditor
             options.AddValue("Presentation", json);
             foreach (HttpHelper.WebFormParam item in parameters.ToArray())
             {
-                if (item.Type == HttpHelper.WebFormParamType.Value)
+                if (item.Type == HttpHelper.WebFormParam.WebFormParmType.FormTypeValue)
                 {
                     options.AddValue(item.Name, item.Value);
                 }

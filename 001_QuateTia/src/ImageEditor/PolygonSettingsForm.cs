@@ -141,7 +141,7 @@ namespace ImageEditor
 		private static void ContextForm_ControlRemoved(object sender, ControlEventArgs e)
 		{
 			XButton sender2 = (XButton)e.Control;
-			CustomSettings settings = App.ahpv.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			List<QuateTia.Screenpresso.PolygonSettings> psel = settings.PolygonSettingsExtraList;
 			// The context form holds controls in a layout where each preset button sits at an odd
 			// position after two leading entries; for example IndexOf 5 gives (5+1)/2-2 = 1. A
@@ -190,7 +190,7 @@ namespace ImageEditor
 				ShowBorders = XBorderVisibility.Always,
 				ShowBordersShadow = false
 			};
-			if (App.ahpv.Settings.PreviewDrawableDefaultItems)
+			if (App.Instance.Settings.PreviewDrawableDefaultItems)
 			{
 				// A clone is rendered so drawing the preview cannot alter the stored preset.
 				xButton.Image = DrawableSettingsForm.RenderPreviewBitmap(ps.Clone(), QuateTia.Screenpresso.DrawableContainerType.Polygon, null);

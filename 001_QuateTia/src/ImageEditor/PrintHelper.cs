@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.App;
+using static QuateTia.Screenpresso.App;
 
 namespace ImageEditor
 {

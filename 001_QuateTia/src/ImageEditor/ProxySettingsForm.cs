@@ -24,7 +24,7 @@ namespace ImageEditor
 			btnCancel.Text = Resources2.Cancel;
 			Text = Resources2.ConfigureProxyServer.Replace("&", string.Empty);
 			// With no saved settings, defaults fill the controls.
-			ProxySettings proxySettings = App.ahpv.Settings.ProxySettings ?? new ProxySettings();
+			ProxySettings proxySettings = App.Instance.Settings.ProxySettings ?? new ProxySettings();
 			rdoServerAutomaticSettings.Checked = proxySettings.AutomaticAddress;
 			rdoServerManualSettings.Checked = !proxySettings.AutomaticAddress;
 			txtAddress.Text = proxySettings.Address;
@@ -61,8 +61,8 @@ namespace ImageEditor
 				// Applied process-wide before saving, so later requests use it even if saving then
 				// fails.
 				ProxySettings.ConfigureStaticProxy(proxySettings);
-				App.ahpv.Settings.ProxySettings = proxySettings;
-				if (!CustomSettings.Save(App.ahpv.Settings, true))
+				App.Instance.Settings.ProxySettings = proxySettings;
+				if (!CustomSettings.Save(App.Instance.Settings, true))
 				{
 					// A failed save keeps the dialog open so the user can retry.
 					e.Cancel = true;

@@ -1,7 +1,8 @@
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.App;
+using static QuateTia.Screenpresso.App;
 using QuateTia.RalreTro;
+using QuateTia.XLicensePulse;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
@@ -116,6 +117,15 @@ namespace ImageEditor
         private Label lblVersion;
 
         private Timer timerMoreInfo;
+
+        /// <summary>
+        /// The plain "upgrade / manage key" dialog (Settings' upgrade button): no feature asks for
+        /// it, so it has no trial link.
+        /// </summary>
+        public PurchaseForm(string origin)
+            : this(origin, FeatureTier.Pro)
+        {
+        }
 
         public PurchaseForm(string origin, FeatureTier mode, string customMessage = null, LicenseKeyException exception = null)
         {

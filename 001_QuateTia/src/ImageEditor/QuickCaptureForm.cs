@@ -57,7 +57,7 @@ namespace ImageEditor
             string pointer = "1";
             try
             {
-                Color requestedBackColor = App.TheApp.Settings.QuickCaptureWindowColor;
+                Color requestedBackColor = App.Instance.Settings.QuickCaptureWindowColor;
                 // A form cannot take a transparent back colour, so the theme fallback is used
                 // instead.
                 BackColor = requestedBackColor == Color.Transparent
@@ -109,7 +109,7 @@ namespace ImageEditor
             if (_capturePopup != null && !_capturePopup.IsDisposed)
                 return;
             XContextForm.XLocationStyle locationStyle;
-            if (App.TheApp.Settings.QuickCaptureTopLocation)
+            if (App.Instance.Settings.QuickCaptureTopLocation)
                 locationStyle = XContextForm.XLocationStyle.Under;
             else
                 locationStyle = XContextForm.XLocationStyle.Above;
@@ -168,7 +168,7 @@ namespace ImageEditor
                     // clear row, then a strip inset 3 units per side. At scale 1.5, barHeight is 2
                     // and the filled rows are 0–2 and 4–6 of 6.
                     int barHeight = (int)Math.Ceiling(_scaleFactor.Height);
-                    if (App.TheApp.Settings.QuickCaptureTopLocation)
+                    if (App.Instance.Settings.QuickCaptureTopLocation)
                     {
                         var outerBarBackground = new RectangleF(0, 0, Width, barHeight);
                         gp.AddRectangle(outerBarBackground);
@@ -275,15 +275,15 @@ namespace ImageEditor
                     // can be dragged across screens.
                     var screen = Screen.FromPoint(p);
                     int top;
-                    if (App.TheApp.Settings.QuickCaptureTopLocation)
+                    if (App.Instance.Settings.QuickCaptureTopLocation)
                         top = screen.Bounds.Top;
                     else
                         top = screen.Bounds.Bottom - Bounds.Height;
 
                     Location = new Point(p.X - _mouseX, top);
                     // Saved on every move step, so the spot survives a restart.
-                    App.TheApp.Settings.QuickCaptureWindowLocation = Location;
-                    CustomSettings.Save(App.TheApp.Settings, false);
+                    App.Instance.Settings.QuickCaptureWindowLocation = Location;
+                    CustomSettings.Save(App.Instance.Settings, false);
                 }
             }
             catch (Exception ex)
@@ -304,7 +304,7 @@ namespace ImageEditor
                     Capture = false;
                 // No horizontal move since mouse down means a click, which opens the workspace.
                 if (!_mouseMovedAfterMouseDown)
-                    App.TheApp.PopUpChooser.DisplayWorkspace("OnMouseUp");
+                    App.Instance.Workspace.DisplayWorkspace("OnMouseUp");
                 else
                     _mouseMovedAfterMouseDown = false;
             }
@@ -319,7 +319,7 @@ namespace ImageEditor
             string pointer = "1";
             try
             {
-                Point p = App.TheApp.Settings.QuickCaptureWindowLocation;
+                Point p = App.Instance.Settings.QuickCaptureWindowLocation;
                 pointer = "2";
                 // Bar is 40×4 units scaled and truncated; at 1.25 it is 50×5, at 1.5 it is 60×6.
                 var scaledWidth = (int)(40 * _scaleFactor.Width);
@@ -335,12 +335,12 @@ namespace ImageEditor
                     // edge, plus the configured offset.
                     var screen = Screen.FromPoint(p);
                     int top;
-                    if (App.TheApp.Settings.QuickCaptureTopLocation)
+                    if (App.Instance.Settings.QuickCaptureTopLocation)
                         top = screen.Bounds.Top;
                     else
                         top = screen.Bounds.Bottom - scaledHeight;
 
-                    Bounds = new Rectangle(p.X, top + App.TheApp.Settings.QuickCaptureWindowLocationYOffset, scaledWidth, scaledHeight);
+                    Bounds = new Rectangle(p.X, top + App.Instance.Settings.QuickCaptureWindowLocationYOffset, scaledWidth, scaledHeight);
                 }
                 else
                 {
@@ -359,7 +359,7 @@ namespace ImageEditor
                     }
                     pointer = "6";
                     int top;
-                    if (App.TheApp.Settings.QuickCaptureTopLocation)
+                    if (App.Instance.Settings.QuickCaptureTopLocation)
                         top = workingArea.Y;
                     else
                         top = workingArea.Bottom - scaledHeight;
@@ -367,7 +367,7 @@ namespace ImageEditor
                     // Centred in the working area, which leaves out the taskbar. A 1920-wide area
                     // at X 0 with a 40-wide bar gives X 940.
                     Bounds = new Rectangle(workingArea.X + (workingArea.Width - scaledWidth) / 2,
-                                           top + App.TheApp.Settings.QuickCaptureWindowLocationYOffset, scaledWidth,
+                                           top + App.Instance.Settings.QuickCaptureWindowLocationYOffset, scaledWidth,
                                            scaledHeight);
                 }
             }

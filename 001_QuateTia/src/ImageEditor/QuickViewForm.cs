@@ -194,7 +194,7 @@ namespace ImageEditor
             if (this.Created && !this.IsDisposed)
             {
                 Log.StartMethod(nameof(this.OnSizeChanged), "this.Size", this.Size);
-                App.ahpv.Settings.QuickViewSize = this.Size;
+                App.Instance.Settings.QuickViewSize = this.Size;
             }
         }
 
@@ -276,7 +276,7 @@ namespace ImageEditor
                 // leftward and stays against the screen's right side.
                 int right = this.Location.X + this.Size.Width;
 
-                var settings = App.ahpv.Settings;
+                var settings = App.Instance.Settings;
                 // A default (zero) Size means no size has been saved yet, so the image size is
                 // used even when keep-size is on.
                 if (settings.QuickViewKeepSize && (settings.QuickViewSize != default(Size)))
@@ -340,7 +340,7 @@ namespace ImageEditor
             Log.StartMethod(nameof(this.ContextMenuStrip_Opening));
             try
             {
-                this.tsKeepSize.Checked = App.ahpv.Settings.QuickViewKeepSize;
+                this.tsKeepSize.Checked = App.Instance.Settings.QuickViewKeepSize;
             }
             catch (Exception ex)
             {
@@ -354,7 +354,7 @@ namespace ImageEditor
             Log.StartMethod(nameof(this.TsKeepSize_Click));
             try
             {
-                App.ahpv.Settings.QuickViewKeepSize = !App.ahpv.Settings.QuickViewKeepSize;
+                App.Instance.Settings.QuickViewKeepSize = !App.Instance.Settings.QuickViewKeepSize;
             }
             catch (Exception ex)
             {

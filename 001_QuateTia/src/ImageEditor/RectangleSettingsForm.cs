@@ -69,7 +69,7 @@ internal partial class RectangleSettingsForm : DrawableSettingsForm {
     /// <param name="e">>Provides information about the pressed button.</param>
     private static void AppForm_ControlRemoved(object sender, ControlEventArgs e) {
         var s = (XButton)e.Control;
-        var settings = App.Current.Settings;
+        var settings = App.Instance.Settings;
         var extraList = settings.RectSettingsExtraList;
 
         // Maps the removed button's position among its parent's controls to a slot in the extra
@@ -128,7 +128,7 @@ internal partial class RectangleSettingsForm : DrawableSettingsForm {
         btn.ShowBorders = XBorderVisibility.Always;
         btn.ShowBordersShadow = false;
 
-        if (App.Current.Settings.PreviewDrawableDefaultItems) {
+        if (App.Instance.Settings.PreviewDrawableDefaultItems) {
             btn.Image = DrawableSettingsForm.RenderPreviewBitmap(rs.Clone(), DrawableContainerType.Rectangle, null);
             // The button must be wide enough for both the image and about 10 px per text
             // character. With a 40 px image and the 7-character text "Default", the width is

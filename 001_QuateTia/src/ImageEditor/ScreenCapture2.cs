@@ -75,8 +75,8 @@ internal sealed partial class ScreenCapture2
     logger_.StartMethod(nameof(CaptureBitmap), "rect", rect);
     var stopWatch = Stopwatch.StartNew();
     hdr = null;
-    // A missing App.ahpv counts as hardware acquisition off.
-    if (App.ahpv?.Settings.CaptureHardwareAcquisition ?? false) {
+    // A missing App.Instance counts as hardware acquisition off.
+    if (App.Instance?.Settings.CaptureHardwareAcquisition ?? false) {
       try {
         var bitmap = CaptureSource.CaptureBitmap(rect, out hdr);
         logger_.Info("CaptureBitmap", 1, "backend", "WinRT",
@@ -131,7 +131,7 @@ internal sealed partial class ScreenCapture2
 
   internal static void DisableHardwareAcquisition()
   {
-    var settings = App.ahpv.Settings;
+    var settings = App.Instance.Settings;
     // Skips the settings save when the option is already off.
     if (!settings.CaptureHardwareAcquisition) {
       return;

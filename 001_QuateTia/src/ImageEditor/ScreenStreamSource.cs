@@ -104,7 +104,7 @@ namespace ImageEditor
             this.startLock = new object();
             this.pendingLock = new object();
             this.drained = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
-            this.audioOffset = TimeSpan.FromMilliseconds((double)(App.ahpv?.Settings.AudioTimeshift ?? 0));
+            this.audioOffset = TimeSpan.FromMilliseconds((double)(App.Instance?.Settings.AudioTimeshift ?? 0));
             this.lowLatency = true;
             // The frame rate is limited to 1–240, which also keeps every 10,000,000 / fps division
             // above zero.

@@ -72,10 +72,10 @@ namespace ImageEditor
             //
             // Controls
             //
-            lblCustomPlugins.Text = String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, " ", AboutBox.SupportEmailAddress);
+            lblCustomPlugins.Text = String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, " ", global::SettingsForms.AboutBox.SupportEmailAddress);
             lblExplanations1.Text = Resources2.ScriptExplanations1;
             lblExplanations2.Text = String.Format(Resources2.ScriptExplanations2, "Scripts", Installer.ScriptsFolder, AppInfo.Title);
-            lblExplanations2.Text += String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, Environment.NewLine, AboutBox.SupportEmailAddress);
+            lblExplanations2.Text += String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, Environment.NewLine, global::SettingsForms.AboutBox.SupportEmailAddress);
             lnkMoreInfo.Text = Resources2.MoreInfo;
             btnCreateNewScript.Text = Resources2.CreateANewScript;
             lblScriptName.Text = Resources2.ScriptName;
@@ -199,7 +199,7 @@ namespace ImageEditor
 
                 // Runs even when the name is empty and may replace that error with AlreadyUsed;
                 // the result is null in both cases. The comparison is case-sensitive.
-                foreach (SharingAccount sa in App.CurrentInstance.Settings.SharingAccounts)
+                foreach (SharingAccount sa in App.Instance.Settings.SharingAccounts)
                 {
                     if (sa.Identifier == this.txtName.Text)
                     {

@@ -45,7 +45,7 @@ namespace ImageEditor
                 Location = new System.Drawing.Point(20, 380),
                 Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left,
                 Text = QuateTia.Screenpresso.Resources2.DoNotShowAgain,
-                Checked = QuateTia.Screenpresso.App.ahpv.Settings.FirstTimeSettings.NoLiveScrollHelpForm,
+                Checked = QuateTia.Screenpresso.App.Instance.Settings.FirstTimeSettings.NoLiveScrollHelpForm,
                 UseVisualStyleBackColor = true,
             };
 
@@ -100,14 +100,14 @@ namespace ImageEditor
 
         protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
         {
-            var settings = QuateTia.Screenpresso.App.ahpv.Settings.FirstTimeSettings;
+            var settings = QuateTia.Screenpresso.App.Instance.Settings.FirstTimeSettings;
             // The setting is written only when the user confirmed with Start and the checkbox
             // differs from the stored value, so Cancel or the title-bar close never changes it and
             // an unchanged choice skips the save.
             if (DialogResult == System.Windows.Forms.DialogResult.OK && settings.NoLiveScrollHelpForm != doNotShowAgainCheckBox.Checked)
             {
                 settings.NoLiveScrollHelpForm = doNotShowAgainCheckBox.Checked;
-                QuateTia.Screenpresso.CustomSettings.Save(QuateTia.Screenpresso.App.ahpv.Settings, false);
+                QuateTia.Screenpresso.CustomSettings.Save(QuateTia.Screenpresso.App.Instance.Settings, false);
             }
 
             base.OnFormClosed(e);

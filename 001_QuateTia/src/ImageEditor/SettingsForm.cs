@@ -1377,7 +1377,7 @@ namespace ImageEditor
             try
             {
                 LicenseManager2.Tracker.TrackEvent("SettingsForm", "About box");
-                using (AboutBox aboutBox = new AboutBox())
+                using (global::SettingsForms.AboutBox aboutBox = new global::SettingsForms.AboutBox())
                 {
                     aboutBox.ShowOrActivate(this);
                 }
@@ -2015,7 +2015,7 @@ namespace ImageEditor
             log.StartMethod("LnkSharingDemos_LinkClicked");
             try
             {
-                AboutBox.OpenInDefaultBrowser("https://www.youtube.com/results?search_query=screenpresso", false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://www.youtube.com/results?search_query=screenpresso", false);
                 // Resets the visited state so the link keeps its normal colour after it is opened.
                 lnkSharingDemos.LinkVisited = false;
             }
@@ -2207,7 +2207,7 @@ namespace ImageEditor
             log.StartMethod("BtnHelp_Click");
             try
             {
-                AboutBox.ShowHelp(this);
+                global::SettingsForms.AboutBox.ShowHelp(this);
             }
             catch (Exception ex)
             {
@@ -3319,7 +3319,7 @@ namespace ImageEditor
                 cmbVideoQuality.Items.Add(QuateTia.Screenpresso.Resources2.VideoQualityPreset(quality, new CaptureProfile(quality).FrameRate));
             }
 
-            SelectVideoQuality(selectedIndex < 0 ? CustomSettings.VideoQualityLevel.Medium : (CustomSettings.VideoQualityLevel)selectedIndex);
+            SelectVideoQuality(selectedIndex < 0 ? CustomSettings.VideoQualityLevel.Normal : (CustomSettings.VideoQualityLevel)selectedIndex);
         }
 
         async System.Threading.Tasks.Task LaunchUriAsync(string uri, string origin)

@@ -1,7 +1,6 @@
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.Web;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -45,7 +44,7 @@ namespace ImageEditor
 
             sharingUc.LoadAccount(this.account);
             
-            if (!App.Main.Settings.SharingAutoClose)
+            if (!App.Instance.Settings.SharingAutoClose)
             {
                 sharingUc.Init(filesPaths, this.helper);
             }
@@ -261,7 +260,7 @@ namespace ImageEditor
                         XClipboard.SetText(this, clipboard, false);
                     }
 
-                    LicenseManager2.Tracker.Log("Sharing", this.account.SharingType.ToString(), this.filesPaths.Length.ToString());
+                    LicenseManager2.Tracker.TrackEvent("Sharing", this.account.SharingType.ToString(), this.filesPaths.Length.ToString());
 
                     // The folder and template are remembered only after a successful upload.
                     this.account.Folder = this.sharingUc.CurrentPathText;

@@ -178,7 +178,7 @@ namespace ImageEditor
 
         private void LoadLinks()
         {
-            var history = App.Current.Settings.SharingHistory;
+            var history = App.Instance.Settings.SharingHistory;
             // CleanUp runs before the emptiness check, so a history that CleanUp empties shows the
             // empty state.
             history.CleanUp();
@@ -341,7 +341,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser(url, false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(url, false);
             }
             catch (Exception e)
             {
@@ -382,8 +382,8 @@ namespace ImageEditor
             {
                 // The stored history is cleared and saved before the UI is reset, so a save
                 // failure leaves the list on screen and reports the error.
-                App.Current.Settings.SharingHistory.Items.Clear();
-                CustomSettings.Save(App.Current.Settings, true);
+                App.Instance.Settings.SharingHistory.Items.Clear();
+                CustomSettings.Save(App.Instance.Settings, true);
 
                 this.SharingLinks.Clear();
                 this.AddEmptyState();

@@ -186,7 +186,7 @@ namespace ImageEditor
                 // owner form left.
                 ParentForm.Close();
                 
-                App.Instance.ShareActionManager.PerformSharing(mediaFiles, ownerForm, sharingAccount, "SharingUserControl");
+                App.Instance.Workspace.PerformSharing(mediaFiles, ownerForm, sharingAccount, "SharingUserControl");
             }
             catch (System.Exception ex)
             {

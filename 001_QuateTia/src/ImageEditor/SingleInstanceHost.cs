@@ -446,7 +446,7 @@ namespace ImageEditor
                     // The pipe callback is not on the UI thread, so the capture is marshalled to
                     // the main form. Invoke blocks until it finishes, so the reply is sent
                     // afterwards.
-                    App.Instance.MainForm.Invoke(new MethodInvoker(context.FinishCapture));
+                    App.Instance.Workspace.Invoke(new MethodInvoker(context.FinishCapture));
 
                     responseData = new ApiResponse().Serialize();
                 }
@@ -491,7 +491,7 @@ namespace ImageEditor
             }
             internal void FinishCapture()
             {
-                App.Instance.MainForm.CaptureHandler.FinishCapture(this.request.GetImage(), ref this.step, null, this.eim);
+                App.Instance.Workspace.Capture.FinishCapture(this.request.GetImage(), ref this.step, null, this.eim);
             }
         }
     }

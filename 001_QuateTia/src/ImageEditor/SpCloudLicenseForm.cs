@@ -32,7 +32,7 @@ namespace ImageEditor
 			try {
 				// A failure to open the browser is shown to the user instead of escaping the click
 				// handler.
-				AboutBox.OpenInDefaultBrowser(WebLinks.CloudTermsUrl, false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.CloudTermsUrl, false);
 			} catch (Exception ex) {
 				QuateTia.RalreTro.XMessageBox.ShowError(this, ex.Message, "SpCloudLicenseForm.LnkMoreInfo_LinkClicked");
 			}

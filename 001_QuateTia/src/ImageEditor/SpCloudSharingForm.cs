@@ -1,7 +1,7 @@
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.Windows.Forms;
 
@@ -47,7 +47,7 @@ namespace ImageEditor
                 // reports not running, so each send adds exactly one subscription.
                 this.uploader.ProgressChanged += this.Helper_ProgressChanged;
                 this.uploader.StatusChanged += this.Helper_StatusChanged;
-                this.uploader.UploadFiles(this.filesPaths, App.ahpv.Settings.CurrentWorkspaceSettings.Name, null);
+                this.uploader.UploadAsync(this.filesPaths, App.Instance.Settings.CurrentWorkspaceSettings.Name, null);
             }
             catch (Exception ex)
             {

@@ -33,7 +33,7 @@ namespace ImageEditor
 
 			// NoFile and NotFound mean there is nothing to fetch; any other negative status fails
 			// the run.
-			var list = service.SpCloudList();
+			var list = service.ListFiles();
 			if (list.Status < 0)
 			{
 				if (list.Status == SpCloudUploader.CloupresspResultCode.NoFile || list.Status == SpCloudUploader.CloupresspResultCode.NotFound)
@@ -116,7 +116,7 @@ namespace ImageEditor
 				throw lastEx;
 			}
 
-			LicenseManager2.Analytics.IncreaseUsage("Sharing", "Sync", "ScreenpressoCloud");
+			LicenseManager2.Tracker.TrackEvent("Sharing", "Sync", "ScreenpressoCloud");
 		}
 	}
 }

@@ -185,7 +185,7 @@ namespace ImageEditor
 
             // The framework is only checked while this flag is false; a failed check returns
             // before the flag is set, so it runs again on the next start.
-            if (Settings.FirstTimeSettings.NoCheckFramework)
+            if (!Settings.FirstTimeSettings.NoCheckFramework)
             {
                 result = StartupHelper.CheckFramework();
                 if (result != 0)
@@ -270,12 +270,12 @@ namespace ImageEditor
                 {
                     logger.Exception("OnRun1", ex);
                     XMessageBox.ShowError(null, $"{ex.Message}\r\nPlease reinstall Microsoft .NET Framework then restart {AppInfo.Title}.", AppInfo.Title);
-                    AboutBox.OpenInDefaultBrowser(@"https://dotnet.microsoft.com/download", false);
+                    global::SettingsForms.AboutBox.OpenInDefaultBrowser(@"https://dotnet.microsoft.com/download", false);
                 }
 
                 // Returning here skips the message loop, but the finally block still disposes the
                 // form and raises ExitHandler.
-                if (!runVerb.NewInstance && !Policies.NoInstall && CustomSettings.PortableMode == PortableModeType.No && !InstallForm.DoSplash())
+                if (!runVerb.NewInstance && !Policies.NoInstall && CustomSettings.PortableMode == PortableModeFlags.None && !InstallForm.DoSplash())
                 {
                     return;
                 }
@@ -376,7 +376,7 @@ namespace ImageEditor
 
                 errTag = "14";
                 TimeSpan timeSpan = DateTime.UtcNow - startedAt;
-                if (LicenseManager2.Tracker.Enabled)
+                if (LicenseManager2.Tracker.TrackingEnabled)
                 {
                     // Up time is reported in hour buckets; for example 30 hours falls into the
                     // 24–48 range.

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.App;
+using static QuateTia.Screenpresso.App;
 using QuateTia.RalreTro;
 
 namespace ImageEditor

@@ -1,4 +1,5 @@
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
+using Resources2 = QuateTia.Screenpresso.Resources2;
 using System;
 using System.IO;
 using System.Collections.Generic;
@@ -35,7 +36,7 @@ namespace ImageEditor {
         internal static Task<bool> SendStartupEventAsync(TelemetryServices services) {
             // At startup the delegate is replaced, so only the NoStats policy is checked and the
             // user's SendDiagnosticData setting is ignored.
-            services.IsDiagnosticsEnabled = () => App.ahpv?.Policies?.NoStats != true;
+            services.IsDiagnosticsEnabled = () => App.Instance?.Policies?.NoStats != true;
             return SendAsync(
                 new JObject { ["event"] = "startup", ["test"] = true }, services, default, timeout: 10000);
         }
@@ -208,8 +209,8 @@ namespace ImageEditor {
                     // Sending needs the setting to be on and the Policies object to exist with
                     // NoStats false. Missing settings or policies, or an exception, count as
                     // disabled.
-                    return App.ahpv?.Settings?.SendDiagnosticData == true &&
-                        App.ahpv?.Policies is Policies policies && !policies.NoStats;
+                    return App.Instance?.Settings?.SendDiagnosticData == true &&
+                        App.Instance?.Policies is Policies policies && !policies.NoStats;
                 }
                 catch {
                     return false;
@@ -218,8 +219,8 @@ namespace ImageEditor {
 
             internal Func<bool> IsUserInitiatedAllowed = () => {
                 try {
-                    return App.ahpv?.Policies?.NoStats != true &&
-                        App.ahpv?.Policies?.NoErrorReportingEmail != true;
+                    return App.Instance?.Policies?.NoStats != true &&
+                        App.Instance?.Policies?.NoErrorReportingEmail != true;
                 }
                 catch {
                     return false;
@@ -228,7 +229,7 @@ namespace ImageEditor {
 
             internal Func<string> GetLanguage = () => Resources2.TwoLetterISOLanguageName;
             internal Func<bool> IsProLicensed = () => LicenseManager2.ValidLicense;
-            internal Func<string> GetActivationKey = () => App.ahpv?.Settings?.ActivationKey;
+            internal Func<string> GetActivationKey = () => App.Instance?.Settings?.ActivationKey;
             internal Func<string> GetVersion = () => AppInfo.Version.ToString();
             internal Func<string> GetMachineGuid = TelemetryClient.GetMachineGuid;
             internal Func<string> GetUserSid = GetCurrentUserSid;

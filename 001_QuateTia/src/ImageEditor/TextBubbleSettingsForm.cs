@@ -179,7 +179,7 @@ namespace ImageEditor
             // the extra list. A negative result means the default preset was removed.
             int i = (xb.Parent.Controls.IndexOf(xb) + 1) / 2 - 2;
 
-            var tsel = App.ahpv.Settings.TextBubbleSettingsExtraList;
+            var tsel = App.Instance.Settings.TextBubbleSettingsExtraList;
 
             // Removing the default promotes the first extra preset to default, so a default
             // remains while any extra preset exists. With no extras left, the default is not
@@ -188,7 +188,7 @@ namespace ImageEditor
             {
                 if (tsel.Count > 0)
                 {
-                    App.ahpv.Settings.TextBubbleSettingsDefault = tsel[0];
+                    App.Instance.Settings.TextBubbleSettingsDefault = tsel[0];
 
                     tsel.RemoveAt(0);
                 }
@@ -206,7 +206,7 @@ namespace ImageEditor
 
             // The removal shifts the list, so any stored selection index could point at the wrong
             // preset; -1 marks that none is selected.
-            App.ahpv.Settings.CurrentTextBubbleSettingsIndex = -1;
+            App.Instance.Settings.CurrentTextBubbleSettingsIndex = -1;
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace ImageEditor
         {
             var xb = new XButton() { ShowBorders = XBorderVisibility.Always, ShowBordersShadow = false, ShowFocus = false };
 
-            if (App.ahpv.Settings.PreviewDrawableDefaultItems)
+            if (App.Instance.Settings.PreviewDrawableDefaultItems)
             {
                 // The settings are cloned so that rendering the preview cannot change the stored
                 // preset.

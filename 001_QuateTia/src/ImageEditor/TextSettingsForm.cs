@@ -467,7 +467,7 @@ namespace ImageEditor
         private static void ContextFormControlRemoved(object sender, ControlEventArgs e)
         {
             var btnCurrent = (XButton)e.Control;
-            var tsel = App.ahpv.Settings.TextSettingsExtraList;
+            var tsel = App.Instance.Settings.TextSettingsExtraList;
             // The button's position in the parent's control list maps to a preset slot: (index +
             // 1) / 2 - 2. Index 5 gives slot 1, index 3 gives slot 0, and indices 0 to 2 give a
             // negative slot.
@@ -476,7 +476,7 @@ namespace ImageEditor
             // preset becomes the new default and leaves the list; removing from an empty list is
             // skipped.
             if (iSel < 0 && tsel.Count > 0) {
-                App.ahpv.Settings.TextSettingsDefault = tsel[0];
+                App.Instance.Settings.TextSettingsDefault = tsel[0];
                 tsel.RemoveAt(0);
             } else if (tsel.Count > 0) {
                 tsel.RemoveAt(iSel);
@@ -484,7 +484,7 @@ namespace ImageEditor
             // Once no presets remain, the context form is closed.
             if (tsel.Count == 0) btnCurrent.FindForm().Close();
             // A removal makes any stored preset index unreliable, so the selection is cleared.
-            App.ahpv.Settings.CurrentTextSettingsIndex = -1;
+            App.Instance.Settings.CurrentTextSettingsIndex = -1;
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace ImageEditor
                 ShowBordersShadow = false,
                 ShowFocus = false
             };
-            if (App.ahpv.Settings.PreviewDrawableDefaultItems) {
+            if (App.Instance.Settings.PreviewDrawableDefaultItems) {
                 btn.Image = DrawableSettingsForm.RenderPreviewBitmap((TextSettings)rs.Clone(), DrawableContainerType.Text, null);
                 // A preview button is wide enough for the image plus either 25 px or about 10 px
                 // per text character, whichever is larger. It is 4 px taller than the image.

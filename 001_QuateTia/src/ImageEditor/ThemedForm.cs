@@ -33,7 +33,7 @@ internal class ThemedForm : XForm
     get
     {
       // Null when no App exists; otherwise the nullable setting as stored.
-      return !((App) null != App.Current) ? new Color?() : App.Current.Settings.WindowsBackColor;
+      return !((App) null != App.Instance) ? new Color?() : App.Instance.Settings.WindowsBackColor;
     }
   }
 
@@ -42,7 +42,7 @@ internal class ThemedForm : XForm
     get
     {
       // Dark grey (55,55,55) when no App exists or no colour is set.
-      return !((App) null == App.Current) && App.Current.Settings.WindowsBackColor.HasValue ? App.Current.Settings.WindowsBackColor.Value : Color.FromArgb(55, 55, 55);
+      return !((App) null == App.Instance) && App.Instance.Settings.WindowsBackColor.HasValue ? App.Instance.Settings.WindowsBackColor.Value : Color.FromArgb(55, 55, 55);
     }
   }
 
@@ -50,7 +50,7 @@ internal class ThemedForm : XForm
   {
     get
     {
-      return !((App) null != App.Current) ? new Color?() : App.Current.Settings.WindowsForeColor;
+      return !((App) null != App.Instance) ? new Color?() : App.Instance.Settings.WindowsForeColor;
     }
   }
 
@@ -58,7 +58,7 @@ internal class ThemedForm : XForm
   {
     get
     {
-      return !((App) null == App.Current) && App.Current.Settings.WindowsForeColor.HasValue ? App.Current.Settings.WindowsForeColor.Value : Color.White;
+      return !((App) null == App.Instance) && App.Instance.Settings.WindowsForeColor.HasValue ? App.Instance.Settings.WindowsForeColor.Value : Color.White;
     }
   }
 
@@ -81,7 +81,7 @@ internal class ThemedForm : XForm
   protected override void OnLoad(EventArgs e)
   {
     // Without an App or settings, base.OnLoad is never called, so the Load event does not fire.
-    if (App.Current == null || App.Current.Settings == null)
+    if (App.Instance == null || App.Instance.Settings == null)
       return;
     if (SettingsBackColor.HasValue)
       this.BackColor = SettingsBackColor.Value;
@@ -120,25 +120,25 @@ internal class ThemedForm : XForm
           if (control2 is ListView panelListView)
           {
             // List views use the secondary colour pair rather than the window colours.
-            if (App.Current.Settings.WindowsBackColor2.HasValue)
-              panelListView.BackColor = App.Current.Settings.WindowsBackColor2.Value;
-            if (App.Current.Settings.WindowsForeColor2.HasValue)
-              panelListView.ForeColor = App.Current.Settings.WindowsForeColor2.Value;
+            if (App.Instance.Settings.WindowsBackColor2.HasValue)
+              panelListView.BackColor = App.Instance.Settings.WindowsBackColor2.Value;
+            if (App.Instance.Settings.WindowsForeColor2.HasValue)
+              panelListView.ForeColor = App.Instance.Settings.WindowsForeColor2.Value;
           }
         }
       }
       if (control is ListView listView)
       {
-        if (App.Current.Settings.WindowsBackColor2.HasValue)
-          listView.BackColor = App.Current.Settings.WindowsBackColor2.Value;
-        if (App.Current.Settings.WindowsForeColor2.HasValue)
-          listView.ForeColor = App.Current.Settings.WindowsForeColor2.Value;
+        if (App.Instance.Settings.WindowsBackColor2.HasValue)
+          listView.BackColor = App.Instance.Settings.WindowsBackColor2.Value;
+        if (App.Instance.Settings.WindowsForeColor2.HasValue)
+          listView.ForeColor = App.Instance.Settings.WindowsForeColor2.Value;
       }
     }
-    if (App.Current.Settings.WindowsTitleBackColor.HasValue)
-      this.TitleBarBackColor = App.Current.Settings.WindowsTitleBackColor.Value;
-    if (App.Current.Settings.WindowsTitleTextForeColor.HasValue)
-      this.TextForeColor = App.Current.Settings.WindowsTitleTextForeColor.Value;
+    if (App.Instance.Settings.WindowsTitleBackColor.HasValue)
+      this.TitleBarBackColor = App.Instance.Settings.WindowsTitleBackColor.Value;
+    if (App.Instance.Settings.WindowsTitleTextForeColor.HasValue)
+      this.TextForeColor = App.Instance.Settings.WindowsTitleTextForeColor.Value;
     // Runs after the colours are set and before base.OnLoad raises Load.
     XGrayedForm.Manage(this);
     base.OnLoad(e);
@@ -149,7 +149,7 @@ internal class ThemedForm : XForm
     // F1 opens help for this form and is consumed; all other keys pass through to the base.
     if (keyData != Keys.F1)
       return base.ProcessCmdKey(ref msg, keyData);
-    AboutBox.ShowHelp((Form) this);
+    global::SettingsForms.AboutBox.ShowHelp((Form) this);
     return true;
   }
 

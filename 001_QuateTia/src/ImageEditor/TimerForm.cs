@@ -32,8 +32,8 @@ internal partial class TimerForm : ThemedForm
     this.btnStartStopwatch.Text = Resources2.StartStopwatch;
     this.btnClose.Text = Resources2.Close;
     this.Text = Resources2.Timer;
-    this.txtTimeToWait.Value = (Decimal) App.Current.Settings.PtTimer;
-    LicenseManager2.Tracker.Action("Timer", "Created");
+    this.txtTimeToWait.Value = (Decimal) App.Instance.Settings.PtTimer;
+    LicenseManager2.Tracker.TrackEvent("Timer", "Created");
   }
 
   protected override void OnFormClosed(FormClosedEventArgs e)
@@ -42,7 +42,7 @@ internal partial class TimerForm : ThemedForm
     {
       // The entered minutes are saved before base close handling so that the next TimerForm starts
       // with them.
-      App.Current.Settings.PtTimer = (int) this.txtTimeToWait.Value;
+      App.Instance.Settings.PtTimer = (int) this.txtTimeToWait.Value;
       base.OnFormClosed(e);
     }
     catch (Exception ex)

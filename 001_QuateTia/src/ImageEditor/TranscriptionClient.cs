@@ -63,7 +63,7 @@ namespace ImageEditor
             }
 
             var extension = info.Extension.TrimStart('.').ToLowerInvariant();
-            progress?.Report(QuateTia.Obrovio.Resources2.SubtitleCheckingTranscription);
+            progress?.Report(QuateTia.Screenpresso.Resources2.SubtitleCheckingTranscription);
             var options = await this.GetLimitsAsync(cancellationToken).ConfigureAwait(false);
             // The extension must appear both in the server's list and in the local audio list, so
             // a server that allows video still cannot receive it.
@@ -90,7 +90,7 @@ namespace ImageEditor
                 JobId = null;
             }
 
-            progress?.Report(QuateTia.Obrovio.Resources2.SubtitlePreparingUpload);
+            progress?.Report(QuateTia.Screenpresso.Resources2.SubtitlePreparingUpload);
             var request = new Dictionary<string, object> { ["requestId"] = requestId, ["format"] = extension, ["sizeBytes"] = info.Length };
             if (!string.IsNullOrWhiteSpace(languageCode)) request["languageCode"] = languageCode;
             var initial = await this.SendRequestAsync<UploadJobStatus>(HttpMethod.Post, "uploads", request, cancellationToken).ConfigureAwait(false);
@@ -98,7 +98,7 @@ namespace ImageEditor
             JobId = initial.JobId;
             if (initial.Upload != null)
             {
-                progress?.Report(QuateTia.Obrovio.Resources2.SubtitleUploading);
+                progress?.Report(QuateTia.Screenpresso.Resources2.SubtitleUploading);
                 await this.UploadFileAsync(info, initial.Upload, cancellationToken).ConfigureAwait(false);
             }
 
@@ -111,7 +111,7 @@ namespace ImageEditor
                 // the start call's answer then goes through the same status checks.
                 if (status.Status == "UPLOADING" || status.Status == "STARTING")
                 {
-                    progress?.Report(QuateTia.Obrovio.Resources2.SubtitleStarting);
+                    progress?.Report(QuateTia.Screenpresso.Resources2.SubtitleStarting);
                     status = await this.SendRequestAsync<UploadJobStatus>(HttpMethod.Post, string.Empty, new Dictionary<string, object> { ["jobId"] = JobId }, cancellationToken).ConfigureAwait(false);
                 }
 
@@ -132,7 +132,7 @@ namespace ImageEditor
                 // counts toward it.
                 if (status.Status == "TIMED_OUT" || DateTime.UtcNow - startedAt > TimeSpan.FromHours(2))
                 {
-                    throw new TimeoutException(status.Error ?? QuateTia.Obrovio.Resources2.SubtitleTakingLonger);
+                    throw new TimeoutException(status.Error ?? QuateTia.Screenpresso.Resources2.SubtitleTakingLonger);
                 }
 
                 // Anything other than a status listed above is rejected, so an unexpected value
@@ -142,7 +142,7 @@ namespace ImageEditor
                     throw new InvalidOperationException("The server returned an unexpected transcription status.");
                 }
 
-                progress?.Report(QuateTia.Obrovio.Resources2.SubtitleGenerating);
+                progress?.Report(QuateTia.Screenpresso.Resources2.SubtitleGenerating);
                 // The server's hint is clamped to 10..30 seconds; for example 0 becomes 10 and 120
                 // becomes 30.
                 var wait = Math.Min(30, Math.Max(10, status.PollAfterSeconds));
@@ -169,7 +169,7 @@ namespace ImageEditor
                     {
                         if (!response.IsSuccessStatusCode)
                         {
-                            throw new IOException(QuateTia.Obrovio.Resources2.SubtitleDownloadFailed);
+                            throw new IOException(QuateTia.Screenpresso.Resources2.SubtitleDownloadFailed);
                         }
 
                         using (var stream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
@@ -219,7 +219,7 @@ namespace ImageEditor
                 }
                 catch (OperationCanceledException) when (!cancellationToken.IsCancellationRequested)
                 {
-                    throw new TimeoutException(QuateTia.Obrovio.Resources2.SubtitleDownloadTimedOut);
+                    throw new TimeoutException(QuateTia.Screenpresso.Resources2.SubtitleDownloadTimedOut);
                 }
                 finally
                 {
@@ -247,7 +247,7 @@ namespace ImageEditor
                 {
                     if (!response.IsSuccessStatusCode && response.StatusCode != HttpStatusCode.PreconditionFailed)
                     {
-                        throw new IOException(QuateTia.Obrovio.Resources2.SubtitleUploadFailed);
+                        throw new IOException(QuateTia.Screenpresso.Resources2.SubtitleUploadFailed);
                     }
                 }
             }

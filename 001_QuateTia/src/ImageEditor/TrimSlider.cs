@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
 using QuateTia;
+using RalreTro = QuateTia.RalreTro;
 
 namespace ImageEditor;
 

@@ -24,6 +24,19 @@ namespace ImageEditor
             InvalidPayload = 7,
             InvalidUrl = 8,
             Failed = 9,
+            // Names the connection-test messages use for the same outcomes.
+            ProxyAuthenticationRequired = ProxyAuthRequired,
+            DnsNameResolutionFailed = HostNotFound,
+            DnsResolutionFailed = HostNotFound,
+            Timeout = TimedOut,
+            SecureConnectionFailed = TrustFailure,
+            TlsInspectionFailed = TrustFailure,
+            TransportFailed = ConnectFailed,
+            UnexpectedHttpStatus = HttpError,
+            HttpFailure = HttpError,
+            ContentMismatch = InvalidPayload,
+            UnexpectedContent = InvalidPayload,
+            InvalidConfiguration = InvalidUrl,
         }
 
         // The expected body of the probed endpoint.

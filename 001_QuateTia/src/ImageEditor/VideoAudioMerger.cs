@@ -3,7 +3,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditor
 {
@@ -13,7 +13,7 @@ namespace ImageEditor
 	internal class VideoAudioMerger
 	{
 		private VideoConverter converter;
-		private ProgressDialog progressDialog;
+		private ProgressForm progressDialog;
 
 		public void Merge(string videoFilePath, string audioFilePath, string outputFilePath)
 		{
@@ -52,7 +52,7 @@ namespace ImageEditor
 				if (num < 0 || num > 20971520)
 				{
 					text = "6a";
-					progressDialog = new ProgressDialog(Resources2.MergingVideoAndSound, delegate
+					progressDialog = new ProgressForm(Resources2.MergingVideoAndSound, delegate
 					{
 						converter.CancelOperation();
 					}, ProgressBarStyle.Continuous);
@@ -109,7 +109,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				progressDialog.SetProgress(e.Percent);
+				progressDialog.SetProgressValue(e.Percent);
 			}
 			catch (Exception)
 			{

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace ImageEditor
 {
@@ -86,7 +86,7 @@ namespace ImageEditor
             ConvertNext();
             // Conversion is started before the modal dialog opens. The dialog stays up until the
             // status handler closes it after a cancel, an error or the last output.
-            this.progressDialog.ShowDialog(App.Inst.ActiveForm);
+            this.progressDialog.ShowDialog(Form.ActiveForm);
 
 			// Make sure everything is done
             videoConverter.Join(60 * 1000);

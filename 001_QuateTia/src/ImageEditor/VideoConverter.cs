@@ -12,6 +12,8 @@ using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
 
+using ClipMetadata = ImageEditor.VideoMetadata;
+using VideoConvertEngine = ImageEditor.VideoConverter2;
 namespace ImageEditor
 {
 	/// <summary>
@@ -534,10 +536,10 @@ namespace ImageEditor
 						// !cancelled" is the only state that keeps the new output.
 						using (VideoConvertEngine videoConvert = new VideoConvertEngine(true))
 						{
-							videoConvert.OperationCancelled += (a, b) => cancelled = true;
-							videoConvert.VideoConverted += (a, b) => succeeded = true;
+							videoConvert.Cancelled += (a, b) => cancelled = true;
+							videoConvert.Converted += (a, b) => succeeded = true;
 
-							if (parameters.ResizePreset != VideoResizePreset.None)
+							if (parameters.ResizePreset != VideoResizePreset.SameAsOrignal)
 							{
 								step = "9";
 								Resize(parameters);
@@ -1354,7 +1356,7 @@ namespace ImageEditor
 
 			try
 			{
-				CustomSettings settings = App.Initiated.Settings;
+				CustomSettings settings = App.Instance.Settings;
 
 				String ffmpegFilePath = InstallVideoPack() ?? throw new ApplicationException(Installer.NotInstalledMessage);
 

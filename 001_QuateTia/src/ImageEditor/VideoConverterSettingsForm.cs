@@ -1,4 +1,5 @@
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
+using Resources2 = QuateTia.Screenpresso.Resources2;
 using QuateTia.RalreTro;
 using Newtonsoft.Json;
 using System;
@@ -54,7 +55,7 @@ namespace ImageEditor
             {
                 this.videoFilepath = videoFilepath;
                 this.InitializeComponent();
-                CustomSettings settings = QuateTia.Obrovio.App.ahpv.Settings;
+                CustomSettings settings = QuateTia.Screenpresso.App.Instance.Settings;
                 text = "2";
                 // French puts a space before the colon, so the trailing "..." becomes " :" in
                 // French and ":" in other languages.
@@ -569,7 +570,7 @@ namespace ImageEditor
         {
             if (this.cbSetAsDefault.Checked)
             {
-                CustomSettings settings = QuateTia.Obrovio.App.ahpv.Settings;
+                CustomSettings settings = QuateTia.Screenpresso.App.Instance.Settings;
                 settings.VideoFormat = this.FormatType;
                 settings.VideoResizeType = this.ResizeType;
                 settings.ConvertVideoQuality = this.QualityType;

@@ -463,9 +463,9 @@ namespace ImageEditor
                 Math.Max(1_000_000L, (long)width * height * fps / 5));
             // When settings are available, they replace the whole profile and the frame rate, so
             // the values above are discarded.
-            if (App.ahpv != null)
+            if (App.Instance != null)
             {
-                var quality = new CaptureProfile(App.ahpv.Settings.VideoCaptureQuality);
+                var quality = new CaptureProfile(App.Instance.Settings.VideoCaptureQuality);
                 profile = quality.CreateProfile(width, height);
                 fps = quality.FrameRate;
             }
@@ -493,7 +493,7 @@ namespace ImageEditor
                 return CreateTimeoutDecision(profile, fps);
             }
             var decision = new EncodingChoice { Fps = fps };
-            var hardwareAllowed = App.ahpv?.Settings.VideoCompressionHardwareAcceleration ?? true;
+            var hardwareAllowed = App.Instance?.Settings.VideoCompressionHardwareAcceleration ?? true;
             if (hardwareAllowed && device != null)
             {
                 // The hardware probe runs with GPU (NV12) input properties on the profile. If it

@@ -6,7 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.Avi;
+using static QuateTia.RalreTro.Avi;
 using Newtonsoft.Json.Linq;
 using SharpDX;
 using SharpDX.Direct2D1;

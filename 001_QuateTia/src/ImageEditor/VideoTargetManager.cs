@@ -26,7 +26,7 @@ namespace ImageEditor
         private WebcamForm webcam;
         private ZoomForm zoom;
         private bool resetZoomWhenWebcamCloses;
-        private CaptureSession screenRecorder;
+        private VideoRecorder2 screenRecorder;
         private System.Windows.Forms.Timer videoCaptureTimer;
 
         public event EventHandler Disposed;
@@ -45,7 +45,7 @@ namespace ImageEditor
                 dpi = XDpiAware.Activate("VideoTargetManager.ctor", true);
                 step = "1";
 
-                var rect = App.Current.Settings.LastVideoRegion;
+                var rect = App.Instance.Settings.LastVideoRegion;
                 log.Info("ctor", 1, "rect", rect);
 
                 vm = new VideoTargetViewModel
@@ -191,7 +191,7 @@ namespace ImageEditor
             // When the toolbar overlaps the recorded area and hiding it is enabled, it is closed
             // outright; TbarClosed is detached first, or closing would abort the recording that is
             // starting.
-            if (tbar != null && App.Current.Settings.VideoHideToolbarDuringRecording)
+            if (tbar != null && App.Instance.Settings.VideoHideToolbarDuringRecording)
             {
                 var tbarRect = ScreenExtensions.DeviceToLogicalRect(new Rect(tbar.Left, tbar.Top, tbar.Width, tbar.Height), tbar);
                 var rect = vm.Rect;
@@ -209,6 +209,19 @@ namespace ImageEditor
         public void RefreshGripsLayout()
         {
             tbar?.ShowStoppedState();
+        }
+
+        /// <summary>
+        /// Follows <paramref name="recorder"/>: the toolbar's time and status are refreshed from it
+        /// until the manager is disposed or another recorder is attached.
+        /// </summary>
+        internal void AttachRecorder(VideoRecorder2 recorder)
+        {
+            screenRecorder = recorder;
+            videoCaptureTimer?.Dispose();
+            videoCaptureTimer = new System.Windows.Forms.Timer { Interval = 200 };
+            videoCaptureTimer.Tick += VideoCaptureTimer_Tick;
+            videoCaptureTimer.Start();
         }
 
         internal void ApplyAudioCapture(AudioCapture audio)
@@ -292,7 +305,7 @@ namespace ImageEditor
 
             // Audio overrides from the view model are written back into the settings after the
             // windows close.
-            vm.ApplyAudioOverrides(App.Current.Settings);
+            vm.ApplyAudioOverrides(App.Instance.Settings);
 
             hook?.Dispose();
 
@@ -371,16 +384,16 @@ namespace ImageEditor
                 && (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.LeftAlt)
                     || System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.RightAlt)))
             {
-                App.Current.PageManager.VideoWorkflow.Pause();
+                App.Instance.Workspace.VideoWorkflow.Pause();
                 return;
             }
 
-            App.Current.PageManager.VideoWorkflow.StartStop();
+            App.Instance.Workspace.VideoWorkflow.StartStop();
         }
 
         private void TbarClosed(object sender, EventArgs _)
         {
-            var v = App.Current.PageManager.VideoWorkflow;
+            var v = App.Instance.Workspace.VideoWorkflow;
             // Closing the toolbar while waiting or recording aborts the workflow, because the
             // controls for it are gone.
             if (v.CurrentStep == VideoWorkflow2.StateKind.Waiting || v.IsRecordingActive)
@@ -416,7 +429,7 @@ namespace ImageEditor
 
             try
             {
-                CustomSettings settings = App.Current.Settings;
+                CustomSettings settings = App.Instance.Settings;
 
                 if (vm.AudioRecordMicrophone)
                 {
@@ -468,7 +481,7 @@ namespace ImageEditor
 
             try
             {
-                CustomSettings settings = App.Current.Settings;
+                CustomSettings settings = App.Instance.Settings;
 
                 if (vm.AudioRecordSystem)
                 {

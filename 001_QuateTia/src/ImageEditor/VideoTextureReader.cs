@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
+using SharpDX;
 using SharpDX.Direct3D11;
 using SharpDX.DXGI;
 using QuateTia.Screenpresso;

@@ -40,7 +40,7 @@ namespace ImageEditor
             StartOrStopMonitoringSound(AudioRecorder.SoundType.Microphone, false);
             StartOrStopMonitoringSound(AudioRecorder.SoundType.System, false);
             audioCapture = audio;
-            audio.ahuf = true;
+            audio.IsRecordUsed = true;
         }
 
         public VideoToolbarWindow(VideoTargetViewModel vm)
@@ -71,11 +71,11 @@ namespace ImageEditor
             Logger.StartMethod("RecordingMode");
             vm.RecordingMode = true;
             vm.DeviceErrors.Clear();
-            if (!App.ahpv.Settings.VideoCaptureToolbar)
+            if (!App.Instance.Settings.VideoCaptureToolbar)
             {
                 // Keeps the toolbar out of the captured video unless the settings ask for the
                 // toolbar to be recorded, or exclusion from capture is turned off.
-                if (!App.ahpv.Settings.WindowsDisableExcludeFromCapture)
+                if (!App.Instance.Settings.WindowsDisableExcludeFromCapture)
                     NativeMethods.SetWindowDisplayAffinity(new WindowInteropHelper(this).Handle, NativeMethods.AffinityEnum.WDA_EXCLUDEFROMCAPTURE);
             }
             vm.AudioRecordMicrophoneEnabled = vm.AudioRecordMicrophone;
@@ -132,7 +132,7 @@ namespace ImageEditor
 
         private void BtnRestart_Click(object sender, RoutedEventArgs e)
         {
-            SystrayForm current = App.ahpv.aibg;
+            SystrayForm current = App.Instance.Workspace;
             VideoWorkflow2 videoWorkflow = current.VideoWorkflow;
             // The recording must be paused while the confirmation box is open, so this remembers
             // whether the pause was done here and has to be undone afterwards.
@@ -179,7 +179,7 @@ namespace ImageEditor
             }
         }
 
-        private void BtnPause_Click(object sender, RoutedEventArgs e) => App.ahpv.aibg.menuItemPause.PerformClick();
+        private void BtnPause_Click(object sender, RoutedEventArgs e) => App.Instance.Workspace.menuItemPause.PerformClick();
         private void AudioButton_DropDownOpening(object sender, CancelEventArgs e) => RefreshInputMenu((WButton)sender, e, false);
         private void WebcamButton_DropDownOpening(object sender, CancelEventArgs e) => RefreshInputMenu((WButton)sender, e, true);
 
@@ -234,7 +234,7 @@ namespace ImageEditor
                     {
                         try
                         {
-                            microphoneRecorder = new AudioRecorder(VideoSettings.Create(App.ahpv.Settings), soundType);
+                            microphoneRecorder = new AudioRecorder(VideoSettings.Create(App.Instance.Settings), soundType);
                             microphoneRecorder.BeginMonitoring();
                             microphoneRecorder.Start();
                             vm.ClearDeviceError(VideoTargetViewModel.DeviceKind.Microphone);
@@ -270,7 +270,7 @@ namespace ImageEditor
                 {
                     try
                     {
-                        systemRecorder = new AudioRecorder(VideoSettings.Create(App.ahpv.Settings), soundType);
+                        systemRecorder = new AudioRecorder(VideoSettings.Create(App.Instance.Settings), soundType);
                         systemRecorder.BeginMonitoring();
                         systemRecorder.Start();
                         vm.ClearDeviceError(VideoTargetViewModel.DeviceKind.SystemSound);
@@ -532,7 +532,7 @@ namespace ImageEditor
                     return;
                 }
 
-                App.ahpv.Settings.AudioSelectedMicrophoneId = (string)item.Tag;
+                App.Instance.Settings.AudioSelectedMicrophoneId = (string)item.Tag;
                 // The monitor is stopped first so that the start call below creates a new
                 // recorder. A recorder that already exists keeps the device it was opened on.
                 StartOrStopMonitoringSound(AudioRecorder.SoundType.Microphone, false);
@@ -562,8 +562,8 @@ namespace ImageEditor
                 if (selectedWebcam == null)
                     return;
 
-                App.ahpv.Settings.VideoWebcamId = selectedWebcam.Id;
-                App.ahpv.Settings.VideoSelectedWebcam = selectedWebcam.Index;
+                App.Instance.Settings.VideoWebcamId = selectedWebcam.Id;
+                App.Instance.Settings.VideoSelectedWebcam = selectedWebcam.Index;
                 vm.SetWebcamIndex(selectedWebcam.Index);
             }
             catch (Exception ie)
@@ -581,8 +581,8 @@ namespace ImageEditor
                 float num2 = 0f;
                 if (audioCapture != null)
                 {
-                    num = audioCapture.dym();
-                    num2 = audioCapture.dyn();
+                    num = audioCapture.GetMicrophonePeak();
+                    num2 = audioCapture.GetLoopbackPeak();
                 }
                 else
                 {

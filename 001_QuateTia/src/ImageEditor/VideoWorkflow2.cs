@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.AudioCapture;
+using static QuateTia.Screenpresso.AudioCapture;
 using QuateTia.RalreTro;
 using Newtonsoft.Json.Linq;
 using Form = System.Windows.Forms.Form;
@@ -514,7 +514,7 @@ internal class VideoWorkflow2
         // next OnStart reuses them.
         if (closeSelectionHighlighter)
         {
-            systray.Capture.CloseVideoTarget();
+            systray.Capture.DisposeVideoTargetHost();
             systray.menuItemStart.Visible = true;
             systray.menuItemPause.Visible = false;
             systray.menuItemRestart.Visible = false;
@@ -1068,7 +1068,7 @@ internal class VideoWorkflow2
         // message loop to show it. Otherwise this call blocks until the work ends.
         if (!((IAsyncResult)task).AsyncWaitHandle.WaitOne(300) && System.Windows.Forms.Application.MessageLoop)
         {
-            using var progress = new ProgressDialog(title, null, ProgressBarStyle.Marquee);
+            using var progress = new ProgressForm(title, null, ProgressBarStyle.Marquee);
             progress.FormClosing += (_, args) =>
             {
                 // The work cannot be cancelled: keep the dialog open until it completes

@@ -8,6 +8,8 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CaptureCommands = ImageEditing.CaptureService;
+using CaptureResultExtensions = ImageEditing.CaptureResultExtensions;
 
 namespace ImageEditor
 {

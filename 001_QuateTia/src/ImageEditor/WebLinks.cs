@@ -93,7 +93,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return Base + "/fr/";
                     case Languages.German: return Base + "/de/";
@@ -108,7 +108,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return Base + "/fr/support/";
                     case Languages.German: return Base + "/de/support/";
@@ -124,7 +124,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return Base + "/fr/tarifs/";
                     case Languages.German: return Base + "/de/preise/";
@@ -138,7 +138,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return Base + "/fr/telecharger/";
                     case Languages.German: return Base + "/de/download/";
@@ -152,7 +152,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return Base + "/fr/fonctionnalites/";
                     case Languages.German: return Base + "/de/funktionen/";
@@ -166,7 +166,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return Base + "/fr/chrome-extension/";
                     case Languages.German: return Base + "/de/chrome-extension/";
@@ -186,7 +186,7 @@ namespace ImageEditor
         {
             get
             {
-                Languages language = App.ahpv.Settings.Language;
+                Languages language = App.Instance.Settings.Language;
                 if (language == Languages.French || language == Languages.German || language == Languages.Japanese)
                 {
                     // The file name takes an underscore and the suffix from
@@ -206,7 +206,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return "https://www.vendor-site.example/fr/sondage-installation/";
                     case Languages.German: return "https://www.vendor-site.example/de/installation-subersicht/";
@@ -219,7 +219,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return "https://www.vendor-site.example/fr/sondage-apres-achat/";
                     case Languages.German: return "https://www.vendor-site.example/de/nach-dem-kauf-umfrage/";
@@ -232,7 +232,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French: return "https://www.vendor-site.example/fr/sondage-desinstallation/";
                     case Languages.German: return "https://www.vendor-site.example/de/uninstall-umfrage/";
@@ -245,7 +245,7 @@ namespace ImageEditor
         {
             get
             {
-                switch (App.ahpv.Settings.Language)
+                switch (App.Instance.Settings.Language)
                 {
                     case Languages.French:
                         return Base + "/fr/cloud-terms-of-use/";
@@ -266,7 +266,7 @@ namespace ImageEditor
         public static string UpdateIncludedSupportUrl {
 			get
 			{
-				switch (App.ahpv.Settings.Language)
+				switch (App.Instance.Settings.Language)
 				{
 				case Languages.French:
 					return "https://www.vendor-site.example/support/update-included/";

@@ -207,7 +207,7 @@ namespace ImageEditor
     }
     private static InferenceSession CreateSession()
     {
-      ForegroundExtractors.gnd();
+      ForegroundExtractors.EnsureRuntimeLoaded();
       using (var options = new SessionOptions())
       {
         options.GraphOptimizationLevel = GraphOptimizationLevel.ORT_ENABLE_ALL;

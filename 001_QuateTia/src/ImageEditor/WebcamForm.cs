@@ -9,10 +9,11 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DirectShowLib;
+using MediaType = DirectShowLib.MediaType;
 using Emgu.CV;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.CustomSettings;
+using static QuateTia.Screenpresso.CustomSettings;
 using QuateTia.RalreTro;
 
 using Resources = QuateTia.Screenpresso.Resources2;
@@ -721,7 +722,7 @@ internal class WebcamForm : XForm
 		{
 			WebcamLocationType webcamLocationType = (WebcamLocationType)Enum.Parse(typeof(WebcamLocationType), (string)((ToolStripMenuItem)sender).Tag);
 			vm.WebcamPosition = webcamLocationType;
-			LicenseManager2.Analytics.TrackEvent("Webcam", "position", webcamLocationType.ToString());
+			LicenseManager2.Tracker.TrackEvent("Webcam", "position", webcamLocationType.ToString());
 			UpdateWindowBounds();
 		}
 		catch (Exception ex)
@@ -738,7 +739,7 @@ internal class WebcamForm : XForm
 		{
 			int num = int.Parse((string)((ToolStripMenuItem)sender).Tag);
 			vm.WebcamSize = num;
-			LicenseManager2.Analytics.TrackEvent("Webcam", "size", num.ToString());
+			LicenseManager2.Tracker.TrackEvent("Webcam", "size", num.ToString());
 			UpdateWindowBounds();
 		}
 		catch (Exception ex)
@@ -755,7 +756,7 @@ internal class WebcamForm : XForm
 		{
 			WebcamShapeType webcamShapeType = (WebcamShapeType)Enum.Parse(typeof(WebcamShapeType), (string)((ToolStripMenuItem)sender).Tag);
 			vm.WebcamShape = webcamShapeType;
-			LicenseManager2.Analytics.TrackEvent("Webcam", "shape", webcamShapeType.ToString());
+			LicenseManager2.Tracker.TrackEvent("Webcam", "shape", webcamShapeType.ToString());
 			UpdateWindowBounds();
 		}
 		catch (Exception ex)
@@ -817,7 +818,7 @@ internal class WebcamForm : XForm
 				vm.WebcamBackground = webcamBackground;
 				throw;
 			}
-			LicenseManager2.Analytics.TrackEvent("Webcam", "background", webcamBackgroundType.ToString());
+			LicenseManager2.Tracker.TrackEvent("Webcam", "background", webcamBackgroundType.ToString());
 		}
 		catch (Exception ex)
 		{
@@ -1035,7 +1036,7 @@ internal class WebcamForm : XForm
 			vm.ClearDeviceError(VideoTargetViewModel.DeviceKind.Webcam);
 			vm.WebcamResolution = resolution.ToString();
 			UpdateWindowBounds();
-			LicenseManager2.Analytics.TrackEvent("Webcam", "resolution", resolution.ToString());
+			LicenseManager2.Tracker.TrackEvent("Webcam", "resolution", resolution.ToString());
 		}
 		catch (Exception ex)
 		{
@@ -1066,7 +1067,7 @@ internal class WebcamForm : XForm
 			DsError.ThrowExceptionForHR(NativeMethods.OleCreatePropertyFrame(IntPtr.Zero, 0u, 0u, null, 1u, new object[1] { baseFilter }, pPages.cElems, pPages.pElems, Guid.Empty, 0u, IntPtr.Zero));
 			Marshal.ReleaseComObject(specifyPropertyPages);
 			Marshal.ReleaseComObject(baseFilter);
-			LicenseManager2.Analytics.TrackEvent("Webcam", "settings", string.Empty);
+			LicenseManager2.Tracker.TrackEvent("Webcam", "settings", string.Empty);
 		}
 		catch (Exception ex)
 		{

@@ -105,7 +105,7 @@ namespace ImageEditor
             Log.StartMethod("BlurSensitiveData");
             // The policy check comes first so that no message box or license prompt appears when
             // OCR is turned off.
-            if (QuateTia.Screenpresso.App.ahpv.Policies.NoOcr) { Log.Warn("BlurSensitiveData", 1, "OCR disabled via policies", true); return null; }
+            if (QuateTia.Screenpresso.App.Instance.Policies.NoOcr) { Log.Warn("BlurSensitiveData", 1, "OCR disabled via policies", true); return null; }
             // The runtime probe comes before the language list because the list getter may throw
             // when the OCR runtime is missing.
             if (!IsOcrAvailable() || SafeLanguageTags.Length == 0)
@@ -148,7 +148,7 @@ namespace ImageEditor
                 }
             }
             // Usage is tracked only after the OCR step actually ran with lines returned.
-            LicenseManager2.Tracker.hcx("OCR", "BlurSensitiveData");
+            LicenseManager2.Tracker.TrackEvent("OCR", "BlurSensitiveData");
             Log.Info("BlurSensitiveData", 3, "End", true);
             return lineRectangles;
         }

@@ -2,7 +2,7 @@ using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.Screenpresso.Properties;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -642,7 +642,7 @@ namespace ImageEditor
                 }
 
                 RefreshWorkspaces();
-                LicenseManager2.Tracker.AddEntry("History", "Display", "Yes");
+                LicenseManager2.Tracker.TrackEvent("History", "Display", "Yes");
 
                 //select the first screenshot if one is selected
                 if (listViewThumbnail.SelectedIndices.Count > 0)
@@ -1527,7 +1527,7 @@ namespace ImageEditor
             //no change because of limits
             if (settings.WorkspaceThumbnailSize == size) return;
 
-            LicenseManager2.Tracker.AddEntry("Settings", "WorkspaceThumbnailSize", settings.WorkspaceThumbnailSize.ToString());
+            LicenseManager2.Tracker.TrackEvent("Settings", "WorkspaceThumbnailSize", settings.WorkspaceThumbnailSize.ToString());
             if (medias.Count > 0)
             {
                 // The watcher is paused so the reload does not trigger a second reload.
@@ -1661,7 +1661,7 @@ namespace ImageEditor
             }
         }
 
-        private MediaFile GetSelectedItem()
+        internal MediaFile GetSelectedItem()
         {
             string step = "0";
             try
@@ -1964,7 +1964,7 @@ namespace ImageEditor
                 documentEditorForm.EditedDocument.Save(destFilePath);
                 // The catch covers a missing file association for the output's extension.
                 if (App.Instance.Settings.DocumentOpenAfterGeneration)
-                    try { AboutBox.OpenInDefaultBrowser(destFilePath, MediaHelper.GetExtension(destFilePath) == "gif"); }
+                    try { global::SettingsForms.AboutBox.OpenInDefaultBrowser(destFilePath, MediaHelper.GetExtension(destFilePath) == "gif"); }
                     catch (Win32Exception) { }    //if used user has never saved a .gif file association doesn't exists
 
                 ClipboardHelper.CopyFileToClipboard(this, destFilePath);
@@ -2631,7 +2631,7 @@ namespace ImageEditor
             {
                 try
                 {
-                    LicenseManager2.Tracker.AddEntry("HistoryForm", "Settings");
+                    LicenseManager2.Tracker.TrackEvent("HistoryForm", "Settings");
                     Size oldThumbsSize = App.Instance.Settings.WorkspaceThumbnailSize;
                     if (!SystrayForm.DisplaySettingsForm(this)) return;
 
@@ -2688,7 +2688,7 @@ namespace ImageEditor
             logger.StartMethod(nameof(TsHelp_Click));
             try
             {
-                AboutBox.ShowHelp(this);
+                global::SettingsForms.AboutBox.ShowHelp(this);
             }
             catch (Exception exc)
             {
@@ -2702,7 +2702,7 @@ namespace ImageEditor
             logger.StartMethod(nameof(TsAbout_Click));
             try
             {
-                using (var aboutForm = new AboutBox())
+                using (var aboutForm = new global::SettingsForms.AboutBox())
                     aboutForm.ShowOrActivate(this);
             }
             catch (Exception exc)
@@ -3298,7 +3298,7 @@ namespace ImageEditor
         {
             logger.StartMethod(nameof(TsRecompress_Click));
 
-            ProgressDialog progressForm = null;
+            ProgressForm progressForm = null;
             try
             {
                 if (!App.Instance.Settings.FirstTimeSettings.NoRecompression)
@@ -3319,7 +3319,7 @@ namespace ImageEditor
                 if (filesPaths.Length == 0) return;
                 bool cancel = false;
 
-                progressForm = new ProgressDialog(Resources2.Compressing, (a, b) => cancel = true, ProgressBarStyle.Continuous);
+                progressForm = new ProgressForm(Resources2.Compressing, (a, b) => cancel = true, ProgressBarStyle.Continuous);
                 progressForm.Show();
 
                 // Files are recompressed in parallel on the thread pool. Totals are updated under
@@ -3349,14 +3349,14 @@ namespace ImageEditor
                             }
 
                             // Progress is the share of files done. For example, 3 of 8 gives 37.
-                            progressForm.ReportProgress(index * 100 / filesPaths.Length);
+                            progressForm.SetProgressValue(index * 100 / filesPaths.Length);
                         });
 
                         progressForm.BeginInvoke(new MethodInvoker(() =>
                         {
                             WorkspaceForm workspaceForm = sysTrayForm.DisplayWorkspace(nameof(TsRecompress_Click));
                             progressForm.Dispose();
-                            LicenseManager2.Tracker.AddEntry("History", "Recompress");
+                            LicenseManager2.Tracker.TrackEvent("History", "Recompress");
                             // Savings percentage: 1000 bytes before and 750 after gives 25. Zero
                             // total size gives 0, avoiding a division by zero.
                             long percentOptimization = totalSizeBefore == 0 ? 0 : (totalSizeBefore - totalSizeAfter) * 100L / totalSizeBefore;
@@ -3407,7 +3407,7 @@ namespace ImageEditor
 
             try
             {
-                LicenseManager2.Tracker.AddEntry("History", "Autorename");
+                LicenseManager2.Tracker.TrackEvent("History", "Autorename");
 
                 var mediaFiles = GetSelectedItemsArray();
                 if (medias == null || mediaFiles == null) return;
@@ -3720,7 +3720,7 @@ namespace ImageEditor
                 foreach (string path in paths) ImportMedia(path);
 
                 RefreshList();
-                LicenseManager2.Tracker.AddEntry("HistoryForm", nameof(ListViewThumbnail_DragDrop), paths.Length.ToString());
+                LicenseManager2.Tracker.TrackEvent("HistoryForm", nameof(ListViewThumbnail_DragDrop), paths.Length.ToString());
                 XDropHelper.DragDrop(e);
             }
             catch (DirectoryNotFoundException exc)
@@ -3749,10 +3749,10 @@ namespace ImageEditor
                 switch ((BannerKind)lnkMessage.Tag)
                 {
                     case BannerKind.ProVersion:
-                        AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedFeaturesUrl, false); break;
+                        global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedFeaturesUrl, false); break;
                     case BannerKind.BrowserExtension:
                         App.Instance.Settings.FirstTimeSettings.InstallBrowserExtensionDone = true;
-                        AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedChromeExtensionUrl, false); break;
+                        global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedChromeExtensionUrl, false); break;
                 }
             }
             catch (Exception exc)
@@ -3851,7 +3851,7 @@ namespace ImageEditor
                 if (!import) return;
                 RefreshList();
                 SelectMedia(-1);
-                LicenseManager2.Tracker.AddEntry(nameof(WorkspaceForm), nameof(TsPaste_Click));
+                LicenseManager2.Tracker.TrackEvent(nameof(WorkspaceForm), nameof(TsPaste_Click));
             }
             catch (ExternalException exc)
             {

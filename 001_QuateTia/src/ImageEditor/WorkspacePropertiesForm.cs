@@ -62,7 +62,7 @@ namespace ImageEditor
                     // New workspace: the name box is still empty here, so the path shown is the
                     // default workspace folder. parentFolder stays null, so the folder is later
                     // built under DefaultWorkspace.
-                    this.lnkPath.Text = Path.Combine(App.context.Settings.DefaultWorkspace, this.txtName.Text).Trim();
+                    this.lnkPath.Text = Path.Combine(App.Instance.Settings.DefaultWorkspace, this.txtName.Text).Trim();
                 }
                 else
                 {
@@ -110,7 +110,7 @@ namespace ImageEditor
                 str = "9";
                 // Under the NoSharing policy the sync controls are hidden and never filled, and
                 // any cloned syncSettings are passed through unchanged.
-                if (App.context.Policies.NoSharing)
+                if (App.Instance.Policies.NoSharing)
                 {
                     this.lblSynchronization.Visible = false;
                     this.cmbSynchronization.Visible = false;
@@ -135,7 +135,7 @@ namespace ImageEditor
         public WorkspaceSettings GetWorkspaceSettings()
         {
             Log.StartMethod("GetWorkspaceSettings", new object[0]);
-            CustomSettings settings = App.context.Settings;
+            CustomSettings settings = App.Instance.Settings;
             WorkspaceSettings settings2 = new WorkspaceSettings {
                 Name = this.txtName.Text.Trim(),
                 ThumbnailPath = (string) this.pbImage.Tag
@@ -179,7 +179,7 @@ namespace ImageEditor
             // combo items, so a combo index can be used directly as a list index.
             this.syncAccounts.Add(null);
             this.cmbSynchronization.SelectedIndex = 0;
-            foreach (QuateTia.Screenpresso.SharingAccount account in App.context.Settings.SharingAccounts.FindAll(sa => sa.SupportedMedias.HasFlag(MediaType.Synchronization)))
+            foreach (QuateTia.Screenpresso.SharingAccount account in App.Instance.Settings.SharingAccounts.FindAll(sa => sa.SupportedMedias.HasFlag(MediaType.Synchronization)))
             {
                 if (account.Created)
                 {
@@ -554,7 +554,7 @@ namespace ImageEditor
             {
                 // Path.Combine throws on invalid characters while the user types. The empty catch
                 // then leaves the last valid path shown, and validation happens on OK instead.
-                string str = Path.Combine(this.parentFolder ?? App.context.Settings.DefaultWorkspace, this.txtName.Text).Trim();
+                string str = Path.Combine(this.parentFolder ?? App.Instance.Settings.DefaultWorkspace, this.txtName.Text).Trim();
                 this.lnkPath.Text = str;
             }
             catch

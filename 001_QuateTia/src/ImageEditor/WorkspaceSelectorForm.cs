@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using IS = QuateTia.ScreenCapture.I18N.Strings;
 using S = QuateTia.Screenpresso.I18N.Strings;
 using System.Windows;
 
@@ -79,7 +78,7 @@ namespace ImageEditor
                 base.OnLoad(e);
 
                 // re-position to last know location if last position on-screen
-                CustomSettings settings = App.ahpv.Settings;
+                CustomSettings settings = App.Instance.Settings;
                 if (settings.WorkspaceSelectorLocation.HasValue)
                 {
                     var vsb = ScreenInfo.GetVirtualScreensBounds();
@@ -140,7 +139,7 @@ namespace ImageEditor
                 // overwrite the saved values, so they are stored only after OnShown has set this
                 // flag.
                 if (isFullyShown)
-                    App.ahpv.Settings.WorkspaceSelectorLocation = this.Location;
+                    App.Instance.Settings.WorkspaceSelectorLocation = this.Location;
             }
             catch (Exception ex)
             {
@@ -158,7 +157,7 @@ namespace ImageEditor
             {
                 base.OnSizeChanged(e);
                 if (isFullyShown)
-                    App.ahpv.Settings.WorkspaceSelectorSize = this.Size;
+                    App.Instance.Settings.WorkspaceSelectorSize = this.Size;
             }
             catch (Exception ex)
             {

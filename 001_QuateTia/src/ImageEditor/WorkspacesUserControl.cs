@@ -81,7 +81,7 @@ namespace ImageEditor
 			}
 			// The dialog is owned by WorkspaceForm, not this control; with no WorkspaceForm set it
 			// has no owner window.
-			using (WorkspaceSettingsDialog settingsDialog = new WorkspaceSettingsDialog(workspaceSettings))
+			using (WorkspacePropertiesForm settingsDialog = new WorkspacePropertiesForm(workspaceSettings))
 			{
 				DialogResult dialogResult = settingsDialog.ShowDialog(this.WorkspaceForm);
 				if (dialogResult != DialogResult.OK)
@@ -881,7 +881,7 @@ namespace ImageEditor
 				else
 				{
 					text = "1";
-					using (WorkspaceSettingsDialog settingsDialog = new WorkspaceSettingsDialog(workspaceSettings))
+					using (WorkspacePropertiesForm settingsDialog = new WorkspacePropertiesForm(workspaceSettings))
 					{
 						text = "2";
 						DialogResult dialogResult = settingsDialog.ShowDialog(this.WorkspaceForm);

@@ -5,8 +5,11 @@ using System.Reflection;
 using System.Windows.Threading;
 using System.Windows.Forms;
 using QuateTia;
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
+using Resources2 = QuateTia.Screenpresso.Resources2;
 using QuateTia.RalreTro;
+using QuateTia.Screenpresso;
+using QuateTia.XLicensePulse;
 
 namespace ImageEditor
 {
@@ -218,7 +221,7 @@ namespace ImageEditor
 			var step = 0.ToString();
 			try
 			{
-				if (App.Instance == null || App.Instance.MainForm == null || App.Instance.Settings == null)
+				if (App.Instance == null || App.Instance.Workspace == null || App.Instance.Settings == null)
 				{
 					step = "1";
 					log.Error("CheckForUpdate must be called after the MainForm has been initialized and not before", 1);
@@ -226,7 +229,7 @@ namespace ImageEditor
 				}
 
 				step = "2";
-				var main = App.Instance.MainForm;
+				var main = App.Instance.Workspace;
 
 				step = "3";
 				if (main.InvokeRequired)
@@ -253,6 +256,28 @@ namespace ImageEditor
 			}
 		}
 		
+		private static void XTracker_NewAvailableVersionMainThreadSTA(object sender, LiveUpdateTracker.NewVersionEventArgs e)
+		{
+			log.StartMethod("XTracker_NewAvailableVersionMainThreadSTA", "version", e.NewVersion);
+			if (newVersionForm != null && !newVersionForm.IsDisposed)
+			{
+				newVersionForm.Activate();
+				return;
+			}
+
+			try
+			{
+				newVersionForm = new NewVersionForm(e.NewVersion);
+				newVersionForm.ShowDialog(SystrayForm.FindOpenAppForm());
+			}
+			finally
+			{
+				if (newVersionForm != null)
+					newVersionForm.Dispose();
+				newVersionForm = null;
+			}
+		}
+
 		private static void XTracker_TrackingFailure(object sender, LiveUpdateTracker.TrackingFailureEventArgs e)
 		{
 			log.StartMethod(XLoggerLevel.Warning, "XTracker_TrackingFailure", "e", e);
@@ -474,14 +499,14 @@ namespace ImageEditor
 				{
 					parent.BeginInvoke(new MethodInvoker(delegate
 					{
-						using (var form = new PurchaseForm("XProtection", LicenseFeature.StartTrial, null, ex))
+						using (var form = new PurchaseForm("XProtection", FeatureTier.KeyError, null, ex))
 						{
 							form.ShowDialog(parent);
 						}
 					}));
 					return;
 				}
-				using (var form = new PurchaseForm("XProtection", LicenseFeature.StartTrial, null, ex))
+				using (var form = new PurchaseForm("XProtection", FeatureTier.KeyError, null, ex))
 				{
 					form.ShowDialog(parent);
 				}

@@ -137,7 +137,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				AboutBox.OpenInDefaultBrowser("https://www.youtube.com", false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://www.youtube.com", false);
 				lnkCreateAnAccount.LinkVisited = true;
 			}
 			catch (Exception ex)

@@ -201,7 +201,7 @@ namespace ImageEditor
                 // Count the usage
                 if (!zoomUsageTracked)
                 {
-                    LicenseManager2.Tracker.hcx("Video", "Zoom");
+                    LicenseManager2.Tracker.TrackEvent("Video", "Zoom");
                     zoomUsageTracked = true;
                 }
             }

@@ -71,7 +71,7 @@ namespace ImageEditor
 		private static void ContextFormControlRemoved(object sender, ControlEventArgs e)
 		{
 			XButton button = (XButton)e.Control;
-			CustomSettings settings = App.ahpv.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			List<FreeHandSettings> extraList = settings.FreeHandSettingsExtraList;
 			// Maps the removed button's position to a preset. IndexOf 1 gives -1, so the first
 			// extra preset replaces the default. IndexOf 3 gives 0 and IndexOf 5 gives 1.
@@ -108,7 +108,7 @@ namespace ImageEditor
 		private static XButton CreateSettingsButton(FreeHandSettings rs, string btnText, bool selected)
 		{
 			XButton button = new XButton { ShowBorders = XBorderVisibility.Always, ShowBordersShadow = false };
-			if (App.ahpv.Settings.PreviewDrawableDefaultItems)
+			if (App.Instance.Settings.PreviewDrawableDefaultItems)
 			{
 				button.Image = RenderPreviewBitmap(rs.Clone(), DrawableContainerType.FreeHand, null);
 				// Width is the preview width plus at least 25 px, or 10 px per character if wider.

@@ -66,7 +66,7 @@ namespace ImageEditor
 		private static void ContextFormControlRemoved(object sender, ControlEventArgs e)
 		{
 			XButton button = (XButton)e.Control;
-			CustomSettings settings = App.ahpv.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			List<HighlighterSettings> extraList = settings.HighlighterSettingsExtraList;
 			// Same mapping as the other preset forms. IndexOf 1 gives -1, which promotes the first
 			// extra preset to default. IndexOf 3 gives 0.
@@ -102,7 +102,7 @@ namespace ImageEditor
 		private static XButton CreateSettingsButton(HighlighterSettings rs, string btnText, bool selected)
 		{
 			XButton button = new XButton { ShowBorders = XBorderVisibility.Always, ShowBordersShadow = false, ShowFocus = false };
-			if (App.ahpv.Settings.PreviewDrawableDefaultItems)
+			if (App.Instance.Settings.PreviewDrawableDefaultItems)
 			{
 				button.Image = RenderPreviewBitmap(rs.Clone(), DrawableContainerType.Highlighter, null);
 				// The preview image sets the height (image height + 4). Width is at least the

@@ -86,7 +86,7 @@ namespace ImageEditor
 			{
 				// Saves a clone as the image default, so later edits to this image leave it
 				// unchanged. Then the pop-up closes.
-				App.ahpv.Settings.ImgSettings = (ImageSettings)container.DrawSettings.Clone();
+				App.Instance.Settings.ImgSettings = (ImageSettings)container.DrawSettings.Clone();
 				Close();
 			}
 			catch (Exception ex)

@@ -43,7 +43,7 @@ namespace ImageEditor
                             QuateTia.RalreTro.XMessageBox.Show(this, Resources2.FileIsReadOnly, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
-                        MediaHelper.SaveToFile(effectsBaseImage, currentFilePath, QuateTia.Screenpresso.App.ahpv.Settings.ScreenshotQuality, true, true, true, 5);
+                        MediaHelper.SaveToFile(effectsBaseImage, currentFilePath, QuateTia.Screenpresso.App.Instance.Settings.ScreenshotQuality, true, true, true, 5);
                         SaveEditableImage(true);
                     }
                 }
@@ -484,7 +484,7 @@ namespace ImageEditor
                     // Autosave runs only while the form handle exists and the form is not
                     // disposed. OpenImageFile passes false, so loading a file never writes it
                     // back.
-                    if (autoSave && QuateTia.Screenpresso.App.ahpv.Settings.EditorAutoSave && Created && !IsDisposed)
+                    if (autoSave && QuateTia.Screenpresso.App.Instance.Settings.EditorAutoSave && Created && !IsDisposed)
                     {
                         SaveCopyExit(false, false);
                     }
@@ -573,7 +573,7 @@ namespace ImageEditor
                     return;
                 }
                 // Automatic growth happens only when the canvas resize mode is Automatic.
-                if (QuateTia.Screenpresso.App.ahpv.Settings.CanvasSettings.ResizeMode != QuateTia.Screenpresso.CanvasResizeType.Automatic)
+                if (QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.ResizeMode != QuateTia.Screenpresso.CanvasResizeType.Automatic)
                 {
                     return;
                 }
@@ -727,9 +727,9 @@ namespace ImageEditor
                     {
                         // An empty or transparent background setting leaves the new pixels at the
                         // bitmap's default color.
-                        if (QuateTia.Screenpresso.App.ahpv.Settings.CanvasSettings.BackColor != System.Drawing.Color.Empty && QuateTia.Screenpresso.App.ahpv.Settings.CanvasSettings.BackColor != System.Drawing.Color.Transparent)
+                        if (QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.BackColor != System.Drawing.Color.Empty && QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.BackColor != System.Drawing.Color.Transparent)
                         {
-                            graphics.Clear(QuateTia.Screenpresso.App.ahpv.Settings.CanvasSettings.BackColor);
+                            graphics.Clear(QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.BackColor);
                         }
                         if (bitmap2 != null)
                         {
@@ -857,7 +857,7 @@ namespace ImageEditor
         {
             ImageEditorForm.PropertiesHandlerState propertiesHandlerState = new ImageEditorForm.PropertiesHandlerState();
             propertiesHandlerState.Owner = this;
-            propertiesHandlerState.visible = QuateTia.Screenpresso.App.ahpv.Settings.EditorShowProperties;
+            propertiesHandlerState.visible = QuateTia.Screenpresso.App.Instance.Settings.EditorShowProperties;
             // The handler is attached to Load only when properties are hidden.
             if (!propertiesHandlerState.visible)
             {

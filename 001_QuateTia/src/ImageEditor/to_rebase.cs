@@ -1,3 +1,4 @@
+using DriveHelper = global::SettingsForms.DriveHelper;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -35,7 +35,7 @@ namespace ImageEditor
 						// skips the check entirely.
 						string text = string.Format(Resources2.MicrosoftDotNetFramework47OrAboveIsRequiredYouHaveFramework0PleaseInstallTheRuntimeFirst1, string.Format("{0}.{1}", major, minor), AppInfo.Title);
 						XMessageBox.ShowError(null, text, AppInfo.Title);
-						AboutBox.OpenInDefaultBrowser("https://dotnet.microsoft.com/download", false);
+						global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://dotnet.microsoft.com/download", false);
 						if (XMessageBox.Show(null, string.Format(Resources2.DoYouWantToContinueRunning0, AppInfo.Title), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 						{
 							// -1 is returned only when the user chooses not to continue; every

@@ -1,13 +1,14 @@
 namespace QuateTia {
     public enum XLoggerLevel {
         /// <summary>
-        /// Levels rise in detail from None (0) to Verbose (5).
+        /// Levels rise in detail from None (0) to Verbose (5) and Trace (6).
         /// </summary>
         None,
         Error,
         Warning,
         Info,
         Debug,
-        Verbose
+        Verbose,
+        Trace
     }
 }

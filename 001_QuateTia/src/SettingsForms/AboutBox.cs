@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
+using QuateTia.XLicensePulse;
 
 namespace SettingsForms
 {
@@ -53,13 +54,13 @@ namespace SettingsForms
 		{
 			get
 			{
-				// Falls back to the built-in address when App.ahty or its Policies is null or the
+				// Falls back to the built-in address when App.Instance or its Policies is null or the
 				// configured email is blank.
-				if (App.ahty == null || App.ahty.Policies == null || string.IsNullOrWhiteSpace(App.ahty.Policies.SupportEmail))
+				if (App.Instance == null || App.Instance.Policies == null || string.IsNullOrWhiteSpace(App.Instance.Policies.SupportEmail))
 				{
 					return "support@vendor.example";
 				}
-				return App.ahty.Policies.SupportEmail;
+				return App.Instance.Policies.SupportEmail;
 			}
 		}
 
@@ -102,7 +103,7 @@ namespace SettingsForms
 			{
 				return string.Format(HelpFileNameFormat, string.Empty);
 			}
-			Languages language = App.ahty.Settings.Language;
+			Languages language = App.Instance.Settings.Language;
 			// Only these three languages have their own file, such as ScreenpressoHelp_xx.pdf with
 			// xx from Resources2.TwoLetterISOLanguageName. Every other language, and forceEnglish,
 			// gives ScreenpressoHelp.pdf.
@@ -120,7 +121,7 @@ namespace SettingsForms
 				// The localized file is tried first, then the English file (skipped when English
 				// is already selected), and online help only when neither file exists.
 				bool opened = TryOpenHelpFile(GetHelpFileName());
-				if (!opened && App.ahty.Settings.Language != Languages.English)
+				if (!opened && App.Instance.Settings.Language != Languages.English)
 				{
 					opened = TryOpenHelpFile(GetHelpFileName(forceEnglish: true));
 				}
@@ -146,9 +147,9 @@ namespace SettingsForms
 			int num = Math.Max(lblWebSite.Bounds.Right + 2, lblSupport.Bounds.Right + 2);
 			lnkWebSite.Location = new System.Drawing.Point(num, lnkWebSite.Location.Y);
 			lnkSupport.Location = new System.Drawing.Point(num, lnkSupport.Location.Y);
-			lblProductName.Text = AppInfo.ahtt;
-			lblVersion.Text = $"{AppInfo.cmh(AppInfo.Version)} ({AppInfo.ahts}){Environment.NewLine}{AppInfo.cly:yyyy-MM-dd}";
-			Policies policies = App.ahty.Policies;
+			lblProductName.Text = AppInfo.Title;
+			lblVersion.Text = $"{AppInfo.FormatVersion(AppInfo.Version)} ({AppInfo.ahts}){Environment.NewLine}{AppInfo.cly:yyyy-MM-dd}";
+			Policies policies = App.Instance.Policies;
 			lblCopyright.Text = AppInfo.Copyright;
 			lnkLicense.Text = Resources2.License;
 			lnkReleaseNotes.Text = Resources2.ReleaseNotes;
@@ -160,7 +161,7 @@ namespace SettingsForms
 			btnCheckForUpdate.Text = Resources2.CheckForUpdate;
 			btnOK.Text = Resources2.Close;
 			Text = string.Format(Resources2.About0, (object)AppInfo.Title);
-			chkGetBetas.Checked = App.ahty.Settings.CheckForBetaReleases;
+			chkGetBetas.Checked = App.Instance.Settings.CheckForBetaReleases;
 			// Placed after lblProductName.Text is assigned, so the link sits 2 px right of the
 			// product name.
 			lnkManageActivationKey.Location = new System.Drawing.Point(lblProductName.Right + 2, lnkManageActivationKey.Location.Y);
@@ -194,15 +195,15 @@ namespace SettingsForms
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ShowException(this, ex, "AboutBox.OnLoad");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "AboutBox.OnLoad");
 			}
 		}
 
 		private static bool TryOpenHelpFile(string fileName)
 		{
-			// Help files are looked up beside AppInfo.ahtv. Only a missing file returns false.
+			// Help files are looked up beside AppInfo.ExecutablePath. Only a missing file returns false.
 			// Errors from Process.Start propagate to the caller.
-			string text = Path.Combine(Path.GetDirectoryName(AppInfo.ahtv), fileName);
+			string text = Path.Combine(Path.GetDirectoryName(AppInfo.ExecutablePath), fileName);
 			if (!File.Exists(text))
 			{
 				return false;
@@ -221,8 +222,8 @@ namespace SettingsForms
 				{
 					throw new Exception("Test for exception handling");
 				}
-				string mediaSerialNumber = le.GetMediaSerialNumber();
-				string text = Telemetry.aier.hei();
+				string mediaSerialNumber = ImageEditor.LicenseValidator.GetComputerId();
+				string text = ImageEditor.LicenseManager2.Tracker.GetCookie();
 				// Copies the media serial number and the telemetry string to the clipboard as two
 				// lines.
 				XClipboard.SetText(this, mediaSerialNumber + Environment.NewLine + text, false);
@@ -231,7 +232,7 @@ namespace SettingsForms
 			catch (Exception ex)
 			{
 				logger.Exception("PbLogo_Click", ex);
-				ErrorReporter.ShowException(this, ex, "AboutBox.PbLogo_Click");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "AboutBox.PbLogo_Click");
 			}
 		}
 
@@ -334,12 +335,12 @@ namespace SettingsForms
 			logger.StartMethod("LnkActivationKey_LinkClicked");
 			try
 			{
-				if (App.ahty.Policies.NoLicenseManagement)
+				if (App.Instance.Policies.NoLicenseManagement)
 				{
 					XMessageBox.Show(this, Resources2.ThisFeatureHasBeenDisabledByYourAdministrator, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
-				using (LicenseRequiredDialog dialog = new LicenseRequiredDialog("aboutbox", FeatureKind.HelpAboutBox, null, null))
+				using (ImageEditor.PurchaseForm dialog = new ImageEditor.PurchaseForm("aboutbox", ImageEditor.FeatureTier.Pro, null, null))
 				{
 					dialog.ShowDialog(this);
 				}
@@ -349,7 +350,7 @@ namespace SettingsForms
 			catch (Exception ex)
 			{
 				logger.Exception("LnkActivationKey_LinkClicked", ex);
-				ErrorReporter.ShowException(this, ex, "AboutBox.LnkActivationKey_LinkClicked");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "AboutBox.LnkActivationKey_LinkClicked");
 			}
 		}
 
@@ -358,12 +359,12 @@ namespace SettingsForms
 			logger.StartMethod("ChkGetBetas_CheckedChanged");
 			try
 			{
-				App.ahty.Settings.CheckForBetaReleases = chkGetBetas.Checked;
+				App.Instance.Settings.CheckForBetaReleases = chkGetBetas.Checked;
 			}
 			catch (Exception ex)
 			{
 				logger.Exception("ChkGetBetas_CheckedChanged", ex);
-				ErrorReporter.ShowException(this, ex, "AboutBox.ChkGetBetas_CheckedChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "AboutBox.ChkGetBetas_CheckedChanged");
 			}
 		}
 
@@ -372,7 +373,7 @@ namespace SettingsForms
 			logger.StartMethod("BtnCheckForUpdate_Click");
 			try
 			{
-				if (App.ahty.Policies.NoUpdate)
+				if (App.Instance.Policies.NoUpdate)
 				{
 					XMessageBox.Show(this, Resources2.ThisFeatureHasBeenDisabledByYourAdministrator, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -384,7 +385,7 @@ namespace SettingsForms
 				{
 					TopMost = false;
 					System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-					bool flag = Telemetry.CheckForUpdate(chkGetBetas.Checked, "AboutBox", true);
+					bool flag = ImageEditor.LicenseManager2.CheckForUpdate(chkGetBetas.Checked, "AboutBox", true);
 					System.Windows.Forms.Cursor.Current = Cursors.Default;
 					// Only a false result shows the up-to-date message.
 					if (!flag)
@@ -396,7 +397,7 @@ namespace SettingsForms
 			catch (Exception ex)
 			{
 				logger.Exception("BtnCheckForUpdate_Click", ex);
-				Exception e2 = ErrorReporter.jnm(ex);
+				Exception e2 = global::ImageEditor.ExceptionReportForm.GetRootException(ex);
 				XMessageBox.ShowError(this, e2.Message, AppInfo.Title);
 			}
 		}
@@ -408,12 +409,12 @@ namespace SettingsForms
 			{
 				// Corporate keys also replace the licence link text. An invalid licence, or any
 				// exception here, falls through to the Free label.
-				if (Telemetry.ValidLicense)
+				if (ImageEditor.LicenseManager2.ValidLicense)
 				{
-					if (lg.GetKeyType(App.ahty.Settings.ActivationKey) == XLicenseType.LicenseCorporate)
+					if (ImageEditor.LicenseValidator.GetKeyType(App.Instance.Settings.ActivationKey) == XLicenseType.LicenseCorporate)
 					{
 						lnkManageActivationKey.Text = Resources2.Enterprise;
-						lnkLicense.Text = string.Format(Resources2.LicenseGrantedTo0, (object)lg.hbg(App.ahty.Settings.ActivationKey));
+						lnkLicense.Text = string.Format(Resources2.LicenseGrantedTo0, (object)ImageEditor.LicenseValidator.GetLicensee(App.Instance.Settings.ActivationKey));
 					}
 					else
 					{

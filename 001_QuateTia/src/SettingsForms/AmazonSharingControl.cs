@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace SettingsForms
 {
@@ -133,7 +133,7 @@ namespace SettingsForms
 			catch(Exception ex)
 			{
 				log.Exception("TreeViewFolder_BeforeExpand", ex);
-                ErrorReporter.ShowException(this.ParentForm, ex, "AmazonSharingUc.TreeViewFolder_BeforeExpand");
+                global::ImageEditor.ExceptionReportForm.ShowException(this.ParentForm, ex, "AmazonSharingUc.TreeViewFolder_BeforeExpand");
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace SettingsForms
 			catch(Exception ex)
 			{
 				log.Exception("TreeViewFolder_BeforeSelect", ex);
-                ErrorReporter.ShowException(this.ParentForm, ex, "AmazonSharingUc.TreeViewFolder_BeforeSelect");
+                global::ImageEditor.ExceptionReportForm.ShowException(this.ParentForm, ex, "AmazonSharingUc.TreeViewFolder_BeforeSelect");
 			}
 		}
 
@@ -161,7 +161,7 @@ namespace SettingsForms
 			catch(Exception ex)
 			{
 				log.Exception("TreeViewFolder_AfterSelect", ex);
-                ErrorReporter.ShowException(this.ParentForm, ex, "AmazonSharingUc.TreeViewFolder_AfterSelect");
+                global::ImageEditor.ExceptionReportForm.ShowException(this.ParentForm, ex, "AmazonSharingUc.TreeViewFolder_AfterSelect");
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace SettingsForms
             catch(Exception ex)
             {
                 log.Exception("AmazonHelper_StatusChanged", ex);
-                ErrorReporter.ShowException(this.ParentForm, ex, "AmazonSharingUc.AmazonHelper_StatusChanged");
+                global::ImageEditor.ExceptionReportForm.ShowException(this.ParentForm, ex, "AmazonSharingUc.AmazonHelper_StatusChanged");
             }
         }
 

@@ -15,6 +15,8 @@ using System.Windows.Forms;
 using QuateTia.RalreTro;
 
 using QuateTia.Screenpresso;
+using BackgroundModel = ImageEditor.BackgroundModel;
+using ModelStore = ImageEditor.ModelStore;
 
 namespace SettingsForms
 {
@@ -130,9 +132,9 @@ namespace SettingsForms
       var model = SelectedModel;
       // Matches by reference against the static instances, so any other method, in practice Color,
       // gets the color hint.
-      description.Text = ReferenceEquals(model, BackgroundModel.Small) ? Resources2.BackgroundRemovalSmall
-        : ReferenceEquals(model, BackgroundModel.Detailed) ? Resources2.BackgroundRemovalDetailed
-        : ReferenceEquals(model, BackgroundModel.WindowsAi) ? Resources2.BackgroundRemovalWindows
+      description.Text = ReferenceEquals(model, BackgroundModel.SmallModel) ? Resources2.BackgroundRemovalSmall
+        : ReferenceEquals(model, BackgroundModel.DetailedModel) ? Resources2.BackgroundRemovalDetailed
+        : ReferenceEquals(model, BackgroundModel.WindowsAiModel) ? Resources2.BackgroundRemovalWindows
         : Resources2.BackgroundRemovalColorHint;
 
       // A download is needed only for file-based models that are not embedded and have no file of

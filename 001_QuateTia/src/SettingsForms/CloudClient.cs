@@ -1,3 +1,6 @@
+using HttpHelper = global::ImageEditor.HttpClientFactory;
+using UrlEncoder = global::ImageEditor.HttpHelper;
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms {
     using System;
     using System.IO;
@@ -109,7 +112,7 @@ namespace SettingsForms {
             UploadRequest request = new UploadRequest {
                 Guid = this.settings.Guid,
                 Checksum = Hashing.ComputeChecksum(this.settings.Identifier, ChecksumKey),
-                Pro = Telemetry.ValidLicense ? 1 : 0,
+                Pro = ImageEditor.LicenseManager2.ValidLicense ? 1 : 0,
                 Version = AppInfo.Version.ToString(),
                 KeyId = HashActivationKey(App.Instance.Settings.ActivationKey),
                 Medias = new System.Collections.Generic.List<MediaItem>(filesPaths.Length),
@@ -121,7 +124,7 @@ namespace SettingsForms {
                 new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Queue<string>>(StringComparer.Ordinal);
             for (int i = 0; i < filesPaths.Length; i++) {
                 // Images pass, but videos must be mp4. One bad file rejects the whole batch.
-                if (MediaDetector.GetFileType(filesPaths[i], false) == MediaType.Video && MediaDetector.GetFileExtension(filesPaths[i]) != "mp4")
+                if (MediaDetector.GetMediaType(filesPaths[i], false) == MediaType.Video && MediaDetector.GetExtension(filesPaths[i]) != "mp4")
                     throw new ApplicationException(Resources2.OnlyMp4FilesAreSupported);
 
                 var fi = new System.IO.FileInfo(filesPaths[i]);

@@ -1,3 +1,4 @@
+using CloudinaryHelper = global::ImageEditor.CloudinaryHelper;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -6,6 +7,7 @@ using QuateTia;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
     /// <summary>
@@ -44,7 +46,7 @@ namespace SettingsForms
             // With SharingAutoClose the folder tree is never loaded and the control never gets the
             // helper. A send is requested at once, and the destination is the saved folder that
             // ApplyAccount put in the label above.
-            if (!App.ahty.Settings.SharingAutoClose)
+            if (!App.Instance.Settings.SharingAutoClose)
             {
                 sharingUc.Init(filesPaths, helper);
             }
@@ -96,7 +98,7 @@ namespace SettingsForms
                 for (int i = 0; i < filesPaths.Length; i++)
                 {
                     string path = filesPaths[i];
-                    if (MediaDetector.hpz(path, true) == MediaType.Image)
+                    if (MediaDetector.GetMediaType(path, true) == MediaType.Image)
                     {
                         data[i] = ImageTools.hoa(path);
                     }

@@ -1,3 +1,4 @@
+using CloudinaryHelper = global::ImageEditor.CloudinaryHelper;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -135,7 +136,7 @@ namespace SettingsForms
             catch (Exception ex)
             {
                 log.Exception(nameof(TreeViewFolder_BeforeExpand), ex);
-                ErrorReporter.ShowException(ParentForm, ex, "CloudinarySharingUc.TreeViewFolder_BeforeExpand");
+                global::ImageEditor.ExceptionReportForm.ShowException(ParentForm, ex, "CloudinarySharingUc.TreeViewFolder_BeforeExpand");
             }
         }
 
@@ -150,7 +151,7 @@ namespace SettingsForms
             catch (Exception ex)
             {
                 log.Exception(nameof(TreeViewFolder_BeforeSelect), ex);
-                ErrorReporter.ShowException(ParentForm, ex, "CloudinarySharingUc.TreeViewFolder_BeforeSelect");
+                global::ImageEditor.ExceptionReportForm.ShowException(ParentForm, ex, "CloudinarySharingUc.TreeViewFolder_BeforeSelect");
             }
         }
 
@@ -163,7 +164,7 @@ namespace SettingsForms
             catch (Exception ex)
             {
                 log.Exception(nameof(TreeViewFolder_AfterSelect), ex);
-                ErrorReporter.ShowException(ParentForm, ex, "CloudinarySharingUc.TreeViewFolder_AfterSelect");
+                global::ImageEditor.ExceptionReportForm.ShowException(ParentForm, ex, "CloudinarySharingUc.TreeViewFolder_AfterSelect");
             }
         }
 
@@ -318,7 +319,7 @@ namespace SettingsForms
             catch (Exception ex)
             {
                 log.Exception(nameof(CloudinaryHelper_StatusChanged), ex);
-                ErrorReporter.ShowException(ParentForm, ex, "CloudinarySharingUc.CloudinaryHelper_StatusChanged");
+                global::ImageEditor.ExceptionReportForm.ShowException(ParentForm, ex, "CloudinarySharingUc.CloudinaryHelper_StatusChanged");
             }
         }
 

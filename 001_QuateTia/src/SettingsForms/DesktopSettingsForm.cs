@@ -9,6 +9,7 @@
 using System;
 using System.Windows.Forms;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms {
 
     /// <summary>
@@ -50,7 +51,7 @@ namespace SettingsForms {
             chkHideIcons.Text = QuateTia.Screenpresso.Resources2.HideAllDesktopIcons;
             chkHideIcons.Checked = settings.HideIcons;
             // Sets the open dialog's file filter before the dialog is first shown.
-            MediaDetector.SetImageFilter(openFileDialog, false);
+            MediaDetector.SetImageFileFilter(openFileDialog, false);
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace SettingsForms
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ShowException(null, ex, "DriveAccountForm_StatusChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "DriveAccountForm_StatusChanged");
 			}
 		}
 

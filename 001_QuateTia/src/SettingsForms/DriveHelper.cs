@@ -1,3 +1,5 @@
+using ProgressReporter = global::ImageEditor.FileUtilities;
+using MimeTypes = global::ImageEditor.HttpHelper;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -12,8 +12,9 @@ using Google.Apis.Util.Store;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
     /// <summary>

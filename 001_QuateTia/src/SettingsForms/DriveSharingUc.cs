@@ -10,7 +10,7 @@ using Google.Apis.Util;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace SettingsForms
 {

@@ -1,3 +1,4 @@
+using DriveFolderLoader = global::SettingsForms.DriveHelper;
 /*
  * Lets the user pick the remote Drive folder to sync with, using a folder tree that a
  * DriveFolderLoader fills one level at a time. Each unloaded node holds a single "@" placeholder
@@ -12,7 +13,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace SettingsForms
 {

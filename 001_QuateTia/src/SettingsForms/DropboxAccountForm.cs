@@ -1,3 +1,4 @@
+using DropboxFolderLoader = global::ImageEditing.DropboxClient;
 /*
  * Runs a two-step linking dialog. The pin button calls Authorize on a DropboxFolderLoader and
  * reveals the code box; OK then passes the typed code to ihe and loads the account details. The

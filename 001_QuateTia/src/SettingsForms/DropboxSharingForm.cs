@@ -1,3 +1,4 @@
+using DropboxClient = global::ImageEditing.DropboxClient;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -6,7 +7,8 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms{
 internal class DropboxSharingForm:SharingForm{
 private static readonly XLogger logger=new XLogger("DropboxSharingForm",false);
@@ -27,7 +29,7 @@ dropboxClient=new DropboxClient(this.account);
 sharingUc.LoadAccount(this.account);
 // With auto-close on, the folder tree is never initialised and the upload starts at once into the
 // saved folder.
-if(App.ahty.Settings.SharingAutoClose==false)
+if(App.Instance.Settings.SharingAutoClose==false)
 {
 sharingUc.Init(filesPaths,dropboxClient);
 }
@@ -69,7 +71,7 @@ var files=new string[filesPaths.Length];
 for(var i=0;i<filesPaths.Length;i++)
 {
 var file=filesPaths[i];
-if(MediaDetector.hpz(file,true)==MediaType.Image)
+if(MediaDetector.GetMediaType(file,true)==MediaType.Image)
 {
 files[i]=ImageTools.hoa(file);
 }

@@ -1,3 +1,4 @@
+using DropboxClient = global::ImageEditing.DropboxClient;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -5,7 +6,7 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 namespace SettingsForms{
 internal class DropboxSharingUc:UserControl{
 private static readonly XLogger logger=new XLogger("DropboxSharingUc",false);
@@ -108,7 +109,7 @@ dropboxClient.ies(path,false,e.Node);
 }
 }
 }
-catch(Exception ex){logger.Exception("TreeViewFolder_BeforeExpand",ex);ErrorReporter.ShowException(ParentForm,ex,"DropboxSharingUc.TreeViewFolder_BeforeExpand");}
+catch(Exception ex){logger.Exception("TreeViewFolder_BeforeExpand",ex);global::ImageEditor.ExceptionReportForm.ShowException(ParentForm,ex,"DropboxSharingUc.TreeViewFolder_BeforeExpand");}
 }
 
 private void TreeViewFolder_BeforeSelect(object sender,TreeViewCancelEventArgs e)
@@ -117,7 +118,7 @@ try
 {
 e.Cancel=dropboxClient.Running||e.Node==null||e.Node.Tag==null||(bool)e.Node.Tag;
 }
-catch(Exception ex){logger.Exception("TreeViewFolder_BeforeSelect",ex);ErrorReporter.ShowException(ParentForm,ex,"DropboxSharingUc.TreeViewFolder_BeforeSelect");}
+catch(Exception ex){logger.Exception("TreeViewFolder_BeforeSelect",ex);global::ImageEditor.ExceptionReportForm.ShowException(ParentForm,ex,"DropboxSharingUc.TreeViewFolder_BeforeSelect");}
 }
 
 private void TreeViewFolder_AfterSelect(object sender,TreeViewEventArgs e)
@@ -126,7 +127,7 @@ try
 {
 lblCurrentPath.Text=GetPath(e.Node);
 }
-catch(Exception ex){logger.Exception("TreeViewFolder_AfterSelect",ex);ErrorReporter.ShowException(ParentForm,ex,"DropboxSharingUc.TreeViewFolder_AfterSelect");}
+catch(Exception ex){logger.Exception("TreeViewFolder_AfterSelect",ex);global::ImageEditor.ExceptionReportForm.ShowException(ParentForm,ex,"DropboxSharingUc.TreeViewFolder_AfterSelect");}
 }
 
 private string GetPath(TreeNode node)
@@ -238,7 +239,7 @@ tn.Expand();
 }
 }
 }
-catch(Exception ex){logger.Exception("DropboxHelper_StatusChanged",ex);ErrorReporter.ShowException(ParentForm,ex,"DropboxSharingUc.DropboxHelper_StatusChanged");}
+catch(Exception ex){logger.Exception("DropboxHelper_StatusChanged",ex);global::ImageEditor.ExceptionReportForm.ShowException(ParentForm,ex,"DropboxSharingUc.DropboxHelper_StatusChanged");}
 }
 
 private void SelectNode(TreeNode tn)

@@ -1,3 +1,4 @@
+using SyncEngine = global::SettingsForms.SyncEngineBase;
 using System;
 using System.IO;
 using System.Collections.Generic;
@@ -7,6 +8,7 @@ using System.Threading;
 
 using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
 	/// <summary>
@@ -120,7 +122,7 @@ namespace SettingsForms
 			// Null entries and entries whose media type is unknown are dropped, so non-capture
 			// files are never synced.
 			var entries = from entry in response.aiqi
-						  where entry != null && MediaDetector.hpz(entry.aiqn, true) != MediaType.Unknown
+						  where entry != null && MediaDetector.GetMediaType(entry.aiqn, true) != MediaType.Unknown
 						  select entry;
 
 			return new be.ChangeSet(entries);
@@ -299,7 +301,7 @@ namespace SettingsForms
 			lock (Sync)
 			{
 				syncSettings.UpdateDatabase(files, cursor);
-				CustomSettings.Save(App.ahty.Settings, false);
+				CustomSettings.Save(App.Instance.Settings, false);
 			}
 
 			Telemetry.aier.hdz("Sharing", "Sync", "Dropbox");
@@ -323,7 +325,7 @@ namespace SettingsForms
 					continue;
 				}
 
-				var mediaType = MediaDetector.hpz(file, true);
+				var mediaType = MediaDetector.GetMediaType(file, true);
 				switch (mediaType)
 				{
 					case MediaType.Unknown:
@@ -336,7 +338,7 @@ namespace SettingsForms
 						{
 							newFiles.Add(file);
 
-							if (!App.ahty.Settings.SyncNoOriginalsFolder)
+							if (!App.Instance.Settings.SyncNoOriginalsFolder)
 							{
 								switch (mediaType)
 								{
@@ -375,7 +377,7 @@ namespace SettingsForms
 			// Tracked files no longer present locally; the match against local paths is
 			// case-sensitive. Their editable originals are added for remote deletion too.
 			var deletedFiles = files.Keys.Where(fp => !localFiles.Contains(fp)).Select(fp => ToRemotePath(fp)).Where(fp => !processedPaths.ContainsKey(fp.ToLower())).ToList();
-			if (deletedFiles.Count == 0 || App.ahty.Settings.SyncNoOriginalsFolder)
+			if (deletedFiles.Count == 0 || App.Instance.Settings.SyncNoOriginalsFolder)
 			{
 				return deletedFiles;
 			}
@@ -385,7 +387,7 @@ namespace SettingsForms
 			{
 				var fileName = ToRelativePath(relativeFilePath);
 				string path = Path.Combine(WorkspaceSettings.FolderPath, fileName);
-				var mediaType = MediaDetector.hpz(path, true);
+				var mediaType = MediaDetector.GetMediaType(path, true);
 
 				switch (mediaType)
 				{

@@ -1,3 +1,4 @@
+using DropboxFolderLoader = global::ImageEditing.DropboxClient;
 /*
  * Lets the user pick the Dropbox folder to sync with, using a tree that a DropboxFolderLoader
  * fills one level per expand. Unloaded nodes hold a single "@" placeholder, and expanding one
@@ -13,7 +14,7 @@ using System.Windows.Forms;
 using ag;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace SettingsForms
 {

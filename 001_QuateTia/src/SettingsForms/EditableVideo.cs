@@ -13,6 +13,8 @@ using System.Linq;
 using QuateTia;
 using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
+using VideoMetadata = global::ImageEditor.VideoMetadata;
 namespace SettingsForms
 {
     internal class EditableVideo
@@ -126,7 +128,7 @@ namespace SettingsForms
                 logger.Debug("GetVideoFile", 3);
                 string[] array = Directory.GetFiles(text, Path.GetFileNameWithoutExtension(filePath) + ".*");
                 logger.Debug("GetVideoFile", 4, "files", array.ToStringLogger());
-                string text2 = array.FirstOrDefault((string file) => MediaDetector.hrz(file, false) == QuateTia.Screenpresso.MediaType.Video);
+                string text2 = array.FirstOrDefault((string file) => MediaDetector.GetMediaType(file, false) == QuateTia.Screenpresso.MediaType.Video);
                 logger.Debug("GetVideoFile", 5, "videoFile", text2);
                 if (text2 != null)
                 {
@@ -137,7 +139,7 @@ namespace SettingsForms
             {
                 logger.Debug("GetVideoFile", 6);
                 DirectoryInfo directoryInfo = Directory.CreateDirectory(text);
-                if (!App.aidy.Settings.ShowTechnicalSubFolders)
+                if (!App.Instance.Settings.ShowTechnicalSubFolders)
                 {
                     directoryInfo.Attributes |= FileAttributes.Hidden;
                 }
@@ -191,7 +193,7 @@ namespace SettingsForms
             if (createFolder && !Directory.Exists(text))
             {
                 DirectoryInfo directoryInfo = Directory.CreateDirectory(text);
-                if (!App.aidy.Settings.ShowTechnicalSubFolders)
+                if (!App.Instance.Settings.ShowTechnicalSubFolders)
                 {
                     directoryInfo.Attributes |= FileAttributes.Hidden;
                 }

@@ -231,7 +231,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.BtnColorSelectedColorChanged");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.BtnColorSelectedColorChanged");
 		}
 	}
 
@@ -246,7 +246,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.TbOpacityValueChanged");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.TbOpacityValueChanged");
 		}
 	}
 
@@ -273,7 +273,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.TbFillingValueChanged");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.TbFillingValueChanged");
 		}
 	}
 
@@ -300,7 +300,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.ChkBlur_Checked");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.ChkBlur_Checked");
 		}
 	}
 
@@ -315,7 +315,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.TbPenWidthValueChanged");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.TbPenWidthValueChanged");
 		}
 	}
 
@@ -330,7 +330,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.TbShadowValueChanged");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.TbShadowValueChanged");
 		}
 	}
 
@@ -349,7 +349,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.TbFillingMouseDoubleClick");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.TbFillingMouseDoubleClick");
 		}
 	}
 
@@ -367,7 +367,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.BtnSolid_Click");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.BtnSolid_Click");
 		}
 	}
 
@@ -383,7 +383,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.BtnDash_Click");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.BtnDash_Click");
 		}
 	}
 
@@ -399,7 +399,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		}
 		catch (Exception ex)
 		{
-			ErrorReporter.ShowException(this, ex, "EllipseSettingsForm.BtnDashDot_Click");
+			global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "EllipseSettingsForm.BtnDashDot_Click");
 		}
 	}
 

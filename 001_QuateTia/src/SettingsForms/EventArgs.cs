@@ -6,6 +6,7 @@
 using System;
 using System.Windows;
 using QuateTia.Screenpresso;
+using WindowInfo = ImageEditor.WindowInfo;
 
 namespace SettingsForms
 {

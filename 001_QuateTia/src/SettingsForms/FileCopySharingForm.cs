@@ -9,6 +9,7 @@ using System.IO;
 using System.Windows.Forms;
 using static QuateTia.RalreTro.XAsync;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
     internal class FileCopyWorker : XAsync

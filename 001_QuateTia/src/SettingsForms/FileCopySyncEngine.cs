@@ -1,3 +1,4 @@
+using SyncEngine = global::SettingsForms.SyncEngineBase;
 using System;
 using System.IO;
 using System.Threading;

@@ -2,7 +2,7 @@
  * Tracks a sequence of frames against a key frame and reports where each new frame sits in a
  * coordinate space whose origin is the first frame's top-left corner. Process picks up to two
  * strong-gradient pixels per grid cell and keeps those whose brightness changed since the key
- * frame. It then tests shifts suggested by FindPeaks on the thumbnails, plus the previous shift,
+ * frame. It then tests shifts suggested by CrossPowerPeaks on the thumbnails, plus the previous shift,
  * and an accepted shift moves Position and makes the frame the new key frame. When no shift is
  * accepted it searches the painted area of the TileCanvas, first near Position and sometimes over
  * the whole area, and if that fails it drops the key frame until a later relocation succeeds.
@@ -12,6 +12,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using BlockMap = ImageEditor.BlockMap;
+using Feature = ImageEditor.Peak;
+using PhaseCorrelator = ImageEditor.PhaseCorrelator;
+using TrackResult = ImageEditor.TrackStatus;
 
 namespace SettingsForms
 {
@@ -37,7 +41,7 @@ namespace SettingsForms
         /// </summary>
         private const double MinInlierRatio = 0.6;
         /// <summary>
-        /// Number of coarse shift hypotheses requested from FindPeaks, in both tracking and
+        /// Number of coarse shift hypotheses requested from CrossPowerPeaks, in both tracking and
         /// relocation.
         /// </summary>
         private const int PeakCount = 5;
@@ -161,10 +165,10 @@ namespace SettingsForms
             }
 
             int columnRange, rowRange;
-            // FindPeaks compares key-frame and new-frame thumbnails. Its peaks are turned into
-            // full-resolution pixel shifts by Unwrap with the returned ranges, scaled by
+            // CrossPowerPeaks compares key-frame and new-frame thumbnails. Its peaks are turned into
+            // full-resolution pixel shifts by WrapFrequency with the returned ranges, scaled by
             // frame.Scale.
-            List<Feature> offsets = FeatureExtractor.FindPeaks(
+            List<Feature> offsets = PhaseCorrelator.CrossPowerPeaks(
                 keyFrame.Thumbnail, keyFrame.ThumbnailWidth, keyFrame.ThumbnailHeight,
                 frame.Thumbnail, frame.ThumbnailWidth, frame.ThumbnailHeight,
                 true, PeakCount, out columnRange, out rowRange);
@@ -173,8 +177,8 @@ namespace SettingsForms
             List<Point> candidates = new List<Point>();
             foreach (Feature offset in offsets)
             {
-                int dx = FeatureExtractor.Unwrap(offset.X, columnRange) * stride;
-                int dy = FeatureExtractor.Unwrap(offset.Y, rowRange) * stride;
+                int dx = PhaseCorrelator.WrapFrequency(offset.X, columnRange) * stride;
+                int dy = PhaseCorrelator.WrapFrequency(offset.Y, rowRange) * stride;
                 candidates.Add(new Point(-dx, -dy));
             }
 
@@ -529,7 +533,7 @@ namespace SettingsForms
         }
 
         /// <summary>
-        /// FindPeaks matches the frame thumbnail against a tile-level luminance grid of area. Each
+        /// CrossPowerPeaks matches the frame thumbnail against a tile-level luminance grid of area. Each
         /// peak is tried with and without subtracting its range, and CompareCoarse ranks the
         /// resulting shifts. The three lowest errors are refined at pixel level with Search, over a
         /// window one tile plus one pixel larger on each side.
@@ -541,7 +545,7 @@ namespace SettingsForms
             Rectangle downsampled = canvas.AlignToTiles(area);
             float[] coarse = canvas.ToLuminanceGrid(downsampled);
             int columnRange, rowRange;
-            List<Feature> offsets = FeatureExtractor.FindPeaks(
+            List<Feature> offsets = PhaseCorrelator.CrossPowerPeaks(
                 frame.Thumbnail, frame.ThumbnailWidth, frame.ThumbnailHeight,
                 coarse, downsampled.Width, downsampled.Height,
                 false, PeakCount, out columnRange, out rowRange);

@@ -100,7 +100,7 @@ namespace SettingsForms
             {
                 // Read fresh on every access, so RunAsync can compare the folder it captured at
                 // start with the current one later.
-                return App.aidy.Settings.DefaultWorkspace;
+                return App.Instance.Settings.DefaultWorkspace;
             }
         }
 
@@ -113,7 +113,7 @@ namespace SettingsForms
         {
             get
             {
-                return Analytics.ValidLicense && App.aidy.Policies != null && App.aidy.Policies.RetentionMode != "UserChoice";
+                return ImageEditor.LicenseManager2.ValidLicense && App.Instance.Policies != null && App.Instance.Policies.RetentionMode != "UserChoice";
             }
         }
 
@@ -125,14 +125,14 @@ namespace SettingsForms
         {
             get
             {
-                if (!Analytics.ValidLicense) {
+                if (!ImageEditor.LicenseManager2.ValidLicense) {
                     return 0;
                 }
                 int? result;
-                if (App.aidy.Policies == null) {
+                if (App.Instance.Policies == null) {
                     result = (int?)null;
                 } else {
-                    result = new int?(App.aidy.Policies.RetentionMinDays);
+                    result = new int?(App.Instance.Policies.RetentionMinDays);
                 }
                 int? num = result;
                 if (num != null) {
@@ -151,9 +151,9 @@ namespace SettingsForms
         {
             get
             {
-                if (Analytics.ValidLicense) {
-                    Policies policies = App.aidy.Policies;
-                    return RetentionPolicy.GetRetentionDays((policies != null) ? policies.RetentionMode : "UserChoice", (policies != null) ? policies.RetentionDays : 0, (policies != null) ? policies.RetentionMinDays : 0, App.aidy.Settings.ArchiveAfterDays);
+                if (ImageEditor.LicenseManager2.ValidLicense) {
+                    Policies policies = App.Instance.Policies;
+                    return RetentionPolicy.GetRetentionDays((policies != null) ? policies.RetentionMode : "UserChoice", (policies != null) ? policies.RetentionDays : 0, (policies != null) ? policies.RetentionMinDays : 0, App.Instance.Settings.ArchiveAfterDays);
                 }
                 return 0;
             }
@@ -176,10 +176,10 @@ namespace SettingsForms
             get
             {
                 if ((int)CustomSettings.PortableMode != 0) {
-                    return Path.Combine(Path.GetDirectoryName(AppInfo.aidv), "Retention");
+                    return Path.Combine(Path.GetDirectoryName(AppInfo.ExecutablePath), "Retention");
                 }
-                if (AppPackage.aing.ainh) {
-                    return Path.Combine(AppPackage.aing.ainp, "Retention");
+                if (AppPackage.Current.IsPackaged) {
+                    return Path.Combine(AppPackage.Current.LocalFolder, "Retention");
                 }
                 return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Quatetia", "Screenpresso", "Retention");
             }
@@ -198,7 +198,7 @@ namespace SettingsForms
                 return status;
             }
             string folder2 = ImageArchive.NormalizeFolder(folder);
-            foreach (WorkspaceSettings workspaceSettings in App.aidy.Settings.WorkspaceSettings)
+            foreach (WorkspaceSettings workspaceSettings in App.Instance.Settings.WorkspaceSettings)
             {
                 if (workspaceSettings.GetSharingAccountGuid() != null && ImageArchive.NormalizeFolder(workspaceSettings.GetFolderPath()) == folder2)
                 {
@@ -288,7 +288,7 @@ namespace SettingsForms
         /// </summary>
         public static string DescribeLastRun()
         {
-            CustomSettings customSettings = App.aidy.Settings;
+            CustomSettings customSettings = App.Instance.Settings;
             DateTime t;
             if (DateTime.TryParse(customSettings.ArchiveLastRunUtc, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out t))
             {
@@ -318,7 +318,7 @@ namespace SettingsForms
         /// </summary>
         public static bool IsBackfilled(string key)
         {
-            return App.aidy.Settings.ArchiveBackfilledKeys.Split(new char[] { ';' }).Contains(key);
+            return App.Instance.Settings.ArchiveBackfilledKeys.Split(new char[] { ';' }).Contains(key);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace SettingsForms
         /// </summary>
         public static PairLists Archive(string folder, FolderSnapshot plan, CancellationToken cancellation)
         {
-            OriginalsMover mover = new OriginalsMover(folder, !App.aidy.Settings.ShowTechnicalSubFolders);
+            OriginalsMover mover = new OriginalsMover(folder, !App.Instance.Settings.ShowTechnicalSubFolders);
             return ImageArchive.Archive(folder, ImageArchive.IndexPathFor(ImageArchiveService.RetentionFolder, folder), plan.Files, DateTime.Now, new Action<string, string>(mover.Move), new Func<string, bool>(mover.IsKnownInFolder), cancellation);
         }
 
@@ -350,7 +350,7 @@ namespace SettingsForms
         /// </summary>
         public static bool RecordIndexOutcome(string key, FolderSnapshot plan)
         {
-            CustomSettings customSettings = App.aidy.Settings;
+            CustomSettings customSettings = App.Instance.Settings;
             if (plan.Root == PlanStatus.Unreadable)
             {
                 customSettings.ArchiveIndexFailures++;
@@ -376,7 +376,7 @@ namespace SettingsForms
         /// </summary>
         public static void RecordRunResult(int moved)
         {
-            CustomSettings customSettings = App.aidy.Settings;
+            CustomSettings customSettings = App.Instance.Settings;
             customSettings.ArchiveLastRunUtc = DateTime.UtcNow.ToString("o", CultureInfo.InvariantCulture);
             customSettings.ArchiveLastRunCount = moved;
             customSettings.ArchiveStopNotice = string.Empty;
@@ -391,7 +391,7 @@ namespace SettingsForms
         public static bool IsRunDue()
         {
             DateTime dateTime;
-            if (!DateTime.TryParse(App.aidy.Settings.ArchiveLastRunUtc, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out dateTime))
+            if (!DateTime.TryParse(App.Instance.Settings.ArchiveLastRunUtc, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out dateTime))
             {
                 return true;
             }
@@ -423,7 +423,7 @@ namespace SettingsForms
         /// </summary>
         public static void ScheduleArchive(IWin32Window owner, int days)
         {
-            CustomSettings customSettings = App.aidy.Settings;
+            CustomSettings customSettings = App.Instance.Settings;
             if (days < 0 && !ImageArchiveService.IsRetentionAutomatic && ImageArchiveService.RetentionDays > 0 && ImageArchive.FolderHash(ImageArchiveService.WorkspaceFolder) != customSettings.ArchiveFolderKey)
             {
                 days = customSettings.ArchiveAfterDays;
@@ -453,7 +453,7 @@ namespace SettingsForms
             {
                 return RunAsync(null, num, notify);
             }
-            if (!Analytics.ValidLicense && App.aidy.Settings.ArchiveAfterDays > 0)
+            if (!ImageEditor.LicenseManager2.ValidLicense && App.Instance.Settings.ArchiveAfterDays > 0)
             {
                 notify.Invoke("License");
             }
@@ -481,13 +481,13 @@ namespace SettingsForms
                 // A manual run needs a license, and the user gets a chance to validate one.
                 // ValidLicense is checked again afterwards. The run also stops when the policy
                 // controls retention.
-                if (!scheduled && ((!Analytics.ValidLicense && !PurchaseForm.ValidateLicense(owner, "archive", LicenseFeature.Archive, null)) || !Analytics.ValidLicense || ImageArchiveService.IsRetentionAutomatic))
+                if (!scheduled && ((!ImageEditor.LicenseManager2.ValidLicense && !ImageEditor.PurchaseForm.ValidateLicense(owner, "archive", ImageEditor.FeatureTier.Pro, null)) || !ImageEditor.LicenseManager2.ValidLicense || ImageArchiveService.IsRetentionAutomatic))
                 {
                     return;
                 }
                 string key = ImageArchive.FolderHash(folder);
                 bool mode = ImageArchiveService.IsRetentionAutomatic;
-                CustomSettings customSettings = App.aidy.Settings;
+                CustomSettings customSettings = App.Instance.Settings;
                 // Under the user's own retention, a scheduled run for a workspace other than the
                 // one the user enabled archiving on switches archiving off and reports
                 // FolderChanged instead of moving anything.
@@ -574,12 +574,12 @@ namespace SettingsForms
                     return;
                 }
                 source.Token.ThrowIfCancellationRequested();
-                customSettings = App.aidy.Settings;
+                customSettings = App.Instance.Settings;
                 // Re-validates everything that may have changed while planning or while the dialog
                 // was open: workspace, folder status, license, retention mode and marker. A
                 // scheduled run must still match RetentionDays, and a manual run must not be below
                 // the policy minimum.
-                if (ImageArchive.FolderHash(ImageArchiveService.WorkspaceFolder) != key || ImageArchiveService.GetFolderStatus(folder) != ArchiveStatus.Allowed || !Analytics.ValidLicense || mode != ImageArchiveService.IsRetentionAutomatic || ((scheduled || flag) && !ImageArchive.HasMarkerFile(folder)) || ((scheduled && ImageArchiveService.RetentionDays != days) || (!scheduled && days < ImageArchiveService.RetentionMinimumDays)))
+                if (ImageArchive.FolderHash(ImageArchiveService.WorkspaceFolder) != key || ImageArchiveService.GetFolderStatus(folder) != ArchiveStatus.Allowed || !ImageEditor.LicenseManager2.ValidLicense || mode != ImageArchiveService.IsRetentionAutomatic || ((scheduled || flag) && !ImageArchive.HasMarkerFile(folder)) || ((scheduled && ImageArchiveService.RetentionDays != days) || (!scheduled && days < ImageArchiveService.RetentionMinimumDays)))
                 {
                     outcome = "folder, marker or policy changed";
                     return;
@@ -623,7 +623,7 @@ namespace SettingsForms
                 // is detected right after.
                 if (result.PrimaryPairs.Count > 0)
                 {
-                    App.aidy.aiph?.Workspace?.RefreshList(true);
+                    App.Instance.Workspace?.Workspace?.RefreshList(true);
                 }
                 source.Token.ThrowIfCancellationRequested();
                 // No secondary pairs gives "completed". Secondary pairs with no primary pairs
@@ -645,7 +645,7 @@ namespace SettingsForms
                 ImageArchiveService.Log.Exception("RunAsync", ex2);
                 if (!scheduled)
                 {
-                    ErrorReporter.ShowException(owner as Form, ex2, "ImageArchiveService.RunAsync");
+                    global::ImageEditor.ExceptionReportForm.ShowException(owner as Form, ex2, "ImageArchiveService.RunAsync");
                 }
             }
             finally

@@ -11,6 +11,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading.Tasks;
+using RawBitmap = ImageEditor.RawBitmap;
 
 namespace SettingsForms
 {

@@ -164,10 +164,10 @@ namespace SettingsForms
 				{
 					// The help tip opens on the first showing only; the flag is stored in settings
 					// so later showings skip it.
-					if (!App.ahty.Settings.FirstTimeSettings.NoImagePropertiesHelp)
+					if (!App.Instance.Settings.FirstTimeSettings.NoImagePropertiesHelp)
 					{
 						btnHelp.PerformClick ();
-						App.ahty.Settings.FirstTimeSettings.NoImagePropertiesHelp = true;
+						App.Instance.Settings.FirstTimeSettings.NoImagePropertiesHelp = true;
 					}
 					else if (Title != null)
 					{
@@ -199,7 +199,7 @@ namespace SettingsForms
 				// placeholder if it is empty.
 				Title = lblTitle.Text;
 			}
-			catch (Exception x) { ErrorReporter.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.Title_VisibleChanged"); }
+			catch (Exception x) { global::ImageEditor.ExceptionReportForm.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.Title_VisibleChanged"); }
 		}
 		private void DescriptionAboveTextBox_VisibleChanged (object sender, EventArgs e)
 		{
@@ -228,7 +228,7 @@ namespace SettingsForms
 
 				DescriptionAbove = lblDescriptionAbove.Text;
 			}
-			catch (Exception x) { ErrorReporter.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.DescriptionAbove_VisibleChanged"); }
+			catch (Exception x) { global::ImageEditor.ExceptionReportForm.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.DescriptionAbove_VisibleChanged"); }
 		}
 		private void TextBox_TextChanged (object sender, EventArgs e)
 		{
@@ -241,7 +241,7 @@ namespace SettingsForms
 				}
 				OnTextChanged (null);
 			}
-			catch (Exception x) { ErrorReporter.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.TextBox_TextChanged"); }
+			catch (Exception x) { global::ImageEditor.ExceptionReportForm.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.TextBox_TextChanged"); }
 		}
 		private void BtnClose_Click (object sender, EventArgs e)
 		{
@@ -252,7 +252,7 @@ namespace SettingsForms
 					Close (this, EventArgs.Empty);
 				}
 			}
-			catch (Exception x) { ErrorReporter.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.BtnClose_Click"); }
+			catch (Exception x) { global::ImageEditor.ExceptionReportForm.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.BtnClose_Click"); }
 		}
 		private void BtnHelp_Click (object sender, EventArgs e)
 		{
@@ -273,7 +273,7 @@ namespace SettingsForms
 
 				form.Show (this);
 			}
-			catch (Exception x) { ErrorReporter.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.BtnHelp_Click"); }
+			catch (Exception x) { global::ImageEditor.ExceptionReportForm.ShowException (FindForm (), x, "ImagePropertiesTopUserControl.BtnHelp_Click"); }
 		}
 		#endregion
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 #endregion
 
@@ -129,7 +129,7 @@ namespace SettingsForms
             catch (Exception ex)
             {
                 logger.Exception(ex);
-                ErrorReporter.ShowException(ParentForm, ex, "ImgurSharingUc.TreeViewFolder_AfterSelect");
+                global::ImageEditor.ExceptionReportForm.ShowException(ParentForm, ex, "ImgurSharingUc.TreeViewFolder_AfterSelect");
             }
         }
 
@@ -187,7 +187,7 @@ namespace SettingsForms
             catch (Exception ex)
             {
                 logger.Exception(ex);
-                ErrorReporter.ShowException(ParentForm, ex, "ImgurSharingUc.ImgurHelper_StatusChanged");
+                global::ImageEditor.ExceptionReportForm.ShowException(ParentForm, ex, "ImgurSharingUc.ImgurHelper_StatusChanged");
             }
         }
 

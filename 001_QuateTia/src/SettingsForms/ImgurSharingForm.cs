@@ -9,10 +9,11 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 #endregion
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using MimeTypes = global::ImageEditor.HttpHelper;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
 using Newtonsoft.Json;

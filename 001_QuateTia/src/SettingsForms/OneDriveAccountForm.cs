@@ -1,3 +1,4 @@
+using OneDriveClient = global::ImageEditor.OneDriveService;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,3 +1,4 @@
+using OneDriveFolderLoader = global::ImageEditor.OneDriveService;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +8,7 @@ using System.Windows.Forms.Layout;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace SettingsForms
 {

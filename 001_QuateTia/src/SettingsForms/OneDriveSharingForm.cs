@@ -1,3 +1,4 @@
+using OneDriveFolderLoader = global::ImageEditor.OneDriveService;
 using System;
 using System.Drawing;
 using System.Threading;
@@ -5,8 +6,9 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
     /// <summary>
@@ -39,7 +41,7 @@ namespace SettingsForms
             // With auto-close on, the folder tree is never built and Init is skipped. The control
             // then has no loader, so its Hook and UnHook do nothing. The destination is
             // account.Folder, shown by LoadAccount.
-            if (!App.ahty.Settings.SharingAutoClose)
+            if (!App.Instance.Settings.SharingAutoClose)
             {
                 sharingUc.Init(filesPaths, folderLoader);
                 return;
@@ -89,7 +91,7 @@ namespace SettingsForms
                 for (var i = 0; i < filesPaths.Length; i++)
                 {
                     var filesPath = filesPaths[i];
-                    if (MediaDetector.hpz(filesPath, true) == MediaType.Image)
+                    if (MediaDetector.GetMediaType(filesPath, true) == MediaType.Image)
                     {
                         paths[i] = ImageTools.hoa(filesPath);
                     }

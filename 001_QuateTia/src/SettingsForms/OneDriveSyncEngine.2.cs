@@ -6,6 +6,7 @@ using System.Net;
 using System.Threading;
 using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
 	/// <summary>
@@ -144,7 +145,7 @@ namespace SettingsForms
 
 				if (isDelta && !(string.IsNullOrEmpty(item.Name) || item.Name == "." || item.Name == ".." ||
 				                 item.Name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) &&
-				    MediaDetector.ContentType(item.Name, true) != MediaType.NotSet)
+				    MediaDetector.GetMediaType(item.Name, true) != MediaType.NotSet)
 				{
 					item.Path = remoteFolder.TrimEnd('/') + "/" + item.Name;
 					returnList.Add(item);
@@ -309,7 +310,7 @@ namespace SettingsForms
 			foreach (string file in localFiles)
 			{
 				if (_doneWithFile.ContainsKey(GetRemoteFilePath(file).ToLower())) continue;
-				MediaType mt = MediaDetector.ContentType(file, true);
+				MediaType mt = MediaDetector.GetMediaType(file, true);
 				if (mt == MediaType.NotSet) continue;
 				string filePath = GetLocalFullPath(file);
 				if (_files.TryGetValue(file, out SyncSettingsOneDrive.OneDriveSyncFile syncFile))
@@ -363,7 +364,7 @@ namespace SettingsForms
 			{
 				string path = GetRelativeFilePath(value);
 				string filePath = Path.Combine(WorkspaceSettings.FolderPath, path);
-				MediaType mt = MediaDetector.ContentType(filePath, true);
+				MediaType mt = MediaDetector.GetMediaType(filePath, true);
 				switch (mt)
 				{
 					case MediaType.Image:

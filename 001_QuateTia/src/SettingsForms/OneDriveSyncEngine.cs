@@ -1,3 +1,5 @@
+using OneDriveHttpException = global::ImageEditor.OneDriveHttpException;
+using OneDriveClient = global::ImageEditor.OneDriveService;
 /*
  * Brings a workspace folder and its remote OneDrive folder into step in one run.
  * SynchronizeFolderInternal works from a cloned file registry and the stored delta cursor.
@@ -18,6 +20,7 @@ using System.Net;
 using Newtonsoft.Json;
 using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
     /// <summary>
@@ -517,7 +520,7 @@ namespace SettingsForms
                 // The registry and the cursor are stored together, so they always describe the
                 // same point in the remote history.
                 syncSettings.UpdateDatabase(files, cursor);
-                CustomSettings.Save(App.AppSettings.Settings, false);
+                CustomSettings.Save(App.Instance.Settings.Settings, false);
             }
             Analytics.Tracker.TrackEvent("Sharing", "Sync", "OneDrive");
             // The run ends by reporting 100% progress.
@@ -568,7 +571,7 @@ namespace SettingsForms
                 localFilesToUpload.Add(relativeFilePath);
 
                 // side files are not synced in that mode
-                if (App.AppSettings.Settings.SyncNoOriginalsFolder)
+                if (App.Instance.Settings.Settings.SyncNoOriginalsFolder)
                     continue;
 
                 // handle side files of pictures and documents
@@ -616,7 +619,7 @@ namespace SettingsForms
                 .ToList();
             // With no deletions, or with side files turned off, the list holds only remote paths
             // of registry files.
-            if (remoteFilesToDelete.Count == 0 || App.AppSettings.Settings.SyncNoOriginalsFolder)
+            if (remoteFilesToDelete.Count == 0 || App.Instance.Settings.Settings.SyncNoOriginalsFolder)
                 return remoteFilesToDelete;
 
             // side files of every document

@@ -1,3 +1,4 @@
+using OneDriveFolderLoader = global::ImageEditor.OneDriveService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,7 +70,7 @@ namespace SettingsForms
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(FindForm(), ex, "OneDriveSyncPropertiesUserControl.TreeViewFolder_BeforeExpand");
+                global::ImageEditor.ExceptionReportForm.ShowException(FindForm(), ex, "OneDriveSyncPropertiesUserControl.TreeViewFolder_BeforeExpand");
             }
         }
 
@@ -83,7 +84,7 @@ namespace SettingsForms
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(FindForm(), ex, "OneDriveSyncPropertiesUserControl.TreeViewFolder_BeforeSelect");
+                global::ImageEditor.ExceptionReportForm.ShowException(FindForm(), ex, "OneDriveSyncPropertiesUserControl.TreeViewFolder_BeforeSelect");
             }
         }
 
@@ -238,7 +239,7 @@ namespace SettingsForms
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(null, ex, "OneDriveSyncPropertiesUserControl.OneDriveHelperForFolder_StatusChanged");
+                global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "OneDriveSyncPropertiesUserControl.OneDriveHelperForFolder_StatusChanged");
             }
         }
 
@@ -254,7 +255,7 @@ namespace SettingsForms
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(null, ex, "OneDriveSyncPropertiesUserControl.TreeViewFolder_AfterSelect");
+                global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "OneDriveSyncPropertiesUserControl.TreeViewFolder_AfterSelect");
             }
         }
 
@@ -292,7 +293,7 @@ namespace SettingsForms
             }
             catch (Exception ex)
             {
-                ErrorReporter.ShowException(FindForm(), ex, "OneDriveSyncPropertiesUserControl.BtnHelp_Click");
+                global::ImageEditor.ExceptionReportForm.ShowException(FindForm(), ex, "OneDriveSyncPropertiesUserControl.BtnHelp_Click");
             }
         }
 

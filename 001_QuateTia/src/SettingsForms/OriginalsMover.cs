@@ -10,8 +10,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
 	internal sealed class OriginalsMover
@@ -83,7 +84,7 @@ namespace SettingsForms
 			// A .gif source may have video originals, but a .pressodoc original is refused for
 			// every source.
 			bool gif = string.Equals(Path.GetExtension(path), ".gif", StringComparison.OrdinalIgnoreCase);
-			return !Originals(path).Any((string file) => string.Equals(Path.GetExtension(file), ".pressodoc", StringComparison.OrdinalIgnoreCase) || !gif && MediaDetector.hrz(file, false) == MediaType.Video);
+			return !Originals(path).Any((string file) => string.Equals(Path.GetExtension(file), ".pressodoc", StringComparison.OrdinalIgnoreCase) || !gif && MediaDetector.GetMediaType(file, false) == MediaType.Video);
 		}
 
 		public bool IsKnownInFolder(string path)
@@ -91,7 +92,7 @@ namespace SettingsForms
 			string directory = Path.GetDirectoryName(path);
 			if (knownFolder != directory)
 			{
-				knownNames = new HashSet<string>(from file in Files(directory).Concat(Files(Path.Combine(directory, "Originals"))).Concat(Files(MediaDetector.hrx(path)))
+				knownNames = new HashSet<string>(from file in Files(directory).Concat(Files(Path.Combine(directory, "Originals"))).Concat(Files(MediaDetector.GetThumbnailFolder(path)))
 					select Path.GetFileNameWithoutExtension(file), StringComparer.OrdinalIgnoreCase);
 				knownFolder = directory;
 			}
@@ -125,9 +126,9 @@ namespace SettingsForms
 				List<string> list = Originals(source).ToList();
 				foreach (string item in list)
 					MoveFile(item, Path.Combine(ImageFileResolver.hnf(destination), fileName + Path.GetExtension(item)));
-				string text = MediaDetector.hry(source);
+				string text = MediaDetector.GetThumbnailPath(source);
 				if (File.Exists(text))
-					MoveFile(text, MediaDetector.hry(destination));
+					MoveFile(text, MediaDetector.GetThumbnailPath(destination));
 				// Moved last, so any earlier failure leaves the source in place.
 				MoveFile(source, destination);
 				knownNames?.Add(fileName);

@@ -84,7 +84,7 @@ namespace SettingsForms
 
             // With preview turned off, no document is attached and the control and size label stay
             // hidden. RefreshPreview and the Paint handler test the same setting.
-            if (App.current.Settings.PrintPreview)
+            if (App.Instance.Settings.PrintPreview)
             {
                 this.printPreviewControl.Document = helper.document;
             }
@@ -384,7 +384,7 @@ namespace SettingsForms
                 this.helper.settings.FitToPage = this.chkFitToPage.Checked;
                 // Fit-to-page, filename and bottom-right filename are also stored in the app-wide
                 // print settings. Orientation, position and zoom only change this job's settings.
-                App.current.Settings.PrintSettings.FitToPage = this.chkFitToPage.Checked;
+                App.Instance.Settings.PrintSettings.FitToPage = this.chkFitToPage.Checked;
 
                 this.RefreshPreview();
             }
@@ -404,7 +404,7 @@ namespace SettingsForms
                 }
 
                 this.helper.settings.ShowTitle = this.chkFilename.Checked;
-                App.current.Settings.PrintSettings.ShowTitle = this.chkFilename.Checked;
+                App.Instance.Settings.PrintSettings.ShowTitle = this.chkFilename.Checked;
 
                 this.RefreshPreview();
             }
@@ -424,7 +424,7 @@ namespace SettingsForms
                 }
 
                 this.helper.settings.ShowTitleAtBottomRight = this.chkFilenameAtBottomRight.Checked;
-                App.current.Settings.PrintSettings.ShowTitleAtBottomRight = this.chkFilenameAtBottomRight.Checked;
+                App.Instance.Settings.PrintSettings.ShowTitleAtBottomRight = this.chkFilenameAtBottomRight.Checked;
 
                 this.RefreshPreview();
             }
@@ -463,7 +463,7 @@ namespace SettingsForms
                 this.printed = false;
 
                 this.btnPrint.Enabled = true;
-                if (App.current.Settings.PrintPreview)
+                if (App.Instance.Settings.PrintPreview)
                 {
                     this.printPreviewControl.Document = this.helper.document;
                 }
@@ -523,7 +523,7 @@ namespace SettingsForms
 
         private void RefreshPreview()
         {
-            if (App.current.Settings.PrintPreview && !this.printed)
+            if (App.Instance.Settings.PrintPreview && !this.printed)
             {
                 // Forces the pages to be generated again with the current settings.
                 this.printPreviewControl.InvalidatePreview();
@@ -532,7 +532,7 @@ namespace SettingsForms
 
         private void PrintPreviewControl_Paint(object sender, PaintEventArgs e)
         {
-            if (App.current.Settings.PrintPreview && !this.printed)
+            if (App.Instance.Settings.PrintPreview && !this.printed)
             {
                 // The format gives two decimals each, for example "4.00 inch x 3.00 inch | 10.16
                 // cm x 7.62 cm".

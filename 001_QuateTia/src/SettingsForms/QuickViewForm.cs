@@ -141,7 +141,7 @@ namespace SettingsForms
             log.StartMethod("OnSizeChanged", "this.Size", Size);
             // Every size change is stored, including ones made by ChangeWindowSize, whether or not
             // Keep size is on.
-            App.ahty.Settings.QuickViewSize = this.Size;
+            App.Instance.Settings.QuickViewSize = this.Size;
         }
 
         private Rectangle ResizeHandleRect
@@ -227,7 +227,7 @@ namespace SettingsForms
             {
                 int rightPrev = Location.X + Size.Width;
 
-                var settings = App.ahty.Settings;
+                var settings = App.Instance.Settings;
                 // A stored size is used only when Keep size is on and a non-empty size was saved.
                 if (settings.QuickViewKeepSize && settings.QuickViewSize != default)
                 {
@@ -281,7 +281,7 @@ namespace SettingsForms
             log.StartMethod("ContextMenuStrip_Opening");
             try
             {
-                tsKeepSize.Checked = App.ahty.Settings.QuickViewKeepSize;
+                tsKeepSize.Checked = App.Instance.Settings.QuickViewKeepSize;
             }
             catch (Exception ex)
             {
@@ -295,7 +295,7 @@ namespace SettingsForms
             log.StartMethod("TsKeepSize_Click");
             try
             {
-                App.ahty.Settings.QuickViewKeepSize = !App.ahty.Settings.QuickViewKeepSize;
+                App.Instance.Settings.QuickViewKeepSize = !App.Instance.Settings.QuickViewKeepSize;
             }
             catch (Exception ex)
             {

@@ -21,7 +21,7 @@ internal sealed class RecordingPreloader : IDisposable
   {
     get
     {
-      var settings = QuateTia.Screenpresso.App.ahty.Settings;
+      var settings = QuateTia.Screenpresso.App.Instance.Settings;
       return settings.VideoRecorder == QuateTia.Screenpresso.CustomSettings.VideoRecorderType.MediaFoundation
         && settings.CaptureHardwareAcquisition && fr.ahxx;
     }

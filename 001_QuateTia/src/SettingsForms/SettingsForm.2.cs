@@ -62,7 +62,7 @@ namespace SettingsForms
                 {
                     // When the NoStats policy is set, SendDiagnosticData keeps its previous value
                     // and the checkbox is ignored.
-                    if (!App.aidy.Policies.NoStats)
+                    if (!App.Instance.Policies.NoStats)
                         CustomSettings.SendDiagnosticData = (this.chkSendDiagnosticData.Checked);
                 }
 
@@ -87,7 +87,7 @@ namespace SettingsForms
                     CustomSettings.WatermarkScreenshotIsEnabled = chkWatermarkScreenshot.Checked;
                     // When the NoOcr policy is set, BlurSensitiveData is not written and keeps its
                     // earlier value.
-                    if (!App.aidy.Policies.NoOcr)
+                    if (!App.Instance.Policies.NoOcr)
                         CustomSettings.BlurSensitiveData = chkBlurSensitiveData.Checked;
                     CustomSettings.DesktopCustomEnable = chkDesktop.Checked;
                     CustomSettings.ScreenshotCountdown = chkScreenshotCountdown.Checked;
@@ -113,7 +113,7 @@ namespace SettingsForms
                     CustomSettings.WatermarkVideoEnable = chkWatermarkVideo.Checked;
                     // Both conditions must hold; if either fails, VideoBlurSensitiveData keeps its
                     // previous value.
-                    if (!App.aidy.Policies.NoOcr && CaptureCapabilities.esp)
+                    if (!App.Instance.Policies.NoOcr && CaptureCapabilities.esp)
                         CustomSettings.VideoBlurSensitiveData = chkVideoBlurSensitiveData.Checked;
                     CustomSettings.VideoCountdown = chkVideoCountdown.Checked;
                     CustomSettings.VideoCaptureDelay = (int)numVideoCountdown.Value;

@@ -8,6 +8,7 @@
  * App.Instance.Settings and CustomSettings after live-update, purchase and import actions, and an
  * import swaps the whole CustomSettings object and runs FirstInit again.
  */
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
     using System;
@@ -86,7 +87,7 @@ namespace SettingsForms
                     // In every portable mode except PortableFolder the working folder cannot be
                     // changed. The box becomes read-only text and the browse, default and
                     // free-space controls are hidden.
-                    if (CustomSettings.PortableMode != PortableModeFlags.NotPortable &&
+                    if (CustomSettings.PortableMode != PortableModeFlags.None &&
                         CustomSettings.PortableMode != PortableModeFlags.PortableFolder)
                     {
                         this.lblFreeDiskSpace.Visible = false;
@@ -116,9 +117,9 @@ namespace SettingsForms
                     // The list is rebuilt on every first visit. Formats are shown in upper case,
                     // and WEBP and JXL are left out when the NoImagePack policy is set.
                     this.cbScreenShotFileFormat.Items.Clear();
-                    for (int i = 0; i < MediaDetector.ImageFormats.Length; i++)
+                    for (int i = 0; i < MediaDetector.SaveImageExtensions.Length; i++)
                     {
-                        string strFormatExt = MediaDetector.ImageFormats[i].ToUpper();
+                        string strFormatExt = MediaDetector.SaveImageExtensions[i].ToUpper();
                         if (p.NoImagePack && (strFormatExt == "WEBP" || strFormatExt == "JXL"))
                         {
                             continue;
@@ -129,7 +130,7 @@ namespace SettingsForms
                         // ignoring case, so ".PNG" or ".png" both match the entry "png".
                         if (!string.IsNullOrEmpty(CustomSettings.ScreenshotDefaultExt) &&
                             CustomSettings.ScreenshotDefaultExt.Equals(
-                                "." + MediaDetector.ImageFormats[i],
+                                "." + MediaDetector.SaveImageExtensions[i],
                                 StringComparison.InvariantCultureIgnoreCase))
                         {
                             // Setting SelectedIndex raises
@@ -819,7 +820,7 @@ namespace SettingsForms
                 // positions 0, 4 and 5, which are the formats BtnScreenShotFileFormat_Click has
                 // dialogs for.
                 format = format.ToLower();
-                this.btnScreenShotFileFormat.Visible = format == MediaDetector.ImageFormats[0] || format == MediaDetector.ImageFormats[4] || format == MediaDetector.ImageFormats[5];
+                this.btnScreenShotFileFormat.Visible = format == MediaDetector.SaveImageExtensions[0] || format == MediaDetector.SaveImageExtensions[4] || format == MediaDetector.SaveImageExtensions[5];
             }
             catch (Exception ex)
             {
@@ -851,7 +852,7 @@ namespace SettingsForms
                 // ImageFormats positions. Each dialog starts from the current value and writes
                 // back only on OK.
                 format = format.ToLower();
-                if (format == MediaDetector.ImageFormats[0])
+                if (format == MediaDetector.SaveImageExtensions[0])
                 {
                     // Jpeg
                     using (ScreenshotQualityDialog frm = new ScreenshotQualityDialog(this.CustomSettings.ScreenshotQuality))
@@ -862,7 +863,7 @@ namespace SettingsForms
                         }
                     }
                 }
-                else if (format == MediaDetector.ImageFormats[4])
+                else if (format == MediaDetector.SaveImageExtensions[4])
                 {
                     // Tiff
                     using (TiffCompressDialog frm = new TiffCompressDialog(this.CustomSettings.TiffCompressOption))
@@ -873,7 +874,7 @@ namespace SettingsForms
                         }
                     }
                 }
-                else if (format == MediaDetector.ImageFormats[5])
+                else if (format == MediaDetector.SaveImageExtensions[5])
                 {
                     // Webp
                     using (WebpDialog frm = new WebpDialog(this.CustomSettings.Webp))

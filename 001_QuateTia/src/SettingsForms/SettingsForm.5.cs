@@ -29,9 +29,9 @@ namespace SettingsForms
             {
                 myDialog.ShowDialog(this);
             }
-            // Copies the report email from App.aidy.Settings back into CustomSettings, so an
+            // Copies the report email from App.Instance.Settings back into CustomSettings, so an
             // address typed in the dialog is not overwritten when this form saves its own copy.
-            CustomSettings.BugReportEmail = App.aidy.Settings.BugReportEmail;
+            CustomSettings.BugReportEmail = App.Instance.Settings.BugReportEmail;
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using QuateTia.Screenpresso.App;
+using static QuateTia.Screenpresso.App;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 

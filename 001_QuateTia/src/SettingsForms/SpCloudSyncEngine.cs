@@ -1,3 +1,4 @@
+using SpCloudClient = global::ImageEditor.SpCloudUploader;
 /*
  * Pulls the files queued for this account in the cloud service behind SpCloudClient into the
  * workspace folder, then deletes each one from the service. Nothing happens unless the account has
@@ -51,7 +52,7 @@ namespace SettingsForms
 
             var api = new SpCloudClient(sharingAccount);
 
-            SpCloudClient.SpCloudListResult latestContent = api.GetFilesToAddList();
+            SpCloudClient.SpCloudListResult latestContent = api.ListFiles();
 
             //server exception
             if (latestContent.Status < 0)

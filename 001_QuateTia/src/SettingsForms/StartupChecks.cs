@@ -10,7 +10,6 @@
 using GemBox.Document;
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.Imaging;
 using QuateTia.Screenpresso.Properties;
 using QuateTia.Screenpresso.Sharing;
 using QuateTia.RalreTro;
@@ -90,7 +89,7 @@ internal sealed class StartupChecks
 		{
 			// The settings object is changed in place, and changed records whether anything needs
 			// saving after the scan.
-			FirstTimeSettings settings = App.Host.Settings.FirstTimeSettings;
+			FirstTimeSettings settings = App.Instance.Settings.FirstTimeSettings;
 			bool changed = false;
 			// The process list is read once and each name is lowercased before any check.
 			foreach (string processName in from p in Process.GetProcesses()
@@ -163,7 +162,7 @@ internal sealed class StartupChecks
 			{
 				// Saved only when at least one flag changed; if an exception is thrown first,
 				// flags set so far are not saved.
-				CustomSettings.Save(App.Host.Settings, true);
+				CustomSettings.Save(App.Instance.Settings, true);
 			}
 		}
 		catch (Exception ex)
@@ -174,7 +173,7 @@ internal sealed class StartupChecks
 
 	private static bool WarnForPrintScreenKeyForSnipping(FirstTimeSettings settings)
 	{
-		CustomSettings customSettings = App.Host.Settings;
+		CustomSettings customSettings = App.Instance.Settings;
 		// Masking with Keys.KeyCode removes modifier bits, so a hotkey such as Ctrl+PrintScreen
 		// also counts as the Print Screen key. The check applies only to a packaged app with
 		// either hotkey on that key.
@@ -198,7 +197,7 @@ internal sealed class StartupChecks
 	{
 		// The match ignores case. A null host or policy set counts as allowing the message, and
 		// only an explicit true for NoFirstTimeMessages blocks it.
-		if (!string.IsNullOrEmpty(processName) && processName.IndexOf("EvoMouseExec", StringComparison.OrdinalIgnoreCase) >= 0 && App.Host?.Policies?.NoFirstTimeMessages != true && !settings.NoEvoluentDetection)
+		if (!string.IsNullOrEmpty(processName) && processName.IndexOf("EvoMouseExec", StringComparison.OrdinalIgnoreCase) >= 0 && App.Instance?.Policies?.NoFirstTimeMessages != true && !settings.NoEvoluentDetection)
 		{
 			show(Resources2.EvoluentMouseManagerHasBeenDetected);
 			settings.NoEvoluentDetection = true;
@@ -265,7 +264,7 @@ internal sealed class StartupChecks
 			return;
 		}
 		// The report key joins the failing method name and the full stack trace.
-		ErrorReporter.ShowException(null, e.Exception, "Application_ThreadException_" + e.Exception.TargetSite.Name + "_" + e.Exception.StackTrace);
+		global::ImageEditor.ExceptionReportForm.ShowException(null, e.Exception, "Application_ThreadException_" + e.Exception.TargetSite.Name + "_" + e.Exception.StackTrace);
 	}
 
 	internal static bool IsIgnorableWmPrintException(Exception ex)

@@ -1,3 +1,4 @@
+using DriveApi = global::SettingsForms.DriveHelper;
 /*
  * Runs one two-way pass between the local workspace folder and its Drive folder.
  * SynchronizeFolderInternal holds the Sync lock, works on a clone of the stored file map and
@@ -14,8 +15,9 @@ using System.IO;
 using System.Net;
 using System.Threading;
 
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
 	internal class
@@ -185,7 +187,7 @@ namespace SettingsForms
                         }
 
                         if (entry.File == null ||
-                            MediaDetector.hrz(entry.File.Name, true) == MediaType.Unknown)
+                            MediaDetector.GetMediaType(entry.File.Name, true) == MediaType.Unknown)
                         {
                             return false;
                         }
@@ -556,7 +558,7 @@ namespace SettingsForms
                 // Done under the Sync lock, so saving the map and token cannot interleave with
                 // another holder of that lock.
                 this.syncSettings.UpdateDatabase(this.files, pageToken);
-                CustomSettings.Save(App.aidy.Settings, false);
+                CustomSettings.Save(App.Instance.Settings, false);
             }
 
             Analytics.Tracker.hfy("Sharing", "Sync", "Drive");
@@ -600,7 +602,7 @@ namespace SettingsForms
                 }
 
                 // Case: Not a screencast
-                var mediaType = MediaDetector.hrz(relativeFilePath, true);
+                var mediaType = MediaDetector.GetMediaType(relativeFilePath, true);
                 if
                 (
                   mediaType == MediaType.Unknown
@@ -637,7 +639,7 @@ namespace SettingsForms
                 list.Add(Tuple.Create(relativeFilePath, existingFileId));
 
                 // With SyncNoOriginalsFolder set, no companion original is queued.
-                if (App.aidy.Settings.SyncNoOriginalsFolder)
+                if (App.Instance.Settings.SyncNoOriginalsFolder)
                 {
                     continue;
                 }
@@ -723,7 +725,7 @@ namespace SettingsForms
                     {
                         return plf.RelativeFilePath;
                     });
-            if (dict.Count == 0 || App.aidy.Settings.SyncNoOriginalsFolder)
+            if (dict.Count == 0 || App.Instance.Settings.SyncNoOriginalsFolder)
             {
                 return dict;
             }
@@ -737,7 +739,7 @@ namespace SettingsForms
             // Search original files to remove
             foreach (var relativeFilePath in new List<string>(dict.Values))
             {
-                var mediaType = MediaDetector.hrz(relativeFilePath, true);
+                var mediaType = MediaDetector.GetMediaType(relativeFilePath, true);
                 switch (mediaType)
                 {
                     case MediaType.Image:

@@ -1,3 +1,4 @@
+using SyncEngine = global::ImageEditor.SyncEngineBase;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,7 +6,12 @@ using System.Threading.Tasks;
 
 using QuateTia;
 using QuateTia.Screenpresso;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
+using DriveSyncEngine = ImageEditor.SyncEngineDrive;
+using DropboxSyncEngine = ImageEditor.DropboxSyncEngine;
+using FileCopySyncEngine = ImageEditor.FileCopySyncEngine;
+using OneDriveSyncEngine = ImageEditor.OneDriveSyncEngine;
+using SpCloudSyncEngine = ImageEditor.SpCloudSyncEngine;
 
 namespace SettingsForms
 {
@@ -22,7 +28,7 @@ namespace SettingsForms
 			Log.StartMethod("UpdateEnginesList");
 
 			// ToDictionary throws if two workspace settings share a folder path.
-			var toOpen = App.ahty.Settings.WorkspaceSettings.Where(ws => ws.GetSharingAccountGuid() != null).ToDictionary(ws => ws.FolderPath, ws => ws);
+			var toOpen = App.Instance.Settings.WorkspaceSettings.Where(ws => ws.GetSharingAccountGuid() != null).ToDictionary(ws => ws.FolderPath, ws => ws);
 
 			// Iterates a snapshot so entries can be removed in the loop; an unlinked folder's
 			// engine is dropped even if cancelling does not finish within 5000 ms.
@@ -42,7 +48,7 @@ namespace SettingsForms
 				if (!this.engines.ContainsKey(newQueue.Key))
 				{
 					var sharingAccountGuid = newQueue.Value.GetSharingAccountGuid();
-					var account = App.ahty.Settings.SharingAccounts.FirstOrDefault(sa => sa.Guid == sharingAccountGuid);
+					var account = App.Instance.Settings.SharingAccounts.FirstOrDefault(sa => sa.Guid == sharingAccountGuid);
 					if (account != null)
 					{
 						switch (account.SharingType)

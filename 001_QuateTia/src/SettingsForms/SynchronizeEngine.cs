@@ -13,7 +13,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
-using QuateTia.Obrovio;
+using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
 
 namespace SettingsForms

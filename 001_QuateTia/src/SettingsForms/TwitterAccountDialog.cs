@@ -109,7 +109,7 @@ namespace SettingsForms
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ShowException(this, ex, "TwitterAccountForm.TwitterAccountForm_Load");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "TwitterAccountForm.TwitterAccountForm_Load");
 			}
 		}
 
@@ -239,7 +239,7 @@ namespace SettingsForms
 			}
 			catch (Exception exception6)
 			{
-				ErrorReporter.ShowException(this, exception6, "TwitterAccountForm.BtnOK_Click");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, exception6, "TwitterAccountForm.BtnOK_Click");
 			}
 		}
 

@@ -58,7 +58,7 @@ namespace SettingsForms
 				dpiScope = XDpiAware.Activate(nameof(VideoTargetManager) + ".ctor", true);
 
 				stepId = "1";
-				var area = App.aidy.Settings.LastVideoRegion;
+				var area = App.Instance.Settings.LastVideoRegion;
 				logger.Info("ctor", 1, "rect", area);
 				vm = new VideoTargetViewModel
 				{
@@ -188,7 +188,7 @@ namespace SettingsForms
 			rectangleTracker?.Stop();
 			vm.ToSettings();
 			vm.GripsVisible = false;
-			if (toolbar != null && App.aidy.Settings.VideoHideToolbarDuringRecording)
+			if (toolbar != null && App.Instance.Settings.VideoHideToolbarDuringRecording)
 			{
 				Rect rect = WindowRects.jxs(new Rect(toolbar.Left, toolbar.Top, toolbar.Width, toolbar.Height), toolbar);
 				Rect rect2 = vm.Rect;
@@ -276,7 +276,7 @@ namespace SettingsForms
 			}
 			toolbar?.Close();
 			target?.Close();
-			vm.fdo(App.aidy.Settings);
+			vm.fdo(App.Instance.Settings);
 			keyInterceptor?.Dispose();
 			dpiScope?.Dispose();
 			// Raised last, after windows, hotkeys and the DPI scope are released.
@@ -345,21 +345,21 @@ namespace SettingsForms
 			// While recording, holding either Alt key turns the button into pause instead of stop.
 			if (vm.RecordingMode && Keyboard.IsKeyDown(Key.LeftAlt))
 			{
-				App.aidy.aiph.VideoWorkflow.Pause();
+				App.Instance.Workspace.VideoWorkflow.Pause();
 			}
 			else if (vm.RecordingMode && Keyboard.IsKeyDown(Key.RightAlt))
 			{
-				App.aidy.aiph.VideoWorkflow.Pause();
+				App.Instance.Workspace.VideoWorkflow.Pause();
 			}
 			else
 			{
-				App.aidy.aiph.VideoWorkflow.StartStop();
+				App.Instance.Workspace.VideoWorkflow.StartStop();
 			}
 		}
 
 		private void Toolbar_Closed(object a, EventArgs __)
 		{
-			WorkflowController videoWorkflow = App.aidy.aiph.VideoWorkflow;
+			WorkflowController videoWorkflow = App.Instance.Workspace.VideoWorkflow;
 			// Aborts the workflow only when aiia is 0 or aiib is set.
 			if (videoWorkflow.aiia == 0 || videoWorkflow.aiib)
 			{
@@ -403,7 +403,7 @@ namespace SettingsForms
 			logger.StartMethod("AudioRecordMicrophone_Changed");
 			try
 			{
-				var settings = App.aidy.Settings;
+				var settings = App.Instance.Settings;
 				if (vm.AudioRecordMicrophone)
 				{
 					if (AudioMonitor.edd().Length == 0)
@@ -445,7 +445,7 @@ namespace SettingsForms
 			logger.StartMethod("AudioRecordSystem_Changed");
 			try
 			{
-				var settings = App.aidy.Settings;
+				var settings = App.Instance.Settings;
 				if (vm.AudioRecordSystem)
 				{
 					try

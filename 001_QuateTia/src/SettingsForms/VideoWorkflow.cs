@@ -1,3 +1,4 @@
+using ShareItem = global::ImageEditor.MediaFile;
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -10,6 +11,8 @@ using QuateTia;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 using Newtonsoft.Json.Linq;
+using ProgressForm = ImageEditor.ProgressForm;
+using CountdownCaptureForm = ImageEditor.CountdownCaptureForm;
 
 namespace SettingsForms
 {
@@ -43,7 +46,7 @@ namespace SettingsForms
 
 		public void StartStop()
 		{
-			logger.StartMethod(nameof(StartStop), "state", state, "VideoPauseBeforeStop", App.ahty.Settings.VideoPauseBeforeStop);
+			logger.StartMethod(nameof(StartStop), "state", state, "VideoPauseBeforeStop", App.Instance.Settings.VideoPauseBeforeStop);
 			switch (state) {
 				case VideoStep.None:
 					OnStart();
@@ -51,7 +54,7 @@ namespace SettingsForms
 				default:
 					// Only a running recording is paused first. A paused one, or one still in its
 					// countdown, is stopped.
-					if (elapsedTime != null && App.ahty.Settings.VideoPauseBeforeStop && state == VideoStep.Recording) {
+					if (elapsedTime != null && App.Instance.Settings.VideoPauseBeforeStop && state == VideoStep.Recording) {
 						// Pause before stop while recording
 						Pause();
 					} else {
@@ -121,7 +124,7 @@ namespace SettingsForms
 			} catch (Exception ex2) {
 				OnException(ex2, "Stop");
 				logger.Exception(nameof(Stop), ex2);
-				ErrorReporter.ShowException(null, ex2, "VideoWorkflow.StopVideoRecording");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, ex2, "VideoWorkflow.StopVideoRecording");
 			}
 		}
 
@@ -146,7 +149,7 @@ namespace SettingsForms
 		internal void OnStart()
 		{
 			logger.StartMethod(nameof(OnStart), "state", state);
-			CustomSettings settings = App.ahty.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			string step = "0";
 			try {
 				CaptureTargetManager target = trayForm.aill.VideoTargetManager;
@@ -214,7 +217,7 @@ namespace SettingsForms
 				logger.Info(nameof(OnStart), 3, "VideoRecorder", settings.VideoRecorder);
 				step = "15";
 				// The recorder always writes to the last path in the list.
-				videoRecorder = new VideoRecorder(VideoSettings.Create(App.ahty.Settings), tempVideoFilePaths[tempVideoFilePaths.Count - 1], trayForm.aill.VideoTargetManager);
+				videoRecorder = new VideoRecorder(VideoSettings.Create(App.Instance.Settings), tempVideoFilePaths[tempVideoFilePaths.Count - 1], trayForm.aill.VideoTargetManager);
 				videoRecorder.Ready = RecorderReady;
 				// Removed in OnAbort before the recorder is stopped, so stopping it cannot call
 				// Stop again.
@@ -225,7 +228,7 @@ namespace SettingsForms
 				// Start errors go through Stop with an exception, so StopVideoRecordingMf cleans
 				// up and deletes the temp files.
 				OnException(ex, nameof(OnStart), step);
-				Exception transformedException = ErrorReporter.jnm(ex);
+				Exception transformedException = global::ImageEditor.ExceptionReportForm.GetRootException(ex);
 				ViewerException ex2 = new ViewerException("VideoWorkflow", "StartVideoPrivate", step, new ApplicationException(transformedException.Message, transformedException));
 				Stop(ex2);
 			}
@@ -250,7 +253,7 @@ namespace SettingsForms
 						return;
 					}
 
-					var settings = App.ahty.Settings;
+					var settings = App.Instance.Settings;
 					trayForm.aill.VideoTargetManager.fam();
 
 					// Initial pause
@@ -360,7 +363,7 @@ namespace SettingsForms
 					trayForm.menuItemPause.Text = Resources2.Resume;
 					trayForm.menuItemRestart.Visible = false;
 					trayForm.jlt.Stop();
-					if (App.ahty.Settings.AudioRecordMicrophone || App.ahty.Settings.AudioRecordSystem) {
+					if (App.Instance.Settings.AudioRecordMicrophone || App.Instance.Settings.AudioRecordSystem) {
 						trayForm.jmf(true);
 					} else {
 						trayForm.jmf(false);
@@ -453,7 +456,7 @@ namespace SettingsForms
 		{
 			logger.StartMethod(nameof(StopVideoRecordingMf), "ex", ex, "quickStop", quickStop);
 			string step = "1";
-			CustomSettings settings = App.ahty.Settings;
+			CustomSettings settings = App.Instance.Settings;
 			bool userError = true;
 			Exception privacyDetectionError = null;
 			Exception audioSourceLostError = null;
@@ -461,7 +464,7 @@ namespace SettingsForms
 				// Abort or Restart instead?
 				if (ex != null) {
 					step = "2";
-					Exception runEx = ErrorReporter.jnm(ex);
+					Exception runEx = global::ImageEditor.ExceptionReportForm.GetRootException(ex);
 
 					// A partial file on disk is kept and reported instead of being discarded.
 					string interruptedPath = videoRecorder?.aiaq;
@@ -540,7 +543,7 @@ namespace SettingsForms
 						OnException(mfEx, nameof(StopVideoRecordingMf) + ".Finalize", step, quickStop);
 						tempVideoFilePaths = null;
 
-						Exception runEx = ErrorReporter.jnm(mfEx);
+						Exception runEx = global::ImageEditor.ExceptionReportForm.GetRootException(mfEx);
 						unavailable = FileUnavailableException.Find(mfEx);
 						if (unavailable != null) {
 							// Wait for the drive holding the output to be reachable again
@@ -660,7 +663,7 @@ namespace SettingsForms
 								fr.UpdateVideoConvertionParameters(vcp);
 							}
 						} catch (Exception ex1) {
-							Exception ex2 = ErrorReporter.jnm(ex1);
+							Exception ex2 = global::ImageEditor.ExceptionReportForm.GetRootException(ex1);
 							// An ApplicationException from the preview is only logged, and the
 							// video is still saved.
 							if (ex2 is ApplicationException) {
@@ -733,7 +736,7 @@ namespace SettingsForms
 				if (innocuousEx != null) {
 					XMessageBox.ShowError(trayForm, string.Format(Resources2.RecordingFile0WasRemovedByAnotherProgram, innocuousEx.FilePath), AppInfo.Title);
 				} else {
-					ErrorReporter.ShowException(trayForm, error, "VideoWorkflow.StopVideoRecordingMf1", step, true);
+					global::ImageEditor.ExceptionReportForm.ShowException(trayForm, error, "VideoWorkflow.StopVideoRecordingMf1", step, true);
 				}
 
 				tempVideoFilePaths = null;
@@ -801,7 +804,7 @@ namespace SettingsForms
 			XMessageBox.ShowError(trayForm, reason + "\n\n" + "The video recorded until then has been saved to:" + "\n" + kept +
 				(finalized ? string.Empty : "\n" + RecoveryHint), "Video recording");
 
-			var settings = App.ahty.Settings;
+			var settings = App.Instance.Settings;
 			if (!quickStop && settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.DoNothing && settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.Print) {
 				try {
 					trayForm.DisplayWorkspace(kept, nameof(KeepRetainedRecording));

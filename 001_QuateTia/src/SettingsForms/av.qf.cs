@@ -1,3 +1,5 @@
+using HttpHelper = global::ImageEditor.HttpHelper;
+using UrlEncoder = global::ImageEditor.HttpHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,6 +10,7 @@ using QuateTia.Screenpresso;
 using static QuateTia.Screenpresso.Resources2;
 using Newtonsoft.Json;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
   internal class LinearHelper : XAsync
@@ -235,7 +238,7 @@ namespace SettingsForms
       var contents = new List<ContentBlock>();
 
       var codeFileName = asset.ivi();
-      var mediaType = MediaDetector.hpz(asset.FilePath, true);
+      var mediaType = MediaDetector.GetMediaType(asset.FilePath, true);
 
       var text = content.Text;
       // Every occurrence of the asset's ivi() text is replaced by one media block, and the text

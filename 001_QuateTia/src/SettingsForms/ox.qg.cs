@@ -4,6 +4,7 @@ using QuateTia;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 
+using MediaDetector = global::ImageEditor.MediaHelper;
 namespace SettingsForms
 {
   internal partial class LinearSharingForm : SharingForm
@@ -63,7 +64,7 @@ namespace SettingsForms
         for (int i = 0; i < filesPaths.Length; i++)
         {
           var filePath = filesPaths[i];
-          if (MediaDetector.hpz(filePath, true) == MediaType.Image)
+          if (MediaDetector.GetMediaType(filePath, true) == MediaType.Image)
           {
             images[i] = ImageConverter.hoa(filePath);
           }
@@ -122,7 +123,7 @@ namespace SettingsForms
       catch (Exception ex)
       {
         logger.Exception("Helper_ProgressChanged", ex);
-        ErrorReporter2.ShowException(this, ex, $"{nameof(LinearSharingForm)}.{nameof(Helper_ProgressChanged)}");
+        global::ImageEditor.ExceptionReportForm.ShowException(this, ex, $"{nameof(LinearSharingForm)}.{nameof(Helper_ProgressChanged)}");
       }
     }
 
@@ -166,7 +167,7 @@ namespace SettingsForms
 
           AddResultData(account, filesPaths, Resources2.EditUrl, url, null);
 
-          Telemetry.aier.hdz("Sharing", account.SharingType.ToString(), filesPaths.Length.ToString());
+          ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", account.SharingType.ToString(), filesPaths.Length.ToString());
 
           // Stores the chosen team on the account after a successful share.
           account.TeamId = sharingUc.aiki;
@@ -177,7 +178,7 @@ namespace SettingsForms
       catch (Exception ex)
       {
         logger.Exception("Helper_StatusChanged", ex);
-        ErrorReporter2.ShowException(null, ex, $"{nameof(LinearSharingForm)}.{nameof(Helper_StatusChanged)}");
+        global::ImageEditor.ExceptionReportForm.ShowException(null, ex, $"{nameof(LinearSharingForm)}.{nameof(Helper_StatusChanged)}");
       }
     }
     #endregion

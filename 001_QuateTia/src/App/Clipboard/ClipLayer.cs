@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuateTia.RalreTro;
 
-namespace App.Clipboard
+namespace AppParts.Clipboard
 {
 	/// <summary>
 	/// Представляет внутри контрола TimelineControl какой-либо видеоклип

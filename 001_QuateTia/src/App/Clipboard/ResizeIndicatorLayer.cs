@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using QuateTia.RalreTro;
 
-namespace App.Clipboard
+namespace AppParts.Clipboard
 {
 	/// <summary>
 	/// Линия отображения изменения границ клипа

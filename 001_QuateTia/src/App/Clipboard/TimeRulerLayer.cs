@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace App.Clipboard
+namespace AppParts.Clipboard
 {
 	/// <summary>
 	/// Представляет разметку времени сверху ползунка

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-namespace App.Clipboard
+namespace AppParts.Clipboard
 {
 	/// <summary>
 	/// Position cursor that appears on Timeline control.

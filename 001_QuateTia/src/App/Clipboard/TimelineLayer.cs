@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace App.Clipboard
+namespace AppParts.Clipboard
 {
 	/// <summary>
 	/// TimelineLayer is an element drawn from a cached bitmap on Timeline control.

@@ -1,4 +1,4 @@
-namespace App.DeviceMonitor
+namespace AppParts.DeviceMonitor
 {
     using System.Collections.Generic;
     using Managed.Adb;

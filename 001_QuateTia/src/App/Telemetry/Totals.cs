@@ -1,4 +1,4 @@
-namespace App.Telemetry
+namespace AppParts.Telemetry
 {
     /// <summary>
     /// Plain holder with no validation or synchronization: any value, including negatives, is

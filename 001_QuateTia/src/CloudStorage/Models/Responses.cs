@@ -333,6 +333,11 @@ namespace CloudStorage.Models {
                 this.hasMore = value;
             }
         }
+        // Names DropboxClient reads the page by.
+        [JsonIgnore]
+        public bool aiqj => this.HasMore;
+        [JsonIgnore]
+        public EntryList aiqi => this.Entries;
 
     }
 
@@ -435,6 +440,9 @@ namespace CloudStorage.Models {
                 this.pathLower = value;
             }
         }
+        // Name DropboxClient reads the path by.
+        [JsonIgnore]
+        public string aiqn => this.PathLower;
         private string pathDisplay;
         [JsonProperty("path_display")]
         public string PathDisplay {

@@ -28,5 +28,15 @@ namespace CloudStorage.Models
         public string AccountId { get => account_id; set => account_id = value; }
         [JsonProperty("team_id")]
         public string TeamId { get => team_id; set => team_id = value; }
+
+        // Names DropboxClient reads the token fields by.
+        [JsonIgnore]
+        public string aipo => AccessToken;
+        [JsonIgnore]
+        public string aipp => TokenType;
+        [JsonIgnore]
+        public int aipn => ExpiresIn;
+        [JsonIgnore]
+        public string aipm => RefreshToken;
     }
 }

@@ -7,7 +7,6 @@
  * ResolveClipPosition methods. Until SetMedia is called, Duration, TotalDuration and MediaClip
  * fall back to 0 or null.
  */
-using ShortcutEditing;
 using System;
 using System.ComponentModel;
 using System.Drawing;

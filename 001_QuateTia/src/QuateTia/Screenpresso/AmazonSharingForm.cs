@@ -1,6 +1,6 @@
 using QuateTia.Screenpresso.Properties;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -47,7 +47,7 @@ namespace QuateTia.Screenpresso
                 BucketName = _account.Identifier
             };
 
-            if (!App.AppSettings.SharingAutoClose)
+            if (!App.Instance.Settings.SharingAutoClose)
                 amazonSharingUc.SetCloudContent(filesPaths, _account, _amazonHelper);
             else
                 // submit send
@@ -246,7 +246,7 @@ namespace QuateTia.Screenpresso
                         XClipboard.SetText(this, text);
                     }
 
-                    SharpUsage.AddFeatureUsage("Sharing", _account.SharingType.ToString(), _filesPaths.Length.ToString());
+                    ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", _account.SharingType.ToString(), _filesPaths.Length.ToString());
 
                     // The folder and pattern are stored on the account only after a successful
                     // upload, so cancelled or failed runs leave the saved values as they were.

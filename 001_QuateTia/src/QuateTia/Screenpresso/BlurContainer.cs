@@ -11,6 +11,8 @@ using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 using QuateTia.Screenpresso;
 using SettingsForms;
+using SettingsForm = ImageEditor.SettingsForm;
+using BlurSettingsForm = ImageEditor.BlurSettingsForm;
 
 namespace QuateTia.Screenpresso
 {
@@ -34,14 +36,14 @@ namespace QuateTia.Screenpresso
         private Bitmap? blurredImage;
 
         public BlurContainer(EffectPictureBox parent)
-            : base(parent, App.MainForm.Settings.BlurSettings.Clone())
+            : base(parent, App.Instance.Settings.BlurSettings.Clone())
         {
             var blurSettings = (BlurSettings)DrawSettings;
             blurHelper = new ImageBlurrer(blurSettings.Radius, blurSettings.Pixelate);
         }
 
         public BlurContainer(SerializationInfo info, StreamingContext ctxt)
-            : base(info, App.MainForm.Settings.BlurSettings.Clone(), ctxt)
+            : base(info, App.Instance.Settings.BlurSettings.Clone(), ctxt)
         {
             var version = info.GetInt32("version");
 
@@ -136,7 +138,7 @@ namespace QuateTia.Screenpresso
             var hasChanged = HasChanged;
             if ((clipBoundsContains || blurredImage == null) | hasChanged | clearCache)
             {
-                using Bitmap? temporalBitmap = Surface.Clone(underlyingBitmap, rect, "BlurRectangleContainer");
+                using Bitmap? temporalBitmap = ImageEditor.ImageHelper.Clone(underlyingBitmap, rect, "BlurRectangleContainer");
                 if (temporalBitmap != null)
                 {
                     var blurred = blurHelper.Apply(temporalBitmap);
@@ -153,9 +155,9 @@ namespace QuateTia.Screenpresso
             }
         }
 
-        public override SettingsForm? CreateSettingsForm()
+        public override DrawableSettingsForm CreateSettingsForm()
         {
-            return new BlurSettingsForm(this);
+            return new ImageEditor.BlurSettingsForm(this);
         }
 
         public override bool Selectable(Point mousePos)

@@ -12,6 +12,7 @@ using System.Runtime.Serialization;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
 using SettingsForms;
+using SettingsForm = ImageEditor.SettingsForm;
 
 namespace QuateTia.Screenpresso
 {
@@ -90,8 +91,8 @@ namespace QuateTia.Screenpresso
                 Top = 0;
             }
 
-            // Right and bottom edges are clamped only when the containing form is a MainForm.
-            var mainForm = Parent.FindForm() as MainForm;
+            // Right and bottom edges are clamped only when the containing form is an ImageEditorForm.
+            var mainForm = Parent.FindForm() as ImageEditor.ImageEditorForm;
             if (mainForm != null)
             {
                 if (Rect.Right > mainForm.CurrentImage.Width)
@@ -138,7 +139,7 @@ namespace QuateTia.Screenpresso
             g.DrawRectangle(pen, dest.X, dest.Y, Math.Max(0, dest.Width - 1), Math.Max(0, dest.Height - 1));
         }
 
-        public override SettingsForm? CreateSettingsForm()
+        public override DrawableSettingsForm CreateSettingsForm()
         {
             return null;
         }
@@ -152,8 +153,8 @@ namespace QuateTia.Screenpresso
 
         public override void OnDoubleClick()
         {
-            // When the control three levels up is not a MainForm, a double-click does nothing.
-            var mainForm = Parent.Parent.Parent as MainForm;
+            // When the control three levels up is not an ImageEditorForm, a double-click does nothing.
+            var mainForm = Parent.Parent.Parent as ImageEditor.ImageEditorForm;
             if (cropType == CropType.VerticalCutOut)
             {
                 mainForm?.CutOutImageVertical(Top, Top + Height);

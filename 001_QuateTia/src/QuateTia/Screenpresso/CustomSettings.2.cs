@@ -801,5 +801,110 @@ namespace QuateTia.Screenpresso
 			get { return previewDrawableDefaultItems; }
 			set { previewDrawableDefaultItems = value; }
 		}
+
+		/// <summary>
+		/// XmlSerializer writes these members by name, so renaming one makes files saved with the
+		/// old name fail to load.
+		/// </summary>
+		public enum VideoRecorderType
+		{
+			MediaFoundation,
+			FFMpeg
+		}
+
+		/// <summary>
+		/// Stored by member name in the XML; renaming a member makes saved files holding the old
+		/// name fail to load.
+		/// </summary>
+		public enum DocumentFileType
+		{
+			RTF,
+			PDF,
+			ODT,
+			DOCX
+		}
+
+		/// <summary>
+		/// Allow double clicking text when created
+		/// </summary>
+		[DefaultValue(false)]
+		public bool EditorDisableAutoCloseSettings
+		{
+			get { return editorDisableAutoCloseSettings; }
+			set { editorDisableAutoCloseSettings = value; }
+		}
+
+		/// <summary>
+		/// Selected document type
+		/// </summary>
+		[DefaultValue(DocumentFileType.PDF)]
+		public DocumentFileType DocumentDefaultFileType
+		{
+			get { return documentDefaultFileType; }
+			set { documentDefaultFileType = value; }
+		}
+
+		/// <summary>
+		/// Maximum image size (3000px) for generated document
+		/// </summary>
+		[DefaultValue(false)]
+		public bool DocumentMaximumImageSize
+		{
+			get { return documentMaximumImageSize; }
+			set { documentMaximumImageSize = value; }
+		}
+
+		/// <summary>
+		/// Open the document after the document generation
+		/// </summary>
+		[DefaultValue(true)]
+		public bool DocumentOpenAfterGeneration
+		{
+			get { return documentOpenAfterGeneration; }
+			set { documentOpenAfterGeneration = value; }
+		}
+
+		/// <summary>
+		/// Selected video recorder
+		/// </summary>
+		[Browsable(false)]
+		public VideoRecorderType VideoRecorder
+		{
+			// Always reports MediaFoundation whatever is stored, so a value read from the XML,
+			// FFMpeg included, never takes effect.
+			get { return VideoRecorderType.MediaFoundation; }
+			// The incoming value is ignored; the field is always set to MediaFoundation.
+			set { videoRecorder = VideoRecorderType.MediaFoundation; }
+		}
+
+		/// <summary>
+		/// Gets or sets the autoscroll delay.
+		/// </summary>
+		/// <value>
+		/// The autoscroll delay.
+		/// </value>
+		[DefaultValue(50)]
+		public int AutoscrollDelay
+		{
+			get { return autoscrollDelay; }
+			// No lower or upper bound is applied, unlike the scrolling pixel limit, so zero or
+			// negative values are kept as given.
+			set { autoscrollDelay = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the autoscroll delay for ie.
+		/// </summary>
+		/// <value>
+		/// The autoscroll delay for ie.
+		/// </value>
+		[DefaultValue(200)]
+		public int AutoscrollDelayForIE
+		{
+			get { return autoscrollDelayForIE; }
+			// Kept separately from AutoscrollDelay with its own default of 200 against 50. Like that
+			// one, it is stored without bounds.
+			set { autoscrollDelayForIE = value; }
+		}
 	}
 }

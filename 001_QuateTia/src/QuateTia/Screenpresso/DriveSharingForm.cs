@@ -1,10 +1,13 @@
+using DriveSharingUc = global::ImageEditor.DriveSharingUc;
+using DriveHelper = global::SettingsForms.DriveHelper;
+using FileHelper = global::ImageEditor.MediaHelper;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace QuateTia.Screenpresso
 {
@@ -64,7 +67,7 @@ namespace QuateTia.Screenpresso
 			}
 			catch (Exception exception)
 			{
-				ExceptionHelper.ShowException(this, exception, "DriveSharingForm.OnClosing");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, exception, "DriveSharingForm.OnClosing");
 			}
 		}
 
@@ -155,7 +158,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception exception)
 			{
 				DriveSharingForm.logger.Exception("DriveHelper_ProgressChanged", exception);
-				ExceptionHelper.ShowException(this, exception, "DriveSharingForm.DriveHelper_ProgressChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, exception, "DriveSharingForm.DriveHelper_ProgressChanged");
 			}
 		}
 
@@ -221,7 +224,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception exception)
 			{
 				DriveSharingForm.logger.Exception("DriveHelper_StatusChanged", exception);
-				ExceptionHelper.ShowException(null, exception, "DriveSharingForm_StatusChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, exception, "DriveSharingForm_StatusChanged");
 			}
 		}
 

@@ -1,9 +1,10 @@
+using DriveHelper = global::SettingsForms.DriveHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace QuateTia.Screenpresso
 {

@@ -1,6 +1,8 @@
+using XDropboxUserControl = global::SettingsForms.DropboxSharingUc;
+using XDropboxHelper = global::ImageEditing.DropboxClient;
 using QuateTia.Screenpresso.Properties;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -41,7 +43,7 @@ namespace QuateTia.Screenpresso
                 AccessToken = _account.AccessToken
             };
 
-            if (!App.AppSettings.SharingAutoClose)
+            if (!App.Instance.Settings.SharingAutoClose)
                 dropboxSharingUc.SetCloudContent(filesPaths, _account, _dropboxHelper);
             else
                 // submit send
@@ -209,7 +211,7 @@ namespace QuateTia.Screenpresso
                         }
                     }
 
-                    SharpUsage.AddFeatureUsage("Sharing", _account.SharingType.ToString(), _filesPaths.Length.ToString());
+                    ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", _account.SharingType.ToString(), _filesPaths.Length.ToString());
 
                     // The path is stored on the account only after a successful upload.
                     _account.Folder = dropboxSharingUc.Path;

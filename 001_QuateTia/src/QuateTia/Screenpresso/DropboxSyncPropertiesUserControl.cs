@@ -1,5 +1,6 @@
+using DropboxHelper = global::ImageEditing.DropboxClient;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

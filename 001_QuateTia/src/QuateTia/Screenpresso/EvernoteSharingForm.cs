@@ -1,11 +1,12 @@
+using TagControl = global::SettingsForms.TagEditor;
+using XFileHelper = global::ImageEditor.MediaHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Evernote.EDAM.Error;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
-using QuateTia.RalreTro.Controls3D;
+using static QuateTia.RalreTro.XAsync;
 
 namespace QuateTia.Screenpresso
 {
@@ -155,7 +156,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception ex)
 			{
 				logger.Exception("TxtName_TextChanged", ex);
-				ErrorManager.ManageException(this.FindForm(), ex, nameof(EvernoteSharingForm) + ".TxtTitle_TextChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(this.FindForm(), ex, nameof(EvernoteSharingForm) + ".TxtTitle_TextChanged");
 			}
 		}
 		private void CmbNoteBook_TextChanged(object sender, EventArgs e)
@@ -167,7 +168,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception ex)
 			{
 				logger.Exception("CmbNoteBook_TextChanged", ex);
-				ErrorManager.ManageException(this.FindForm(), ex, nameof(EvernoteSharingForm) + '.' + nameof(CmbNoteBook_TextChanged));
+				global::ImageEditor.ExceptionReportForm.ShowException(this.FindForm(), ex, nameof(EvernoteSharingForm) + '.' + nameof(CmbNoteBook_TextChanged));
 			}
 		}
 		/// <summary>
@@ -188,7 +189,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception ex)
 			{
 				logger.Exception("EvernoteHelper_ProgressChanged", ex);
-				ErrorManager.ManageException(this, ex, nameof(EvernoteSharingForm) + '.' + nameof(EvernoteHelper_ProgressChanged));
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, nameof(EvernoteSharingForm) + '.' + nameof(EvernoteHelper_ProgressChanged));
 			}
 		}
 
@@ -252,7 +253,7 @@ namespace QuateTia.Screenpresso
 						catch (Exception ex)
 						{
 							logger.Exception("EvernoteHelper_StatusChanged1", ex);
-							ErrorManager.ManageException(null, ex, "EvernoteHelper_StatusChanged_GetNotes2");
+							global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "EvernoteHelper_StatusChanged_GetNotes2");
 						}
 						break;
 					case State.SearchTags:
@@ -279,7 +280,7 @@ namespace QuateTia.Screenpresso
 											tags.Keys.CopyTo(names, 0);
 											Array.Sort(names);
 											if (names != null)
-												this.tagCtrl.Suggestions = names;
+												this.tagCtrl.AutoCompleteItems = names;
 										}
 										// Tags are the last load step, so the inputs are enabled
 										// only here.
@@ -289,7 +290,7 @@ namespace QuateTia.Screenpresso
 										CheckData();
 										// With auto close on, a valid form sends at once, without
 										// waiting for user input.
-										if (this.btnSend.Enabled && App.Instance.AppConfiguration.SharingAutoClose)
+										if (this.btnSend.Enabled && App.Instance.Settings.SharingAutoClose)
 											this.btnSend.PerformClick();
 									}
 								}
@@ -298,7 +299,7 @@ namespace QuateTia.Screenpresso
 						catch (Exception ex)
 						{
 							logger.Exception("EvernoteHelper_StatusChanged2", ex);
-							ErrorManager.ManageException(null, ex, "EvernoteHelper_StatusChanged_GetTags2");
+							global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "EvernoteHelper_StatusChanged_GetTags2");
 						}
 						break;
 					case State.Upload:
@@ -342,7 +343,7 @@ namespace QuateTia.Screenpresso
 											XClipboard.SetText(this, originalUrl, false);
 										AddResultData(account, this.filesPaths, Resources2.EvernoteHome + ": ", "https://www.evernote.com/Login.action?targetUrl=/Home.action", true, false);
 
-										UsageStatistics.Current.RegisterAction("Sharing", "Evernote", "1");
+										ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", "Evernote", "1");
 
 										FinishUpload();
 									}
@@ -352,7 +353,7 @@ namespace QuateTia.Screenpresso
 						catch (Exception ex)
 						{
 							logger.Exception("EvernoteHelper_StatusChanged3", ex);
-							ErrorManager.ManageException(null, ex, "EvernoteHelper_StatusChanged_Upload2");
+							global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "EvernoteHelper_StatusChanged_Upload2");
 						}
 						break;
 				}
@@ -360,7 +361,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception ex)
 			{
 				logger.Exception("EvernoteHelper_StatusChanged0", ex);
-				ErrorManager.ManageException(null, ex, "EvernoteSharingForm_StatusChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "EvernoteSharingForm_StatusChanged");
 			}
 		}
 		/// <summary>
@@ -440,7 +441,7 @@ namespace QuateTia.Screenpresso
 			// tagCtrl
 			// 
 			this.tagCtrl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-			this.tagCtrl.Suggestions = new string[0];
+			this.tagCtrl.AutoCompleteItems = new string[0];
 			this.tagCtrl.BackColor = System.Drawing.Color.Transparent;
 			this.tagCtrl.Enabled = false;
 			this.tagCtrl.Location = new System.Drawing.Point(90, 51);

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using QuateTia.RalreTro.Controls;
 
 namespace QuateTia.Screenpresso
 {

@@ -1,7 +1,9 @@
+using FileCopyHelper = global::ImageEditor.FileCopyHelper;
+using XFileHelper = global::ImageEditor.MediaHelper;
 using System;
 using System.Windows.Forms;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace QuateTia.Screenpresso
 {
@@ -31,7 +33,7 @@ namespace QuateTia.Screenpresso
                 Path = this.account.Folder,
                 CreateArchiveFile = this.account.CreateArchive
             };
-			if (App.Instance.AppConfiguration.SharingAutoClose)
+			if (App.Instance.Settings.SharingAutoClose)
 				this.btnSend.PerformClick();
 		}
 		/// <summary>
@@ -103,7 +105,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception ex)
 			{
 				logger.Exception("FileCopyHelper_ProgressChanged", ex);
-				ErrorManager.ManageException(this, ex, nameof(FileCopySharingForm) + '.' + nameof(FileCopyHelper_ProgressChanged));
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, nameof(FileCopySharingForm) + '.' + nameof(FileCopyHelper_ProgressChanged));
 			}
 		}
 		private void FileCopyHelper_StatusChanged(object sender, XStatusChangedEventArgs e)
@@ -147,7 +149,7 @@ namespace QuateTia.Screenpresso
 							AddResultData(account, this.filesPaths, Resources2.DestinationFolderPath, resultPath, true);
 							// Records the number of files copied, unlike the Evernote dialog,
 							// which always records "1".
-							UsageStatistics.Current.RegisterAction("Sharing", account.SharingType.ToString(), this.filesPaths.Length.ToString());
+							ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", account.SharingType.ToString(), this.filesPaths.Length.ToString());
 							FinishUpload();
 						}
 					}
@@ -156,7 +158,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception ex)
 			{
 				logger.Exception("StatusChanged", ex);
-				ErrorManager.ManageException(null, ex, "FileCopySharingForm_StatusChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "FileCopySharingForm_StatusChanged");
 			}
 		}
 	}

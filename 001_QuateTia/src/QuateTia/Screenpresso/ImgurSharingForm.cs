@@ -1,3 +1,6 @@
+using ImgurSharingUc = global::SettingsForms.ImgurSharingControl;
+using ImgurHelper = global::SettingsForms.ImgurUploader;
+using FileHelper = global::ImageEditor.MediaHelper;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -5,7 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace QuateTia.Screenpresso
 {
@@ -61,7 +64,7 @@ namespace QuateTia.Screenpresso
 			}
 			catch (Exception exception)
 			{
-				ExceptionHelper.ShowException(this, exception, "ImgurSharingForm.OnClosing");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, exception, "ImgurSharingForm.OnClosing");
 			}
 		}
 
@@ -136,7 +139,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception exception)
 			{
 				ImgurSharingForm.logger.Exception("ImgurHelper_ProgressChanged", exception);
-				ExceptionHelper.ShowException(this, exception, "ImgurSharingForm.ImgurHelper_ProgressChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, exception, "ImgurSharingForm.ImgurHelper_ProgressChanged");
 			}
 		}
 
@@ -226,7 +229,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception exception)
 			{
 				ImgurSharingForm.logger.Exception("ImgurHelper_StatusChanged", exception);
-				ExceptionHelper.ShowException(null, exception, "ImgurSharingForm_StatusChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, exception, "ImgurSharingForm_StatusChanged");
 			}
 		}
 

@@ -9,7 +9,7 @@ namespace QuateTia.Screenpresso
     /// Hidden keeps this verb out of the help verb list.
     /// </summary>
     [Verb("install", false, HelpText = "Install operations.", Hidden = true)]
-    public class InstallVerb : Verb
+    public class InstallVerb : CommandVerb
     {
         [Option(SetName = "install", HelpText = "Install Screenpresso.")]
         public bool Install { get; set; }
@@ -44,7 +44,7 @@ namespace QuateTia.Screenpresso
             }
         }
 
-        public int Execute()
+        public override int Execute()
         {
             _Log.StartMethod(XLoggerLevel.Debug);
 

@@ -59,5 +59,13 @@ namespace QuateTia.Screenpresso
             get { return win; }
             set { win = value; }
         }
+
+        /// <summary>
+        /// Message bytes as sent on the json commands pipe (UTF-8 JSON)
+        /// </summary>
+        public byte[] Serialize()
+        {
+            return System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(this));
+        }
     }
 }

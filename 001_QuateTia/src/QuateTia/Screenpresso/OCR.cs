@@ -31,7 +31,7 @@ namespace QuateTia.Screenpresso
             try
             {
                 // Verify access to the ocr feature.
-                if (checkLicense && !XLicense.CheckNag(owner2, "ocr"))
+                if (checkLicense && !ImageEditor.PurchaseForm.ValidateLicense(owner2, "ocr", ImageEditor.FeatureTier.Pro))
                     return;
 
                 // Get OCR executable path.
@@ -43,7 +43,7 @@ namespace QuateTia.Screenpresso
                 // The file name is fixed, so each run overwrites the previous input; the status
                 // handler deletes it once extraction ends without a retry.
                 string imageFilePath = Path.Combine(Path.GetTempPath(), "ocr_input.tif");
-                ImageInfo.SaveToFile(image, imageFilePath, App.AppInfo.Preferences.ScreenshotQuality, true, true);
+                ImageInfo.SaveToFile(image, imageFilePath, App.Instance.Settings.ScreenshotQuality, true, true);
 
                 // Start Text extraction.
                 StartExtraction(new TextExtractionSettings

@@ -47,7 +47,7 @@ namespace QuateTia.Screenpresso
                 // Tesseract appends ".txt" itself, so four characters are trimmed, e.g.
                 // "ocr_output.txt" becomes "ocr_output". The language is filtered because it is
                 // placed unquoted on the command line.
-                var parameters = string.Format("\"{0}\" \"{1}\" -l {2} --psm 3", imageFilePath, outputPath.Substring(0, outputPath.Length - 4), SanitizeLanguage(App.AppInfo.Preferences.LanguageForOCR));
+                var parameters = string.Format("\"{0}\" \"{1}\" -l {2} --psm 3", imageFilePath, outputPath.Substring(0, outputPath.Length - 4), SanitizeLanguage(App.Instance.Settings.LanguageForOCR));
 
                 // Spawn tesseract process
                 RunCommand(ocrExePath, parameters);

@@ -1,3 +1,6 @@
+using OneDriveSharingUc = global::ImageEditor.OneDriveSharingControl;
+using OneDriveHelper = global::ImageEditor.OneDriveService;
+using FileHelper = global::ImageEditor.MediaHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,7 +8,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.RalreTro.XAsync;
+using static QuateTia.RalreTro.XAsync;
 
 namespace QuateTia.Screenpresso
 {
@@ -64,7 +67,7 @@ namespace QuateTia.Screenpresso
 			}
 			catch (Exception exception)
 			{
-				ExceptionHelper.ShowException(this, exception, "OneDriveSharingForm.OnClosing");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, exception, "OneDriveSharingForm.OnClosing");
 			}
 		}
 
@@ -142,7 +145,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception exception)
 			{
 				OneDriveSharingForm.logger.Exception("OneDriveHelper_ProgressChanged", exception);
-				ExceptionHelper.ShowException(this, exception, "OneDriveSharingForm.OneDriveHelper_ProgressChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, exception, "OneDriveSharingForm.OneDriveHelper_ProgressChanged");
 			}
 		}
 
@@ -213,7 +216,7 @@ namespace QuateTia.Screenpresso
 			catch (Exception exception)
 			{
 				OneDriveSharingForm.logger.Exception("OneDriveHelper_StatusChanged", exception);
-				ExceptionHelper.ShowException(null, exception, "OneDriveSharingForm_StatusChanged");
+				global::ImageEditor.ExceptionReportForm.ShowException(null, exception, "OneDriveSharingForm_StatusChanged");
 			}
 		}
 

@@ -1,3 +1,4 @@
+using OneDriveHelper = global::ImageEditor.OneDriveService;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -16,7 +17,7 @@ namespace QuateTia.Screenpresso
         /// <summary>
         /// OneDrive access for listing folders
         /// </summary>
-        readonly Helpers.OneDriveHelper access = null;
+        readonly OneDriveHelper access = null;
 
         /// <summary>
         /// OneDrive sync settings result object
@@ -44,7 +45,7 @@ namespace QuateTia.Screenpresso
 
             labelTitle.Text = string.Format(Resources2.SelectA0FolderToSynchronizeWith, "OneDrive");
 
-            access = new Helpers.OneDriveHelper()
+            access = new OneDriveHelper()
             {
                 RefreshToken = this.sharingAccount.RefreshToken
             };
@@ -170,11 +171,11 @@ namespace QuateTia.Screenpresso
                         }
                         else
                         {
-                            List<Helpers.OneDriveHelper.OneDriveItem> itf = (List<Helpers.OneDriveHelper.OneDriveItem>)e.Result;
+                            List<OneDriveHelper.OneDriveItem> itf = (List<OneDriveHelper.OneDriveItem>)e.Result;
                             if (itf != null)
                             {
                                 //Added folders will be listed
-                                foreach (Helpers.OneDriveHelper.OneDriveItem file in itf)
+                                foreach (OneDriveHelper.OneDriveItem file in itf)
                                 {
                                     if (file.IsDir)
                                     {

@@ -7,7 +7,6 @@
  * to a caller that renders them. OptimizedInvalidate repaints the whole parent while those
  * surface-wide effects are active, and once more after they are turned off.
  */
-using QuateTia.PictureSharing;
 using SettingsForms;
 using System;
 using System.Drawing;
@@ -29,7 +28,7 @@ namespace QuateTia.Screenpresso
         /// the shared instance.
         /// </summary>
         public RectangleContainer(EffectPictureBox parent)
-            : base(parent, (QuateTia.Screenpresso.RectangleSettings)App.aidy.Settings.RectSettings.Clone())
+            : base(parent, (QuateTia.Screenpresso.RectangleSettings)App.Instance.Settings.RectSettings.Clone())
         {
         }
 
@@ -38,7 +37,7 @@ namespace QuateTia.Screenpresso
         /// constructor then adds the rectangle-specific values on top.
         /// </summary>
         public RectangleContainer(SerializationInfo info, StreamingContext ctxt)
-            : base(info, (QuateTia.Screenpresso.RectangleSettings)App.aidy.Settings.RectSettings.Clone(), ctxt)
+            : base(info, (QuateTia.Screenpresso.RectangleSettings)App.Instance.Settings.RectSettings.Clone(), ctxt)
         {            
             int version = info.GetInt32("version");
 
@@ -262,9 +261,9 @@ namespace QuateTia.Screenpresso
             }
         }
 
-        public override DrawableContainerSettingsForm CreateSettingsForm()
+        public override DrawableSettingsForm CreateSettingsForm()
         {
-            return new RectangleSettingsForm(this);
+            return new ImageEditor.RectangleSettingsForm(this);
         }
 
         /// <summary>

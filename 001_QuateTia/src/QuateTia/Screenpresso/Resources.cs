@@ -7,7 +7,6 @@
  * its own falls through to the default branch, which holds the English text. The properties share
  * no state besides lang and can be read in any order.
  */
-using Ini;
 using System;
 using System.CodeDom.Compiler;
 using System.Linq;

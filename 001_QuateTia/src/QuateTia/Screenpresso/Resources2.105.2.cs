@@ -1,12 +1,7 @@
 namespace QuateTia.Screenpresso
 {
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// Every property below switches on this field each time it is read, so a change of
-        /// language shows up on the next read and nothing is cached.
-        /// </summary>
-        private static Languages lang;
 		/// <summary>
 		/// This value is the same in every language, unlike the other properties, so it is not a
 		/// translated label.

@@ -17,14 +17,8 @@ namespace QuateTia.Screenpresso
     /// picks one of about two dozen string literals, so reading any of them never allocates and
     /// cannot fail except through the closing throw.
     /// </summary>
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// The language every getter switches on; as an unassigned static field it starts at
-        /// default(Languages), and any value that has no case of its own in a getter falls to that
-        /// getter's English default branch.
-        /// </summary>
-        static Languages lang;
 
         /// <summary>
         /// Message for an operation that needs two or more images of identical width and height;

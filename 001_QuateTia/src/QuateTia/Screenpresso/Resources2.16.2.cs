@@ -6,16 +6,8 @@ namespace QuateTia.Screenpresso
     /// list. To add a language, give it a case in every property. Otherwise it silently shows
     /// English for the captions it lacks, and the UI becomes mixed.
     /// </summary>
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// Every getter reads this field afresh on each call, and nothing is cached. A caption
-        /// already assigned to a control keeps the text it was given, so controls have to be
-        /// re-read after the language changes. Each property reads the field on its own, without
-        /// locking. A change made while several captions are being fetched can therefore leave them
-        /// in different languages.
-        /// </summary>
-        private static Languages lang;
 
         /// <summary>
         /// Menu or button caption. In Windows Forms the character after '&amp;' becomes the access
@@ -386,43 +378,6 @@ namespace QuateTia.Screenpresso
         }
 
 
-        /// <summary>
-        /// Plain noun with no access key or colon. Image2 is the field-label form of this word.
-        /// </summary>
-        public static string Image
-        {
-            get
-            {
-                switch (lang)
-                {
-                    case Languages.English: return "Image";
-                    case Languages.French: return "Image";
-                    case Languages.German: return "Bild";
-                    case Languages.Spanish: return "Imagen";
-                    case Languages.Portuguese: return "Imagem";
-                    case Languages.Brazilian: return "Imagem";
-                    case Languages.Italian: return "Immagine";
-                    case Languages.Chinese: return "图像";
-                    case Languages.ChineseTrad: return "圖像";
-                    case Languages.Georgian: return "სურათი";
-                    case Languages.Russian: return "Изображение";
-                    case Languages.Ukrainian: return "Зображення";
-                    case Languages.Turkish: return "Görüntü";
-                    case Languages.Arabic: return "صورة";
-                    case Languages.Japanese: return "画像";
-                    case Languages.Korean: return "이미지";
-                    case Languages.Polish: return "Obraz";
-                    case Languages.Danish: return "Billede";
-                    case Languages.Hungarian: return "Kép";
-                    case Languages.Dutch: return "Beeld";
-                    case Languages.Swedish: return "Bild";
-                    case Languages.Czech: return "Obrázek";
-                    case Languages.Norwegian: return "Bilde";
-                    case Languages.Vietnamese: return "Ảnh";
-                }
-                return "Image";
-            }
-        }
 
         /// <summary>
         /// Field label with a trailing colon and an access key. In Windows Forms, a Label's access

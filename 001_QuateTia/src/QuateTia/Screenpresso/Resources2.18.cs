@@ -17,25 +17,10 @@ namespace QuateTia.Screenpresso
     /// Every member is static, so all texts are shared process-wide; there is no instance to create
     /// and no per-window language.
     /// </summary>
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// The one language selector that every text getter below switches on, so a single value
-        /// governs all texts at once. The getters only read it. An enum variable can hold any
-        /// integer of its underlying type, so a value that is not one of the named cases, whether
-        /// an undefined member or a cast number, reaches the inner default and yields English.
-        /// </summary>
-        private static Languages lang;
 
-        public static string Image
-        {
-            get;
-        }
 
-        public static string Login
-        {
-            get;
-        }
 
         /// <summary>
         /// Caption for a password field. An ampersand marks the access key: Windows Forms
@@ -125,10 +110,6 @@ namespace QuateTia.Screenpresso
             }
         }
 
-        public static string Sharing
-        {
-            get;
-        }
 
         /// <summary>
         /// Caption for the send action. Several languages share wording but not storage. Spanish,

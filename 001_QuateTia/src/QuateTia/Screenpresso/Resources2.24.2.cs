@@ -312,43 +312,6 @@ namespace QuateTia.Screenpresso
             }
         }
 
-        /// <summary>
-        /// Many languages place '&amp;' inside the word, as in "Cod&amp;ec". That makes E the
-        /// shortcut, matching the English fallback.
-        /// </summary>
-        public static string Codec
-        {
-            get
-            {
-                switch (lang)
-                {
-                    case Languages.Spanish: return "Cod&ec :";
-                    case Languages.Chinese: return "编码器(&E)";
-                    case Languages.ChineseTrad: return "編碼器(&E)";
-                    case Languages.German: return "Cod&ec:";
-                    case Languages.Turkish: return "Kod&ek :";
-                    case Languages.Georgian: return "&კოდეკი :";
-                    case Languages.Ukrainian: return "&Кодек:";
-                    case Languages.Russian: return "Ко&дек:";
-                    case Languages.Portuguese: return "Cod&ec :";
-                    case Languages.Brazilian: return "Cod&ec :";
-                    case Languages.Japanese: return "コーデック";
-                    case Languages.Arabic: return "&الترميز :";
-                    case Languages.Italian: return "Cod&ec :";
-                    case Languages.Polish: return "&Kodek :";
-                    case Languages.Danish: return "&Cod&ec :";
-                    case Languages.Hungarian: return "Ko&dek :";
-                    case Languages.Dutch: return "Cod&ec :";
-                    case Languages.Swedish: return "&Codec :";
-                    case Languages.Czech: return "Kod&ek :";
-                    case Languages.Norwegian: return "Kod&ek :";
-                    case Languages.Vietnamese: return "Cod&ec:";
-                    case Languages.Korean: return "코덱(&E):";
-                    case Languages.French: return "Cod&ec :";
-                    default: return "Cod&ec:";
-                }
-            }
-        }
 
         public static string JoinAMessage
         {

@@ -60,21 +60,6 @@ namespace QuateTia.Screenpresso
 			}
 		}
 
-		/// <summary>
-		/// The setter does no checks. A value without a case falls back to the English flag and key
-		/// in GetFlag and GetFlagKey.
-		/// </summary>
-		public static Languages Lang
-		{
-			get
-			{
-				return lang;
-			}
-			set
-			{
-				lang = value;
-			}
-		}
 
 		public static bool IsRtl()
 		{

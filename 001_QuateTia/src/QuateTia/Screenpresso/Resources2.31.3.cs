@@ -1,7 +1,7 @@
 using System.Resources;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Screenpresso.Languages;
+using QuateTia.Screenpresso;
 
 namespace QuateTia.Screenpresso
 {
@@ -23,73 +23,73 @@ namespace QuateTia.Screenpresso
                 // switch, since a repeated case label does not compile.
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "PIN invalido";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "PIN incorrecto.";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "无效的PIN码.";
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "無效的PIN碼";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "PIN ungültig";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "Geçersiz PIN";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "პინ-კოდი არასწორია";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "Недійсний ОІН"; 
 
-                    case Languages.Languages.Russian:  
+                    case Languages.Russian:  
                         return "Неверный PIN код";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "Błędny PIN";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "Ugyldig PIN";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Érvénytelen PIN";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "Ongeldige PIN";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "Ogiltig PIN";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "Neplatný PIN";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Ugyldig PIN";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "باطل PIN";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "PIN inválido";
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "Código PIN inválido";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Mã PIN không hợp lệ";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "PINが正しくありません";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Code d'accès invalide.";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "유효하지 않은 PIN";
 
 
@@ -112,75 +112,75 @@ namespace QuateTia.Screenpresso
             {
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "Impossibile connettersi all'utenza, per favore riprova il processo di connessione";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "No se puede conectar a la cuenta, repita el procedimiento de conexión.";
 
                     // The trailing note is only a comment. The ChineseTrad case below returns its
                     // own literal, so editing one never changes the other.
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "无法连接到该帐户，请重新连接。"; //Traditional: 無法連接此帳號, 請重新連線.
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "無法連接此帳號, 請重新連線.";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Es konnte keine Verbindung mit dem Konto aufgebaut werden, bitte versuchen Sie es erneut.";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "Bu hesaba bağlanılamıyor, lütfen bağlantı işlemini tekrar deneyiniz.";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "ანგარიშთან დაკავშირება შეუძლებელია, გთხოვთ, გაიმეოროთ დაკავშირების პროცესი.";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "Неможливо під’єднатись до облікового запису, будь ласка, повторіть процедуру з’єднання."; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "Невозможно подключиться к учётной записи. Пожалуйста, повторите процесс подключения.";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "Błąd połączenia z kontem, proszę ponowić próbę połączenia";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "Kan ikke kontakte kontoen. Prøv igen.";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Nem lehetséges csatlakozni a fiókhoz, kérlek próbáld újra a kapcsolódási folyamatot.";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "Contact met het account is niet mogelijk, probeer het opnieuw.";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "Vänligen logga in på kontot, försök igen med anslutningsprocessen.";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "Není možné se připojit k účtu, opakujte spojení.";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Kan ikke koble til kontoen, vennligst forsøk tilkoblingsprosessen på nytt.";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "غير قادر علي الاتصال بالحساب ، الرجاء اعاده محاولة عمليه الاتصال"; 
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Não foi possível conectar-se a conta. Por favor, repita o processo de conexão.";
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "Não foi possível ligar-se à conta. Por favor, repita o processo de ligação.";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Không thể kết nối với tài khoản, vui lòng thử lại quy trình kết nối.";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "アカウントに接続できません。もう一度接続してください。";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Impossible de se connecter au compte, recommencez la procédure de connexion.";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "계정에 연결할 수 없습니다. 연결 절차를 다시 시도하세요.";
 
 
@@ -209,76 +209,76 @@ namespace QuateTia.Screenpresso
                     // character is drawn underlined, and Alt plus it activates the control, so
                     // "&Consenti" gives Alt+C. To show a real ampersand, the text must contain
                     // "&&".
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "&Consenti l'accesso a {0}";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "&Dar acceso a {0}";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "授予{0}权限"; //Traditional: 授予{0}權限
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "授予{0}權限";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "&Erlauben Sie {0} den Zugang";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "İ&mtiyazlı {0} erişim";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "{0}-თან წვდომის &დაშვება";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "&Дозволити доступ на {0}"; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "&Разрешить доступ на {0}";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "&Zezwól na dostęp do konta {0}";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "&Tillad {0} adgang";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "{0} hozzáférés en&gedélyezése";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "&Verleen {0} toegang";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "&Bevilja {0} åtkomst";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "&Udělit přístup pro {0}";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "&Gi {0} tilgang";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "منح {0} الوصول";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "&Permitir acesso ao {0}";
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "&Permitir acesso ao {0}";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         // Some translations put the access key in brackets after the text, as
                         // "(&G)". This keeps the same Alt+G as the English text while leaving the
                         // translated words unmarked.
                         return "Cấp quyền truy cập cho {0} (&G)";
                     
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "{0}のアクセスを許可する";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "&Donner l'accès à {0}";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "{0}에 액세스 권한 부여(&G)";
 
 
@@ -301,73 +301,73 @@ namespace QuateTia.Screenpresso
             {
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "&Completa la registrazione";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "&Finalizar el registro";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "完成注册(&F)";
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "完成註冊(&F)";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Registrierung &abschließen";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "Kayıt &sonu";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "რეგისტრაციის &დასრულება";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "&Завершити реєстрацію"; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "&Окончание регистрации";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "&Dokończ rejestrację";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "&Afslut registrering";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Reg&isztráció befejezése";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "&Einde registratie";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "&Avsluta registrering";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "&Dokončit registraci";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "&Fullfør registrering";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "&انتهاء التسجيل"; 
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "&Finalizar processo de registo";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "&Finalizar registro";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Hoàn tất đăng ký (&F)";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "登録を完了します。";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "&Finir l'enregistrement";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "등록 완료(&F)";
 
 
@@ -390,73 +390,73 @@ namespace QuateTia.Screenpresso
                 // that appears in the translated word.
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "C&ondividi...";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "Comp&artir...";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "共享(&A)...";
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "共享(&A)...";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Tei&len...";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "P&aylaşım...";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "გაზი&არება...";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "По&ділитись..."; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "Поделиться...";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "&Udostępnianie...";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return " &Del ...";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "&Megosztás...";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "&Delen...";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "&Delar...";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "&Sdílet...";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Deling...";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "مش&اركة"; 
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "P&artilhar...";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Comp&artilhar...";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Chi&a sẻ...";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "共有...";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "P&artage...";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "공유(&A)...";
 
 
@@ -476,73 +476,73 @@ namespace QuateTia.Screenpresso
             {
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "URL corta";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "Acortar URLs";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "短网址"; //Traditional: 短網址
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "短網址";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Kürzere URLs";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "Kısa URL'ler";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "მოკლე ბმულები";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "Короткі посилання"; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "Короткие Url-адреса";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "Skrócone odnośniki";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "Kortere URL'er";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Rövidebb URL-ek";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "Korte URLs";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "Kortare URLs";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "Zkrácené URL";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Kortere URLs";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "اقصر الروابط"; 
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "URLs curtos";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Endereços curtos";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Rút gọn URL";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "短縮URL";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Raccourcir les Urls";
                         
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "URL 단축";
 
 
@@ -563,75 +563,75 @@ namespace QuateTia.Screenpresso
             {
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "&Utente";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         // The space before the colon appears in most of these labels and is part
                         // of the shown text.
                         return "Nombre de &usuario :";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "用户名(&U)";
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "用户名稱(&U)";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Ben&utzername:";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "K&ullanıcı adı :";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "მომხმარებელი :";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "&Ім’я користувача:"; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "&Имя пользователя:";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "&Nazwa użytkownika :";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "Br&ugernavn";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Felhasználónév :";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "&Gebruikersnaam :";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "&Användarnamn :";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "&Uživatelské jméno :";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Br&ukernavn :";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "&اسم المستخدم :"; 
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "Nome de &utilizador :";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Nome de &usuário :";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Tên người dùng (&U):";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "ユーザー名：";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Nom d'&utilisateur :";
                         
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "사용자 이름(&U):";
 
 
@@ -650,73 +650,73 @@ namespace QuateTia.Screenpresso
             {
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "Guarda le demo";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "Ver demostraciones";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "查看Demo"; //Traditional: 查看Demo
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "查看Demo";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Demos ansehen";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "Tanıtımı izle";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "სადემონსტრაციო ვიდეოს ნახვა";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "Переглянути демонстрації"; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "Смотреть Демонстрацию";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "Obejrzyj dema";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "Se demoer";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Bemutatók megtekintése";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "Demo bekijken";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "Titta på demos";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "Shlédnout ukázky";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Se på demoer";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "مشاهدة العروض "; 
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "Ver demonstrações";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Assistir demonstração";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Xem bản minh họa";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "デモを見る";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Voir des démos";
                         
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "데모 보기";
 
 
@@ -740,73 +740,73 @@ namespace QuateTia.Screenpresso
                 // trim or add punctuation based on the English text.
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "Invia le tue immagini a {0} in un click!";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "Enviar sus imágenes a {0} con un click!";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "单击将你的文件发送至 {0}!";
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "单击將你的文件發送至 {0}!";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Senden Sie Ihre Dateien mit einem Klick zu {0}!";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "Dosyalarınızı tek tıklamayla buraya {0} gönderin!";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "გააგზავნეთ თქვენი სურათები {0}-ზე ერთი დაჭერით!";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "Надіслати Ваші зображення у {0} в один притиск!"; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "Отправьте свои изображения на {0} одним щелчком!";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "Wyślij swoje obrazy na {0}'a poprzez 1 kliknięcie";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "Send dine filer til {0} med ét enkelt klik!";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Küldd el a képeidet egy kattintással ide: {0}!";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "Verzend je bestanden in één klik naar {0}!";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "Skicka dina filer till {0} med ett klick!";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "Odešlete vaše soubory na {0} jedním kliknutím!";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Send filene dine til {0} med ett klikk!";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "ارسل صورك الى {0} في نقرة واحدة"; 
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Envie suas imagens para o {0} com um clique!";
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "Envie os seus ficheiros para {0} num só clique !";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Gửi tệp của bạn đến {0} chỉ với một cú nhấp chuột!";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "ワンクリックで{0}に画像を送る!";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Envoyez vos fichiers vers {0} en un clic !";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "클릭 한 번으로 {0}에 파일을 보내세요!";
 
 
@@ -832,73 +832,73 @@ namespace QuateTia.Screenpresso
                 // argument is meant to be a bare name without added spacing or punctuation.
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "Utente {0}";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "Cuenta {0}";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "{0} 帐户"; //Traditional: {0} 帳戶
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "{0} 帳戶";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "{0} Konto";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "{0} hesabı";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "{0}-ის ანგარიში";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "Обліковий запис {0}"; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "Учётная запись на {0}";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "Konto {0}";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "{0} konto";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "{0} fiók";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "{0} account";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "{0} konto";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "{0}ový účet";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "{0} konto";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "{0} الحساب"; 
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "{0} conta";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Conta no {0}";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Tài khoản {0}";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "アカウント{0}";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Compte {0}";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "{0} 계정";
 
 
@@ -918,73 +918,73 @@ namespace QuateTia.Screenpresso
             {
                 switch(lang)
                 {
-                    case Languages.Languages.Italian:
+                    case Languages.Italian:
                         return "Per favore attendi il caricamento della pagina...";
 
-                    case Languages.Languages.Spanish:
+                    case Languages.Spanish:
                         return "Espere por favor mientras se carga la página...";
 
-                    case Languages.Languages.Chinese:
+                    case Languages.Chinese:
                         return "正在读取页面请稍后..."; //Traditional: 正在讀取頁面請稍候...
 
-                    case Languages.Languages.ChineseTrad:
+                    case Languages.ChineseTrad:
                         return "正在讀取頁面請稍候...";
 
-                    case Languages.Languages.German:
+                    case Languages.German:
                         return "Bitte warten Sie während die Seite lädt...";
                      
-                    case Languages.Languages.Turkish:
+                    case Languages.Turkish:
                         return "Sayfa yüklenirken lütfen bekleyiniz...";
 
-                    case Languages.Languages.Georgian:
+                    case Languages.Georgian:
                         return "გთხოვთ, მოიცადოთ ვიდრე გვერდი ჩაიტვირთება...";
 
-                    case Languages.Languages.Ukrainian:  
+                    case Languages.Ukrainian:  
                         return "Будь ласка, зачекайте поки завантажується сторінка..."; 
 
-                    case Languages.Languages.Russian:
+                    case Languages.Russian:
                         return "Пожалуйста, подождите пока страница загрузится...";
 
-                    case Languages.Languages.Polish:
+                    case Languages.Polish:
                         return "Proszę czekać podczas ładowania strony...";
 
-                    case Languages.Languages.Danish:
+                    case Languages.Danish:
                         return "Vent, siden indlæses...";
 
-                    case Languages.Languages.Hungarian:
+                    case Languages.Hungarian:
                         return "Kérlek várj, amíg az oldal betölt...";
 
-                    case Languages.Languages.Dutch:
+                    case Languages.Dutch:
                         return "Wacht a.u.b. tijdens het laden van de pagina...";
 
-                    case Languages.Languages.Swedish: 
+                    case Languages.Swedish: 
                         return "Var god vänta under tiden sidan laddas ....";
 
-                    case Languages.Languages.Czech:
+                    case Languages.Czech:
                         return "Počkejte dokud se stránka nahrává...";
 
-                    case Languages.Languages.Norwegian:
+                    case Languages.Norwegian:
                         return "Vennligst vent under innlasting av siden...";
 
-                    case Languages.Languages.Arabic:
+                    case Languages.Arabic:
                         return "الرجاء الانتظار حتى يتم تحميل الصفحة..."; 
 
-                    case Languages.Languages.Portuguese:
+                    case Languages.Portuguese:
                         return "Por favor, aguarde enquanto a página é carregada...";
 
-                    case Languages.Languages.Brazilian:
+                    case Languages.Brazilian:
                         return "Por favor, aguarde enquanto a página é carregada...";
 
-                    case Languages.Languages.Vietnamese:
+                    case Languages.Vietnamese:
                         return "Vui lòng chờ trang tải xong...";
 
-                    case Languages.Languages.Japanese:
+                    case Languages.Japanese:
                         return "しばらくお待ちください。ページロード中...";
 
-                    case Languages.Languages.French:
+                    case Languages.French:
                         return "Patientez pendant le chargement de la page...";
 
-                    case Languages.Languages.Korean:
+                    case Languages.Korean:
                         return "페이지를 불러오는 동안 기다려 주세요...";
 
 

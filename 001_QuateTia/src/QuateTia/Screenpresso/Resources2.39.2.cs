@@ -6,15 +6,9 @@ namespace QuateTia.Screenpresso
 /// later without a case of its own. The strings are verbatim literals, so a backslash is taken as
 /// written and a quote inside one must be doubled.
 /// </summary>
-public static class Resources2
+public static partial class Resources2
 {
-	/// <summary>
-	/// Read by every getter at call time and never cached here. A text already assigned to a
-	/// control keeps its old language until the property is read again.
-	/// </summary>
-	private static Languages lang;
 
-	public static string Password => @"密碼";
 
 	/// <summary>
 	/// Plain text with no '&amp;', so it gives no access key in any language.

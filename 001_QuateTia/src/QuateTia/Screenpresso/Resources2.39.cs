@@ -18,16 +18,8 @@ namespace QuateTia.Screenpresso
     /// no instance and no initialisation call, and any property may be read at any time, in any
     /// order.
     /// </summary>
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// This is the language that decides every returned text. Each getter reads it again on
-        /// every call instead of caching a result, so a change shows up on the very next read. It
-        /// is private, so only members of this class can assign it; the getters here only read it.
-        /// Because it is static, one value serves every caller at once, and two screens reading
-        /// through this class always receive texts in the same language.
-        /// </summary>
-        static Languages lang;
 
         /// <summary>
         /// Caption text for images. Its language switch has no default section, so a lang value

@@ -265,69 +265,6 @@ namespace QuateTia.Screenpresso
 
             }
         }
-        public static string Album
-        {
-            get
-            {
-                switch (lang)
-                {
-                    case Languages.Spanish:
-                        return "Album :";
-                    case Languages.Chinese:
-                        return "相册 :";
-                    case Languages.ChineseTrad:
-                        return "相簿 :";
-                    case Languages.German:
-                        return "Album:";
-                    case Languages.Turkish:
-                        return "Albüm :";
-                    case Languages.Georgian:
-                        return "ალბომი :";
-                    case Languages.Russian:
-                        return "Альбом:";
-                    case Languages.Portuguese:
-                        return "Álbum :";
-                    case Languages.Brazilian:
-                        return "Álbum :";
-                    case Languages.Japanese:
-                        return "アルバム :";
-                    case Languages.Arabic:
-                        return "الالبوم :";
-                    case Languages.Italian:
-                        return "Album :";
-                    case Languages.Ukrainian:
-                        return "Альбом:";
-                    case Languages.Polish:
-                        return "Album :";
-                    case Languages.Danish:
-                        return "Album :";
-                    case Languages.Hungarian:
-                        return "Album :";
-                    case Languages.Dutch:
-                        return "Album :";
-                    case Languages.Swedish:
-                        return "Album :";
-                    case Languages.Czech:
-                        // This Czech value has no trailing colon, unlike every other Album value.
-                        // Any layout that expects a colon at the end must not depend on it here.
-                        return "Album";
-                    case Languages.Norwegian:
-                        return "Album :";
-                    case Languages.Vietnamese:
-                        return "Album:";
-                    case Languages.Korean:
-                        return "앨범:";
-                    case Languages.French:
-                        return "Album :";
-                    default:
-                        // The English fallback for Album keeps a space before the colon ("Album
-                        // :"). The other English defaults, such as "Photoset:" and "Gallery:",
-                        // have none.
-                        return "Album :";
-                }
-
-            }
-        }
 
         /// <summary>
         /// Chinese, ChineseTrad, Brazilian and Italian return this caption with no colon. Every

@@ -6,24 +6,8 @@ namespace QuateTia.Screenpresso
     /// the string it got and does not follow a later change of lang; it has to be read and assigned
     /// again.
     /// </summary>
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// Every switch below reads this field on each access, and nothing is cached, so a change
-        /// takes effect on the next property read. Until something assigns it, it holds the enum's
-        /// zero value, which picks whichever Languages member is declared as zero.
-        /// </summary>
-        private static Languages lang;
-        /// <summary>
-        /// A get-only auto-property can only be given a value by an initializer or the static
-        /// constructor. So these five do not follow lang the way the switch-based properties do,
-        /// and their text is fixed once the type initializes.
-        /// </summary>
-        public static string Edit { get; }
-        public static string Exit { get; }
-        public static string Start { get; }
-        public static string Open { get; }
-        public static string Video { get; }
 
         public static string OpenWith
         {

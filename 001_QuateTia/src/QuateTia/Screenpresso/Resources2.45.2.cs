@@ -28,17 +28,6 @@ namespace QuateTia.Screenpresso
         /// </summary>
         public static string ExecuteScript { get { switch (lang){ case Languages.Russian:return "Выполнить сценарий";case Languages.Portuguese:return "Executar script";case Languages.Brazilian:return "Executar script";case Languages.Spanish:return "Ejecutar el script";case Languages.Chinese:return "执行脚本";case Languages.ChineseTrad:return "執行腳本";case Languages.German:return "Skript ausführen";case Languages.Turkish:return "Komut dosyasını çalıştır";case Languages.Georgian:return "სკრიპტის შესრულება";case Languages.Japanese:return "スクリプトを実行";case Languages.Arabic:return "تنفيذ البرنامج النصي";case Languages.Italian:return "Esegui script";case Languages.Ukrainian:return "Виконати скрипт";case Languages.Polish:return "Wykonaj skrypt";case Languages.Danish:return "Kør script";case Languages.Hungarian:return "Szkript végrehajtása";case Languages.Dutch:return "Script uitvoeren";case Languages.Swedish:return "Kör skript";case Languages.Czech:return "Spustit skript";case Languages.Norwegian:return "Kjør skript";case Languages.Vietnamese:return "Chạy tập lệnh";case Languages.Korean:return "스크립트 실행";case Languages.French:return "Exécute le script";default:return "Execute script";} } }
         /// <summary>
-        /// The Arabic text puts "&lt;&lt;" after the words instead of "&gt;&gt;" before them,
-        /// following right-to-left reading. Code that tests for or strips a leading "&gt;&gt; "
-        /// will not match the Arabic string.
-        /// </summary>
-        public static string MoreInfo { get { switch (lang){ case Languages.Russian:return ">> Узнать больше";case Languages.Portuguese:return ">> Mais informação";case Languages.Brazilian:return ">> Mais informações";case Languages.Spanish:return ">> Más información";case Languages.Chinese:return ">> 更多资讯";case Languages.ChineseTrad:return ">> 更多資訊";case Languages.German:return ">> Weitere Informationen";case Languages.Turkish:return ">> Daha fazla bilgi";case Languages.Georgian:return ">> დაწვრილებით";case Languages.Japanese:return ">> 詳細情報";case Languages.Arabic:return "معلومات اكثر<<";case Languages.Italian:return ">> Maggiori informazioni";case Languages.Ukrainian:return ">> Більше інформації";case Languages.Polish:return ">> Więcej informacji";case Languages.Danish:return ">> Mere info";case Languages.Hungarian:return ">> Több információ";case Languages.Dutch:return ">> Meer informatie";case Languages.Swedish:return ">> Mer info";case Languages.Czech:return ">> Více informací";case Languages.Norwegian:return ">> Mer info";case Languages.Vietnamese:return ">> Thông tin thêm";case Languages.Korean:return ">> 자세히 알아보기";case Languages.French:return ">> En savoir plus";default:return ">> More info";} } }
-        /// <summary>
-        /// Has no placeholder, so it cannot carry the underlying error detail. Adding one means
-        /// supplying it in the default and in each of the 23 translated cases.
-        /// </summary>
-        public static string FailedToRetrieveStartMenuForAllPrograms { get { switch (lang){ case Languages.Russian:return "Невозможно исправить меню 'Пуск' для всех программ.";case Languages.Portuguese:return "Falha ao obter o menu Iniciar para todos os programas.";case Languages.Brazilian:return "Falha ao obter o menu Iniciar para todos os programas.";case Languages.Spanish:return "Fallo al recuperar el menú de inicio para todos los programas.";case Languages.Chinese:return "所有程序的开始菜单检索失败.";case Languages.ChineseTrad:return "所有程式的開始菜單檢索失敗.";case Languages.German:return "Das Startmenü für 'Alle Programme' konnte nicht gefunden werden.";case Languages.Turkish:return "Tüm programlar için başlat menüsünün alınması başarısız oldu.";case Languages.Georgian:return "სტარტ-მენიუში - ყველა პროგრამის მოძიება ვერ მოხერხდა.";case Languages.Japanese:return "全プログラムのスタートメニューを取得できませんでした。";case Languages.Arabic:return "اخفق في استرجاع قائمة البداية لكل البرامج.";case Languages.Italian:return "Impossibile recuperare il menu Avvio per tutti i programmi.";case Languages.Ukrainian:return "Не вдалось виправити меню „Пуск“ для всіх програм";case Languages.Polish:return "Błąd podczas przywracania menu start dla wszystkich programów. :";case Languages.Danish:return "Kunne ikke hente startmenu for alle programmer.";case Languages.Hungarian:return "Start menü lekérése minden program számára nem sikerült.";case Languages.Dutch:return "Ophalen start menu voor alle programma's mislukt";case Languages.Swedish:return "Det gick inte att hämta startmenyn för alla program.";case Languages.Czech:return "Nepodařilo se získat nabídku Start pro všechny programy.";case Languages.Norwegian:return "Kunne ikke hente startmenyen for alle programmer.";case Languages.Vietnamese:return "Không thể tìm menu Bắt đầu cho tất cả chương trình.";case Languages.Korean:return "모든 프로그램의 시작 메뉴를 찾지 못했습니다.";case Languages.French:return "Impossible de trouver le menu démarrer pour tous les programmes.";default:return "Failed to retrieve startmenu for all programs.";} } }
-        /// <summary>
         /// The Norwegian case returns exactly the same English sentence as the default. Any change
         /// to the English wording has to be made in both places, or the two will drift apart. No
         /// placeholder is used, so the text can be shown as returned.
@@ -56,5 +45,60 @@ namespace QuateTia.Screenpresso
         /// callers must format the name in rather than prefix it to a translated word.
         /// </summary>
         public static string OMediaPlayer { get { switch (lang){ case Languages.Russian:return "Проигрыватель {0}";case Languages.Portuguese:return "{0} media player";case Languages.Brazilian:return "Reprodutor de mídia do {0}";case Languages.Spanish:return "Reproductor de medios de {0}";case Languages.Chinese:return "{0} 体媒播放器";case Languages.ChineseTrad:return "{0} 體媒播放器";case Languages.German:return "{0} Media Player";case Languages.Turkish:return "{0} ortam yürütücüsü";case Languages.Georgian:return "{0}-ს მედია დასაკრავი";case Languages.Japanese:return "{0} メディアプレーヤー";case Languages.Arabic:return "{0} مشغل اعلامي";case Languages.Italian:return "{0} media player";case Languages.Ukrainian:return "Програвач {0}";case Languages.Polish:return "{0} odtwarzacz";case Languages.Danish:return "{0} medieafspiller";case Languages.Hungarian:return "{0} mádialejátszó";case Languages.Dutch:return "{0} media speler";case Languages.Swedish:return "{0} mediaspelare";case Languages.Czech:return "{0} přehrávač";case Languages.Norwegian:return "{0} medieavspiller";case Languages.Vietnamese:return "Trình phát phương tiện {0}";case Languages.Korean:return "{0} 미디어 플레이어";case Languages.French:return "Lecteur vidéo de {0}";default:return "{0} media player";} } }
+
+        public static string ScriptExplanations1 {
+            get {
+                switch (lang) {
+                    case Languages.Spanish:
+                        return "La función de Scripting permite a los desarrolladores especificar procesos personalizados para ser ejecutados sobre elementos seleccionados en el espacio de trabajo.";
+                    case Languages.Chinese:
+                        return "脚本功能允许开发人员对工作区窗口内执行选定的对象进行特定的自定义处理.";
+                    case Languages.ChineseTrad:
+                        return "腳本功能允許開發人員對工作區視窗內執行選定的對象進行特定的自定義處理.";
+                    case Languages.German:
+                        return "Die Skripting-Funktion erlaubt es Entwicklern, benutzerdefinierte Prozesse zu spezifizieren und auf ausgewählte Elemente im Arbeitsbereich anzuwenden.";
+                    case Languages.Turkish:
+                        return "Komut dosyası özelliği; geliştiricilerin çalışma alanı pencerelerindeki seçili öğeler üzerinde gerçekleştirilecek özel işlemleri belirtmelerine imkan tanır.";
+                    case Languages.Georgian:
+                        return "სკრიპტინგის შესაძლებლობა შემქმნელებს საშუალებას აძლევს განსაზღვრონ სპეციალური ოპერაციები მითითებულ ელემენტებზე.";
+                    case Languages.Russian:
+                        return "Функция Сценарии позволяет разработчикам устанавливать пользовательскую обработку изображений, которая будет выполняться на выбранных изображениях в окне истории.";
+                    case Languages.Portuguese:
+                        return "A funcionalidade de scripting permite aos programadores codificar processamento específico a ser executado sobre itens seleccionados em janelas de histórico.";
+                    case Languages.Brazilian:
+                        return "A função de script permite aos programadores codificar processamento específico a ser executado sobre itens selecionados em janelas de histórico.";
+                    case Languages.Japanese:
+                        return "スクリプト機能によりワークスペースで選択した項目に対してカスタム処理を実行することができます。";
+                    case Languages.Arabic:
+                        return "البرمجة ميزة تسمح للمطورين لتحديد معالجة مخصصة لتنفيذه على العناصر المحددة في نافذة مكان العمل";
+                    case Languages.Italian:
+                        return "Le funzioni di scripting permettono agli sviluppatori di specificare processi personalizzati sugli elementi selezionati nella finestra dello storico";
+                    case Languages.Ukrainian:
+                        return "Функція „Скрипти“ дозволяє розробникам визначити замовлену обробку зображень, що буде застосовуватись до вибраних елементів у вікні робочого простору.";
+                    case Languages.Polish:
+                        return "Funkcja skryptowania pomaga programistom w określeniu niestandardowego przetwarzania danych na wybranym(ych) elemencie(tach) w oknie historii.";
+                    case Languages.Danish:
+                        return "Scriptfunktionen giver mulighed for at afvikle tilpassede processer på valgte emner i arbejdsområdet";
+                    case Languages.Hungarian:
+                        return "A szkriptelés lehetővé teszi a fejlesztők számára, hogy egyéni folyamatokat határozhassanak meg, amely a kiválasztott elemeken hajtódik végre a munkaterület ablakokban.";
+                    case Languages.Dutch:
+                        return "Met de scripting functie kunnen ontwikkelaars gespecificeerde klantwensen uitvoeren in geselecteerde item(s) in de windows werkomgeving.";
+                    case Languages.Swedish:
+                        return "Scripting-funktionen tillåter utvecklare att ange anpassad bearbetning till utvalda objekt i Windows-arbetsytan.";
+                    case Languages.Czech:
+                        return "Funkce skriptování umožňuje vývojářům specifikovat vlastní zppracování vybraných položek v oknech pracovního prostoru.";
+                    case Languages.Norwegian:
+                        return "Skriptfunksjon lar utviklere spesifisere tilpasset behandling som skal utføres på utvalgte elementer i arbeidsområdevinduer.";
+                    case Languages.Vietnamese:
+                        return "Tính năng tập lệnh cho phép nhà phát triển chỉ định các xử lý tùy chỉnh để áp dụng cho các mục đã chọn trong cửa sổ không gian làm việc.";
+                    case Languages.Korean:
+                        return "스크립트 기능을 통해 개발자는 작업 공간 창에서 선택한 항목에 적용할 사용자 지정 처리를 정의할 수 있습니다.";
+                    case Languages.French:
+                        return "La fonctionnalité de scripting permet aux développeurs de spécifier des actions à réaliser sur les éléments sélectionnés dans l'espace de travail.";
+                    default:
+                        return "Scripting feature allows developers to specify custom processing to be performed on selected items(s) in workspace windows.";
+                }
+            }
+        }
     }
 }

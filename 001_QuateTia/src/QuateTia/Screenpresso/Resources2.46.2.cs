@@ -5,15 +5,8 @@ namespace QuateTia.Screenpresso
 	/// literal, so a getter never throws and never returns null. The result depends only on the
 	/// value of lang at the moment of the read.
 	/// </summary>
-	public static class Resources2
+	public static partial class Resources2
 	{
-		/// <summary>
-		/// The selected display language, read by every getter below. As an enum field with no
-		/// initialiser it starts at whichever Languages member has the underlying value zero. Each
-		/// property reads it on every call, so a change affects only later reads. Text already
-		/// handed to a control keeps the old language until the property is read again.
-		/// </summary>
-		static Languages lang;
 		/// <summary>
 		/// Pattern shared by every property in this class: one case per translated language, and a
 		/// default branch that returns English. A Languages member with no case here, including one
@@ -209,63 +202,6 @@ namespace QuateTia.Screenpresso
 						return "{0}이(가) 설치되지 않았습니다.";
 					default:
 						return "{0} is not installed.";
-				}
-			}
-		}
-		public static string Video
-		{
-			get 
-			{
-				switch (lang)
-				{
-					case Languages.Spanish:
-						return "Video";
-					case Languages.Chinese:
-						return "视频";
-					case Languages.ChineseTrad:
-						return "視頻";
-					case Languages.German:
-						return "Video";
-					case Languages.Georgian:
-						return "ვიდეო";
-					case Languages.Russian:
-						return "Видео";
-					case Languages.Portuguese:
-						return "Vídeo";
-					case Languages.Brazilian:
-						return "Vídeo";
-					case Languages.Japanese:
-						return "動画";
-					case Languages.Arabic:
-						return "الفيديو";
-                    case Languages.Italian:
-                        return "Video";
-                    case Languages.Ukrainian:
-                        return "Відео";
-                    case Languages.French:
-                        return "Vidéo";
-                    case Languages.Polish:
-                        return "Wideo";
-                    case Languages.Danish:
-                        return "Video";
-                    case Languages.Hungarian:
-                        return "Videó";
-                    case Languages.Dutch:
-                        return "Video";
-                    case Languages.Swedish:
-                        return "Video";
-					case Languages.Turkish:
-                        return "Video";
-					case Languages.Czech:
-                        return "Video";
-					case Languages.Norwegian:
-                        return "Video";
-					case Languages.Vietnamese:
-                        return "Video";	
-					case Languages.Korean:
-						return "동영상";
-					default:
-						return "Video";
 				}
 			}
 		}
@@ -830,5 +766,85 @@ namespace QuateTia.Screenpresso
 
 
 
+
+		/// <summary>
+		/// Every property here reads the shared lang value on each get and stores nothing, so a
+		/// language change takes effect the next time a text is read. A language value without its
+		/// own case falls through to default, which holds the English text.
+		/// </summary>
+		public static string GenerateScript
+		{
+			get
+			{
+				// The switch has one case per language and a default. A language added to
+				// Languages returns the fallback text until a case is added here and in every
+				// other property of this class.
+				switch (lang)
+				{
+					case Languages.Spanish:
+						return "&Generar script";
+					case Languages.Chinese:
+						return "脚本的生成";
+					case Languages.ChineseTrad:
+						return "腳本的生成";
+					case Languages.German:
+						return "Skript &generieren";
+					case Languages.Turkish:
+						return "Komut dosyası &oluştur";
+					case Languages.Georgian:
+						return "&სკრიპტის შექმნა";
+					case Languages.Russian:
+						return "&Создать сценарий";
+					case Languages.Portuguese:
+						return "&Gerar script";
+					// Brazilian and Portuguese return identical text here, but each still needs
+					// its own case. A change to one does not carry over to the other.
+					case Languages.Brazilian:
+						return "&Gerar script";
+					case Languages.Japanese:
+						return "&スクリプト生成";
+					case Languages.Arabic:
+						return "توليد سيناريو&";
+					case Languages.Italian:
+						return "&Genera script";
+					// In Ukrainian the '&' sits after the first letter, so the access key is the
+					// second letter of the word, not the first.
+					case Languages.Ukrainian:
+						return "З&генерувати скрипт";
+					case Languages.Polish:
+						return "&Generuj skrypt";
+					case Languages.Danish:
+						return "Opret script";
+					// In Hungarian the '&' sits after the first letter, so the access key is "k",
+					// not "S".
+					case Languages.Hungarian:
+						return "Sz&kript létrehozása";
+					case Languages.Dutch:
+						return "&Maak het script";
+					case Languages.Swedish:
+						return "&Generera skript";
+					case Languages.Czech:
+						return "&Vytvořit skript";
+					case Languages.Norwegian:
+						return "&Generer skript";
+					// Vietnamese and Korean do not put '&' inside the translated words. They
+					// append "(&G)", which keeps the Latin G as the access key even though their
+					// text does not start with that letter.
+					case Languages.Vietnamese:
+						return "Tạo tập lệnh (&G)";
+					case Languages.Korean:
+						return "스크립트 생성(&G)";
+					case Languages.French:
+						return "&Générer le script";
+					// The '&' goes before the letter used as the access key when the label is
+					// shown by a control that treats '&' as the mnemonic prefix. It is not
+					// displayed, so "&Generate script" shows as "Generate script" with G as the
+					// key. Each translation picks its own letter, so duplicate access keys can
+					// only be checked per language.
+					default:
+						return "&Generate script";
+				}
+			}
+		}
 	}
 }

@@ -6,20 +6,11 @@ namespace QuateTia.Screenpresso
 	/// the English text in the default branch, so adding a language to the enum never throws, it
 	/// just shows English until cases are added.
 	/// </summary>
-	public static class Resources2
+	public static partial class Resources2
 	{
-		/// <summary>
-		/// Read on every property access and never cached here, so a new value shows up in texts
-		/// fetched after it changes. Texts already assigned to controls stay in the old language
-		/// until they are read and assigned again.
-		/// </summary>
-		private static Languages lang;
 
-		public static string Configure { get; }
 
-		public static string Codec { get; }
 
-		public static string Support { get; }
 
 		/// <summary>
 		/// A composite format string: {0} is filled by string.Format with the caller's argument,

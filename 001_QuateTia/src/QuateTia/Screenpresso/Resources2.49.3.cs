@@ -372,5 +372,70 @@ namespace QuateTia.Screenpresso
                 }
             }
         }
+
+        /// <summary>
+        /// Returns a short action label with no placeholders and no access-key marker. It can be
+        /// used directly as menu or button text.
+        /// </summary>
+        public static string LockSourceImage
+        {
+            get
+            {
+                // Like the other properties, this uses one case per language. The value is read
+                // fresh each time the getter is called.
+                switch (lang)
+                {
+                    case Languages.Spanish:
+                        return "Bloquear la imagen fuente";
+                    case Languages.Chinese:
+                        return "锁定源图像";
+                    case Languages.ChineseTrad:
+                        return "鎖定源圖像";
+                    case Languages.German:
+                        return "Quelldatei sperren";
+                    case Languages.Turkish:
+                        return "Kaynak görüntüyü kilitle";
+                    case Languages.Georgian:
+                        return "წყარო სურათის ჩაკეტვა";
+                    case Languages.Russian:
+                        return "Блокировать исходное изображение";
+                    case Languages.Portuguese:
+                        return "Bloquear a fonte da imagem";
+                    case Languages.Brazilian:
+                        return "Bloquear imagem de origem";
+                    case Languages.Japanese:
+                        return "ソースイメージを保存";
+                    case Languages.Arabic:
+                        return "اقفل الصورة المصدرية";
+                    case Languages.Italian:
+                        return "Blocca l'immagine sorgente";
+                    case Languages.Ukrainian:
+                        return "Блокувати початкове зображення";
+                    case Languages.Polish:
+                        return "Zablokuj obraz źródłowy";
+                    case Languages.Danish:
+                        return "Lås kildebilledet";
+                    case Languages.Hungarian:
+                        return "Forráskép zárolása";
+                    case Languages.Dutch:
+                        return "Blokkeer het bron beeld";
+                    case Languages.Swedish:
+                        return "Låsa källbilden";
+                    case Languages.Czech:
+                        return "Zamknout zdrojový obrázek";
+                    case Languages.Norwegian:
+                        return "Lås kildebildet";
+                    case Languages.Vietnamese:
+                        return "Khóa ảnh nguồn";
+                    case Languages.Korean:
+                        return "원본 이미지 잠금";
+                    case Languages.French:
+                        return "Mémoriser l'image source";
+                    // English text returned for any language without a case above.
+                    default:
+                        return "Lock the source image";
+                }
+            }
+        }
     };
 }

@@ -7,7 +7,7 @@
  * result is never null and nothing is formatted or looked up at run time. Adding a status means
  * adding a case to every block, or that status shows only the generic failure line.
  */
-using static SettingsForms.UpdateChecker;
+using static ImageEditor.UpdateChecker;
 
 namespace QuateTia.Screenpresso
 {

@@ -8,20 +8,8 @@
  * very next read of any property.
  */
 namespace QuateTia.Screenpresso {
-    public static class Resources2 {
-        /// <summary>
-        /// Shared selector that every getter below reads. Each switch evaluates it once per call,
-        /// so a single read returns text in one language only, even if another thread changes the
-        /// value during the call; the next read picks up the new value. Because the field is
-        /// static, one value applies to every caller in the application domain.
-        /// </summary>
-        private static Languages lang;
+    public static partial class Resources2 {
 
-        public static string Open { get; }
-        public static string Image { get; }
-        public static string Install { get; }
-        public static string Support { get; }
-        public static string Copy { get; }
 
         /// <summary>
         /// Internal, so only code in this assembly can read this notice, unlike the public labels.

@@ -2,55 +2,6 @@ namespace QuateTia.Screenpresso
 {
     public static partial class Resources2
     {
-        /// <summary>
-        /// Each property in this partial class returns a fixed literal for the current lang and
-        /// never null, because every path through its switch returns a string. A "&amp;" marks the
-        /// access key in a Windows menu or button caption: the next letter is underlined and can be
-        /// reached with Alt. Write "&amp;&amp;" for a literal ampersand. An entry without "&amp;"
-        /// has no access key in that language. A duplicate case label is a compile error, so each
-        /// language appears at most once per property.
-        /// </summary>
-        public static string Edit
-        {
-            get
-            {
-                // lang is read again on every access and nothing is cached here. A change of
-                // language therefore shows at the next read, while text a caller has already taken
-                // stays in the old language. Any value without its own case gets the English
-                // default, including values added to Languages later. Listing default first
-                // changes nothing, because C# matches every case label before it falls back to
-                // default.
-                switch (lang)
-                {
-                    default: return "&Edit...";
-                    case Languages.Spanish: return "&Editar...";
-                    // Entries like this one add the access key in parentheses after the label, as
-                    // in "(&E)". This keeps the same Latin shortcut letter as English when the
-                    // label's own script has no letter to mark.
-                    case Languages.Chinese: return "编辑(&E)...";
-                    case Languages.French: return "&Editer...";
-                    case Languages.Korean: return "편집(&E)...";
-                    case Languages.German: return "B&earbeiten...";
-                    case Languages.Turkish: return "&Düzenle...";
-                    case Languages.Georgian: return "&რედაქტირება...";
-                    case Languages.Russian: return "Изменить...";
-                    case Languages.Brazilian: return "&Editar...";
-                    case Languages.Japanese: return "編集...";
-                    case Languages.Arabic: return "&تحرير....";
-                    case Languages.Italian: return "&Modifica...";
-                    case Languages.Ukrainian: return "&Змінити";
-                    case Languages.Polish: return "Edytuj...";
-                    case Languages.Danish: return "R&edigér...";
-                    case Languages.Hungarian: return "&Szerkesztés...";
-                    case Languages.Dutch: return "&Wijzig...";
-                    case Languages.Swedish: return "&Redigera...";
-                    case Languages.Czech: return "&Upravit...";
-                    case Languages.ChineseTrad: return "編輯(&E)...";
-                    case Languages.Norwegian: return "&Rediger...";
-                    case Languages.Vietnamese: return "Chỉnh sửa (&E)...";
-                }
-            }
-        }
 
         public static string Exit
         {

@@ -4,12 +4,7 @@ namespace QuateTia.Screenpresso {
     /// current language and returns a literal string. Any language without its own case falls
     /// through to the English default, so adding a language to the enum needs no change here.
     /// </summary>
-    public static class Resources2 {
-        /// <summary>
-        /// Read on every property access and never cached, so a change to this value shows in the
-        /// next text that is fetched.
-        /// </summary>
-        static Languages lang;
+    public static partial class Resources2 {
         /// <summary>
         /// Label text for a filter field. In Windows Forms an ampersand marks the following
         /// character as the access key, and it is drawn underlined. A literal ampersand would have

@@ -64,66 +64,6 @@ namespace QuateTia.Screenpresso {
             }
         }
         /// <summary>
-        /// Heading for the overlay's placement option. It uses the same lookup as Tool: each listed
-        /// language returns its own text and every other value falls back to English.
-        /// </summary>
-        public static string Position {
-            get {
-                switch (lang) {
-                    case Languages.Spanish:
-                        return "Posición";
-                    case Languages.Chinese:
-                        return "位置";
-                    case Languages.ChineseTrad:
-                        return "位置";
-                    case Languages.German:
-                        return "Position";
-                    case Languages.Turkish:
-                        return "Durum";
-                    case Languages.Georgian:
-                        return "თანამდებობა";
-                    case Languages.Russian:
-                        return "Должность";
-                    case Languages.Portuguese:
-                        return "Posição";
-                    case Languages.Brazilian:
-                        return "Posição";
-                    case Languages.Japanese:
-                        return "位置";
-                    case Languages.Arabic:
-                        return "موقع";
-                    case Languages.Italian:
-                        return "Posizione";
-                    case Languages.Ukrainian:
-                        return "Позиція";
-                    case Languages.Polish:
-                        return "Pozycja";
-                    case Languages.Danish:
-                        return "Position";
-                    case Languages.Hungarian:
-                        return "Pozíció";
-                    case Languages.Dutch:
-                        return "Positie";
-                    case Languages.Swedish:
-                        return "Position";
-                    case Languages.Czech:
-                        return "Pozice";
-                    case Languages.Norwegian:
-                        return "Stilling";
-                    case Languages.Vietnamese:
-                        return "Vị trí";
-                    case Languages.Korean:
-                        return "위치";
-                    case Languages.French:
-                        return "Position";
-                }
-                // Several languages above return the same word as this fallback ("Position"). They
-                // still have their own cases, so removing one would not change what it shows,
-                // because the fallback text is identical.
-                return "Position";
-            }
-        }
-        /// <summary>
         /// Corner placement label. Chinese and ChineseTrad are separate cases with different text,
         /// so the two Chinese variants never share one entry here.
         /// </summary>

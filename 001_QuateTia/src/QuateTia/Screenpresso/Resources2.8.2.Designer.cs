@@ -379,5 +379,77 @@ namespace QuateTia.Screenpresso {
                 }
             }
         }
+
+        /// <summary>
+        /// Each property here returns the text for the current value of lang, and English when that
+        /// value has no case. Every get re-reads lang and builds nothing, so a language change
+        /// shows on the next read without any cache to reset.
+        /// </summary>
+        public static string CreateUnbrandedDocuments
+        {
+            // Nothing is stored between calls. Two reads of this property can differ if lang
+            // changes in between.
+            get
+            {
+                // There is no default label. Any Languages value without a case leaves the switch
+                // and gets the English text, including values added to the enum later. Dutch has
+                // no case in this property, so it gets English here.
+                switch (lang)
+                {
+                    case Languages.Spanish:
+                        return "Crear documentos sin marca con la versión PRO";
+                    case Languages.Chinese:
+                        return "用专业版创建无标识文件";
+                    // Traditional Chinese is its own enum value and never falls back to the
+                    // Chinese case above. A language needs its own case in every property to be
+                    // translated there.
+                    case Languages.ChineseTrad:
+                        return "用專業版創建無標識文件";
+                    case Languages.German:
+                        return "Erstellen Sie mit der PRO-Version Dokumente ohne Wasserzeichen";
+                    case Languages.Turkish:
+                        return "PRO sürümü ile damgasız belgeler oluşturunuz";
+                    case Languages.Georgian:
+                        return "არაბრენდირებული დოკუმენტის შექმნა პრო ვერსიით";
+                    case Languages.Ukrainian:
+                        return "Створення документів без реклами з Професійною версію";
+                    case Languages.Russian:
+                        return "Создание документов без рекламы с Профессиональной версией";
+                    case Languages.Portuguese:
+                        return "Criar documentos sem marca com a versão PRO";
+                    // Brazilian and Portuguese are separate values with separate texts. Neither
+                    // one falls back to the other.
+                    case Languages.Brazilian:
+                        return "Crie documentos sem marca d'água com a versão PRO";
+                    case Languages.Japanese:
+                        return "プロフェッショナル版では作成したドキュメントにロゴが入りません。";
+                    case Languages.Arabic:
+                        return "اصنع ملفات غير موسومة بواسطة النسخة المحترفة";
+                    case Languages.Italian:
+                        return "Crea documenti senza marchio con la versione PRO";
+                    case Languages.Polish:
+                        return "Twórz niebrandowane dokumenty z wersją PRO";
+                    case Languages.Danish:
+                        return "Opret dokumenter uden logo med PRO versionen";
+                    case Languages.Hungarian:
+                        return "Megjelölés nélküli dokumentumok létrehozása a PRO változattal";
+                    case Languages.Swedish:
+                        return "Skapa omärkta dokument med PRO-versionen";
+                    case Languages.Czech:
+                        return "Vytvářejte neoznačené soubory s PRO verzí";
+                    case Languages.Norwegian:
+                        return "Opprett dokumenter uten logo med PRO-versjonen";
+                    case Languages.Vietnamese:
+                        return "Tạo tài liệu không có logo với phiên bản PRO";
+                    case Languages.Korean:
+                        return "PRO 버전으로 로고 없는 문서 만들기";
+                    case Languages.French:
+                        return "Créer des documents sans publicité avec la version PRO";
+                }
+                // This is the fallback for every language not matched above. It has no
+                // placeholder, so it can be shown as is.
+                return "Create unbranded documents with PRO version";
+            }
+        }
     }
 }

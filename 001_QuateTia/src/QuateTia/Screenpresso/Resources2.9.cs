@@ -15,14 +15,8 @@ namespace QuateTia.Screenpresso
     /// The class is static and its only state is the language field, so every property reads the
     /// same shared value and there is no instance to create or pass around.
     /// </summary>
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// Holds the language that every getter switches on; being static, one value applies to the
-        /// whole process. It is not readonly, so it can change while the program runs. It has no
-        /// initializer, so until it is assigned it holds the default value of the enum.
-        /// </summary>
-        static Languages lang;
         /// <summary>
         /// Template for the notice shown after a capture is saved, with {0} as its only slot; for
         /// example, with German selected and the argument "X", formatting gives "Aufnahme

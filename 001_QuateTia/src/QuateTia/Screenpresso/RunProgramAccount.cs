@@ -121,7 +121,7 @@ namespace QuateTia.Screenpresso
 					// passed by their own path.
 					input[i] = ExtensionHelper.GetMediaType(filePaths[i], true) == MediaType.Image ? BorderEffectRenderer.ConvertToTempPng(filePaths[i]) : filePaths[i];
 				}
-				AnalyticsHub.Instance.TrackEvent("Sharing", SharingType.ToString(), filePaths.Length.ToString());
+				ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", SharingType.ToString(), filePaths.Length.ToString());
 
 				IList<string> argumentsPerRun = ProgramRunner.ExpandTemplate(Arguments, input);
 				// Without waiting there is no timeout, error report, output dialog or clipboard
@@ -164,7 +164,7 @@ namespace QuateTia.Screenpresso
 					return task.GetAwaiter().GetResult();
 				}
 
-				using (var progress = new ProgressForm(string.Format(Resources2.Running0, Identifier),
+				using (var progress = new ImageEditor.ProgressForm(string.Format(Resources2.Running0, Identifier),
 					(_, __) => cancellation.Cancel(), ProgressBarStyle.Marquee))
 				{
 					// The dialog cannot close before the task completes. ShowDialog therefore

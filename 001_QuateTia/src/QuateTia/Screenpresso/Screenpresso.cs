@@ -366,6 +366,8 @@ namespace QuateTia.RalreTro
     {
         Default = 0,
         NewTabButton = 1,
+        /// <summary>A page holding content: the default kind.</summary>
+        ContentTabPage = Default,
     }
 
     public enum XTabScrollButtonType
@@ -386,6 +388,8 @@ namespace QuateTia.RalreTro
         Mouse = 0,
         Key = 1,
         Code = 2,
+        /// <summary>Set through the Value property: set by code.</summary>
+        ValueProperty = Code,
     }
 }
 
@@ -642,93 +646,5 @@ namespace QuateTia.XThirdParties.Zip.Compression
         /// characters get a smaller encoding.
         /// </summary>
         HuffmanOnly = 2
-    }
-}
-
-namespace LibVLCSharp.Shared
-{
-    public interface IVideoView
-    {
-
-        MediaPlayer MediaPlayer { get; set; }
-    }
-
-    public enum AudioOutputChannel
-    {
-        /// <summary>
-        /// Minus one marks a failed query rather than a channel layout.
-        /// </summary>
-        Error = -1,
-        Stereo = 1,
-        RStereo = 2,
-        Left = 3,
-        Right = 4,
-        Dolbys = 5,
-    }
-
-    public enum DialogQuestionType
-    {
-        Normal = 0,
-        Warning = 1,
-        Critical = 2,
-    }
-
-    public delegate Task DisplayError(string title, string text);
-
-    public delegate Task DisplayLogin(Dialog dialog, string title, string text, string defaultUsername, bool askStore, CancellationToken token);
-
-    public delegate Task DisplayProgress(Dialog dialog, string title, string text, bool indeterminate, float position, string cancelText, CancellationToken token);
-
-    public delegate Task DisplayQuestion(Dialog dialog, string title, string text, DialogQuestionType type, string cancelText, string firstActionText, string secondActionText, CancellationToken token);
-
-    /// <summary>
-    /// Native code calls this delegate through a function pointer. Keep a managed reference to the
-    /// instance for as long as it is registered, or the garbage collector may free it while native
-    /// code still holds the pointer.
-    /// </summary>
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    public delegate void ExitCallback();
-
-    public enum FromType
-    {
-        FromPath = 0,
-        FromLocation = 1,
-        AsNode = 2,
-    }
-
-    /// <summary>
-    /// The gap at 1 follows libvlc's own level numbering. An incoming level of 1 has no name here.
-    /// </summary>
-    public enum LogLevel
-    {
-        Debug = 0,
-        Notice = 2,
-        Warning = 3,
-        Error = 4,
-    }
-
-    public enum MediaDiscovererCategory
-    {
-        Devices = 0,
-        Lan = 1,
-        Podcasts = 2,
-        Localdirs = 3,
-    }
-
-    /// <summary>
-    /// The numbering starts at 1, so the default value 0 does not correspond to any parse outcome.
-    /// </summary>
-    public enum MediaParsedStatus
-    {
-        Skipped = 1,
-        Failed = 2,
-        Timeout = 3,
-        Done = 4,
-    }
-
-    public enum MediaSlaveType
-    {
-        Subtitle = 0,
-        Audio = 1,
     }
 }

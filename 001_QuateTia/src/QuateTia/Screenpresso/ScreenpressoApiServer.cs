@@ -323,14 +323,14 @@ namespace QuateTia.Screenpresso
         if (!noBrowserExtension && screenpressoApiRequest.Png != null)
         {
           step = "1";
-          UsageStatistics.Instance.Track("Api", (object) "CaptureReceived");
+          ImageEditor.LicenseManager2.Tracker.TrackEvent("Api", "CaptureReceived");
           EditableImageMetadata _editableImageMetadata = screenpressoApiRequest.Url == null ? (EditableImageMetadata) null : new EditableImageMetadata()
           {
             Url = screenpressoApiRequest.Url
           };
           // Pipe callbacks arrive off the UI thread, so the thumbnail is added through Invoke on
           // the main form.
-          App.Instance.MainForm.Invoke((Delegate) new MethodInvoker(() => App.Instance.MainForm.Thumbnails.AddFromBitmap(screenpressoApiRequest.GetImage(), ref step, null, _editableImageMetadata)));
+          App.Instance.Workspace.Invoke((Delegate) new MethodInvoker(() => App.Instance.Workspace.Thumbnails.AddFromBitmap(screenpressoApiRequest.GetImage(), ref step, null, _editableImageMetadata)));
           responseData = new ScreenpressoApiResponse().Serialize();
         }
         else

@@ -63,6 +63,17 @@ namespace QuateTia.Screenpresso
         {
         }
 
+        protected bool HasDestinationFolder(string destinationFolder)
+        {
+            if (string.IsNullOrEmpty(destinationFolder))
+            {
+                logger.Warn(nameof(HasDestinationFolder), 0, "form", GetType().Name);
+                XMessageBox.Show(this, Resources2.SelectDestinationFolderBeforeSending, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return false;
+            }
+            return true;
+        }
+
         protected virtual void OnCancel()
         {
             DialogResult = DialogResult.Cancel;

@@ -1,3 +1,4 @@
+using UploadDialog = global::ImageEditor.SpCloudSharingForm;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -86,23 +87,23 @@ namespace QuateTia.Screenpresso
 			if ((filePaths == null) || (filePaths.Length < 1))
 				return;
 
-			if (!App.main.Settings.FirstTimeSettings.ScreenpressoCloudLicenseAgreed)
+			if (!App.Instance.Settings.FirstTimeSettings.ScreenpressoCloudLicenseAgreed)
 			{
-				using (LicenseAgreementDialog slc = new LicenseAgreementDialog())
+				using (SettingsForms.CloudTermsForm slc = new SettingsForms.CloudTermsForm())
 				{
 					if (slc.ShowDialog(parent) != DialogResult.OK)
 						return;
 				}
 				// Set only after OK, so cancelling asks again next time.
-				App.main.Settings.FirstTimeSettings.ScreenpressoCloudLicenseAgreed = true;
+				App.Instance.Settings.FirstTimeSettings.ScreenpressoCloudLicenseAgreed = true;
 			}
 
 			// The check is strictly greater, so the notice first shows when the count reaches 501.
 			// Declining it cancels the upload.
-			if (!AnalyticsHub.ValidLicense && numberOfUploads > 500)
+			if (!ImageEditor.LicenseManager2.ValidLicense && numberOfUploads > 500)
 			{
-				using (LicenseService lrf = new LicenseService(SharingName,
-					DialogKind.CloudLimit, null, null))
+				using (ImageEditor.PurchaseForm lrf = new ImageEditor.PurchaseForm(SharingName,
+					ImageEditor.FeatureTier.Ignorable, null, null))
 				{
 					if (lrf.ShowDialog(parent) != DialogResult.OK)
 						return;

@@ -466,7 +466,7 @@ namespace QuateTia.Screenpresso
             customGripper.Hide();
         }
 
-        public override DrawableSettingsForm CreateSettingsForm()
+        public override SettingsForms.DrawableSettingsForm CreateSettingsForm()
         {
             return new TextBubbleSettingsForm(this);
         }

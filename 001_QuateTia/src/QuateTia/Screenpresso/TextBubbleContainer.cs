@@ -64,7 +64,7 @@ namespace QuateTia.Screenpresso
         /// New bubbles start from Clone() of the app-wide TextBubbleSettings.
         /// </summary>
         public TextBubbleContainer(EffectPictureBox parent)
-            : base(parent, App.aidy.Settings.TextBubbleSettings.Clone())
+            : base(parent, App.Instance.Settings.TextBubbleSettings.Clone())
         {
         }
 
@@ -73,7 +73,7 @@ namespace QuateTia.Screenpresso
         /// writes.
         /// </summary>
         public TextBubbleContainer(SerializationInfo info, StreamingContext ctxt)
-            : base(info, App.aidy.Settings.TextBubbleSettings.Clone(), ctxt)
+            : base(info, App.Instance.Settings.TextBubbleSettings.Clone(), ctxt)
         {
             // The label has to exist before its Text is assigned from the stored "text" value.
             ChildLabel = new Label();

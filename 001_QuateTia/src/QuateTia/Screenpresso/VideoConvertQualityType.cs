@@ -5,6 +5,7 @@ namespace QuateTia.Screenpresso {
         /// </summary>
         Normal,
         Low,
-        High
+        High,
+        VeryHigh
     }
 }

@@ -105,7 +105,7 @@ namespace QuateTia.Screenpresso
 
 		public string LblVideo => QuateTia.Screenpresso.Resources2.Video;
 
-		public string LblRecord => string.Format(QuateTia.Screenpresso.Resources2.OToStartAndStopTheRecording, new object[1] { QuateTia.Screenpresso.App.ahpv.Settings.CaptureShortcutKey });
+		public string LblRecord => string.Format(QuateTia.Screenpresso.Resources2.OToStartAndStopTheRecording, new object[1] { QuateTia.Screenpresso.App.Instance.Settings.CaptureShortcutKey });
 
 		public string LblMicrophoneSound => QuateTia.Screenpresso.Resources2.MicrophoneSound;
 
@@ -131,7 +131,7 @@ namespace QuateTia.Screenpresso
 
 		public string LblSettings => "_" + QuateTia.Screenpresso.Resources2.Settings;
 
-		public bool SettingsVisible => !QuateTia.Screenpresso.App.ahpv.Policies.NoSettings;
+		public bool SettingsVisible => !QuateTia.Screenpresso.App.Instance.Policies.NoSettings;
 
 		public System.Windows.Rect Rect
 		{
@@ -227,7 +227,7 @@ namespace QuateTia.Screenpresso
 				}
 				// Holds the id of the device that would be used, or null, in which case no entry
 				// is checked unless IsSameDevice matches null.
-				string text = QuateTia.Screenpresso.AudioCapture.GetInputDeviceToUse(QuateTia.Screenpresso.App.ahpv.Settings, array, null)?.Id;
+				string text = QuateTia.Screenpresso.AudioCapture.GetInputDeviceToUse(QuateTia.Screenpresso.App.Instance.Settings, array, null)?.Id;
 				DeviceMenuInfo[] array2 = new DeviceMenuInfo[array.Length];
 				// Here ID is the position in the device array, while the webcam menu uses each
 				// device's own Index.
@@ -341,7 +341,7 @@ namespace QuateTia.Screenpresso
 					// settings entry.
 					return new DeviceMenuInfo[0];
 				}
-				string webcamId = QuateTia.Screenpresso.App.ahpv.Settings.VideoWebcamId;
+				string webcamId = QuateTia.Screenpresso.App.Instance.Settings.VideoWebcamId;
 				DeviceMenuInfo[] array2 = new DeviceMenuInfo[array.Length];
 				for (int i = 0; i < array.Length; i++)
 				{
@@ -526,9 +526,9 @@ namespace QuateTia.Screenpresso
 			}
 		}
 
-		public System.Windows.Forms.Keys CaptureVideoWebcamShortcutKey => QuateTia.Screenpresso.App.ahpv.Settings.CaptureVideoWebcamShortcutKey;
+		public System.Windows.Forms.Keys CaptureVideoWebcamShortcutKey => QuateTia.Screenpresso.App.Instance.Settings.CaptureVideoWebcamShortcutKey;
 
-		public bool CaptureVideoWebcamAlsoUseWinKey => QuateTia.Screenpresso.App.ahpv.Settings.CaptureVideoWebcamAlsoUseWinKey;
+		public bool CaptureVideoWebcamAlsoUseWinKey => QuateTia.Screenpresso.App.Instance.Settings.CaptureVideoWebcamAlsoUseWinKey;
 
 		public bool ZoomVisible
 		{
@@ -546,9 +546,9 @@ namespace QuateTia.Screenpresso
 			}
 		}
 
-		public System.Windows.Forms.Keys CaptureVideoZoomShortcutKey => QuateTia.Screenpresso.App.ahpv.Settings.CaptureVideoZoomShortcutKey;
+		public System.Windows.Forms.Keys CaptureVideoZoomShortcutKey => QuateTia.Screenpresso.App.Instance.Settings.CaptureVideoZoomShortcutKey;
 
-		public bool CaptureVideoZoomAlsoUseWinKey => QuateTia.Screenpresso.App.ahpv.Settings.CaptureVideoZoomAlsoUseWinKey;
+		public bool CaptureVideoZoomAlsoUseWinKey => QuateTia.Screenpresso.App.Instance.Settings.CaptureVideoZoomAlsoUseWinKey;
 
 		public VideoSizePreset[] Presets
 		{
@@ -665,7 +665,7 @@ namespace QuateTia.Screenpresso
 		/// <summary>
 		/// Maps the stored opacity from 0..255 to 0..1; for example 128 gives about 0.502.
 		/// </summary>
-		public double GrayScreenOpacity => (double)QuateTia.Screenpresso.App.ahpv.Settings.VideoOutScreenOpacity / 255.0;
+		public double GrayScreenOpacity => (double)QuateTia.Screenpresso.App.Instance.Settings.VideoOutScreenOpacity / 255.0;
 
 		public VideoTargetViewModel()
 		{
@@ -677,7 +677,7 @@ namespace QuateTia.Screenpresso
 
 		public void FromSettings()
 		{
-			CustomSettings settings = QuateTia.Screenpresso.App.ahpv.Settings;
+			CustomSettings settings = QuateTia.Screenpresso.App.Instance.Settings;
 			this.AudioRecordMicrophone = settings.AudioRecordMicrophone;
 			this.AudioRecordSystem = settings.AudioRecordSystem;
 			// The index is resolved from settings here, but ToSettings writes it to
@@ -704,7 +704,7 @@ namespace QuateTia.Screenpresso
 		/// </summary>
 		public void ToSettings()
 		{
-			CustomSettings settings = QuateTia.Screenpresso.App.ahpv.Settings;
+			CustomSettings settings = QuateTia.Screenpresso.App.Instance.Settings;
 			settings.AudioRecordMicrophone = this.AudioRecordMicrophone;
 			settings.AudioRecordSystem = this.AudioRecordSystem;
 			settings.VideoSelectedWebcam = this.WebcamDeviceIndex;

@@ -159,7 +159,7 @@ namespace QuateTia.Screenpresso
                 vm.PropertyChanged -= Vm_PropertyChanged;
                 base.OnClosing(e);
             }
-            catch (Exception ex) { Logger.Exception(nameof(OnClosing), ex); Utils.ShowWindowException(this, ex, "VideoToolbarWindow.OnClosing"); }
+            catch (Exception ex) { Logger.Exception(nameof(OnClosing), ex); global::ImageEditor.ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.OnClosing"); }
         }
 
         protected override void OnMouseDown(MouseButtonEventArgs e)
@@ -231,7 +231,7 @@ namespace QuateTia.Screenpresso
                         break;
                 }
             }
-            catch (Exception ex) { Logger.Exception("PropertyChanged", ex); Utils.ShowWindowException(this, ex, "VideoToolbarWindow.PropertyChanged"); }
+            catch (Exception ex) { Logger.Exception("PropertyChanged", ex); global::ImageEditor.ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.PropertyChanged"); }
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace QuateTia.Screenpresso
                                 vm.ReportRecordingDegraded(soundType);
 
                                 // An empty microphone list is not an issue (nothing to record)
-                                if (AudioRecorder.GetAudioInputDevices().Length > 0) { vm.SetRecordingError(VideoTargetViewModel.DeviceKind.Microphone, Utils.GetRootException(ex).Message); }
+                                if (AudioRecorder.GetAudioInputDevices().Length > 0) { vm.SetRecordingError(VideoTargetViewModel.DeviceKind.Microphone, global::ImageEditor.ExceptionReportForm.GetRootException(ex).Message); }
                             }
                         }
                     }
@@ -303,7 +303,7 @@ namespace QuateTia.Screenpresso
                                 vm.ReportRecordingDegraded(soundType);
                                 // Unlike the microphone, a system sound failure always sets the
                                 // error, whatever the device list holds.
-                                vm.SetRecordingError(VideoTargetViewModel.DeviceKind.SystemSound, Utils.GetRootException(ex).Message);
+                                vm.SetRecordingError(VideoTargetViewModel.DeviceKind.SystemSound, global::ImageEditor.ExceptionReportForm.GetRootException(ex).Message);
                             }
                         }
                     }
@@ -343,7 +343,7 @@ namespace QuateTia.Screenpresso
 
         private void BtnRestart_Click(object sender, RoutedEventArgs e)
         {
-            ApplicationWorkflow applicationWorkflow = App.Instance.ApplicationWorkflow;
+            ApplicationWorkflow applicationWorkflow = App.Instance.Workspace;
             Video videoWorkflow = applicationWorkflow.VideoWorkflow;
             // True only when the recording was running and this method pauses it. The finally
             // block uses it so that only a pause made here gets resumed, never a pause the user
@@ -372,13 +372,13 @@ namespace QuateTia.Screenpresso
             {
                 videoWorkflow.Restart();
             }
-            catch (Exception ex) { Logger.Exception(nameof(BtnRestart_Click), ex); Utils.ShowException(null, ex, "VideoToolbarWindow.BtnRestart_Click"); }
+            catch (Exception ex) { Logger.Exception(nameof(BtnRestart_Click), ex); global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "VideoToolbarWindow.BtnRestart_Click"); }
         }
 
         private void BtnPause_Click(object sender, RoutedEventArgs e)
         {
             // Same as the Pause menu item
-            App.Instance.ApplicationWorkflow.menuItemPause.PerformClick();
+            App.Instance.Workspace.menuItemPause.PerformClick();
         }
 
         private void BtnStartStop_Click(object _, RoutedEventArgs __)
@@ -388,7 +388,7 @@ namespace QuateTia.Screenpresso
             {
                 StartStopRequested?.Invoke(this, EventArgs.Empty);
             }
-            catch (Exception ex) { Logger.Exception(nameof(BtnStartStop_Click), ex); Utils.ShowWindowException(this, ex, "VideoToolbarWindow.BtnStartStop_Click"); }
+            catch (Exception ex) { Logger.Exception(nameof(BtnStartStop_Click), ex); global::ImageEditor.ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.BtnStartStop_Click"); }
         }
 
         // Opening: fill the menu with the current devices
@@ -413,7 +413,7 @@ namespace QuateTia.Screenpresso
                 // last opening appear in the list.
                 button.DropDownContextMenu.ItemsSource = webcam ? vm.WebcamMenu : vm.AudioMenu;
             }
-            catch (Exception ex) { e.Cancel = true; Utils.ShowWindowException(this, ex, "VideoToolbarWindow.RefreshInputMenu"); }
+            catch (Exception ex) { e.Cancel = true; global::ImageEditor.ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.RefreshInputMenu"); }
         }
 
         // Click: save the selected device
@@ -434,7 +434,7 @@ namespace QuateTia.Screenpresso
                 StartOrStopMonitoringSound(AudioRecorder.SoundType.Microphone, false);
                 StartOrStopMonitoringSound(AudioRecorder.SoundType.Microphone, vm.AudioRecordMicrophone);
             }
-            catch (Exception ex) { Logger.Exception(nameof(AudioMenuItem_Click), ex); Utils.ShowWindowException(this, ex, "VideoToolbarWindow.AudioMenuItem_Click"); }
+            catch (Exception ex) { Logger.Exception(nameof(AudioMenuItem_Click), ex); global::ImageEditor.ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.AudioMenuItem_Click"); }
         }
 
         private void WebcamMenuItem_Click(object sender, RoutedEventArgs _)
@@ -455,7 +455,7 @@ namespace QuateTia.Screenpresso
                 App.Instance.Settings.VideoSelectedWebcam = webcam.Name;
                 vm.HighlightDevice(webcam.Name);
             }
-            catch (Exception ex) { Logger.Exception(nameof(WebcamMenuItem_Click), ex); Utils.ShowWindowException(this, ex, "VideoToolbarWindow.WebcamMenuItem_Click"); }
+            catch (Exception ex) { Logger.Exception(nameof(WebcamMenuItem_Click), ex); global::ImageEditor.ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.WebcamMenuItem_Click"); }
         }
 
         // Open the video capture settings
@@ -488,7 +488,7 @@ namespace QuateTia.Screenpresso
                 StartOrStopMonitoringSound(AudioRecorder.SoundType.Microphone, vm.AudioRecordMicrophone);
                 StartOrStopMonitoringSound(AudioRecorder.SoundType.System, vm.AudioRecordSystem);
             }
-            catch (Exception ex) { Logger.Exception(nameof(BtnSettings_Click), ex); Utils.ShowWindowException(this, ex, "VideoToolbarWindow.BtnSettings_Click"); }
+            catch (Exception ex) { Logger.Exception(nameof(BtnSettings_Click), ex); global::ImageEditor.ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.BtnSettings_Click"); }
             // This runs even after an exception, because the catch above does not rethrow.
             Topmost = true;
         }

@@ -160,7 +160,7 @@ public partial class WebcamWindow {
 		// The format is set before RenderStream, while the capture pin is still unconnected.
 		ConfigureForBestQuality(captureFilter);
 
-		DsError.ThrowExceptionForHR(captureGraphBuilder.RenderStream(PinCategory.Preview, MediaType.Video, captureFilter, null, null));
+		DsError.ThrowExceptionForHR(captureGraphBuilder.RenderStream(PinCategory.Preview, DirectShowLib.MediaType.Video, captureFilter, null, null));
 
 		// The graph holds its own reference after AddFilter, so this one can be released.
 		Marshal.ReleaseComObject(captureFilter);
@@ -221,7 +221,7 @@ public partial class WebcamWindow {
 		// Any failure here is only logged, and the camera keeps whatever format it already had.
 		try {
 			object videoStreamConfigObj;
-			DsError.ThrowExceptionForHR(this.captureGraphBuilder.FindInterface(PinCategory.Capture, MediaType.Video, sourceFilter, typeof(IAMStreamConfig).GUID, out videoStreamConfigObj));
+			DsError.ThrowExceptionForHR(this.captureGraphBuilder.FindInterface(PinCategory.Capture, DirectShowLib.MediaType.Video, sourceFilter, typeof(IAMStreamConfig).GUID, out videoStreamConfigObj));
 			var videoStreamConfig = (IAMStreamConfig)videoStreamConfigObj;
 
 			try {
@@ -236,7 +236,7 @@ public partial class WebcamWindow {
 				try {
 					var videoInfoHeader = new VideoInfoHeader();
 					Marshal.PtrToStructure(mt.formatPtr, videoInfoHeader);
-					mt.majorType = MediaType.Video;
+					mt.majorType = DirectShowLib.MediaType.Video;
 					mt.subType = bestSupportedQuality.Value.SubType;
 					mt.fixedSizeSamples = true;
 					videoInfoHeader.BmiHeader.Width = bestSupportedQuality.Value.Width;

@@ -194,7 +194,7 @@ namespace QuateTia.Screenpresso
 			// A saved index larger than the device list falls back to the last device. A device
 			// whose path matches the saved id takes priority over the index.
 			int num = Math.Min(vm.WebcamDeviceIndex, devicesOfCat.Length - 1);
-			int num2 = Array.FindIndex(devicesOfCat, (DsDevice device) => string.Equals(device.DevicePath, App.CurrentApp.Settings.VideoWebcamId));
+			int num2 = Array.FindIndex(devicesOfCat, (DsDevice device) => string.Equals(device.DevicePath, App.Instance.Settings.VideoWebcamId));
 			if (num2 >= 0)
 			{
 				num = num2;

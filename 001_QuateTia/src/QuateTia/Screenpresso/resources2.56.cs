@@ -13,15 +13,8 @@ namespace QuateTia.Screenpresso
     /// Holds no per-instance data: the class is static, so every caller in the process reads the
     /// same language choice and the same set of literals.
     /// </summary>
-    public static class Resources2
+    public static partial class Resources2
     {
-        /// <summary>
-        /// Backing store for the chosen language, shared by all getters below. Until something
-        /// assigns it, it holds the default value of the Languages enum, meaning the member whose
-        /// underlying value is zero. If that member has no case in a getter, the English default
-        /// branch answers.
-        /// </summary>
-        private static Languages lang;
         /// <summary>
         /// Plain read/write access to the shared language with no validation or change
         /// notification. A value cast from an integer that names no Languages member is accepted

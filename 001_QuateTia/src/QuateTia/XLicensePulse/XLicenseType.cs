@@ -7,6 +7,7 @@ namespace QuateTia.XLicensePulse {
         LicenseBoundToSoftwareName = 1,
         LicenseBoundToHardDrive = 2,
         LicenseCorporate = 3,
-        LicenseBoundToHardDrive2 = 4
+        LicenseBoundToHardDrive2 = 4,
+        LicenseBoundToHardDriveTimeLimited = 5
     }
 }

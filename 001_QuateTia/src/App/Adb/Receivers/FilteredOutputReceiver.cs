@@ -2,7 +2,7 @@ using Managed.Adb;
 using System;
 using System.Text;
 
-namespace App.Adb.Receivers
+namespace AppParts.Adb.Receivers
 {
     class FilteredOutputReceiver : MultiLineReceiver
     {

@@ -1,0 +1,9 @@
+namespace ImageEditing
+{
+    /// <summary>
+    /// Base of the forms of this namespace: the program's themed form.
+    /// </summary>
+    internal class BaseForm : ImageEditor.ThemedForm
+    {
+    }
+}

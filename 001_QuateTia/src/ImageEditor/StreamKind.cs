@@ -1,0 +1,11 @@
+namespace ImageEditor
+{
+    /// <summary>
+    /// Kind of an AVI stream entry (<see cref="IStreamHeader"/>).
+    /// </summary>
+    internal enum StreamKind
+    {
+        StreamHeader = 0,
+        StreamFormat = 1,
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ImageEditor
+{
+    /// <summary>
+    /// The workspace's virtual list: each item is drawn as its thumbnail, asked from
+    /// ThumbnailProvider, above its title with the filter text highlighted. An item drawn before
+    /// its thumbnail was ready shows the image list's placeholder and is remembered, so that it
+    /// can be repainted once the thumbnail arrives.
+    /// </summary>
+    internal class ThumbnailListView : VirtualSelectionListView
+    {
+        private readonly HashSet<int> placeholders = new HashSet<int>();
+        private readonly HighlightedTextPainter textPainter = new HighlightedTextPainter();
+
+        public ThumbnailListView()
+        {
+            OwnerDraw = true;
+            VirtualMode = true;
+            View = View.LargeIcon;
+            DoubleBuffered = true;
+        }
+
+        public Func<int, Image> ThumbnailProvider { get; set; }
+
+        public Func<int, bool> ThumbnailAvailable { get; set; }
+
+        /// <summary>
+        /// Width of an item, in pixels.
+        /// </summary>
+        public int ThumbnailWidth { get; set; }
+
+        /// <summary>
+        /// Text highlighted in the titles (the filter's).
+        /// </summary>
+        public string HighlightText { get; set; }
+
+        public void ResetPlaceholders()
+        {
+            placeholders.Clear();
+        }
+
+        public bool IsShowingPlaceholder(int index)
+        {
+            return placeholders.Contains(index);
+        }
+
+        public void InvalidateItem(int index)
+        {
+            if (index >= 0 && index < VirtualListSize)
+            {
+                Invalidate(GetItemRect(index));
+            }
+        }
+
+        /// <summary>
+        /// Indices of the items in view, in order.
+        /// </summary>
+        public List<int> GetVisibleIndices()
+        {
+            var indices = new List<int>();
+            if (VirtualListSize == 0) return indices;
+
+            ListViewItem top = TopItem ?? (VirtualListSize > 0 ? Items[0] : null);
+            if (top == null) return indices;
+            for (int index = top.Index; index < VirtualListSize; index++)
+            {
+                Rectangle bounds = GetItemRect(index);
+                if (bounds.Top > ClientRectangle.Bottom) break;
+                if (bounds.IntersectsWith(ClientRectangle)) indices.Add(index);
+            }
+            return indices;
+        }
+
+        protected override void OnDrawItem(DrawListViewItemEventArgs e)
+        {
+            int index = e.ItemIndex;
+            Rectangle bounds = e.Bounds;
+            bool selected = (e.State & ListViewItemStates.Selected) != 0;
+            using (Brush background = new SolidBrush(selected ? SystemColors.Highlight : BackColor))
+            {
+                e.Graphics.FillRectangle(background, bounds);
+            }
+
+            Size imageSize = LargeImageList != null ? LargeImageList.ImageSize : new Size(bounds.Width, bounds.Width);
+            Image thumbnail = ThumbnailAvailable != null && ThumbnailAvailable(index) ? ThumbnailProvider?.Invoke(index) : null;
+            if (thumbnail == null)
+            {
+                placeholders.Add(index);
+                if (LargeImageList != null && LargeImageList.Images.Count > 0)
+                {
+                    thumbnail = LargeImageList.Images[0];
+                }
+            }
+            else
+            {
+                placeholders.Remove(index);
+            }
+            if (thumbnail != null)
+            {
+                float scale = Math.Min(1f, Math.Min((float)imageSize.Width / thumbnail.Width, (float)imageSize.Height / thumbnail.Height));
+                Size drawn = new Size((int)(thumbnail.Width * scale), (int)(thumbnail.Height * scale));
+                Point location = new Point(bounds.Left + (bounds.Width - drawn.Width) / 2, bounds.Top + 2 + (imageSize.Height - drawn.Height) / 2);
+                e.Graphics.DrawImage(thumbnail, new Rectangle(location, drawn));
+            }
+
+            Rectangle textBounds = new Rectangle(bounds.Left, bounds.Top + imageSize.Height + 4, bounds.Width, bounds.Bottom - bounds.Top - imageSize.Height - 4);
+            textPainter.Draw(e.Graphics, e.Item.Text, HighlightText, Font, textBounds, selected ? SystemColors.HighlightText : ForeColor, RightToLeft == RightToLeft.Yes);
+            if (e.Item.Focused && selected) ControlPaint.DrawFocusRectangle(e.Graphics, bounds);
+        }
+    }
+}

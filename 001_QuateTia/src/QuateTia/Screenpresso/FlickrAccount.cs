@@ -1,0 +1,25 @@
+using System.Drawing;
+using System.Xml.Serialization;
+
+namespace QuateTia.Screenpresso
+{
+	/// <summary>
+	/// A Flickr destination that older versions offered. It is kept only so that settings files
+	/// which still hold one load; it has no settings of its own and sends nothing.
+	/// </summary>
+	[XmlType("FlickrAccount")]
+	public class FlickrAccount : SharingAccount
+	{
+		[XmlIgnore]
+		public override CustomSettings.ShareActionType SharingType => CustomSettings.ShareActionType.Flickr;
+
+		[XmlIgnore]
+		public override Bitmap Image16 => null;
+
+		[XmlIgnore]
+		public override Bitmap Image32 => null;
+
+		[XmlIgnore]
+		public override string ImageKey => null;
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for DirectShowLib (the .NET declarations of Windows DirectShow), which no package
+// registry here serves. The ISpecifyPropertyPages interface (members the program calls).
+using System;
+
+namespace DirectShowLib
+{
+    public interface ISpecifyPropertyPages
+    {
+        int GetPages(out DsCAUUID pPages);
+    }
+}

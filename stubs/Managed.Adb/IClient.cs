@@ -1,0 +1,7 @@
+// Stand-in for Managed.Adb (madb): a debuggable process on a device (only held in lists here).
+namespace Managed.Adb
+{
+    public interface IClient
+    {
+    }
+}
