@@ -33,6 +33,7 @@ namespace ImageEditing
         /// start and increased by each progress callback.
         /// </summary>
         private long progress;
+        private long fileTransferred;
         private string accessKey;
         private string secretAccessKey;
         private string region;
@@ -150,6 +151,7 @@ namespace ImageEditing
         {
             // Counters are reset before each upload so the percentage starts from zero.
             progress = 0;
+            fileTransferred = 0;
             totalSize = GetTotalSize(filesPaths);
             using (IAmazonS3 amazonS3 = CreateAmazonS3())
             {
@@ -224,7 +226,12 @@ namespace ImageEditing
         /// </summary>
         private void FileTransferUtilityRequest_UploadProgressEvent(object sender, UploadProgressArgs e)
         {
-            progress += e.IncrementTransferred;
+            // TransferredBytes counts the current file only; it starts again below the last value
+            // when the next file begins.
+            if (e.TransferredBytes < fileTransferred)
+                fileTransferred = 0;
+            progress += e.TransferredBytes - fileTransferred;
+            fileTransferred = e.TransferredBytes;
             FireProgressChanged((int)((progress * 100) / totalSize));
         }
 

@@ -11,6 +11,7 @@ using CapturedCursor = global::ImageEditor.CapturedCursor;
 using ScreenCapture = global::ImageEditor.ScreenCapture2;
 using CursorCapture = global::ImageEditor.CursorInfo2;
 using HdrBitmap = global::ImageEditor.HdrImage;
+using CaptureWindowMaster = global::ImageEditor.CaptureWindowMaster;
 
 namespace ImageEditing
 {
@@ -79,7 +80,7 @@ namespace ImageEditing
                         // The image-relative bounds crop the captured image. The desktop bounds
                         // become the result's Rect and the area recorded in the window context.
                         return DoScreenshotFinish(
-                            FinishCapture(result.ScreenImage, result.ScreenImageSelectedBounds, result.DesktopSelectedBounds, result.Cursor, result.WindowHandle),
+                            FinishCapture(result.ScreenImage, result.ScreenSelectedBounds, result.DesktopSelectedBounds, result.CursorInfo, result.WindowHandle),
                             windowContext, result.DesktopSelectedBounds);
                     }
                     catch (Exception ex)

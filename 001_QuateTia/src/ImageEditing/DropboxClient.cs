@@ -174,7 +174,7 @@ namespace ImageEditing
         /// token_access_type=offline requests a refresh token along with the access token, which
         /// GetAccessToken needs once the access token expires.
         /// </summary>
-        public void Authorize() => BrowserLauncher.OpenInDefaultBrowser(
+        public void Authorize() => global::SettingsForms.AboutBox.OpenInDefaultBrowser(
             $"https://www.dropbox.com/oauth2/authorize?client_id={CLIENT_ID}&response_type=code&token_access_type=offline", false
         );
 
@@ -541,6 +541,34 @@ namespace ImageEditing
             FireProgressChanged((int)(sumSize * 100 / totalSize));
             cancel = CancellationPending;
         }
+
+        #endregion
+
+        #region Names the SettingsForms Dropbox forms use
+
+        public string aire { get => RefreshToken; set => RefreshToken = value; }
+
+        public string airf { get => TokenType; set => TokenType = value; }
+
+        public DateTime airg { get => TokenExpiry; set => TokenExpiry = value; }
+
+        public string airh { get => AccessToken; set => AccessToken = value; }
+
+        public void ihe(string code) => ExchangeAuthorizationCode(code);
+
+        public AccountUsage ihf() => GetSpaceUsage();
+
+        public void iew(string[] filesPaths, string destFolderPath, bool share, object tag) => UploadFilesAsync(filesPaths, destFolderPath, share, tag);
+
+        public void ies(string folderPath, bool recursive, object tag) => ListFolderAsync(folderPath, recursive, tag);
+
+        public void ihg(string folderPath, bool recursive, object tag) => ListFolderAsync(folderPath, recursive, tag);
+
+        public void DoListFolder(string folderPath, bool recursive, object tag) => ListFolderAsync(folderPath, recursive, tag);
+
+        public ListFolderResult iet(string folderPath, bool recursive) => ListFolder(folderPath, recursive);
+
+        public ListFolderResult ieu(string cursor) => ListFolderContinue(cursor);
 
         #endregion
     }

@@ -53,7 +53,7 @@ namespace ImageEditing
 
         /// <summary>
         /// Copies the current border values into the controls. Any exception is reported through
-        /// ErrorReporter with the parent form rather than propagated.
+        /// ExceptionReportForm with the parent form rather than propagated.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {

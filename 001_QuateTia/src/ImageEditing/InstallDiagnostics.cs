@@ -23,29 +23,29 @@ namespace ImageEditing;
 		/// <summary>Collects the installation diagnostics entries (name, value).</summary>
 		internal static List<KeyValuePair<string, string>> Collect()
 		{
-			InstallDeployment deployment = InstallDeployment.Current;
+			ImageEditor.PackageInfo deployment = ImageEditor.PackageInfo.Current;
 			List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 			InstallDiagnostics.Add(entries, Resources2.InstallVersion, (() => AppInfo.FormatVersion(AppInfo.Version)));
 			InstallDiagnostics.Add(entries, Resources2.InstallBuild, (() => "Release, " + RuntimeInformation.FrameworkDescription + ", " + RuntimeInformation.ProcessArchitecture.ToString()));
 			// Packaged installs report the startup task state instead of the Run registry keys.
-			InstallDiagnostics.Add(entries, Resources2.InstallStartWithWindows, (Func<string>) (() => deployment.IsPackaged ? StoreInfo.GetStartupTaskStatus() : InstallDiagnostics.GetStartedWithWindowsInformation()));
+			InstallDiagnostics.Add(entries, Resources2.InstallStartWithWindows, (Func<string>) (() => deployment.IsPackaged ? ImageEditor.Messages.GetStartupTaskStatus() : InstallDiagnostics.GetStartedWithWindowsInformation()));
 			InstallDiagnostics.Add(entries, Resources2.InstallType, (() => InstallDiagnostics.GetInstallType(deployment)));
 			if (deployment.IsPackaged)
 			{
 				if (deployment.AppInstallerUri != (Uri) null)
 					InstallDiagnostics.Add(entries, Resources2.InstallAppInstallerUrl, (() => deployment.AppInstallerUri.ToString()));
-				InstallDiagnostics.Add(entries, Resources2.InstallPackage, (() => deployment.PackageFullName));
+				InstallDiagnostics.Add(entries, Resources2.InstallPackage, (() => deployment.FamilyName));
 			}
 			else if (CustomSettings.PortableMode != PortableModeFlags.None)
 				InstallDiagnostics.Add(entries, Resources2.InstallPortableMode, (() => CustomSettings.PortableMode.ToString()));
-			InstallDiagnostics.Add(entries, Resources2.InstallFolder, (() => deployment.IsPackaged ? deployment.InstallLocation : Path.GetDirectoryName(AppInfo.ExecutablePath)));
+			InstallDiagnostics.Add(entries, Resources2.InstallFolder, (() => deployment.IsPackaged ? deployment.InstallRoot : Path.GetDirectoryName(AppInfo.ExecutablePath)));
 			InstallDiagnostics.Add(entries, Resources2.InstallExecutable, (() => Application.ExecutablePath));
 			// The installed copy is listed only for unpackaged, non-portable runs.
-			if (!deployment.IsPackaged && !AppStoreDetector.IsPortableInstall())
+			if (!deployment.IsPackaged && ImageEditor.Installer.IsRunningFromInstallation())
 				InstallDiagnostics.Add(entries, Resources2.InstallInstalledCopy, (Func<string>) (() => InstallDiagnostics.GetInstalledCopyInformation()));
 			InstallDiagnostics.Add(entries, Resources2.InstallSettingsFile, (() => InstallDiagnostics.GetSettingsFileInformation()));
 			InstallDiagnostics.Add(entries, Resources2.InstallSettingsSearchOrder, (() => InstallDiagnostics.GetSettingsSearchOrder(deployment, CustomSettings.PortableMode, Policies.NoRoaming, Path.GetDirectoryName(AppInfo.ExecutablePath), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.GetTempPath())));
-			InstallDiagnostics.Add(entries, Resources2.InstallSettingsTemplate, (() => InstallDiagnostics.GetSettingsTemplateInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppStoreDetector.ProgramFilesFolder, Path.GetDirectoryName(AppInfo.ExecutablePath))));
+			InstallDiagnostics.Add(entries, Resources2.InstallSettingsTemplate, (() => InstallDiagnostics.GetSettingsTemplateInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), ImageEditor.Installer.ProgramFilesFolder, Path.GetDirectoryName(AppInfo.ExecutablePath))));
 			InstallDiagnostics.Add(entries, Resources2.InstallFfmpeg, (() => InstallDiagnostics.GetFfmpegInformation()));
 			InstallDiagnostics.Add(entries, Resources2.InstallAdb, (() => InstallDiagnostics.GetAdbInformation()));
 			InstallDiagnostics.Add(entries, Resources2.InstallLicense, (() => !ImageEditor.LicenseManager2.ValidLicense ? Resources2.InstallLicenseFree : Resources2.InstallLicensePro));
@@ -106,9 +106,9 @@ namespace ImageEditing;
 			entries.Add(new KeyValuePair<string, string>(name, str));
 		}
 
-		private static string GetInstallType(InstallDeployment deployment)
+		private static string GetInstallType(ImageEditor.PackageInfo deployment)
 		{
-			if (deployment.IsStore)
+			if (deployment.IsStorePackage)
 				return Resources2.InstallTypeStore;
 			if (deployment.IsPackaged)
 			{
@@ -121,7 +121,7 @@ namespace ImageEditing;
 				}
 				return InstallDiagnostics.IsPreviewUri(deployment.AppInstallerUri) ? Resources2.InstallTypeAppInstallerPreview : Resources2.InstallTypeAppInstaller;
 			}
-			string deploymentType = InstallTypeDetector.GetDeploymentType(deployment, AppInfo.ExecutablePath, (CustomSettings.PortableMode & PortableModeFlags.Cmdline) != PortableModeFlags.None);
+			string deploymentType = ImageEditor.InstallTypeDetector.GetDeploymentType(deployment, AppInfo.ExecutablePath, (CustomSettings.PortableMode & PortableModeFlags.Cmdline) != PortableModeFlags.None);
 			switch (deploymentType)
 			{
 				case "EXE portable":
@@ -150,8 +150,8 @@ namespace ImageEditing;
 			// reported.
 			foreach (string str in new string[2]
 			{
-				AppStoreDetector.InstalledExePath,
-				AppStoreDetector.InstalledExePathX86
+				ImageEditor.Installer.ProgramFilesExePath,
+				ImageEditor.Installer.DefaultExePath
 			})
 			{
 				if (File.Exists(str))
@@ -175,7 +175,7 @@ namespace ImageEditing;
 
 		/// <summary>Formats the settings file search order for the current location.</summary>
 		internal static string GetSettingsSearchOrder(
-		  InstallDeployment deployment,
+		  ImageEditor.PackageInfo deployment,
 		  PortableModeFlags portableMode,
 		  bool noRoaming,
 		  string exeFolder,
@@ -226,14 +226,14 @@ namespace ImageEditing;
 		private static string GetFfmpegInformation()
 		{
 			// The first existing candidate wins; later copies are not probed.
-			string path = ((IEnumerable<string>) AppStoreDetector.FfmpegCandidatePaths).FirstOrDefault<string>(new Func<string, bool>(File.Exists));
-			return path == null ? string.Format(Resources2.InstallNotInstalled0, (object) AppStoreDetector.FfmpegFileName) : GetToolDetails(path, "-version", "^ffmpeg version\\s+(\\S+)");
+			string path = ((IEnumerable<string>) ImageEditor.Installer.VideoPackCandidatePaths).FirstOrDefault<string>(new Func<string, bool>(File.Exists));
+			return path == null ? string.Format(Resources2.InstallNotInstalled0, (object) ImageEditor.Installer.FFmpegExeName) : GetToolDetails(path, "-version", "^ffmpeg version\\s+(\\S+)");
 		}
 
 		private static string GetAdbInformation()
 		{
-			string path = new AppStoreDetector((Form) null).FindAdb(false);
-			return path == null ? string.Format(Resources2.InstallNotInstalled0, (object) AppStoreDetector.AdbFileName) : GetToolDetails(path, "version", "^(?:Android Debug Bridge version|Version)\\s+(\\S+)");
+			string path = new ImageEditor.Installer((Form) null).FindAdbPath(false);
+			return path == null ? string.Format(Resources2.InstallNotInstalled0, (object) ImageEditor.Installer.AndroidFolder) : GetToolDetails(path, "version", "^(?:Android Debug Bridge version|Version)\\s+(\\S+)");
 		}
 
 		private static string GetToolDetails(
@@ -326,7 +326,7 @@ namespace ImageEditing;
 		{
 			try
 			{
-				using (RegistryKey key = RegistryRoots.LocalMachine.OpenSubKey(Policies.PolicyKeyPath))
+				using (RegistryKey key = ImageEditor.RegistryRoots.LocalMachineRegistry64.OpenSubKey(Policies.PolicyKeyPath))
 					return InstallDiagnostics.FormatRegistryValues((Func<string, string>) (name =>
 					{
 						// A missing policy key leaves key null, so every policy reads as not
@@ -420,8 +420,8 @@ namespace ImageEditing;
 			// three lines: state, key path, command.
 			foreach (RegistryKey registryKey in new RegistryKey[2]
 			{
-				RegistryRoots.CurrentUser,
-				RegistryRoots.LocalMachine
+				ImageEditor.RegistryRoots.CurrentUserRegistry64,
+				ImageEditor.RegistryRoots.LocalMachineRegistry64
 			})
 			{
 				string str;

@@ -97,7 +97,7 @@ namespace ImageEditing
 		}
 		public static void Authorize(string url)
 		{
-			BrowserLauncher.OpenInDefaultBrowser(url, false);
+			global::SettingsForms.AboutBox.OpenInDefaultBrowser(url, false);
 		}
 		public static bool TryGetAccessToken(string url, string consumerKey, string consumerSecret, string requestToken, string requestTokenSecret, string pinId, out string accessToken, out string accessTokenSecret)
 		{

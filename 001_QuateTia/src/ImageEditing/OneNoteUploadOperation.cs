@@ -1,3 +1,4 @@
+using LiveAccountClient = global::ImageEditor.LiveAccountService;
 using WebRequestHelper = global::ImageEditor.HttpHelper;
 /*
  * Builds an HTML page from captured files and uploads it, together with the files themselves, as
@@ -33,7 +34,7 @@ namespace ImageEditing
 		/// </summary>
 		public OneNoteUploadResponseLink Upload(string[] filesPaths, string title, string description)
 		{
-			string accessToken = EnsureAccessToken(null);
+			string accessToken = GetAccessToken(null);
 			
 			WebRequestHelper.WebFormParams _params = new WebRequestHelper.WebFormParams();
 			StringBuilder slides = new StringBuilder(filesPaths.Length);
@@ -57,7 +58,7 @@ namespace ImageEditing
 					slides.AppendFormat("<p>{0}</p>", GetTextWithBr(metadata.DescriptionAbove));
 				}
 				
-				if (FileFormats.GetMediaType(filePath, false) == MediaType.Image)
+				if (global::ImageEditor.MediaHelper.GetMediaType(filePath, false) == MediaType.Image)
 				{
 					// The name: prefix refers to the form part added above under the same file
 					// name, so the page and the file parts are tied only by that name.

@@ -54,7 +54,7 @@ namespace ImageEditing
         {
             try
             {
-                BrowserLauncher.OpenInDefaultBrowser((string)((XButton)sender).Tag, false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser((string)((XButton)sender).Tag, false);
             }
             catch (Exception ex)
             {
@@ -118,7 +118,7 @@ namespace ImageEditing
         {
             try
             {
-                BrowserLauncher.OpenInDefaultBrowser(lnkUrl.Text, false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(lnkUrl.Text, false);
                 lnkUrl.LinkVisited = false;
             }
             catch (Exception ex)

@@ -110,7 +110,7 @@ namespace ImageEditing
 				for (int i = 0; i < this.filesPaths.Length; i++)
 				{
 					string file = this.filesPaths[i];
-					if (ExtensionHelper.GetMediaTypeFromExtension(file, true) == MediaType.Image)
+					if (global::ImageEditor.MediaHelper.GetMediaType(file, true) == MediaType.Image)
 					{
 						filesPaths[i] = BorderEffectRenderer.GetTempFilePath(file);
 					}

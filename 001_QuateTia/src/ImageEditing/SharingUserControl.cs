@@ -1,3 +1,4 @@
+using SharingHistoryDialog = global::ImageEditor.SharingHistoryForm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

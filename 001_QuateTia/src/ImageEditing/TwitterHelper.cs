@@ -59,7 +59,7 @@ namespace ImageEditing
         public void StartAuthorization()
         {
             OAuthClient.TryGetRequestToken(RequestTokenUrl, ConsumerKey, ConsumerSecret, out requestToken, out requestTokenSecret);
-            BrowserLauncher.OpenInDefaultBrowser(AuthorizeUrl + Uri.EscapeDataString(requestToken), false);
+            global::SettingsForms.AboutBox.OpenInDefaultBrowser(AuthorizeUrl + Uri.EscapeDataString(requestToken), false);
         }
 
         public void CompleteAuthorization(string pin)

@@ -1,3 +1,4 @@
+using UrlShortener = global::SettingsForms.UrlShortener;
 using System;
 using System.Windows.Forms;
 using QuateTia;
@@ -66,7 +67,7 @@ namespace ImageEditing
                 }
 
                 string filepath = imageFilepath;
-                if (FileFormats.hpz(filepath, true) == MediaType.Image)
+                if (global::ImageEditor.MediaHelper.GetMediaType(filepath, true) == MediaType.Image)
                 {
                     filepath = BitmapHelper.hoa(filepath);
                 }

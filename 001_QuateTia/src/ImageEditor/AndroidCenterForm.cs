@@ -136,7 +136,7 @@ namespace ImageEditor
         {
             try
             {
-                using (HelpDialog frm = new HelpDialog())
+                using (AndroidHelpForm frm = new AndroidHelpForm())
                 {
                     frm.ShowDialog(this);
                 }

@@ -27,9 +27,9 @@ internal static class AudioNormalization {
     /// discards the output, so only the measurement is produced.
     /// </summary>
     internal static async Task<double?> MeasureLoudnessAsync(string executable, string video, CancellationToken cancellation) {
-        var report = await ua.hyu(executable, $$$"""-hide_banner -nostats -vn -i "{{{video}}}" -filter:a {{{LoudnormFilter}}} -f null -""", silent: true, cancellationToken: cancellation).ConfigureAwait(false);
+        var report = await AudioExtractor.RunProcessAsync(executable, $$$"""-hide_banner -nostats -vn -i "{{{video}}}" -filter:a {{{LoudnormFilter}}} -f null -""", cancellation).ConfigureAwait(false);
 
-        var stderr = report.hyx;
+        var stderr = report.Error;
         return ReadMeasurement(stderr, "input_i");
     }
 

@@ -162,6 +162,16 @@ namespace ImageEditor
 		/// The form stays open while the colour drop-down or a child form is showing, so closing
 		/// one does not close the settings too.
 		/// </summary>
+		/// <summary>
+		/// Shows the presets popup under the tool button (see PresetPopup).
+		/// </summary>
+		public static void ShowPopup(Control sender)
+		{
+			CustomSettings settings = App.Instance.Settings;
+			ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.BraceSettingsDefault, settings.BraceSettingsExtraList, settings.CurrentBraceSettingsIndex,
+				CreatePresetButton, index => settings.CurrentBraceSettingsIndex = index, PresetsFormControlRemoved, PresetsFormDisposed);
+		}
+
 		protected override bool CanClose()
 		{
 			return !btnColor.IsDropDownVisible && !childFormVisible;

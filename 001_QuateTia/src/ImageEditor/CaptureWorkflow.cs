@@ -155,8 +155,12 @@ namespace ImageEditor
 			this.processing = true;
 			bool keepProcessing = false;
 			string errorTitle = "DoVideoOrScreenshot";
+			CaptureDiagnostics.MarkTrigger(fromHotkey ? "hotkey" : (fromMenu ? "menu" : (fromCommandLine ? "commandLine" : "other")));
 			try
 			{
+				// Held until the workflow ends (EndDoVideoOrScreenshot, or the video target's
+				// Disposed handler), which disposes it.
+				this.captureResource = XDpiAware.Activate("CaptureWorkflow.DoVideoOrScreenshot", true);
 				this.systrayForm.QuickCaptureFormVisible(false);
 				switch (captureType)
 				{
@@ -168,7 +172,7 @@ namespace ImageEditor
 					break;
 				case CaptureType.ScreenshotAutoscroll:
 				case CaptureType.ScreenshotAutoscrollHelp:
-					if (captureType == CaptureType.ScreenshotAutoscrollHelp || !App.ahpv.Settings.FirstTimeSettings.NoLiveScrollHelpForm)
+					if (captureType == CaptureType.ScreenshotAutoscrollHelp || !App.Instance.Settings.FirstTimeSettings.NoLiveScrollHelpForm)
 					{
 						using (ScrollingCaptureHelpForm helpForm = new ScrollingCaptureHelpForm())
 						{
@@ -232,12 +236,12 @@ namespace ImageEditor
 				{
 					return ImageEditing.CaptureService.CaptureRectangle(this.lastRegion.Value, true);
 				}
-				return this.ShowCountdown(false) ? ImageEditing.CaptureService.CaptureRegion(App.ahpv.Settings.CaptureMouseCursor) : null;
+				return this.ShowCountdown(false) ? ImageEditing.CaptureService.CaptureRegion(App.Instance.Settings.CaptureMouseCursor) : null;
 			case CaptureType.ScreenshotRegion:
 			case CaptureType.ScreenshotRect:
 			case CaptureType.ReconizeText:
 			case CaptureType.ReconizeQRCode:
-				return this.ShowCountdown(false) ? ImageEditing.CaptureService.CaptureRegion(App.ahpv.Settings.CaptureMouseCursor) : null;
+				return this.ShowCountdown(false) ? ImageEditing.CaptureService.CaptureRegion(App.Instance.Settings.CaptureMouseCursor) : null;
 			default:
 				CaptureWorkflow.Log.Warn("CaptureScreenshot", 1, new object[]
 				{
@@ -275,7 +279,7 @@ namespace ImageEditor
 			{
 				this.lastRegion = captured;
 			}
-			LicenseManager2.Tracker.hcx("Screenshots", captureType.ToString());
+			LicenseManager2.Tracker.TrackEvent("Screenshots", captureType.ToString());
 			if (captureType == CaptureType.ReconizeText)
 			{
 				this.FinishCaptureReconizeText(bitmap);
@@ -338,7 +342,7 @@ namespace ImageEditor
 						if (process.ProcessName == "chrome")
 						{
 							firstTimeSettings.InstallBrowserExtensionDone = true;
-							AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedChromeExtensionUrl, false);
+							global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedChromeExtensionUrl, false);
 						}
 					}
 				}
@@ -476,7 +480,7 @@ namespace ImageEditor
 			if (App.Instance.Settings.QrcodeOpenBrowser && (text.StartsWith("http://") || text.StartsWith("https://") || text.StartsWith("www.")))
 			{
 				XClipboard.SetText(this.systrayForm, text, false);
-				AboutBox.OpenInDefaultBrowser(text, false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser(text, false);
 				return;
 			}
 			XClipboard.SetText(this.systrayForm, text, true);

@@ -124,6 +124,11 @@ namespace ImageEditor
         public void BeginUpload(string[] filesPaths, string destFolderPath, string preset, object tag)
             => BeginOperation(new ThreadStartWithReturnValue(() => Upload(filesPaths, destFolderPath, preset)), tag);
 
+        // Names the SettingsForms Cloudinary controls use for BeginListDirectoryDetail and BeginUpload.
+        public void ick(string directory, object tag) => BeginListDirectoryDetail(directory, tag);
+
+        public void icl(string[] filesPaths, string destFolderPath, string preset, object tag) => BeginUpload(filesPaths, destFolderPath, preset, tag);
+
         /// <summary>Uploads the specified files paths.</summary>
         /// <param name="filesPaths">The absolute files paths to uploads.</param>
         /// <param name="destFolderPath">The remote folder path.</param>

@@ -21,6 +21,53 @@ namespace ImageEditor
 		private readonly XButton stop;
 		private CancellationTokenSource testCancellation;
 
+		/// <summary>
+		/// Lays out its own controls: a description, the status line, the log box, then Run, Stop,
+		/// the proxy settings and Close in a row at the bottom.
+		/// </summary>
+		public ConnectionTestForm()
+		{
+			Text = Resources2.ConnectionDiagnosticsTitle;
+			ClientSize = new Size(560, 420);
+			StartPosition = FormStartPosition.CenterParent;
+
+			Label description = new Label { Text = Resources2.ConnectionDescription, AutoSize = false, Location = new Point(12, 36), Size = new Size(536, 32) };
+			status = new System.Windows.Forms.Label { AutoSize = false, Location = new Point(12, 72), Size = new Size(536, 20), Font = new Font(Font, FontStyle.Bold) };
+			details = new System.Windows.Forms.TextBox
+			{
+				Multiline = true,
+				ReadOnly = true,
+				ScrollBars = ScrollBars.Vertical,
+				Location = new Point(12, 96),
+				Size = new Size(536, 270),
+				Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right
+			};
+
+			run = CreateButton(this, Resources2.ConnectionRun, 0);
+			stop = CreateButton(this, Resources2.ConnectionStop, 1);
+			XButton proxy = CreateButton(this, Resources2.ConfigureProxyServer, 2);
+			close = CreateButton(this, Resources2.Close, 3);
+			close.DialogResult = DialogResult.Cancel;
+			stop.Enabled = false;
+			run.Click += StartTest;
+			stop.Click += StopTest;
+			proxy.Click += ShowSettings;
+
+			FlowLayoutPanel buttons = new FlowLayoutPanel
+			{
+				Location = new Point(12, 376),
+				Size = new Size(536, 36),
+				Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right
+			};
+			buttons.Controls.AddRange(new Control[] { run, stop, proxy, close });
+
+			Controls.Add(description);
+			Controls.Add(status);
+			Controls.Add(details);
+			Controls.Add(buttons);
+			CancelButton = close;
+		}
+
 		protected override async void OnShown(EventArgs e)
 		{
 			base.OnShown(e);

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.CustomSettings;
+using static QuateTia.Screenpresso.CustomSettings;
 using QuateTia.Screenpresso.Properties;
 using QuateTia.RalreTro;
 
@@ -169,31 +169,31 @@ namespace ImageEditor
 		/// The format buttons act as a radio group. If none of the other buttons is checked, the
 		/// result falls back to PDF.
 		/// </summary>
-		public DocumentFileType OutputFileType
+		public CustomSettings.DocumentFileType OutputFileType
 		{
 			get
 			{
 				if (this.btnDocx.Checked)
 				{
-					return DocumentFileType.DOCX;
+					return CustomSettings.DocumentFileType.DOCX;
 				}
 				if (this.btnHtml.Checked)
 				{
-					return DocumentFileType.HTML;
+					return CustomSettings.DocumentFileType.HTML;
 				}
 				if (this.btnGif.Checked)
 				{
-					return DocumentFileType.GIF;
+					return CustomSettings.DocumentFileType.GIF;
 				}
 				if (this.btnPng.Checked)
 				{
-					return DocumentFileType.PNG;
+					return CustomSettings.DocumentFileType.PNG;
 				}
 				if (this.btnJpg.Checked)
 				{
-					return DocumentFileType.JPG;
+					return CustomSettings.DocumentFileType.JPG;
 				}
-				return DocumentFileType.PDF;
+				return CustomSettings.DocumentFileType.PDF;
 			}
 		}
 
@@ -203,15 +203,15 @@ namespace ImageEditor
 			{
 				switch (this.OutputFileType)
 				{
-				case DocumentFileType.DOCX:
+				case CustomSettings.DocumentFileType.DOCX:
 					return "docx";
-				case DocumentFileType.HTML:
+				case CustomSettings.DocumentFileType.HTML:
 					return "html";
-				case DocumentFileType.GIF:
+				case CustomSettings.DocumentFileType.GIF:
 					return "gif";
-				case DocumentFileType.PNG:
+				case CustomSettings.DocumentFileType.PNG:
 					return "png";
-				case DocumentFileType.JPG:
+				case CustomSettings.DocumentFileType.JPG:
 					return "jpg";
 				default:
 					return "pdf";
@@ -231,13 +231,13 @@ namespace ImageEditor
 				{
 					switch (App.Instance.Settings.DocumentDefaultFileType)
 					{
-					case DocumentFileType.GIF:
+					case CustomSettings.DocumentFileType.GIF:
 						this.BtnFileType_Click(this.btnGif, e);
 						break;
-					case DocumentFileType.DOCX:
+					case CustomSettings.DocumentFileType.DOCX:
 						this.BtnFileType_Click(this.btnDocx, e);
 						break;
-					case DocumentFileType.HTML:
+					case CustomSettings.DocumentFileType.HTML:
 						this.BtnFileType_Click(this.btnHtml, e);
 						break;
 					}

@@ -871,13 +871,13 @@ namespace ImageEditor
 				// not drawn until it completes.
 				if (this.blurredImage == null && this.blurTask == null)
 				{
-					BlurHelper blurHelper = new BlurHelper(10, false);
+					SettingsForms.ImageBlurrer blurHelper = new SettingsForms.ImageBlurrer(10, false);
 					// With no BlurCompleted subscriber nobody could be told to repaint later, so
 					// the blur is computed synchronously under the lock and drawn in this same
 					// call.
 					if (this.BlurCompleted == null)
 					{
-						this.blurredImage = blurHelper.fzl(this.imageWithoutElement);
+						this.blurredImage = blurHelper.Apply(this.imageWithoutElement);
 					}
 					else
 					{
@@ -891,7 +891,7 @@ namespace ImageEditor
 							Bitmap bitmap = null;
 							try
 							{
-								bitmap = blurHelper.fzl(source);
+								bitmap = blurHelper.Apply(source);
 								lock (this.syncLock)
 								{
 									if (!this.isDisposed && generation == this.imageGeneration)

@@ -40,8 +40,8 @@ namespace ImageEditor
         /// </summary>
         public bool OnlyNormalizesSound
             => NormalizeSound && clip?.ClipStart == null
-            && string.IsNullOrEmpty(metadata?.aiih)
-            && string.IsNullOrEmpty(metadata?.aiii)
+            && string.IsNullOrEmpty(metadata?.Artist)
+            && string.IsNullOrEmpty(metadata?.Chapters)
             && clip?.Duration == null && string.IsNullOrEmpty(metadata?.Title)
             && (Volume == null || Volume == 1);
 

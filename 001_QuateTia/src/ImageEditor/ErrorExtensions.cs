@@ -21,5 +21,9 @@ namespace ImageEditor
 
         [JsonProperty("userPresentableMessage")]
         public string UserPresentableMessage { get; set; }
+
+        // Name the SettingsForms Linear helper reads UserPresentableMessage by.
+        [JsonIgnore]
+        public string aijx => UserPresentableMessage;
     }
 }

@@ -1,3 +1,4 @@
+using UrlShortener = global::SettingsForms.UrlShortener;
 using TagInputControl = global::SettingsForms.TagEditor;
 using System;
 using System.Collections.Generic;

@@ -66,6 +66,12 @@ namespace ImageEditor
         [DllImport("user32.dll")] private static extern uint GetGuiResources(nint process, uint flags);
         [DllImport("user32.dll", CharSet = CharSet.Unicode)] private static extern int    MessageBoxW(IntPtr owner, string text, string caption, uint type);
 
+        /// <summary>A bug report opened by hand: no exception, only the logs and the user's description.</summary>
+        public ExceptionReportForm(string location)
+            : this(location, null, null)
+        {
+        }
+
         public ExceptionReportForm(string location, Exception ex, string? message)
         {
             cancellation = new CancellationTokenSource();
@@ -224,7 +230,7 @@ namespace ImageEditor
         public static void ShowExceptionForWindow(System.Windows.Window? owner, Exception ex, string location, string? message, bool disableMessagebox = false)
         {
             log.StartMethod("ShowException", "location", location);
-            if (owner != null  &&  owner.IsDisposed()) owner = null;
+            if (owner != null  &&  System.Windows.PresentationSource.FromVisual(owner) == null) owner = null;
 
             var realEx = GetRootException(ex);
             if (!disableMessagebox  &&
@@ -296,7 +302,7 @@ namespace ImageEditor
                 try
                 {
                     var mail = new MailComposer();
-                    mail.AddTo(global::SettingsForms.AboutBox.SupportEmailAddress);
+                    mail.AddTo(global::SettingsForms.AboutBox.SupportEmail);
                     foreach (string log in GetAttachmentPaths())
                         mail.AddAttachment(log);
                     mail.Display(subject, body, false);
@@ -308,7 +314,7 @@ namespace ImageEditor
                     {
                         // mailto URLs have a length limit in many clients, so a long body may be
                         // cut off or rejected.
-                        Process.Start($"mailto:{global::SettingsForms.AboutBox.SupportEmailAddress}?subject={HttpUtility.UrlEncode(subject)}&body={HttpUtility.UrlEncode(body)}");
+                        Process.Start($"mailto:{(global::SettingsForms.AboutBox.SupportEmail)}?subject={HttpUtility.UrlEncode(subject)}&body={HttpUtility.UrlEncode(body)}");
                     }
                     catch { }
                 }

@@ -2,7 +2,7 @@ using System.IO;
 using System.Windows;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.XThirdParties.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace ImageEditor
 {

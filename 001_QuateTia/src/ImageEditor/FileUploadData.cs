@@ -9,5 +9,9 @@ namespace ImageEditor
     {
         [JsonProperty("fileUpload")]
         public FileUploadPayload FileUpload { get; set; }
+
+        // Name the SettingsForms Linear helper reads FileUpload by.
+        [JsonIgnore]
+        public FileUploadPayload aijh => FileUpload;
     }
 }

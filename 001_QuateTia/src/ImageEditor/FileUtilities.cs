@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using QuateTia;
-using static QuateTia.Screenpresso.App;
+using App = QuateTia.Screenpresso.App;
 using Microsoft.VisualBasic.FileIO;
 
 namespace ImageEditor
@@ -304,7 +304,7 @@ namespace ImageEditor
             {
                 // A random GUID in the name keeps the probe from colliding with an existing file;
                 // CreateNew would throw if it did.
-                file = Path.Combine(folderPath, $"{AppInfo.Title}Test-{Guid.NewGuid():N}.{extension}");
+                file = Path.Combine(folderPath, $"{QuateTia.Screenpresso.AppInfo.Title}Test-{Guid.NewGuid():N}.{extension}");
                 using (FileStream fs = new FileStream(file, System.IO.FileMode.CreateNew, FileAccess.Write, System.IO.FileShare.None))
                 {
                     fs.WriteByte(0);

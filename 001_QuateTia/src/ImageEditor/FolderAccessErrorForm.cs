@@ -5,7 +5,7 @@ using QuateTia.RalreTro;
 
 namespace ImageEditor
 {
-	internal sealed class FolderAccessErrorForm : ThemedForm
+	internal sealed partial class FolderAccessErrorForm : ThemedForm
 	{
 		public string WorkingFolder { get; private set; }
 

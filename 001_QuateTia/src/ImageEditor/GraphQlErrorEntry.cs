@@ -19,5 +19,9 @@ namespace ImageEditor
 
         [JsonProperty("extensions")]
         public ErrorExtensions Extensions { get; set; }
+
+        // Name the SettingsForms Linear helper reads Extensions by.
+        [JsonIgnore]
+        public ErrorExtensions aijt => Extensions;
     }
 }

@@ -9,5 +9,9 @@ namespace ImageEditor
     {
         [JsonProperty("errors")]
         public GraphQlErrorEntry[] Errors { get; set; }
+
+        // Name the SettingsForms Linear helper reads Errors by.
+        [JsonIgnore]
+        public GraphQlErrorEntry[] aijr => Errors;
     }
 }

@@ -779,9 +779,9 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
                 this.btnHighlighter.Image = this.btnHighlighter.Checked ? Resources.highlightSel32 : Resources.highlight32;
                 this.btnHighlighter.ImageKey = this.btnHighlighter.Checked ? "imghighlightsel" : "imghighlight";
 
-                if (!this.btnHighlighter.Checked && HighlighterTool.ActiveContextForm != null)
+                if (!this.btnHighlighter.Checked && HighlighterSettingsForm.ActiveContextForm != null)
                 {
-                    HighlighterTool.ActiveContextForm.Close();
+                    HighlighterSettingsForm.ActiveContextForm.Close();
                 }
             }
 
@@ -796,9 +796,9 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
                 this.btnEllipse.Image = this.btnEllipse.Checked ? Resources.ellipseSel32 : Resources.ellipse32;
                 this.btnEllipse.ImageKey = this.btnEllipse.Checked ? "imgellipsesel" : "imgellipse";
 
-                if (!this.btnEllipse.Checked && EllipseSettingsForm.ContextForm != null)
+                if (!this.btnEllipse.Checked && SettingsForms.EllipseSettingsForm.ActiveContextForm != null)
                 {
-                    EllipseSettingsForm.ContextForm.Close();
+                    SettingsForms.EllipseSettingsForm.ActiveContextForm.Close();
                 }
             }
 
@@ -854,9 +854,9 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
                 this.btnFreeHand.Image = this.btnFreeHand.Checked ? Resources.freehandSel32 : Resources.freehand32;
                 this.btnFreeHand.ImageKey = this.btnFreeHand.Checked ? "imgfreehandsel" : "imgfreehand";
 
-                if (!this.btnFreeHand.Checked && FreeHandTool.ActiveContextForm != null)
+                if (!this.btnFreeHand.Checked && FreeHandSettingsForm.ActiveContextForm != null)
                 {
-                    FreeHandTool.ActiveContextForm.Close();
+                    FreeHandSettingsForm.ActiveContextForm.Close();
                 }
             }
 
@@ -894,7 +894,7 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
                         stampTimer.Stop();
                     }
 
-                    contextForm = ImageCaptureHelper.CreateStampPicker((Control)sender);
+                    contextForm = ImageSettingsForm.CreateImageSettingsForm((Control)sender);
                     contextForm.Show(this);
                 }
             }

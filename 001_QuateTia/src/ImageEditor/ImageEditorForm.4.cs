@@ -347,8 +347,8 @@ namespace ImageEditor
                 {
                     step = "16";
                     EditableImage.DeleteDirectoryIfEmpty(currentFilePath);
-                    EllipseSettingsForm.ContextForm = null;
-                    FreeHandTool.ActiveContextForm = null;
+                    SettingsForms.EllipseSettingsForm.ActiveContextForm = null;
+                    FreeHandSettingsForm.ActiveContextForm = null;
                     LineSettingsForm.ActiveContextForm = null;
                     NumSettingsForm.OpenContextForm = null;
                     RectangleSettingsForm.ActiveContextForm = null;

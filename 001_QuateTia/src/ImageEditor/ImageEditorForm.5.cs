@@ -624,7 +624,7 @@ namespace ImageEditor
                         this.FullRefresh("BtnCanvas_Click2", true);
                         a = "3";
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                        QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings = canvasForm.CanvasSettings;
+                        QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings = canvasForm.Settings;
                         QuateTia.Screenpresso.CustomSettings.Save((QuateTia.Screenpresso.CustomSettings)QuateTia.Screenpresso.App.Instance.Settings, true);
                         if (QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.ResizeMode == QuateTia.Screenpresso.CanvasResizeType.Automatic)
                         {
@@ -741,7 +741,7 @@ namespace ImageEditor
             {
                 if (!this.btnHighlighter.Checked)
                     return;
-                HighlighterTool.ShowPopup((System.Windows.Forms.Control)sender);
+                HighlighterSettingsForm.ShowPopup((System.Windows.Forms.Control)sender);
             }
             catch (System.Exception ex)
             {
@@ -755,7 +755,7 @@ namespace ImageEditor
             {
                 if (!this.btnEllipse.Checked)
                     return;
-                EllipseSettingsForm.ShowPopup((System.Windows.Forms.Control)sender);
+                SettingsForms.EllipseSettingsForm.ShowPopup((System.Windows.Forms.Control)sender);
             }
             catch (System.Exception ex)
             {
@@ -769,7 +769,7 @@ namespace ImageEditor
             {
                 if (!this.btnFreeHand.Checked)
                     return;
-                FreeHandTool.ShowPopup((System.Windows.Forms.Control)sender);
+                FreeHandSettingsForm.ShowPopup((System.Windows.Forms.Control)sender);
             }
             catch (System.Exception ex)
             {
@@ -835,13 +835,13 @@ namespace ImageEditor
                         {
                             this.contextForm.Close();
                             this.contextForm.Dispose();
-                            this.contextForm = ImageCaptureHelper.CreatePopup((System.Windows.Forms.Control)sender);
+                            this.contextForm = ImageSettingsForm.CreateImageSettingsForm((System.Windows.Forms.Control)sender);
                             this.contextForm.Show((System.Windows.Forms.IWin32Window)(System.Windows.Forms.Control)sender);
                         }
                     }
                     else
                     {
-                        this.contextForm = ImageCaptureHelper.CreatePopup((System.Windows.Forms.Control)sender);
+                        this.contextForm = ImageSettingsForm.CreateImageSettingsForm((System.Windows.Forms.Control)sender);
                         this.contextForm.Show((System.Windows.Forms.IWin32Window)(System.Windows.Forms.Control)sender);
                     }
                 }

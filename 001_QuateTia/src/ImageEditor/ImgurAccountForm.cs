@@ -1,3 +1,4 @@
+using ImgurUploader = global::SettingsForms.ImgurUploader;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
 using System;
@@ -94,7 +95,7 @@ namespace ImageEditor
                 Cursor.Current = Cursors.WaitCursor;
                 // The PIN box is enabled only after this call succeeds. If it throws, both
                 // controls keep their previous state.
-                this.uploader.BeginAuthorize();
+                this.uploader.OpenAuthorizePage();
                 this.btnRequestPin.Enabled = false;
                 this.txtPin.Enabled = true;
                 this.txtPin.Focus();
@@ -136,7 +137,7 @@ namespace ImageEditor
                 if (!string.IsNullOrWhiteSpace(txtPin.Text) && string.IsNullOrWhiteSpace(txtUserName.Text))
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    txtUserName.Text = uploader.CompletePinAuthorization(txtPin.Text);
+                    txtUserName.Text = uploader.ExchangePin(txtPin.Text);
                     lblPinCode.Visible = false;
                     btnRequestPin.Visible = false;
                     txtPin.Visible = false;

@@ -2,7 +2,7 @@ using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.Screenpresso.Properties;
 using QuateTia.RalreTro;
-using QuateTia.XThirdParties.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using Managed.Adb;
 using Microsoft.Win32;
 using Newtonsoft.Json;
@@ -196,7 +196,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				if (CustomSettings.PortableMode != PortableMode.None)
+				if (CustomSettings.PortableMode != PortableModeFlags.None)
 					return Path.Combine(Path.GetDirectoryName(AppInfo.AssemblyLocation), ScriptsFolderName);
 
 				return Path.Combine(DefaultInstallFolder, ScriptsFolderName);
@@ -265,7 +265,7 @@ namespace ImageEditor
 
 			try
 			{
-				if (CustomSettings.PortableMode != PortableMode.None)
+				if (CustomSettings.PortableMode != PortableModeFlags.None)
 					return false;
 
 				string assemblyFile = AppInfo.ExecutablePath;
@@ -411,7 +411,7 @@ namespace ImageEditor
 				if (useProgramFilesFolder)
 					InstallScreenpressoRpc();
 
-				PrintScreenKeys.Initialize();
+				global::SettingsForms.PrivacySettings.DisablePrintScreenKeyForSnipping();
 
 				// File type association
 				AssociateFileTypes(true);
@@ -656,7 +656,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				string folder = CustomSettings.PortableMode != PortableMode.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : DefaultInstallFolder;
+				string folder = CustomSettings.PortableMode != PortableModeFlags.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : DefaultInstallFolder;
 				return Path.Combine(folder, FFmpegFolderName);
 			}
 		}
@@ -665,7 +665,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				string folder = CustomSettings.PortableMode != PortableMode.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : DefaultInstallFolder;
+				string folder = CustomSettings.PortableMode != PortableModeFlags.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : DefaultInstallFolder;
 				return Path.Combine(folder, ImagePackFolderName);
 			}
 		}
@@ -674,7 +674,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				string folder = CustomSettings.PortableMode != PortableMode.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : DefaultInstallFolder;
+				string folder = CustomSettings.PortableMode != PortableModeFlags.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : DefaultInstallFolder;
 				return Path.Combine(folder, AndroidFolderName);
 			}
 		}
@@ -735,7 +735,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				string folder = CustomSettings.PortableMode != PortableMode.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : installFolder;
+				string folder = CustomSettings.PortableMode != PortableModeFlags.None ? Path.GetDirectoryName(AppInfo.AssemblyLocation) : installFolder;
 				return Path.Combine(folder, ScreenpressoBrowserNativeExe);
 			}
 		}
@@ -744,7 +744,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				if (CustomSettings.PortableMode != PortableMode.None)
+				if (CustomSettings.PortableMode != PortableModeFlags.None)
 					return Path.Combine(Path.GetDirectoryName(AppInfo.AssemblyLocation), MouseClickFileName);
 
 				return Path.Combine(installFolder, MouseClickFileName);
@@ -771,7 +771,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				if (CustomSettings.PortableMode != PortableMode.None)
+				if (CustomSettings.PortableMode != PortableModeFlags.None)
 					return Path.Combine(Path.GetDirectoryName(AppInfo.AssemblyLocation), ReferencesFolderName);
 
 				return Path.Combine(installFolder, ReferencesFolderName);
@@ -782,7 +782,7 @@ namespace ImageEditor
 		{
 			get
 			{
-				if (CustomSettings.PortableMode != PortableMode.None)
+				if (CustomSettings.PortableMode != PortableModeFlags.None)
 					return Path.Combine(Path.GetDirectoryName(AppInfo.AssemblyLocation), "filters");
 
 				return Path.Combine(installFolder, "filters");

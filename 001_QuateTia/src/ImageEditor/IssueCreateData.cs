@@ -11,5 +11,9 @@ namespace ImageEditor
 
         [JsonProperty("issueCreate")]
         public IssuePayload IssueCreate { get; set; }
+
+        // Name the SettingsForms Linear helper reads IssueCreate by.
+        [JsonIgnore]
+        public IssuePayload aijn => IssueCreate;
     }
 }

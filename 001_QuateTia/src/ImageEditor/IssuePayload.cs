@@ -9,5 +9,9 @@ namespace ImageEditor
     {
         [JsonProperty("issue")]
         public Issue Issue { get; set; }
+
+        // Name the SettingsForms Linear helper reads Issue by.
+        [JsonIgnore]
+        public Issue aijo => Issue;
     }
 }

@@ -1,7 +1,7 @@
 using QuateTia;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
-using static QuateTia.Screenpresso.App;
+using App = QuateTia.Screenpresso.App;
 
 namespace ImageEditor
 {

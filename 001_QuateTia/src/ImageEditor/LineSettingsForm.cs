@@ -69,6 +69,16 @@ namespace ImageEditor
             set { activeContextForm = value; }
         }
 
+        /// <summary>
+        /// Shows the presets popup under the tool button (see PresetPopup).
+        /// </summary>
+        public static void ShowPopup(Control sender)
+        {
+            CustomSettings settings = App.Instance.Settings;
+            ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.LineSettingsDefault, settings.LineSettingsExtraList, settings.CurrentLineSettingsIndex,
+                CreateLineSettingsButton, index => settings.CurrentLineSettingsIndex = index, OnContextFormControlRemoved, OnContextFormDisposed);
+        }
+
         protected override bool CanClose()
         {
             // The form must stay open while the colour drop-down or a child dialog is showing.

@@ -1,3 +1,5 @@
+using LinearClient = global::SettingsForms.LinearHelper;
+using IssuePriority = global::SettingsForms.IssuePriority;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -89,6 +91,17 @@ namespace ImageEditor
         {
             this.account = account;
         }
+
+        // Names the SettingsForms Linear sharing form uses for the members above.
+        public void ixy(QuateTia.Screenpresso.LinearAccount account) => SetAccount(account);
+
+        public string aiki => SelectedTeamId;
+
+        public Int32 aikj => SelectedPriority;
+
+        public string aikk => SelectedAssigneeId;
+
+        public string[] aikl => SelectedLabelIds;
         /// <summary>
         /// Expects SetAccount to have been called already, because the team preselection reads
         /// account.TeamId.

@@ -184,18 +184,28 @@ namespace ImageEditor
 			ignoredVersion = version;
 		}
 
-		/// <summary>Checks in the background; the result comes through the events.</summary>
+		/// <summary>
+		/// Checks in the background. The events are raised on the thread that asked (the UI thread,
+		/// where they show dialogs); an exception a handler throws is thrown again there, so it takes
+		/// the program's usual path for unhandled exceptions instead of being lost.
+		/// </summary>
 		public void CheckForUpdate(string url)
 		{
+			var context = SynchronizationContext.Current;
 			ThreadPool.QueueUserWorkItem(_ =>
 			{
 				try
 				{
-					CheckForUpdatePrivate(url, false);
+					CheckForUpdatePrivate(url, false, context);
 				}
 				catch (Exception ex)
 				{
 					log.Exception("CheckForUpdate", ex);
+					if (context != null)
+					{
+						var captured = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex);
+						context.Post(state => captured.Throw(), null);
+					}
 				}
 			});
 		}
@@ -203,10 +213,10 @@ namespace ImageEditor
 		/// <summary>Checks now; true when a newer release was found (and offered through NewAvailableVersion).</summary>
 		public bool CheckForUpdateSyncOnUserRequest(string url)
 		{
-			return CheckForUpdatePrivate(url, true);
+			return CheckForUpdatePrivate(url, true, null);
 		}
 
-		private bool CheckForUpdatePrivate(string url, bool onUserRequest)
+		private bool CheckForUpdatePrivate(string url, bool onUserRequest, SynchronizationContext context)
 		{
 			log.StartMethod("CheckForUpdatePrivate", "url", url, "onUserRequest", onUserRequest);
 			VersionInfo latest;
@@ -227,7 +237,7 @@ namespace ImageEditor
 			{
 				log.Exception(XLoggerLevel.Warning, "CheckForUpdatePrivate", ex);
 				var failure = new TrackingFailureEventArgs(TrackingFailureEventArgs.ErrorTypes.LiveUpdate, ex.Message);
-				OnTrackingFailure(failure);
+				RaiseOn(context, () => OnTrackingFailure(failure));
 				return false;
 			}
 
@@ -239,8 +249,32 @@ namespace ImageEditor
 
 			var handler = NewAvailableVersion;
 			if (handler != null)
-				handler(this, new NewVersionEventArgs(latest));
+				RaiseOn(context, () => handler(this, new NewVersionEventArgs(latest)));
 			return true;
+		}
+
+		/// <summary>Runs the handler on the given context and waits for it (or here when there is none).</summary>
+		private static void RaiseOn(SynchronizationContext context, Action raise)
+		{
+			if (context == null)
+			{
+				raise();
+				return;
+			}
+			Exception thrown = null;
+			context.Send(state =>
+			{
+				try
+				{
+					raise();
+				}
+				catch (Exception ex)
+				{
+					thrown = ex;
+				}
+			}, null);
+			if (thrown != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(thrown).Throw();
 		}
 
 		private void OnTrackingFailure(TrackingFailureEventArgs e)

@@ -67,6 +67,16 @@ namespace ImageEditor
         /// The settings form must stay open while either colour drop-down or another drop-down form
         /// is showing.
         /// </summary>
+        /// <summary>
+        /// Shows the presets popup under the tool button (see PresetPopup).
+        /// </summary>
+        public static void ShowPopup(Control sender)
+        {
+            CustomSettings settings = App.Instance.Settings;
+            ContextForm = ImageEditor.PresetPopup.Show(sender, ContextForm, settings.MagnifyingGlassSettingsDefault, settings.MagnifyingGlassSettingsExtraList, settings.CurrentMagnifyingGlassSettingsIndex,
+                CreateSettingsButton, index => settings.CurrentMagnifyingGlassSettingsIndex = index, ContextForm_ControlRemoved, ContextForm_Disposed);
+        }
+
         protected override bool CanClose()
         {
             return !btnFillColor.IsDropDownVisible &&

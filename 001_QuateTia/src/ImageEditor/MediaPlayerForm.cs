@@ -907,7 +907,7 @@ namespace ImageEditor
             {
                 // Metadata is read from the played file, which may be the existing copy and not
                 // FilePath.
-                using (MetadataDialog xp = new MetadataDialog(playedFilePath))
+                using (MetadataForm xp = new MetadataForm(playedFilePath))
                     xp.ShowDialog();
             }
             catch (Exception ex)

@@ -1,7 +1,7 @@
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.XThirdParties.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using System;
@@ -81,7 +81,7 @@ namespace ImageEditor
 				base.Text = string.Format(Resources2.NewVersionOf0, Application.ProductName);
 				linkUrl.Tag = newVersion.ReleaseUrl;
 				linkUrl.Text = newVersion.ReleaseUrl;
-				if (Resources2.Lang == Languages.Default || Resources2.Lang == Languages.French)
+				if (Resources2.Lang == Languages.English || Resources2.Lang == Languages.French)
 				{
 					lblText.Text = string.Format(Resources2.Version0IsAvailable1PleaseUpgradeToGetTheLatestNewFeaturesAndFixes2, AppInfo.FormatVersion(newVersion.Version), AppInfo.FormatVersion(AppInfo.Version), Environment.NewLine);
 				}
@@ -194,7 +194,7 @@ namespace ImageEditor
 			bool works = true;
 			try
 			{
-				Thread thread = new Thread(delegate
+				Thread thread = new Thread((ThreadStart)delegate
 				{
 					try
 					{

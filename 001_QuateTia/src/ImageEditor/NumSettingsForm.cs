@@ -81,6 +81,16 @@ namespace ImageEditor
 			btnRestartNum.Text = Resources2.ContinueNumberingFromThisValue;
 		}
 
+		/// <summary>
+		/// Shows the presets popup under the tool button (see PresetPopup).
+		/// </summary>
+		public static void ShowPopup(Control sender)
+		{
+			CustomSettings settings = App.Instance.Settings;
+			OpenContextForm = ImageEditor.PresetPopup.Show(sender, OpenContextForm, settings.NumSettingsDefault, settings.NumSettingsExtraList, settings.CurrentNumSettingsIndex,
+				CreatePresetButton, index => settings.CurrentNumSettingsIndex = index, OnContextFormControlRemoved, OnContextFormDisposed);
+		}
+
 		protected override bool CanClose()
 		{
 			// The panel must stay open while either colour drop-down or the preset context form is
@@ -259,7 +269,7 @@ namespace ImageEditor
 		{
 			// Writes the chosen value to the parent container's counter, so numbering continues
 			// from this value as the button label says.
-			numContainer.Parent.ahyd = (int)numericValue.Value;
+			if (numContainer.Parent is DrawingCanvas canvas) canvas.LastNumber = (int)numericValue.Value;
 		}
 
 		private void BtnFillColor_SelectedColorChanged(object sender, EventArgs e)

@@ -48,6 +48,14 @@ namespace ImageEditor
 
         public System.Threading.Tasks.Task<bool> RequestAccessAsync() => VerifyConnectionAsync();
 
+        // Names the SettingsForms OneDrive controls use for Token, BeginScanDirectory and
+        // BeginUpload.
+        public byte[] aikt { get => Buffer; set => Buffer = value; }
+
+        public void izz(string directory, object tag) => BeginScanDirectory(directory, tag);
+
+        public void jad(string[] paths, string folder, bool share) => BeginUpload(paths, folder, share, null);
+
         /// <summary>
         /// Returns true only when the check finishes. A failed check throws and never returns
         /// false.

@@ -113,8 +113,8 @@ namespace ImageEditor
             int width = this.Width;
             int height = this.Height;
 
-            byte[] texels1 = current.ahsm;
-            byte[] texels0 = previous.ahsm;
+            byte[] texels1 = current.Luminance;
+            byte[] texels0 = previous.Luminance;
 
             int blocksN = this.fixedBlocks.Length;
 
@@ -293,8 +293,8 @@ namespace ImageEditor
             int width = this.Width;
             int height = this.Height;
 
-            byte[] texels1 = current.ahsm;
-            byte[] texels0 = reference.ahsm;
+            byte[] texels1 = current.Luminance;
+            byte[] texels0 = reference.Luminance;
 
             for (int refY = 0; refY < height; refY++)
             {

@@ -81,6 +81,16 @@ namespace ImageEditor
 				PolygonSettingsForm.activeContextForm = value;
 			}
 		}
+		/// <summary>
+		/// Shows the presets popup under the tool button (see PresetPopup).
+		/// </summary>
+		public static void ShowPopup(Control sender)
+		{
+			CustomSettings settings = App.Instance.Settings;
+			ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.PolygonSettingsDefault, settings.PolygonSettingsExtraList, settings.CurrentPolygonSettingsIndex,
+				CreatePresetButton, index => settings.CurrentPolygonSettingsIndex = index, ContextForm_ControlRemoved, ContextForm_Disposed);
+		}
+
 		protected override bool CanClose()
 		{
 			// The panel must stay open while the color dropdown or a sub form is showing,

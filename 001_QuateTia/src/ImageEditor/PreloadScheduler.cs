@@ -27,6 +27,15 @@ namespace ImageEditor
         private readonly Timer timer;
         private Task pending;
 
+        /// <summary>Preloads for the area <paramref name="region"/> gives at each pass.</summary>
+        public PreloadScheduler(System.Func<Rectangle> region)
+        {
+            this.region = region;
+            pending = Task.CompletedTask;
+            timer = new Timer { Interval = ResumeDelayMilliseconds };
+            timer.Tick += Timer_Tick;
+        }
+
         public void ResumeTimer()
         {
             if (stopped) return;

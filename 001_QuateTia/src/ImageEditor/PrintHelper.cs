@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using QuateTia;
 using QuateTia.Screenpresso;
-using static QuateTia.Screenpresso.App;
+using App = QuateTia.Screenpresso.App;
 
 namespace ImageEditor
 {
@@ -30,7 +30,7 @@ namespace ImageEditor
             // A copy is kept so the caller can dispose its bitmap. Dispose releases this copy.
             this.image = ImageHelper.Clone(image, "PrintHelper.ctor", null);
 
-            printSettings = AppGlobals.Settings.PrintSettings.Clone();
+            printSettings = App.Instance.Settings.PrintSettings.Clone();
             log.Info("ctor", 1, nameof(printSettings), printSettings);
 
             document = new PrintDocument
@@ -46,7 +46,7 @@ namespace ImageEditor
                 log.Warn("ctor", 2, nameof(PrintDocument.PrinterSettings.PrinterName), "'" + document.PrinterSettings.PrinterName + "' is invalid");
                 document.PrinterSettings.PrinterName = null;
                 printSettings.PrinterName = null;
-                AppGlobals.Settings.PrintSettings.PrinterName = null;
+                App.Instance.Settings.PrintSettings.PrinterName = null;
             }
             document.PrintPage += GetImageForPrint;
 
@@ -106,7 +106,7 @@ namespace ImageEditor
             // The printer picked in the dialog is remembered for this preview and for later
             // sessions.
             printSettings.PrinterName = document.PrinterSettings.PrinterName;
-            AppGlobals.Settings.PrintSettings.PrinterName = printSettings.PrinterName;
+            App.Instance.Settings.PrintSettings.PrinterName = printSettings.PrinterName;
             return true;
         }
 
@@ -138,7 +138,7 @@ namespace ImageEditor
                 {
                     // Every setting chosen in the preview is saved only when the preview was not
                     // cancelled.
-                    AppGlobals.Settings.PrintSettings = printSettings;
+                    App.Instance.Settings.PrintSettings = printSettings;
                 }
             }
         }
@@ -269,9 +269,9 @@ namespace ImageEditor
                 }
 
                 // Add custom margins
-                pageRect.Width -= (float)(AppGlobals.Settings.PrintMargins.Left + AppGlobals.Settings.PrintMargins.Right);
-                pageRect.Height -= (float)(AppGlobals.Settings.PrintMargins.Top + AppGlobals.Settings.PrintMargins.Bottom);
-                pageRect.Offset((float)AppGlobals.Settings.PrintMargins.Left, (float)AppGlobals.Settings.PrintMargins.Top);
+                pageRect.Width -= (float)(App.Instance.Settings.PrintMargins.Left + App.Instance.Settings.PrintMargins.Right);
+                pageRect.Height -= (float)(App.Instance.Settings.PrintMargins.Top + App.Instance.Settings.PrintMargins.Bottom);
+                pageRect.Offset((float)App.Instance.Settings.PrintMargins.Left, (float)App.Instance.Settings.PrintMargins.Top);
 
                 // Pixel count divided by DPI gives inches, and times 100 gives the same unit as
                 // pageRect. Example: 1920 px at 96 dpi becomes 2000.

@@ -1,6 +1,6 @@
 using QuateTia;
 using QuateTia.Screenpresso;
-using static QuateTia.Screenpresso.App;
+using App = QuateTia.Screenpresso.App;
 using QuateTia.RalreTro;
 using QuateTia.XLicensePulse;
 using Newtonsoft.Json;
@@ -145,7 +145,7 @@ namespace ImageEditor
                 ClearLicenseError();
                 step = "4";
                 lblVersion.Text = AppInfo.FormatVersion(AppInfo.Version);
-                txtActivationKey.Text = Program.Settings.ActivationKey;
+                txtActivationKey.Text = App.Instance.Settings.ActivationKey;
                 step = "5";
                 if (LicenseManager2.IsActivationComingFromActivationLicFile())
                 {
@@ -191,7 +191,7 @@ namespace ImageEditor
                         lblMessage.Text = Resources2.DiscoverProVersion;
                         lblMessage.Cursor = Cursors.Hand;
                         lblMessage.Font = new Font(lblMessage.Font, FontStyle.Underline);
-                        lblMessage.Click += (sender, e) => AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedFeaturesUrl, false);
+                        lblMessage.Click += (sender, e) => global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedFeaturesUrl, false);
                         lnkTestForFree.Visible = false;
                         break;
                     case FeatureTier.ProRequired:
@@ -225,7 +225,7 @@ namespace ImageEditor
                         lblMessage.Text = Resources2.DiscoverProVersion;
                         lblMessage.Cursor = Cursors.Hand;
                         lblMessage.Font = new Font(lblMessage.Font, FontStyle.Underline);
-                        lblMessage.Click += (sender, e) => AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedFeaturesUrl, false);
+                        lblMessage.Click += (sender, e) => global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.LocalizedFeaturesUrl, false);
                         lnkTestForFree.Visible = false;
                         // SetLicenseError may switch the form to renewal pricing when the error is
                         // an OutdatedRenewalException, so it runs before the price text is built
@@ -269,7 +269,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser(
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(
                     WebLinks.AddQueryParameter(
                         WebLinks.AddQueryParameter(
                             WebLinks.AddQueryParameter(WebLinks.InstallSurveyUrl, "cookie", LicenseManager2.Tracker.GetCookie()),
@@ -289,7 +289,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser(
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(
                     WebLinks.AddQueryParameter(
                         WebLinks.AddQueryParameter(
                             WebLinks.AddQueryParameter(WebLinks.PurchaseSurveyUrl, "cookie", LicenseManager2.Tracker.GetCookie()),
@@ -309,7 +309,7 @@ namespace ImageEditor
         {
             try
             {
-                AboutBox.OpenInDefaultBrowser(
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(
                     WebLinks.AddQueryParameter(
                         WebLinks.AddQueryParameter(
                             WebLinks.AddQueryParameter(WebLinks.UninstallSurveyUrl, "cookie", LicenseManager2.Tracker.GetCookie()),
@@ -343,7 +343,7 @@ namespace ImageEditor
                 // below.
                 if (LicenseManager2.ValidLicense)
                 {
-                    string licenseKey = Program.Settings.LicenseKey;
+                    string licenseKey = App.Instance.Settings.LicenseKey;
                     if (string.IsNullOrEmpty(licenseKey))
                     {
                         return true;
@@ -872,7 +872,7 @@ namespace ImageEditor
             Logger.StartMethod("LnkRetrieve_LinkClicked", Array.Empty<object>());
             try
             {
-                AboutBox.OpenInDefaultBrowser("https://www.vendor.example/lost-key/", false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://www.vendor.example/lost-key/", false);
             }
             catch (Exception ex)
             {
@@ -906,15 +906,15 @@ namespace ImageEditor
                 {
                     // Renewals go to an upgrade page built from the typed key. New purchases go to
                     // the pricing page with the stored activation key instead.
-                    AboutBox.OpenInDefaultBrowser(WebLinks.BuildUpgradeUrl(txtActivationKey.Text), false);
+                    global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.BuildUpgradeUrl(txtActivationKey.Text), false);
                 }
                 else
                 {
-                    AboutBox.OpenInDefaultBrowser(
+                    global::SettingsForms.AboutBox.OpenInDefaultBrowser(
                         WebLinks.AddQueryParameter(
                             WebLinks.BuildUtmSourceUrl(WebLinks.LocalizedPricingUrl, origin),
                             "activationkey",
-                            Program.Settings.ActivationKey),
+                            App.Instance.Settings.ActivationKey),
                         false);
                     // After a new purchase, the key section is toggled so the key can be entered
                     // on return. If it was already open, this closes it.
@@ -987,7 +987,7 @@ namespace ImageEditor
             try
             {
                 LicenseManager2.Tracker.TrackEvent("Store", "Purchase", origin);
-                AboutBox.OpenInDefaultBrowser(WebLinks.BuildUpgradeUrl(txtActivationKey.Text), false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.BuildUpgradeUrl(txtActivationKey.Text), false);
             }
             catch (Exception ex)
             {
@@ -1001,7 +1001,7 @@ namespace ImageEditor
             Logger.StartMethod("LnkMoreInfo_LinkClicked", Array.Empty<object>());
             try
             {
-                AboutBox.OpenInDefaultBrowser(WebLinks.UpdateIncludedSupportUrl, false);
+                global::SettingsForms.AboutBox.OpenInDefaultBrowser(WebLinks.UpdateIncludedSupportUrl, false);
             }
             catch (Exception ex)
             {

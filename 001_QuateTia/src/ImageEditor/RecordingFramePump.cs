@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 using SharpDX.Direct3D11;
+using Buffer = System.Buffer;
 
 namespace ImageEditor
 {

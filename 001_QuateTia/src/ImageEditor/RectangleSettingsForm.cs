@@ -165,6 +165,16 @@ internal partial class RectangleSettingsForm : DrawableSettingsForm {
         return btn;
     }
 
+    /// <summary>
+    /// Shows the presets popup under the tool button (see PresetPopup).
+    /// </summary>
+    public static void ShowPopup(Control sender)
+    {
+        CustomSettings settings = App.Instance.Settings;
+        ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.RectSettingsDefault, settings.RectSettingsExtraList, settings.CurrentRectSettingsIndex,
+            CreateToolBarItemButton, index => settings.CurrentRectSettingsIndex = index, AppForm_ControlRemoved, ThisForm_Close);
+    }
+
     protected override bool CanClose() {
         // Keeps the panel open while either color drop-down is visible. Otherwise a click inside
         // the drop-down could close the panel under it.

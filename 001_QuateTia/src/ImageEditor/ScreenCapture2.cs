@@ -60,6 +60,21 @@ internal sealed partial class ScreenCapture2
     }
   }
 
+  /// <summary>
+  /// The bitmap as a frozen BitmapSource copy. A full-screen copy is large: when memory runs out,
+  /// pending garbage is collected once and the copy is tried again.
+  /// </summary>
+  private static BitmapSource ToBitmapSourceReclaimingMemory(Bitmap bitmap)
+  {
+    try {
+      return bitmap.ToBitmapSource();
+    } catch (OutOfMemoryException) {
+      GC.Collect();
+      GC.WaitForPendingFinalizers();
+      return bitmap.ToBitmapSource();
+    }
+  }
+
   public static System.Drawing.Bitmap CaptureBitmap(System.Drawing.Rectangle rectangle)
   {
     return CaptureBitmap(GeometryExtensions.ToWindowsRect(rectangle));

@@ -72,10 +72,10 @@ namespace ImageEditor
             //
             // Controls
             //
-            lblCustomPlugins.Text = String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, " ", global::SettingsForms.AboutBox.SupportEmailAddress);
+            lblCustomPlugins.Text = String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, " ", global::SettingsForms.AboutBox.SupportEmail);
             lblExplanations1.Text = Resources2.ScriptExplanations1;
             lblExplanations2.Text = String.Format(Resources2.ScriptExplanations2, "Scripts", Installer.ScriptsFolder, AppInfo.Title);
-            lblExplanations2.Text += String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, Environment.NewLine, global::SettingsForms.AboutBox.SupportEmailAddress);
+            lblExplanations2.Text += String.Format(Resources2.OTeamCanAlsoDevelopCustomPluginsCompiledDllsForCompanies, AppInfo.Title, Environment.NewLine, global::SettingsForms.AboutBox.SupportEmail);
             lnkMoreInfo.Text = Resources2.MoreInfo;
             btnCreateNewScript.Text = Resources2.CreateANewScript;
             lblScriptName.Text = Resources2.ScriptName;

@@ -1306,7 +1306,7 @@ namespace ImageEditor
                             {
                                 case DialogResult.OK:
                                 case DialogResult.Retry:
-                                    folderPath = errorForm.FolderPath;
+                                    folderPath = errorForm.WorkingFolder;
                                     break;
                                 default:
                                     return;
@@ -1713,7 +1713,7 @@ namespace ImageEditor
                     {
                         if (fsa.ShowDialog(this) == DialogResult.OK)
                         {
-                            CustomSettings.TiffCompressOption = fsa.CompressOption;
+                            CustomSettings.TiffCompressOption = fsa.SelectedCodec;
                         }
                     }
                 }
@@ -2694,6 +2694,46 @@ namespace ImageEditor
             tpVideoCapture.AutoScroll = true;
         }
 
+        /// <summary>The small button that lists the microphones and webcams again.</summary>
+        QuateTia.RalreTro.XButton CreateRefreshButton(string name)
+        {
+            var button = new QuateTia.RalreTro.XButton { Name = name, Size = new Size(28, 24), UseVisualStyleBackColor = false };
+            button.Click += BtnRefreshVideoInputs_Click;
+            return button;
+        }
+
+        /// <summary>
+        /// A disabled control shows no tooltip, so its parent shows the control's tooltip while the
+        /// mouse is over the control's area.
+        /// </summary>
+        void AttachDisabledHoverTip(Control control)
+        {
+            Control parent = control.Parent ?? this;
+            bool shown = false;
+            parent.MouseMove += (sender, e) =>
+            {
+                bool over = !control.Enabled && control.Visible && control.Bounds.Contains(e.Location);
+                if (over && !shown)
+                {
+                    toolTip.Show(toolTip.GetToolTip(control), parent, e.X + 12, e.Y + 12);
+                    shown = true;
+                }
+                else if (!over && shown)
+                {
+                    toolTip.Hide(parent);
+                    shown = false;
+                }
+            };
+            parent.MouseLeave += (sender, e) =>
+            {
+                if (shown)
+                {
+                    toolTip.Hide(parent);
+                    shown = false;
+                }
+            };
+        }
+
         RoundedPanel CreateVideoPanel(string name, params Control[] controls)
         {
             var panel = new RoundedPanel { Name = name };
@@ -3309,7 +3349,7 @@ namespace ImageEditor
         private void FillVideoQualities()
         {
             // The index is remembered before the list is refilled for a new language, because
-            // Items.Clear drops the selection. Medium is used only when nothing was selected yet.
+            // Items.Clear drops the selection. Normal is used only when nothing was selected yet.
             int selectedIndex = cmbVideoQuality.SelectedIndex;
             cmbVideoQuality.Items.Clear();
             foreach (CustomSettings.VideoQualityLevel quality in Enum.GetValues(typeof(CustomSettings.VideoQualityLevel)))

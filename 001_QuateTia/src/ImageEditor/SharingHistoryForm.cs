@@ -337,6 +337,22 @@ namespace ImageEditor
             row.Controls.Add(links, 3, 0);
         }
 
+        /// <summary>
+        /// A small image button for a link action; its tool tip names the action.
+        /// </summary>
+        private XButton CreateImageButton(ShareAction action, Action onClick)
+        {
+            var button = new XButton
+            {
+                Margin = new Padding((int)(XForm.ScaleFactor.Width * 2), 0, 0, 0),
+                Size = new Size((int)(XForm.ScaleFactor.Width * 24), (int)(XForm.ScaleFactor.Height * 24))
+            };
+            ShareButtonHelper.Apply(button, action, new Size(16, 16));
+            this.tooltip.SetToolTip(button, ShareButtonHelper.GetActionLabel(action));
+            button.Click += (sender, e) => onClick();
+            return button;
+        }
+
         private void OpenWeb(string url)
         {
             try

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
-using QuateTia.Screenpresso.CustomSettings;
+using static QuateTia.Screenpresso.CustomSettings;
 using QuateTia.RalreTro;
 
 namespace ImageEditor
@@ -75,7 +75,7 @@ namespace ImageEditor
                 // Store installs drop e-mail accounts before the policy filter is applied.
                 if (Installer.IsManagedByAppStore)
                 {
-                    accounts = accounts.Where(account => account.SharingType != ShareActionType.EMail).ToList();
+                    accounts = accounts.Where(account => account.SharingType != CustomSettings.ShareActionType.EMail).ToList();
                 }
 
                 // Apply available policies

@@ -45,7 +45,7 @@ namespace ImageEditor
 
 			if (list.Backoff != null)
 			{
-				this.Pause(list.Backoff.Value);
+				this.DelayNextSynchronization(list.Backoff.Value);
 			}
 
 			long totalSize = 0;

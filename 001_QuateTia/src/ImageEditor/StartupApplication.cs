@@ -308,7 +308,7 @@ namespace ImageEditor
                 }
                 catch { }
 
-                int? minutesSinceBoot = StartupHelper.GetMinutesSinceBoot();
+                int? minutesSinceBoot = StartupHelper.GetUptimeSeconds() / 60;
                 errTag = "3";
                 // The workspace stays hidden after a restart, on request, during a capture verb,
                 // or when the machine booted 9 minutes ago or less; an unknown boot time allows

@@ -32,6 +32,67 @@ internal sealed class SubtitleEditorForm : ThemedForm {
     private readonly XButton close = new();
     private readonly Label status = new();
 
+    /// <param name="subtitleFilePath">The .srt file edited.</param>
+    /// <param name="position">Gives the player's position in seconds.</param>
+    /// <param name="seek">Moves the player to a position in seconds.</param>
+    /// <param name="saved">Runs after the file was saved (the video's subtitle track is updated).</param>
+    internal SubtitleEditorForm(string subtitleFilePath, Func<double> position, Action<double> seek, Func<Task> saved) {
+        this.subtitleFilePath = subtitleFilePath;
+        this.position = position;
+        this.seek = seek;
+        this.saved = saved;
+        cues = File.Exists(subtitleFilePath) ? SubtitleFile.Parse(File.ReadAllText(subtitleFilePath, Encoding.UTF8)) : new List<SubtitleCue>();
+        Text = Resources2.SubtitleEditTitle;
+        Sizable = true;
+        StartPosition = FormStartPosition.CenterParent;
+        ClientSize = new Size(620, 460);
+        MinimumSize = new Size(480, 320);
+        grid.Dock = DockStyle.Fill;
+        grid.AllowUserToAddRows = false;
+        grid.AllowUserToDeleteRows = false;
+        grid.AllowUserToResizeRows = false;
+        grid.RowHeadersVisible = false;
+        grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        grid.MultiSelect = false;
+        grid.BorderStyle = BorderStyle.None;
+        grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "colIndex", HeaderText = "#", ReadOnly = true, Width = 40 });
+        grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "colStart", HeaderText = Resources2.SubtitleStart, Width = 100 });
+        grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "colEnd", HeaderText = Resources2.SubtitleEnd, Width = 100 });
+        grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "colText", HeaderText = Resources2.SubtitleText, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+        grid.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+        grid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+        grid.CellValidating += OnCellValidating;
+        grid.CellDoubleClick += GridCellDoubleClick;
+        grid.CellClick += GridCellClick;
+        grid.SelectionChanged += GridSelectionChanged;
+        grid.EditingControlShowing += GridEditingControlShowing;
+        foreach (var (button, text, handler) in new (XButton, string, EventHandler)[] {
+            (add, Resources2.SubtitleAddAtPosition, AddClicked),
+            (delete, Resources2.Delete, DeleteClicked),
+            (setStart, Resources2.SubtitleSetStart, SetStartClicked),
+            (setEnd, Resources2.SubtitleSetEnd, SetEndClicked),
+            (save, Resources2.Save.Replace("...", string.Empty), SaveClicked),
+            (close, Resources2.Close, CloseClicked) }) {
+            button.Text = text;
+            button.Size = ButtonSize;
+            button.Margin = new Padding(0, 0, 0, 6);
+            button.Click += handler;
+        }
+        var buttons = new FlowLayoutPanel { Dock = DockStyle.Right, FlowDirection = FlowDirection.TopDown, Width = ButtonSize.Width + 12, Padding = new Padding(12, 0, 0, 0) };
+        buttons.Controls.AddRange(new Control[] { add, delete, setStart, setEnd, save, close });
+        status.Dock = DockStyle.Bottom;
+        status.Height = 24;
+        status.TextAlign = ContentAlignment.MiddleLeft;
+        var body = new Panel { Dock = DockStyle.Fill, Padding = new Padding(12, 36, 12, 12) };
+        body.Controls.Add(grid);
+        body.Controls.Add(buttons);
+        body.Controls.Add(status);
+        Controls.Add(body);
+        FormClosing += ClosingHandler;
+        RefreshGrid();
+        SetDirty(false);
+    }
+
     internal void SeekTo(double seconds) => SeekTo(seconds, false);
 
     internal void SeekToCurrentPosition() {

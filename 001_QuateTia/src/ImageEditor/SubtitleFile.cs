@@ -138,7 +138,7 @@ namespace ImageEditor
                 return;
             }
 
-            VideoClip videoClip = parameters.EditableVideo?.aibw;
+            VideoClip videoClip = parameters.EditableVideo?.Clip;
             string text3 = ShiftSubtitles(File.ReadAllText(path), videoClip?.ClipStart ?? 0.0, videoClip?.Duration, parameters.Speed);
             string path2 = Path.ChangeExtension(parameters.OutputFilePath, ".srt");
             File.WriteAllText(path2, text3, Encoding.UTF8);

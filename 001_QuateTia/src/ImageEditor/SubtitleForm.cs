@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using QuateTia.Screenpresso;
-using static QuateTia.Screenpresso.App;
+using App = QuateTia.Screenpresso.App;
 using QuateTia.RalreTro;
 
 namespace ImageEditor
@@ -45,6 +45,48 @@ namespace ImageEditor
 
 		private static readonly Size ButtonSize = new Size(120, 27);
 
+		/// <param name="filePath">The video whose sound is transcribed; the files are saved beside it.</param>
+		/// <param name="updateSubtitleTrack">Puts a saved .srt in the video's subtitle track.</param>
+		public SubtitleForm(string filePath, Func<string, CancellationToken, Task> updateSubtitleTrack)
+		{
+			this.filePath = filePath;
+			this.updateSubtitleTrack = updateSubtitleTrack;
+			client = new TranscriptionClient(App.Instance.Settings.ActivationKey);
+			Text = Resources2.SubtitleGenerateTitle;
+			Sizable = false;
+			StartPosition = FormStartPosition.CenterParent;
+			ClientSize = new Size(460, 240);
+			language = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDown, Margin = new Padding(0, 0, 0, 8) };
+			language.Items.Add(Resources2.Automatic);
+			foreach (System.Globalization.CultureInfo culture in System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.NeutralCultures))
+			{
+				if (culture.TwoLetterISOLanguageName.Length == 2 && culture.TwoLetterISOLanguageName != "iv")
+					language.Items.Add(culture.TwoLetterISOLanguageName + " " + culture.EnglishName);
+			}
+			language.SelectedIndex = 0;
+			status = CreateLabel("status", Resources2.SubtitleReady, 8);
+			progress = new ProgressBar { Dock = DockStyle.Fill, Style = ProgressBarStyle.Marquee, Visible = false, Height = 12, Margin = new Padding(0, 0, 0, 8) };
+			startButton = new XButton { Text = Resources2.SubtitleGenerate, Size = ButtonSize };
+			stopButton = new XButton { Text = Resources2.Stop, Size = ButtonSize, Enabled = false };
+			close = new XButton { Text = Resources2.Close, Size = ButtonSize, DialogResult = DialogResult.Cancel };
+			startButton.Click += OnStartClick;
+			stopButton.Click += OnStopClick;
+			var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Margin = new Padding(0) };
+			buttons.Controls.AddRange(new Control[] { close, stopButton, startButton });
+			var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, Padding = new Padding(12, 36, 12, 12) };
+			table.Controls.Add(CreateLabel("privacy", Resources2.SubtitlePrivacy, 8));
+			table.Controls.Add(CreateLabel("languageLabel", Resources2.SubtitleLanguage, 2));
+			table.Controls.Add(language);
+			table.Controls.Add(status);
+			table.Controls.Add(progress);
+			table.Controls.Add(buttons);
+			Controls.Add(table);
+			AcceptButton = startButton;
+			CancelButton = close;
+			FormClosing += OnFormClosing;
+			FormClosed += OnFormClosed;
+		}
+
 		private static Label CreateLabel(string name, string text, int bottomMargin)
 		{
 			return new Label
@@ -65,7 +107,7 @@ namespace ImageEditor
 
 		private async Task TranscribeAsync()
 		{
-			if (string.IsNullOrWhiteSpace(Program.Settings.ActivationKey))
+			if (string.IsNullOrWhiteSpace(App.Instance.Settings.ActivationKey))
 			{
 				XMessageBox.ShowError(this, Resources2.SubtitleActivationRequired, Text);
 				return;

@@ -9,5 +9,9 @@ namespace ImageEditor
     {
         [JsonProperty("nodes")]
         public Team[] Nodes { get; set; }
+
+        // Name the SettingsForms Linear helper reads Nodes by.
+        [JsonIgnore]
+        public Team[] aijd => Nodes;
     }
 }

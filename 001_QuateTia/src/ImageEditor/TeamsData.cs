@@ -11,5 +11,9 @@ namespace ImageEditor
 
         [JsonProperty("teams")]
         public TeamConnection Teams { get; set; }
+
+        // Name the SettingsForms Linear helper reads Teams by.
+        [JsonIgnore]
+        public TeamConnection aijc => Teams;
     }
 }

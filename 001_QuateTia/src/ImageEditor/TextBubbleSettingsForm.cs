@@ -107,6 +107,16 @@ namespace ImageEditor
         /// The panel must stay open while any of its own drop-downs or sub-forms is showing.
         /// Otherwise focus moving into that popup would close the panel under it.
         /// </summary>
+        /// <summary>
+        /// Shows the presets popup under the tool button (see PresetPopup).
+        /// </summary>
+        public static void ShowPopup(Control sender)
+        {
+            CustomSettings settings = App.Instance.Settings;
+            ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.TextBubbleSettingsDefault, settings.TextBubbleSettingsExtraList, settings.CurrentTextBubbleSettingsIndex,
+                CreateSettingsButton, index => settings.CurrentTextBubbleSettingsIndex = index, OnContextFormControlRemoved, OnContextFormDisposed);
+        }
+
         protected override bool CanClose()
         {
             return !cbFonts.DroppedDown && !subFormVisible && !btnTextColor.IsDropDownVisible && !btnFillColor.IsDropDownVisible && !btnGlowColor.IsDropDownVisible;

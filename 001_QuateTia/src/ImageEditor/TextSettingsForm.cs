@@ -104,6 +104,16 @@ namespace ImageEditor
         /// The panel must stay open while any of its drop-downs or a popup is showing; otherwise
         /// clicking into that popup would close the panel beneath it.
         /// </summary>
+        /// <summary>
+        /// Shows the presets popup under the tool button (see PresetPopup).
+        /// </summary>
+        public static void ShowPopup(Control sender)
+        {
+            CustomSettings settings = App.Instance.Settings;
+            CurrentContextForm = ImageEditor.PresetPopup.Show(sender, CurrentContextForm, settings.TextSettingsDefault, settings.TextSettingsExtraList, settings.CurrentTextSettingsIndex,
+                CreatePresetButton, index => settings.CurrentTextSettingsIndex = index, ContextFormControlRemoved, ContextFormDisposed);
+        }
+
         protected override bool CanClose()
         {
             if (btnTextColor.IsDropDownVisible)

@@ -33,7 +33,7 @@ internal class ThemedForm : XForm
     get
     {
       // Null when no App exists; otherwise the nullable setting as stored.
-      return !((App) null != App.Instance) ? new Color?() : App.Instance.Settings.WindowsBackColor;
+      return (null == App.Instance) ? new Color?() : App.Instance.Settings.WindowsBackColor;
     }
   }
 
@@ -42,7 +42,7 @@ internal class ThemedForm : XForm
     get
     {
       // Dark grey (55,55,55) when no App exists or no colour is set.
-      return !((App) null == App.Instance) && App.Instance.Settings.WindowsBackColor.HasValue ? App.Instance.Settings.WindowsBackColor.Value : Color.FromArgb(55, 55, 55);
+      return (null != App.Instance) && App.Instance.Settings.WindowsBackColor.HasValue ? App.Instance.Settings.WindowsBackColor.Value : Color.FromArgb(55, 55, 55);
     }
   }
 
@@ -50,7 +50,7 @@ internal class ThemedForm : XForm
   {
     get
     {
-      return !((App) null != App.Instance) ? new Color?() : App.Instance.Settings.WindowsForeColor;
+      return (null == App.Instance) ? new Color?() : App.Instance.Settings.WindowsForeColor;
     }
   }
 
@@ -58,7 +58,7 @@ internal class ThemedForm : XForm
   {
     get
     {
-      return !((App) null == App.Instance) && App.Instance.Settings.WindowsForeColor.HasValue ? App.Instance.Settings.WindowsForeColor.Value : Color.White;
+      return (null != App.Instance) && App.Instance.Settings.WindowsForeColor.HasValue ? App.Instance.Settings.WindowsForeColor.Value : Color.White;
     }
   }
 

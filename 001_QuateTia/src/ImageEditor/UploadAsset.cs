@@ -34,5 +34,10 @@ namespace ImageEditor
         {
             return HttpHelper.GetMimeType(FilePath);
         }
+
+        // Names the SettingsForms Linear helper calls GetFileName and GetMimeType by.
+        internal string ivi() => GetFileName();
+
+        internal string ivj() => GetMimeType();
     }
 }

@@ -27,5 +27,15 @@ namespace ImageEditor
 
         [JsonProperty("headers")]
         public UploadHeader[] Headers { get; set; }
+
+        // Names the SettingsForms Linear helper reads AssetUrl, UploadUrl and Headers by.
+        [JsonIgnore]
+        public string aiji => AssetUrl;
+
+        [JsonIgnore]
+        public string aijj => UploadUrl;
+
+        [JsonIgnore]
+        public UploadHeader[] aijl => Headers;
     }
 }

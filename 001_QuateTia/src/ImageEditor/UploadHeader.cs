@@ -10,6 +10,10 @@ namespace ImageEditor
         [JsonProperty("key")]
         public string Key { get; set; }
 
+        // Name the SettingsForms Linear helper reads Key by.
+        [JsonIgnore]
+        public string aijm => Key;
+
         [JsonProperty("value")]
         public string Value { get; set; }
     }

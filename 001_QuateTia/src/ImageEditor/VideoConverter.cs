@@ -1466,7 +1466,7 @@ namespace ImageEditor
 					if (parameters.EditableVideo?.Metadata != null)
 					{
 						metaFilePath = Path.GetTempFileName();
-						parameters.EditableVideo.Metadata.SaveToMetadataFile(metaFilePath);
+						parameters.EditableVideo.Metadata.WriteFfMetadataFile(metaFilePath);
 						// The temp metadata file becomes ffmpeg input #1, and "-map_metadata 1"
 						// copies its global metadata into the output.
 						inputMetaDataMapping = $@"-i ""{metaFilePath}"" -map_metadata 1";

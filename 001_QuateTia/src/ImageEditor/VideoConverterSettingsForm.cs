@@ -136,7 +136,7 @@ namespace ImageEditor
                 // which does nothing for Max, so the two do not loop.
                 this.cbDim.SelectedIndexChanged += delegate (object a, EventArgs b)
                 {
-                    if (ResizePreset != VideoResizePreset.SameAsOrignal && ResizeType == VideoResizeType.NoResizing)
+                    if (ResizePreset != VideoResizePreset.SameAsOrignal && ResizeType == VideoResizeType.NoChange)
                     {
                         ResizeType = VideoResizeType.Max;
                     }
@@ -145,7 +145,7 @@ namespace ImageEditor
                 // never contradict each other.
                 this.cbResizeType.SelectedIndexChanged += delegate (object a, EventArgs b)
                 {
-                    if (ResizeType == VideoResizeType.NoResizing)
+                    if (ResizeType == VideoResizeType.NoChange)
                     {
                         ResizePreset = VideoResizePreset.SameAsOrignal;
                     }

@@ -38,6 +38,18 @@ namespace ImageEditor
 
     #endregion
 
+    public VideoPlayerControl()
+    {
+      // LibVLC draws into the inner control's window; the backdrop shows the play icon on top of
+      // it until playback starts, and passes its clicks on as clicks on this control.
+      BackColor = Color.Black;
+      innerControl = new Control { Dock = DockStyle.Fill, BackColor = Color.Black };
+      infoLabel = new VideoBackdrop();
+      infoLabel.Click += infoLabel_Click;
+      Controls.Add(infoLabel);
+      Controls.Add(innerControl);
+    }
+
     #region Events
 
     public event EventHandler<StateChangedEventArgs> PlaybackStateChanged;

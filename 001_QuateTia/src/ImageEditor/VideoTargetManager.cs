@@ -396,7 +396,7 @@ namespace ImageEditor
             var v = App.Instance.Workspace.VideoWorkflow;
             // Closing the toolbar while waiting or recording aborts the workflow, because the
             // controls for it are gone.
-            if (v.CurrentStep == VideoWorkflow2.StateKind.Waiting || v.IsRecordingActive)
+            if (v.CurrentStep == VideoWorkflow2.VideoStep.None || v.IsRecordingActive)
             {
                 v.Abort();
             }
@@ -555,6 +555,43 @@ namespace ImageEditor
             {
                 log.Exception($"Webcam_DeviceIndexChanged", ex);
                 ExceptionReportForm.ShowException(null, ex, $"{nameof(VideoTargetManager)}.Webcam_DeviceIndexChanged");
+            }
+        }
+
+        private void Webcam_VisibilityChanged()
+        {
+            log.StartMethod(nameof(Webcam_VisibilityChanged));
+
+            try
+            {
+                // The webcam window follows the view model: shown when WebcamVisible is set,
+                // closed when it is cleared.
+                if (vm.WebcamVisible)
+                {
+                    if (webcam == null || webcam.IsDisposed)
+                    {
+                        webcam = new WebcamForm(vm);
+                        webcam.ResolutionRejected += ShowWebcamError;
+                        webcam.Show();
+                        webcam.Start();
+                    }
+                }
+                else if (webcam != null)
+                {
+                    if (!webcam.IsDisposed)
+                    {
+                        webcam.Close();
+                        webcam.Dispose();
+                    }
+                    webcam = null;
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Exception($"Webcam_VisibilityChanged", ex);
+                // A webcam that cannot start is switched off again and the reason is shown.
+                vm.WebcamVisible = false;
+                ShowWebcamError(ExceptionReportForm.GetRootException(ex).Message);
             }
         }
 

@@ -126,7 +126,7 @@ namespace ImageEditor
             catch (Exception ex)
             {
                 Logger.Exception(nameof(BtnStartStop_Click), ex);
-                ExceptionReportForm.jlt(this, ex, "VideoToolbarWindow.BtnStartStop_Click");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.BtnStartStop_Click");
             }
         }
 
@@ -198,7 +198,7 @@ namespace ImageEditor
             {
                 // If the menu fails to build, it stays closed instead of opening empty.
                 e.Cancel = true;
-                ExceptionReportForm.jlt(this, ex, "VideoToolbarWindow.RefreshInputMenu");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoToolbarWindow.RefreshInputMenu");
             }
         }
 
@@ -332,7 +332,7 @@ namespace ImageEditor
             catch (Exception ie)
             {
                 Logger.Exception(nameof(OnClosing), ie);
-                ExceptionReportForm.jlt(this, ie, "VideoToolbarWindow.OnClosing");
+                ExceptionReportForm.ShowExceptionForWindow(this, ie, "VideoToolbarWindow.OnClosing");
             }
         }
 
@@ -411,7 +411,7 @@ namespace ImageEditor
             catch (Exception ie)
             {
                 Logger.Exception("PropertyChanged", ie);
-                ExceptionReportForm.jlt(this, ie, "VideoToolbarWindow.PropertyChanged");
+                ExceptionReportForm.ShowExceptionForWindow(this, ie, "VideoToolbarWindow.PropertyChanged");
             }
         }
 
@@ -510,7 +510,7 @@ namespace ImageEditor
             catch (Exception ie)
             {
                 Logger.Exception(nameof(BtnSettings_Click), ie);
-                ExceptionReportForm.jlt(this, ie, "VideoToolbarWindow.BtnSettings_Click");
+                ExceptionReportForm.ShowExceptionForWindow(this, ie, "VideoToolbarWindow.BtnSettings_Click");
             }
             Topmost = true;
         }
@@ -541,7 +541,7 @@ namespace ImageEditor
             catch (Exception ie)
             {
                 Logger.Exception(nameof(AudioMenuItem_Click), ie);
-                ExceptionReportForm.jlt(this, ie, "VideoToolbarWindow.AudioMenuItem_Click");
+                ExceptionReportForm.ShowExceptionForWindow(this, ie, "VideoToolbarWindow.AudioMenuItem_Click");
             }
         }
 
@@ -569,7 +569,7 @@ namespace ImageEditor
             catch (Exception ie)
             {
                 Logger.Exception(nameof(WebcamMenuItem_Click), ie);
-                ExceptionReportForm.jlt(this, ie, "VideoToolbarWindow.WebcamMenuItem_Click");
+                ExceptionReportForm.ShowExceptionForWindow(this, ie, "VideoToolbarWindow.WebcamMenuItem_Click");
             }
         }
 

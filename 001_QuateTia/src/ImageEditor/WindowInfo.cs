@@ -6,7 +6,7 @@ namespace ImageEditor
     /// A window found by <see cref="WindowScanner"/>: its handle, its rectangle without the
     /// border (Rect, desktop pixels) and the visible part used for hit testing (HotRect).
     /// </summary>
-    internal sealed class WindowInfo
+    public sealed class WindowInfo
     {
         public WindowInfo(nint handle, Rect rect, Rect hotRect)
         {

@@ -100,8 +100,8 @@ namespace ImageEditor
                         var result = form.ShowDialog(owner);
                         // Only an OK with a chosen folder counts as a change worth saving; Retry
                         // re-checks whatever folder the dialog returns.
-                        changed = result == DialogResult.OK && form.NewFolder != null;
-                        return changed || result == DialogResult.Retry ? form.NewFolder : null;
+                        changed = result == DialogResult.OK && form.WorkingFolder != null;
+                        return changed || result == DialogResult.Retry ? form.WorkingFolder : null;
                     }
                 });
 

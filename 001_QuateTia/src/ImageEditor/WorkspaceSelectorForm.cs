@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using S = QuateTia.Screenpresso.I18N.Strings;
+using S = QuateTia.Screenpresso.Resources2;
 using System.Windows;
 
 namespace ImageEditor

@@ -269,7 +269,7 @@ namespace ImageEditor
 			{
 				return;
 			}
-			using (DeleteWorkspaceDialog deleteDialog = new DeleteWorkspaceDialog(workspaceSettings))
+			using (DeleteWorkspaceForm deleteDialog = new DeleteWorkspaceForm(workspaceSettings))
 			{
 				if (deleteDialog.ShowDialog(this.WorkspaceForm) == DialogResult.OK)
 				{
@@ -285,7 +285,7 @@ namespace ImageEditor
 					App.Instance.SyncEngineManager.Process();
 					// Files are deleted only after the entry is removed and sync has run, so sync
 					// does not keep using a folder that is gone.
-					if (deleteDialog.DeleteFiles)
+					if (deleteDialog.DeleteFilesChecked)
 					{
 						FileUtilities.DeleteFolder(workspaceSettings.FolderPath);
 					}

@@ -45,6 +45,16 @@ namespace ImageEditor
 		/// Keeps this pop-up open while the colour drop-down or the presets context form is
 		/// showing.
 		/// </summary>
+		/// <summary>
+		/// Shows the presets popup under the tool button (see PresetPopup).
+		/// </summary>
+		public static void ShowPopup(Control sender)
+		{
+			CustomSettings settings = App.Instance.Settings;
+			ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.FreeHandSettingsDefault, settings.FreeHandSettingsExtraList, settings.CurrentFreeHandSettingsIndex,
+				CreateSettingsButton, index => settings.CurrentFreeHandSettingsIndex = index, ContextFormControlRemoved, ContextFormDisposed);
+		}
+
 		protected override bool CanClose()
 		{
 			return !btnColor.IsDropDownVisible && !contextFormVisible;

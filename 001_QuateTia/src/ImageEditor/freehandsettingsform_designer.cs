@@ -111,7 +111,7 @@ namespace ImageEditor
 			btnColor.StandardColorsText = "Standard Colors";
 			btnColor.TabIndex = 2;
 			btnColor.ThemeColorsText = "Theme Colors";
-			btnColor.ValueChanged += BtnColorSelectedColorChanged;
+			btnColor.SelectedColorChanged += BtnColorSelectedColorChanged;
 			//
 			// tbOpacity
 			//

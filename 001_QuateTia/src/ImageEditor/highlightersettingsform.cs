@@ -45,6 +45,16 @@ namespace ImageEditor
 		/// <summary>
 		/// Closing is refused while the colour drop-down or the presets form is visible.
 		/// </summary>
+		/// <summary>
+		/// Shows the presets popup under the tool button (see PresetPopup).
+		/// </summary>
+		public static void ShowPopup(Control sender)
+		{
+			CustomSettings settings = App.Instance.Settings;
+			ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.HighlighterSettingsDefault, settings.HighlighterSettingsExtraList, settings.CurrentHighlighterSettingsIndex,
+				CreateSettingsButton, index => settings.CurrentHighlighterSettingsIndex = index, ContextFormControlRemoved, ContextFormDisposed);
+		}
+
 		protected override bool CanClose()
 		{
 			return !btnColor.IsDropDownVisible && !contextFormVisible;

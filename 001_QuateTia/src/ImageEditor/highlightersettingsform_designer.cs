@@ -93,7 +93,7 @@ namespace ImageEditor
 			btnColor.StandardColorsText = "Standard Colors";
 			btnColor.TabIndex = 2;
 			btnColor.ThemeColorsText = "Theme Colors";
-			btnColor.ValueChanged += BtnColorSelectedColorChanged;
+			btnColor.SelectedColorChanged += BtnColorSelectedColorChanged;
 			//
 			// tbOpacity
 			//

@@ -26,7 +26,7 @@ namespace ImageEditor
 		{
 			XContextForm form = CreateContextForm(sender, false);
 			Control[] controls = new Control[] { new StampsControl() };
-			form.SetControls(controls, DefaultStep);
+			form.SetControls(controls, DefaultIndex);
 			// Padding of 8 px scales with the width factor, so a factor of 1.5 gives 12 px.
 			form.Padding = new Padding((int)(8f * XForm.ScaleFactor.Width));
 			return form;

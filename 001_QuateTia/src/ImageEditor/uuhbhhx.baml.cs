@@ -214,6 +214,18 @@ namespace ImageEditor
 			return false;
 		}
 
+		/// <summary>
+		/// True when the .NET Framework 4.6 or later is installed, which is what TLS 1.2 needs.
+		/// </summary>
+		public static bool Net46Installed
+		{
+			get
+			{
+				Version version = OsInfo.GetNetFrameworkVersion();
+				return version != null && version >= new Version(4, 6);
+			}
+		}
+
 		public static int? GetUptimeSeconds()
 		{
 			int? num;

@@ -157,12 +157,18 @@ namespace QuateTia
 
         private readonly string name;
 
-        public XLogger(string name, bool _DebugEnabled = false)
+        /// <param name="name">Name written before each entry's location.</param>
+        /// <param name="_DebugEnabled">Debug entries are written whatever the global level.</param>
+        /// <param name="isSessionLogger">The logger belongs to a recording session.</param>
+        public XLogger(string name, bool _DebugEnabled = false, bool isSessionLogger = false)
         {
             this.name = name;
+            IsSessionLogger = isSessionLogger;
             if (_DebugEnabled)
                 LocalLogLevel = XLoggerLevel.Debug;
         }
+
+        public bool IsSessionLogger { get; }
 
         /// <summary>
         /// Level of this logger; null follows <see cref="LogLevel"/>.
@@ -200,6 +206,37 @@ namespace QuateTia
         public void StartMethod(XLoggerLevel level, string location, params object[] args)
         {
             Write(level, "START", location, args);
+        }
+
+        /// <summary>
+        /// Logs the start of the calling method at the given level.
+        /// </summary>
+        public void StartMethod(XLoggerLevel level)
+        {
+            if (!IsEnabled(level))
+                return;
+            Write(level, "START", new StackFrame(1, false).GetMethod()?.Name, null);
+        }
+
+        /// <summary>
+        /// Logs an Info entry with a step number in the calling method.
+        /// </summary>
+        public void Info(int step, params object[] args)
+        {
+            if (!IsEnabled(XLoggerLevel.Info))
+                return;
+            object[] entry = new object[args.Length + 1];
+            entry[0] = step;
+            args.CopyTo(entry, 1);
+            Write(XLoggerLevel.Info, null, new StackFrame(1, false).GetMethod()?.Name, entry);
+        }
+
+        /// <summary>
+        /// Logs an exception caught in the calling method.
+        /// </summary>
+        public void Exception(Exception ex)
+        {
+            Exception(XLoggerLevel.Error, new StackFrame(1, false).GetMethod()?.Name, ex);
         }
 
         public void Verbose(string location, params object[] args)

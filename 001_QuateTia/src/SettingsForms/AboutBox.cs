@@ -148,7 +148,7 @@ namespace SettingsForms
 			lnkWebSite.Location = new System.Drawing.Point(num, lnkWebSite.Location.Y);
 			lnkSupport.Location = new System.Drawing.Point(num, lnkSupport.Location.Y);
 			lblProductName.Text = AppInfo.Title;
-			lblVersion.Text = $"{AppInfo.FormatVersion(AppInfo.Version)} ({AppInfo.ahts}){Environment.NewLine}{AppInfo.cly:yyyy-MM-dd}";
+			lblVersion.Text = $"{AppInfo.FormatVersion(AppInfo.Version)} ({AppInfo.Platform}){Environment.NewLine}{AppInfo.BuildDate:yyyy-MM-dd}";
 			Policies policies = App.Instance.Policies;
 			lblCopyright.Text = AppInfo.Copyright;
 			lnkLicense.Text = Resources2.License;
@@ -302,7 +302,7 @@ namespace SettingsForms
 			logger.StartMethod("LnkLicense_LinkClicked");
 			try
 			{
-				using (kj dialog = new kj(true, false))
+				using (global::ImageEditor.InstallForm dialog = new global::ImageEditor.InstallForm(true, false))
 				{
 					dialog.ShowDialog(this);
 				}

@@ -1,3 +1,4 @@
+using AmazonHelper = global::ImageEditing.AmazonHelper;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,3 +1,4 @@
+using AmazonHelper = global::ImageEditing.AmazonHelper;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -127,7 +128,7 @@ namespace SettingsForms
                     string path = GetNodePath(e.Node);
 
                     //List all the objects under this path
-                    this.helper.ListFolder(path, e.Node);
+                    this.helper.ListDirectoryDetailAsync(path, e.Node);
                 }
             }
 			catch(Exception ex)

@@ -1,3 +1,4 @@
+using FileHelper = global::ImageEditor.FileUtilities;
 using HttpHelper = global::ImageEditor.HttpClientFactory;
 using UrlEncoder = global::ImageEditor.HttpHelper;
 using MediaDetector = global::ImageEditor.MediaHelper;
@@ -111,7 +112,7 @@ namespace SettingsForms {
             totalSize = GetTotalSize(filesPaths);
             UploadRequest request = new UploadRequest {
                 Guid = this.settings.Guid,
-                Checksum = Hashing.ComputeChecksum(this.settings.Identifier, ChecksumKey),
+                Checksum = ImageEditor.CryptoHelper.ComputeSaltedHash(this.settings.Identifier, ChecksumKey),
                 Pro = ImageEditor.LicenseManager2.ValidLicense ? 1 : 0,
                 Version = AppInfo.Version.ToString(),
                 KeyId = HashActivationKey(App.Instance.Settings.ActivationKey),

@@ -43,10 +43,10 @@ internal class DrawableSettingsForm : Form
 		float scale = baseScale * scaleFactor.Width;
 		int width = (int)(70f * scale);
 		int height = (int)(40f * scale);
-		ImageFile imageFile = new ImageFile(new Bitmap(width, height));
-		using (DrawingSurface surface = new DrawingSurface())
+		ImageEditor.EditableImage imageFile = new ImageEditor.EditableImage(new Bitmap(width, height));
+		using (ImageEditor.DrawingCanvas surface = new ImageEditor.DrawingCanvas())
 		{
-			DrawableContainer drawableContainer = DrawableContainerFactory.Create(containerType, surface);
+			DrawableContainer drawableContainer = ContainerFactory.Create(containerType, surface);
 			// Uses a clone, so clamping thickness or font size below never changes the caller's
 			// settings.
 			drawableContainer.DrawSettings = settings.Clone();
@@ -98,7 +98,7 @@ internal class DrawableSettingsForm : Form
 				NumContainer numContainer = (NumContainer)drawableContainer;
 				DrawableSettings drawSettings = drawableContainer.DrawSettings;
 				drawSettings.Thickness = Math.Min(drawSettings.Thickness, 7);
-				surface.NumberCounter--;
+				surface.LastNumber--;
 				numContainer.Left += drawableContainer.Width / 3;
 				numContainer.Pic = new Point((int)((double)drawableContainer.Left - (double)drawableContainer.Width / 1.5), drawableContainer.Top + drawableContainer.Height / 2);
 				if (container is NumContainer)
@@ -122,7 +122,7 @@ internal class DrawableSettingsForm : Form
 				{
 					graphics.Clear(Color.White);
 				}
-				imageFile.Image = image;
+				imageFile.ImageWithoutElement = image;
 				break;
 			}
 			case DrawableContainerType.FreeHand:
@@ -156,7 +156,7 @@ internal class DrawableSettingsForm : Form
 				break;
 			}
 			}
-			imageFile.Elements.Add(drawableContainer);
+			imageFile.Containers.Add(drawableContainer);
 			Bitmap bitmap = imageFile.GetImageWithElements();
 			// The percentage is truncated, so scale 3 gives 33% rather than 33.3%.
 			if (scale != 1f)
@@ -166,7 +166,7 @@ internal class DrawableSettingsForm : Form
 					Percentage = (int)(100f / scale),
 					ResizeType = ResizeType.Percentage
 				};
-				bitmap = ImageTools.Resize(bitmap, resizeSettings, SmoothingMode.HighQuality, InterpolationMode.HighQualityBicubic);
+				bitmap = ImageEditor.ImageHelper.ResizeImage(bitmap, resizeSettings, SmoothingMode.HighQuality, InterpolationMode.HighQualityBicubic);
 			}
 			return bitmap;
 		}

@@ -1,3 +1,5 @@
+using DeltaPage = global::CloudStorage.Models.ListFolderResult;
+using ChangeEntry = global::CloudStorage.Models.FileMetadata;
 using DropboxClient = global::ImageEditing.DropboxClient;
 using System;
 using System.ComponentModel;
@@ -171,12 +173,12 @@ parentNode.Expand();
 }
 return;
 }
-var fl=(be.DeltaPage)e.Result;
+var fl=(DeltaPage)e.Result;
 if(fl!=null&&fl.aiqi!=null)
 {
-foreach(be.ChangeEntry file in fl.aiqi)
+foreach(ChangeEntry file in fl.aiqi)
 {
-if(file.aiqg==Dropbox.ObjectType.Folder)
+if(file.aiqg==CloudStorage.Models.ItemKind.Folder)
 {
 if(parentNode==null)
 {

@@ -1,3 +1,4 @@
+using DropboxClient = global::ImageEditing.DropboxClient;
 using SyncEngine = global::SettingsForms.SyncEngineBase;
 using System;
 using System.IO;

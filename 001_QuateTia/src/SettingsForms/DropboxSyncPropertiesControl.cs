@@ -1,3 +1,4 @@
+using DropboxClient = global::ImageEditing.DropboxClient;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

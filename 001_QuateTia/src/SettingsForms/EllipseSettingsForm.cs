@@ -89,6 +89,16 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 	/// <summary>
 	/// Closing is refused while the colour drop-down or a tracked dialog is open.
 	/// </summary>
+	/// <summary>
+	/// Shows the presets popup under the tool button (see PresetPopup).
+	/// </summary>
+	public static void ShowPopup(Control sender)
+	{
+		CustomSettings settings = App.Instance.Settings;
+		ActiveContextForm = ImageEditor.PresetPopup.Show(sender, ActiveContextForm, settings.EllSettingsDefault, settings.EllSettingsExtraList, settings.CurrentEllSettingsIndex,
+			CreatePresetButton, index => settings.CurrentEllSettingsIndex = index, ContextFormControlRemoved, ContextFormDisposed);
+	}
+
 	protected override bool CanClose()
 	{
 		if (!btnColor.IsDropDownVisible)

@@ -1,7 +1,8 @@
+using FileHelper = global::ImageEditor.FileUtilities;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
-using QuateTia.XThirdParties.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -117,7 +118,7 @@ namespace SettingsForms
                         // longer held open. Cancellation is seen only after a whole file has been
                         // written.
                         outstream.Dispose();
-                        FileHelper.Delete(destFilePath);
+                        FileHelper.DeleteFile(destFilePath);
                         return false;
                     }
                 }

@@ -17,6 +17,7 @@ using Feature = ImageEditor.Peak;
 using PhaseCorrelator = ImageEditor.PhaseCorrelator;
 using TrackResult = ImageEditor.TrackStatus;
 
+using Frame = global::ImageEditor.Frame;
 namespace SettingsForms
 {
     /// <summary>
@@ -453,7 +454,7 @@ namespace SettingsForms
                         for (int column = cellLeft; column < horizon; column++)
                         {
                             int index = rowOffset + column;
-                            if (mask.IsMasked(column, row))
+                            if (mask.IsSettled(column, row))
                             {
                                 continue;
                             }

@@ -178,8 +178,8 @@ namespace SettingsForms
                 if ((int)CustomSettings.PortableMode != 0) {
                     return Path.Combine(Path.GetDirectoryName(AppInfo.ExecutablePath), "Retention");
                 }
-                if (AppPackage.Current.IsPackaged) {
-                    return Path.Combine(AppPackage.Current.LocalFolder, "Retention");
+                if (ImageEditor.PackageInfo.Current.IsPackaged) {
+                    return Path.Combine(ImageEditor.PackageInfo.Current.LocalAppDataFolder, "Retention");
                 }
                 return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Quatetia", "Screenpresso", "Retention");
             }

@@ -81,7 +81,7 @@ namespace SettingsForms
 
 		public void OpenAuthorizePage()
 		{
-			GoogleDrive.Authorize(string.Format("{0}?client_id={1}&response_type=pin", ImgurUploader.AuthorizeUrl, ImgurUploader.ClientId));
+			AboutBox.OpenInDefaultBrowser(string.Format("{0}?client_id={1}&response_type=pin", ImgurUploader.AuthorizeUrl, ImgurUploader.ClientId));
 		}
 
 		public string ExchangePin(string pin)

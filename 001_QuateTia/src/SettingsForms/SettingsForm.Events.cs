@@ -13,7 +13,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using static QuateTia.Screenpresso.App;
+using App = QuateTia.Screenpresso.App;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 
@@ -516,7 +516,7 @@ namespace SettingsForms {
                 LayoutRow(checkRow, itemLeft, page2.lblVideoContent);
                 // When the NoOcr policy is set, null replaces the blur option, and LayoutCheckRow
                 // filters it out.
-                LayoutCheckRow(subItemLeft, AppGlobals.Policies.NoOcr ? null : page2.chkVideoBlurSensitiveData, page2.chkWatermarkVideo);
+                LayoutCheckRow(subItemLeft, App.Instance.Policies.NoOcr ? null : page2.chkVideoBlurSensitiveData, page2.chkWatermarkVideo);
             }
         }
         /// <summary>

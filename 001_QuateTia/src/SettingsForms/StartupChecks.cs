@@ -48,14 +48,14 @@ internal sealed class StartupChecks
 	{
 		try
 		{
-			Version version = RuntimeVersionProbe.GetFrameworkVersion();
+			Version version = OsInfo.GetNetFrameworkVersion();
 			if (version != null && version.Major == 4 && version.Minor < 8)
 			{
 				string text = string.Format(Resources2.MicrosoftDotNetFramework47OrAboveIsRequiredYouHaveFramework0PleaseInstallTheRuntimeFirst1, $"{version.Major}.{version.Minor}", AppInfo.Title);
 				XMessageBox.ShowError(null, text, AppInfo.Title);
 				// The download page opens without taking focus, so the Yes/No question that
 				// follows stays in front.
-				BrowserLauncher.OpenInDefaultBrowser("https://dotnet.microsoft.com/download", activate: false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://dotnet.microsoft.com/download", false);
 				if (XMessageBox.Show(null, string.Format(Resources2.DoYouWantToContinueRunning0, AppInfo.Title), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 				{
 					return -1;
@@ -98,11 +98,11 @@ internal sealed class StartupChecks
 				if (!settings.NoAvgDetection && processName.Contains("avgui"))
 				{
 					Log.StartMethod("WarnForOtherSoftware", "processName", processName);
-					using (AntivirusWarningDialog warningDialog = new AntivirusWarningDialog())
+					using (ImageEditor.AvgWarningForm warningDialog = new ImageEditor.AvgWarningForm())
 					{
 						warningDialog.ShowDialog();
 					}
-					using (AntivirusSettingsDialog settingsDialog = new AntivirusSettingsDialog())
+					using (ImageEditor.AvgWarningAltForm settingsDialog = new ImageEditor.AvgWarningAltForm())
 					{
 						settingsDialog.ShowDialog();
 					}
@@ -114,7 +114,7 @@ internal sealed class StartupChecks
 				if (!settings.NoLogiPlusDetection && processName.Contains("logioptionsplus_agent"))
 				{
 					Log.StartMethod("WarnForOtherSoftware", "processName", processName);
-					using (LogitechWarningDialog logitechDialog = new LogitechWarningDialog())
+					using (ImageEditor.LogiOptionsWarningDialog logitechDialog = new ImageEditor.LogiOptionsWarningDialog())
 					{
 						logitechDialog.ShowDialog();
 					}
@@ -177,7 +177,7 @@ internal sealed class StartupChecks
 		// Masking with Keys.KeyCode removes modifier bits, so a hotkey such as Ctrl+PrintScreen
 		// also counts as the Print Screen key. The check applies only to a packaged app with
 		// either hotkey on that key.
-		if (!settings.NoPrintScreenKeyForSnippingWarning && AppPackage.Current.IsPackaged && ((customSettings.CaptureShortcutKey & Keys.KeyCode) == Keys.Snapshot || (customSettings.CaptureShortcutKey2 & Keys.KeyCode) == Keys.Snapshot) && KeyboardHelper.IsPrintScreenSnippingEnabled())
+		if (!settings.NoPrintScreenKeyForSnippingWarning && ImageEditor.PackageInfo.Current.IsPackaged && ((customSettings.CaptureShortcutKey & Keys.KeyCode) == Keys.Snapshot || (customSettings.CaptureShortcutKey2 & Keys.KeyCode) == Keys.Snapshot) && PrivacySettings.IsPrintScreenKeyForSnippingEnabled())
 		{
 			Log.StartMethod("WarnForPrintScreenKeyForSnipping");
 			// The flag is set before the question, so the warning is not shown again whether the
@@ -235,7 +235,7 @@ internal sealed class StartupChecks
 		{
 			throw e.Exception;
 		}
-		if (ExceptionFilter.IsIgnorable(e.Exception))
+		if (ImageEditor.PrintPreviewForm.TryRecoverFromInvalidPrinter(e.Exception))
 		{
 			return;
 		}
@@ -387,8 +387,8 @@ internal sealed class StartupChecks
 				return null;
 			}
 			bool isInstalled = false;
-			AutoStartManager manager = new AutoStartManager(null);
-			string defaultLibPath = manager.DefaultLibPath;
+			ImageEditor.Installer manager = new ImageEditor.Installer(null);
+			string defaultLibPath = manager.ExistingReferencesFolder;
 			try
 			{
 				// Any error while checking the folder or file is swallowed and treated as not
@@ -424,7 +424,7 @@ internal sealed class StartupChecks
 					// Installs the whole reference bundle, not just the requested file, then loads
 					// from the installed path instead of the default one.
 					manager.InstallReferences(Resources47.References);
-					defaultLibPath = manager.InstalledLibPath;
+					defaultLibPath = manager.ReferencesFolder;
 				}
 				finally
 				{

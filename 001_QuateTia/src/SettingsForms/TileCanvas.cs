@@ -13,6 +13,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 
+using Frame = global::ImageEditor.Frame;
 namespace SettingsForms
 {
     /// <summary>

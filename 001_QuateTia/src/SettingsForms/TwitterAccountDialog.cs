@@ -126,7 +126,7 @@ namespace SettingsForms
 			}
 			catch (Exception ex3)
 			{
-				using (kr form = new kr(ex3.Message, false, "TwitterAccountForm.BtnPinCode_Click"))
+				using (global::ImageEditor.NetworkErrorForm form = new global::ImageEditor.NetworkErrorForm(ex3.Message, false, "TwitterAccountForm.BtnPinCode_Click"))
 				{
 					if (form.ShowDialog(this) == DialogResult.Retry)
 					{
@@ -163,7 +163,7 @@ namespace SettingsForms
 							// the else branch, checking whatever tokens the client now holds.
 							this.txtPinCode.Text = string.Empty;
 							this.txtPinCode.Enabled = false;
-							using (kr form2 = new kr(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click1"))
+							using (global::ImageEditor.NetworkErrorForm form2 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click1"))
 							{
 								if (form2.ShowDialog(this) == DialogResult.Retry)
 								{
@@ -180,7 +180,7 @@ namespace SettingsForms
 					{
 						this.txtPinCode.Text = string.Empty;
 						this.txtPinCode.Enabled = false;
-						using (kr form3 = new kr(Resources2.TwitterInvalidPinID + "\n" + ex3.Message, false, "TwitterAccountForm.BtnOK_Click2"))
+						using (global::ImageEditor.NetworkErrorForm form3 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidPinID + "\n" + ex3.Message, false, "TwitterAccountForm.BtnOK_Click2"))
 						{
 							if (form3.ShowDialog(this) == DialogResult.Retry)
 							{
@@ -207,7 +207,7 @@ namespace SettingsForms
 						}
 						else
 						{
-							using (kr form4 = new kr(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click3"))
+							using (global::ImageEditor.NetworkErrorForm form4 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click3"))
 							{
 								if (form4.ShowDialog(this) == DialogResult.Retry)
 								{
@@ -222,7 +222,7 @@ namespace SettingsForms
 					}
 					catch (Exception ex5)
 					{
-						using (kr form5 = new kr(Resources2.TwitterInvalidAccount + "\n" + ex5.Message, true, "TwitterAccountForm.BtnOK_Click4"))
+						using (global::ImageEditor.NetworkErrorForm form5 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount + "\n" + ex5.Message, true, "TwitterAccountForm.BtnOK_Click4"))
 						{
 							if (form5.ShowDialog(this) == DialogResult.Retry)
 							{
@@ -254,7 +254,7 @@ namespace SettingsForms
 			{
 				// Failures to open the browser are shown in a message box, and the link is marked
 				// visited only after it opened.
-				BrowserLauncher.OpenInDefaultBrowser("https://twitter.com/signup", false);
+				global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://twitter.com/signup", false);
 				this.lnkCreateAnAccount.LinkVisited = true;
 
 			}

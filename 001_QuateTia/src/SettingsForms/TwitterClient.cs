@@ -60,7 +60,7 @@ namespace SettingsForms
             ra.jdz("https://api.twitter.com/oauth/request_token", ConsumerKey, ConsumerSecret, out this.requestToken, out this.requestTokenSecret);
             // The token is escaped because it goes into the query string of the page opened in the
             // default browser.
-            BrowserLauncher.OpenInDefaultBrowser("https://api.twitter.com/oauth/authorize?oauth_token=" + Uri.EscapeDataString(this.requestToken), false);
+            global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://api.twitter.com/oauth/authorize?oauth_token=" + Uri.EscapeDataString(this.requestToken), false);
         }
 
         public void CompleteAuthorization(string pin)
@@ -105,7 +105,7 @@ namespace SettingsForms
                 // Cut to 280 UTF-16 characters, matching MaxStatusLength.
                 message = message.Substring(0, 280);
             }
-            uw.WebFormParams form = new uw.WebFormParams();
+            global::ImageEditor.HttpHelper.WebFormParams form = new global::ImageEditor.HttpHelper.WebFormParams();
             form.AddValue("status", message);
             form.AddFile("media", mediaAbsFilePath);
             var request = ra.jef(null, "https://api.twitter.com/1.1/statuses/update_with_media.json", ConsumerKey, ConsumerSecret, this.accessToken, this.accessTokenSecret);
@@ -113,7 +113,7 @@ namespace SettingsForms
             FileInfo file = new FileInfo(mediaAbsFilePath);
             this.totalSize = file.Length;
             string str;
-            uw.UploadForm(request, form.ToArray(), new uw.UpdateStatusDel(this.UploadProgress), null, out str);
+            global::ImageEditor.HttpHelper.UploadForm(request, form.ToArray(), new global::ImageEditor.HttpHelper.UpdateStatusDel(this.UploadProgress), null, out str);
 
             Dictionary<string, object> tweet = JsonConvert.DeserializeObject<Dictionary<string, object>>(str);
             // The link is built from the posted status's id and the author's screen name, both
@@ -131,7 +131,7 @@ namespace SettingsForms
             // 6000 = 25.
             base.FireProgressChanged((int)((this.uploadedSize * 100L) / this.totalSize));
             // Setting cancel from CancellationPending hands a pending cancel request back to
-            // uw.UploadForm through the callback.
+            // HttpHelper.UploadForm through the callback.
             cancel = base.CancellationPending;
         }
 

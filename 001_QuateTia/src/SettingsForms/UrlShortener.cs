@@ -39,7 +39,7 @@ namespace SettingsForms
 			{
 				url = "http://" + url;
 			}
-			string response = uw.MakeWebRequest(new Uri(string.Format("http://api.bitly.com/v3/shorten?login={1}&format=xml&apiKey={2}&longUrl={0}", HttpUtility.UrlEncode(url), BitlyLogin, BitlyApiKey)), "GET", null, null, null);
+			string response = global::ImageEditor.HttpHelper.MakeWebRequest(new Uri(string.Format("http://api.bitly.com/v3/shorten?login={1}&format=xml&apiKey={2}&longUrl={0}", HttpUtility.UrlEncode(url), BitlyLogin, BitlyApiKey)), "GET", null, null, null);
 			XmlDocument doc = ParseResponse(response);
 			return doc.SelectSingleNode("//url").InnerText;
 		}

@@ -1,3 +1,4 @@
+using SharingControl = global::ImageEditor.LinearSharingControl;
 using static QuateTia.Screenpresso.Resources2;
 
 namespace SettingsForms

@@ -67,7 +67,7 @@ namespace AppParts.Clipboard
 					value = this.clip.ClipEnd - 1;
 				}
 
-				value = this.TimelineControl.CorrectClipBoundary( TcResizeType.Left, value );
+				value = this.TimelineControl.ResolveClipPosition( TcResizeType.Left, value );
 				this.clip.ClipStart = value;
 				this.Refresh();
 			}
@@ -95,7 +95,7 @@ namespace AppParts.Clipboard
 					value = this.FullDuration;
 				}
 
-				value = this.TimelineControl.CorrectClipBoundary( TcResizeType.Right, value );
+				value = this.TimelineControl.ResolveClipPosition( TcResizeType.Right, value );
 				this.clip.ClipEnd = value;
 				this.Refresh();
 			}
@@ -197,13 +197,13 @@ namespace AppParts.Clipboard
 
 			if (leftGrip.IntersectsWith( mouseRectangle ))
 			{
-				this.TimelineControl.ResizeIndicator.BeginResize( this, TcResizeType.Left );
+				this.TimelineControl.ResizeElement.BeginResize( this, TcResizeType.Left );
 				return true;
 			}
 
 			if (rightGrip.IntersectsWith( mouseRectangle ))
 			{
-				this.TimelineControl.ResizeIndicator.BeginResize( this, TcResizeType.Right );
+				this.TimelineControl.ResizeElement.BeginResize( this, TcResizeType.Right );
 				return true;
 			}
 
@@ -216,7 +216,7 @@ namespace AppParts.Clipboard
 		/// <returns>True - объект захватил событие и передавать его дальше на другие объекты не нужно</returns>
 		internal bool OnMouseMove( MouseEventArgs e )
 		{
-			if ( !this.TimelineControl.ReadOnly && e.Location.Y > this.TimelineControl.TrackTop )
+			if ( !this.TimelineControl.ReadOnly && e.Location.Y > this.TimelineControl.RulerThickness )
 			{
 				var mouseRectangle = new Rectangle( e.X, e.Y, 1, 1 );
 				if ( this.Intersects( mouseRectangle ) )
@@ -283,7 +283,7 @@ namespace AppParts.Clipboard
 			if ( this.CachedBitmap != null ) this.CachedBitmap.Dispose();
 			this.CachedBitmap = bmp;
 
-			this.Bounds = new Rectangle( this.StartX, this.TimelineControl.TrackTop, this.CachedBitmap.Width, this.CachedBitmap.Height );
+			this.Bounds = new Rectangle( this.StartX, this.TimelineControl.RulerThickness, this.CachedBitmap.Width, this.CachedBitmap.Height );
 		}
 
 

@@ -59,7 +59,7 @@ namespace AppParts.Clipboard
 
 			// The control may refuse the drag. It is told which edge is moving and that edge's
 			// current time, and nothing changes state when it refuses.
-			var isAllow = this.TimelineControl.NotifyClipResize( resizeType, resizeType == TcResizeType.Left ? media.ClipStart : media.ClipEnd );
+			var isAllow = this.TimelineControl.ValidateResize( resizeType, resizeType == TcResizeType.Left ? media.ClipStart : media.ClipEnd );
 			if ( !isAllow ) return;
 
 			this.media = media;
@@ -95,7 +95,7 @@ namespace AppParts.Clipboard
 			this.InvalidateBounds();
 			this.TimelineControl.Cursor = Cursors.Default;
 			// A None type with a zero time tells the control the drag has ended.
-			this.TimelineControl.NotifyClipResize( TcResizeType.None, 0 );
+			this.TimelineControl.ValidateResize( TcResizeType.None, 0 );
 		} // EndResize
 
 		/// <summary>
@@ -182,12 +182,12 @@ namespace AppParts.Clipboard
 				// The preview's pixel edge becomes the clip's boundary. The ClipLayer setter then
 				// clamps it and converts it to time.
 				this.media.StartX = this.Bounds.Left;
-				timelineControl.MarkerPosition = this.media.StartX;
+				timelineControl.CursorPixelPosition = this.media.StartX;
 				break;
 
 			case TcResizeType.Right:
 				this.media.EndX = this.Bounds.Right;
-                timelineControl.MarkerPosition = this.media.StartX;
+                timelineControl.CursorPixelPosition = this.media.StartX;
 				break;
 
 			case TcResizeType.None:
@@ -227,7 +227,7 @@ namespace AppParts.Clipboard
 
 			// Bounds start equal to the clip's current extent. MoveLeftBorder and MoveRightBorder
 			// then change only Bounds, never the bitmap.
-			this.Bounds = new Rectangle( this.media.StartX, timeline.TrackTop, this.media.ClipWidth, bmp.Height );
+			this.Bounds = new Rectangle( this.media.StartX, timeline.RulerThickness, this.media.ClipWidth, bmp.Height );
 		} // RebuildBitmap
 
 		/// <summary>
@@ -284,7 +284,7 @@ namespace AppParts.Clipboard
 			this.Bounds.Width -= dX;
 			this.InvalidateBounds();
 
-			timelineControl.MarkerPosition = posX;
+			timelineControl.CursorPixelPosition = posX;
 		}
 
 		/// <summary>
@@ -324,7 +324,7 @@ namespace AppParts.Clipboard
 			this.Bounds.Width += dX;
 			this.InvalidateBounds();
 
-			timelineControl.MarkerPosition = posX;
+			timelineControl.CursorPixelPosition = posX;
 		}
 
 	} // class ResizeIndicatorLayer

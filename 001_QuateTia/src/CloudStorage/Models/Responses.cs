@@ -443,6 +443,8 @@ namespace CloudStorage.Models {
         // Name DropboxClient reads the path by.
         [JsonIgnore]
         public string aiqn => this.PathLower;
+        [JsonIgnore]
+        public ItemKind aiqg => this.Kind;
         private string pathDisplay;
         [JsonProperty("path_display")]
         public string PathDisplay {

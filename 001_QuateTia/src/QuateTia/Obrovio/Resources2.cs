@@ -1,4 +1,5 @@
 using System.Linq;
+using QuateTia.Screenpresso;
 
 namespace QuateTia.Obrovio
 {

@@ -11,6 +11,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using CursorTracker = Timeline.TimelineCursor;
+using MediaTrack = AppParts.Clipboard.ClipLayer;
+using ResizeHandler = AppParts.Clipboard.ResizeIndicatorLayer;
+using RulerPainter = AppParts.Clipboard.TimeRulerLayer;
 
 namespace QuateTia.RalreTro
 {
@@ -72,11 +76,11 @@ namespace QuateTia.RalreTro
 			// tracker alone decides when the event is raised.
 			add
 			{
-				cursor.CursorStartChange += value;
+				cursor.CursorStartRequested += value;
 			}
 			remove
 			{
-				cursor.CursorStartChange -= value;
+				cursor.CursorStartRequested -= value;
 			}
 		}
 
@@ -87,11 +91,11 @@ namespace QuateTia.RalreTro
 		{
 			add	
 			{
-				cursor.CursorChanging += value;
+				cursor.CursorMoving += value;
 			}
 			remove
 			{
-				cursor.CursorChanging -= value;
+				cursor.CursorMoving -= value;
 			}
 		}
 
@@ -102,12 +106,12 @@ namespace QuateTia.RalreTro
 		{
 			add
 			{
-				cursor.CursorEndChange += value;
+				cursor.CursorEnded += value;
 			}
 
 			remove
 			{
-				cursor.CursorEndChange -= value;
+				cursor.CursorEnded -= value;
 			}
 		}
 
@@ -128,7 +132,7 @@ namespace QuateTia.RalreTro
 		public double Duration => media == null ? 0 : media.Duration;
 
 		[Browsable(false)]
-		public double TotalDuration => media == null ? 0 : media.TotalDuration;
+		public double TotalDuration => media == null ? 0 : media.FullDuration;
 
 		/// <summary>
 		/// Height of the area below the ruler: Height 113 and rt.Height 20 give RulerThickness 21
@@ -230,7 +234,17 @@ namespace QuateTia.RalreTro
 
 		internal RulerPainter Ruler => rt;
 
-		internal int RulerThickness => rt.Height + 1;
+		internal int RulerThickness => rt.RulerHeight + 1;
+
+		/// <summary>
+		/// The control runs in the designer (the cursor then does not follow the mouse).
+		/// </summary>
+		internal bool aiuq => IsInDesignTime;
+
+		/// <summary>
+		/// Top of the track, below the ruler.
+		/// </summary>
+		internal int aiut => RulerThickness;
 
 		internal MediaTrack CurrentMedia => media;
 
@@ -278,9 +292,9 @@ namespace QuateTia.RalreTro
 
 		public void SetCursorPositionNoEvent(double position)
 		{
-			// Goes through SetPositionNoEvent rather than the Position setter used by
-			// CursorPosition and SetMedia.
-			cursor.SetPositionNoEvent(position);
+			// Goes through SetPosition, which raises no event, rather than the Position setter used
+			// by CursorPosition and SetMedia.
+			cursor.SetPosition(position);
 		}
 
 		internal bool ValidateResize(TcResizeType resizeType, double position)

@@ -109,8 +109,7 @@ namespace QuateTia.RalreTro
         }
 
         /// <summary>
-        /// Menu opened by the arrow on the right of the button (or by any click when the button
-        /// has no Click handler to run).
+        /// Menu opened by the arrow on the right of the button.
         /// </summary>
         [DefaultValue(null)]
         public ContextMenuStrip DropDownMenuStrip
@@ -165,6 +164,14 @@ namespace QuateTia.RalreTro
             DropDownOpening?.Invoke(this, args);
             if (args.Cancel)
                 return;
+            OpenDropDown();
+        }
+
+        /// <summary>
+        /// Opens the drop-down under the button: here the <see cref="DropDownMenuStrip"/>.
+        /// </summary>
+        protected virtual void OpenDropDown()
+        {
             dropDownMenuStrip.Show(this, new Point(0, Height));
         }
 

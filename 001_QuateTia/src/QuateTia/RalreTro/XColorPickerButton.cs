@@ -221,6 +221,44 @@ namespace QuateTia.RalreTro
 
         #region Protected Methods
 
+        /// <summary>
+        /// Any click opens the color plate.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (!(e is MouseEventArgs mouse) || !DropDownRectangle.Contains(mouse.Location))
+                ShowDropDown();
+        }
+
+        /// <summary>
+        /// Opens the color plate in a popup under the button; the popup closes (and the plate is
+        /// released in PopupForm_FormClosed) once a color is chosen or the popup loses focus.
+        /// </summary>
+        protected override void OpenDropDown()
+        {
+            var colorPlate = new XColorPlate(themeColorsText, standardColorsText, hexadecimalColorText,
+                transparentColorText, moreColorsText, showTransparentColor)
+            {
+                SelectedColor = SelectedColor
+            };
+            colorPlate.MoreColors += ColorPlate_MoreColors;
+            colorPlate.SelectedColorChanged += ColorPlate_SelectedColorChanged;
+            popupForm = new XPopupForm
+            {
+                CloseInsteadOfHide = true,
+                BackColor = BackColor,
+                ForeColor = ForeColor,
+                Content = colorPlate,
+                Location = PointToScreen(new Point(0, Height))
+            };
+            popupForm.FormClosed += PopupForm_FormClosed;
+            // A popup opened from another popup locks it, so that one stays open meanwhile.
+            if (FindForm() is XPopupForm parentPopup)
+                parentPopup.Locked = true;
+            popupForm.Show(FindForm());
+        }
+
         protected override void PaintText(Graphics g, Rectangle textRectangle)
         {
             g.FillRectangle(selectedColorBrush, textRectangle);

@@ -237,7 +237,7 @@ public partial class XContextForm : XPopupForm
     /// <param name="controls">Array containing the controls to display.</param>
     /// <param name="showRemoveButtons">Whether to show remove buttons.</param>
     /// <param name="rectangleShape">Whether this form is shaped like a rectangle.</param>
-    public XContextForm(Control parent, XLocationStyle locationStyle, Control[] controls, bool showRemoveButtons,
+    public XContextForm(Control parent, XLocationStyle locationStyle, Control[] controls = null, bool showRemoveButtons = false,
                         bool rectangleShape = false)
     {
         // Set up

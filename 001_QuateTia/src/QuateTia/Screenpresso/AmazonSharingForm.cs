@@ -101,7 +101,7 @@ namespace QuateTia.Screenpresso
                 {
                     var filePath = _filesPaths[i];
                     if (filePath.GetMediaType(true) == MediaType.Image)
-                        paths[i] = XFilesUtils.CreateImageFile(filePath);
+                        paths[i] = global::ImageEditor.ImageHelper.ApplyCopyEffects(filePath);
                     else
                         paths[i] = filePath;
                 }

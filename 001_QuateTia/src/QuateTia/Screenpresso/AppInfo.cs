@@ -115,12 +115,28 @@ namespace QuateTia.Screenpresso
 		}
 
 		/// <summary>
+		/// Date the program's assembly was built (its file's last write time).
+		/// </summary>
+		public static DateTime BuildDate
+		{
+			get { return File.GetLastWriteTime(AssemblyLocation); }
+		}
+
+		/// <summary>
+		/// Bitness of the running process, as shown beside the version.
+		/// </summary>
+		public static string Platform
+		{
+			get { return Environment.Is64BitProcess ? "64-bit" : "32-bit"; }
+		}
+
+		/// <summary>
 		/// Date after which a copy without a licence may no longer put off a live update: the
-		/// build date of the program's assembly, so no grace is given past it.
+		/// build date, so no grace is given past it.
 		/// </summary>
 		public static DateTime GraceExpirationDate
 		{
-			get { return File.GetLastWriteTime(AssemblyLocation); }
+			get { return BuildDate; }
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace QuateTia.Screenpresso
         private const int Version = 1;
 
         public BraceContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.BraceSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.BraceSettingsDefault, App.Instance.Settings.BraceSettingsExtraList, App.Instance.Settings.CurrentBraceSettingsIndex))
         {
         }
 

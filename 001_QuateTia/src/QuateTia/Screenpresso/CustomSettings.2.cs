@@ -821,7 +821,11 @@ namespace QuateTia.Screenpresso
 			RTF,
 			PDF,
 			ODT,
-			DOCX
+			DOCX,
+			HTML,
+			GIF,
+			PNG,
+			JPG
 		}
 
 		/// <summary>

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -614,6 +615,21 @@ namespace QuateTia.Screenpresso
 		[DefaultValue(-1)]
 		[Browsable(false)]
 		public int CurrentTextBubbleSettingsIndex { get; set; } = -1;
+
+		[DefaultValue(false)]
+		[Browsable(false)]
+		public bool WorkspacesAlwaysAsk { get; set; }
+
+		[DefaultValue(false)]
+		[Browsable(false)]
+		public bool QrcodeOpenBrowser { get; set; }
+
+		/// <summary>
+		/// Page margins of printed images, in hundredths of an inch; one inch on each side until
+		/// the user changes them.
+		/// </summary>
+		[Browsable(false)]
+		public Margins PrintMargins { get; set; } = new Margins();
 
 		#endregion
 

@@ -99,6 +99,17 @@ namespace QuateTia.Screenpresso
             EXPORT
         }
 
+        /// <summary>
+        /// A copy of the style new shapes of a tool take: the preset chosen in the tool's popup,
+        /// or the default style when none is (index -1 or out of range).
+        /// </summary>
+        protected static DrawableSettings Preset<T>(T defaultSettings, System.Collections.Generic.IList<T> extras, int index)
+            where T : DrawableSettings
+        {
+            T chosen = extras != null && index >= 0 && index < extras.Count && extras[index] != null ? extras[index] : defaultSettings;
+            return chosen?.Clone();
+        }
+
         #region properties
 
         public abstract DrawableContainerType ContainerType { get; }
@@ -325,9 +336,9 @@ namespace QuateTia.Screenpresso
         /// Reads back a shape written by Serialize from the next count bytes and puts it on the
         /// given canvas.
         /// </summary>
-        public static DrawableContainer Deserialize(BinaryReader reader, int count, SettingsForms.EffectPictureBox parent)
+        public static DrawableContainer Deserialize(BinaryReader reader, long count, SettingsForms.EffectPictureBox parent)
         {
-            byte[] data = reader.ReadBytes(count);
+            byte[] data = reader.ReadBytes((int)count);
             using (var stream = new MemoryStream(data))
             {
                 var container = (DrawableContainer)new BinaryFormatter().Deserialize(stream);

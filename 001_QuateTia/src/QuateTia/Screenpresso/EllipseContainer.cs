@@ -19,7 +19,7 @@ namespace QuateTia.Screenpresso
         private const int Version = 1;
 
         public EllipseContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.EllSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.EllSettingsDefault, App.Instance.Settings.EllSettingsExtraList, App.Instance.Settings.CurrentEllSettingsIndex))
         {
         }
 

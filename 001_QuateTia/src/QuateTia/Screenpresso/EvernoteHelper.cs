@@ -39,7 +39,7 @@ namespace QuateTia.Screenpresso
 		// Name the ImageEditor sharing form sets CryptPassword by.
 		public string aidi { get => this.CryptPassword; set => this.CryptPassword = value; }
 
-		private string AuthenticationToken => String.IsNullOrEmpty(this.CryptPassword) ? String.Empty : ValueCipher.Decrypt(this.CryptPassword);
+		private string AuthenticationToken => String.IsNullOrEmpty(this.CryptPassword) ? String.Empty : global::ImageEditor.CryptoHelper.Decrypt(this.CryptPassword);
 
 		/// <summary>
 		/// Lists the notebooks; the result is a name to guid dictionary.

@@ -40,6 +40,27 @@ namespace QuateTia.Screenpresso
 		[DefaultValue(false)]
 		public bool InstallBrowserExtensionDone { get; set; }
 
+		[DefaultValue(false)]
+		public bool NoImagePropertiesHelp { get; set; }
+
+		[DefaultValue(false)]
+		public bool NoLiveScrollHelpForm { get; set; }
+
+		[DefaultValue(false)]
+		public bool NoVideoMerger { get; set; }
+
+		[DefaultValue(false)]
+		public bool NoRecompression { get; set; }
+
+		[DefaultValue(false)]
+		public bool NoPolygonToolHelp { get; set; }
+
+		[DefaultValue(false)]
+		public bool NoGoogleTranslateWarning { get; set; }
+
+		[DefaultValue(false)]
+		public bool NoEditorDrawingOptions { get; set; }
+
 		/// <summary>
 		/// Turns off every first-time detection and message.
 		/// </summary>
@@ -54,6 +75,13 @@ namespace QuateTia.Screenpresso
 			NoCheckFramework = true;
 			PressPrintScreenKeyToStopRecordingDisplayed = true;
 			InstallBrowserExtensionDone = true;
+			NoImagePropertiesHelp = true;
+			NoLiveScrollHelpForm = true;
+			NoVideoMerger = true;
+			NoRecompression = true;
+			NoPolygonToolHelp = true;
+			NoGoogleTranslateWarning = true;
+			NoEditorDrawingOptions = true;
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace QuateTia.Screenpresso
         private readonly List<Point> points = new List<Point>();
 
         public FreeHandContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.FreeHandSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.FreeHandSettingsDefault, App.Instance.Settings.FreeHandSettingsExtraList, App.Instance.Settings.CurrentFreeHandSettingsIndex))
         {
         }
 

@@ -89,7 +89,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 LOGGER.Exception("OnSourceInitialized", ex);
-                ExceptionReportForm.ShowError(this, ex, "GrayScreenWindow.OnSourceInitialized");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "GrayScreenWindow.OnSourceInitialized");
             }
         }
 
@@ -105,7 +105,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 LOGGER.Exception("Vm_PropertyChanged", ex);
-                ExceptionReportForm.ShowError(this, ex, "GrayScreenWindow.Vm_PropertyChanged");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "GrayScreenWindow.Vm_PropertyChanged");
             }
         }
 

@@ -12,6 +12,14 @@ namespace QuateTia.Screenpresso
         }
 
         /// <summary>
+        /// Shows the colour-picker texts: they follow the view model's mode on the next render.
+        /// </summary>
+        public void SetColorPickerMode()
+        {
+            InvalidateVisual();
+        }
+
+        /// <summary>
         /// The texts are chosen on every render from the view model's mode. Nothing is set while
         /// the DataContext is null. The shortcut line is collapsed in colour-picker mode.
         /// </summary>

@@ -21,7 +21,7 @@ namespace QuateTia.Screenpresso
         private const int MaxAlpha = 115;
 
         public HighlighterContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.HighlighterSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.HighlighterSettingsDefault, App.Instance.Settings.HighlighterSettingsExtraList, App.Instance.Settings.CurrentHighlighterSettingsIndex))
         {
         }
 

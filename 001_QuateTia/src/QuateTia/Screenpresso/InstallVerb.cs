@@ -89,9 +89,9 @@ namespace QuateTia.Screenpresso
         {
             _Log.StartMethod("ExecuteInstall", "ProgramFiles", ProgramFiles);
 
-            ProcessManager processManager = new ProcessManager(null, Quiet, ProgramFiles);
+            ImageEditor.Installer processManager = new ImageEditor.Installer(null, Quiet, ProgramFiles);
 
-            if (processManager.DoInstall(false))
+            if (processManager.Install(false))
             {
                 _Log.Info(1, "result", Resources2.OperationSucceeded);
 
@@ -112,9 +112,9 @@ namespace QuateTia.Screenpresso
         {
             _Log.StartMethod("ExecuteUninstall", "ProgramFiles", ProgramFiles);
 
-            ProcessManager processManager = new ProcessManager(null, Quiet, ProgramFiles);
+            ImageEditor.Installer processManager = new ImageEditor.Installer(null, Quiet, ProgramFiles);
 
-            if (processManager.DoUninstall())
+            if (processManager.Uninstall())
             {
                 _Log.Info(1, "result", Resources2.OperationSucceeded);
 
@@ -134,11 +134,11 @@ namespace QuateTia.Screenpresso
 
             // The Program Files choice for an update comes from the target path's prefix, not from
             // the ProgramFiles option, which this path ignores.
-            bool programFiles = Update.StartsWith(ProcessManager.ProgramFilesProcessFolderPath);
+            bool programFiles = Update.StartsWith(ImageEditor.Installer.ProgramFilesInstallFolder);
 
-            ProcessManager processManager = new ProcessManager(null, Quiet, programFiles);
+            ImageEditor.Installer processManager = new ImageEditor.Installer(null, Quiet, programFiles);
 
-            if (processManager.DoUpdate(Update))
+            if (processManager.Update(Update))
             {
                 _Log.Info(1, "result", Resources2.OperationSucceeded);
 

@@ -19,7 +19,7 @@ namespace QuateTia.Screenpresso
         private const int Version = 1;
 
         public LineContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.LineSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.LineSettingsDefault, App.Instance.Settings.LineSettingsExtraList, App.Instance.Settings.CurrentLineSettingsIndex))
         {
         }
 
@@ -66,7 +66,7 @@ namespace QuateTia.Screenpresso
             var end = new PointF(Left + Width - offset.X, Top + Height - offset.Y);
             g.SmoothingMode = SmoothingMode.HighQuality;
             LineDisplayType type = settings.DisplayType;
-            if (!HasEndPointArrowHead && type != LineDisplayType.PointLine && type != LineDisplayType.DoublePointLine)
+            if (!HasEndPointArrowHead && type != LineDisplayType.None && type != LineDisplayType.PointLine && type != LineDisplayType.DoublePointLine)
             {
                 type = LineDisplayType.Line;
             }
@@ -100,6 +100,11 @@ namespace QuateTia.Screenpresso
 
         private static void DrawLineShape(Graphics g, Pen pen, PointF start, PointF end, LineDisplayType type)
         {
+            if (type == LineDisplayType.None)
+            {
+                return;
+            }
+
             float width = Math.Max(1f, pen.Width);
             float headLength = Math.Max(10f, width * 3.5f);
             float length = Distance(start, end);

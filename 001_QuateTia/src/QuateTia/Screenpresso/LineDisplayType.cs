@@ -1,7 +1,7 @@
 namespace QuateTia.Screenpresso {
 	public enum LineDisplayType {
 		/// <summary>
-		/// StyledArrow is 0 and StyledArrow2 is last, at 6.
+		/// StyledArrow is 0 and StyledArrow2 is 6; None (7) draws no line.
 		/// </summary>
 		StyledArrow,
 		SimpleArrow,
@@ -9,6 +9,7 @@ namespace QuateTia.Screenpresso {
 		Line,
 		DoublePointLine,
 		DoubleArrow,
-		StyledArrow2
+		StyledArrow2,
+		None
 	}
 }

@@ -18,7 +18,7 @@ namespace QuateTia.Screenpresso
         private const int Version = 1;
 
         public MagnifyingGlassContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.MagnifyingGlassSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.MagnifyingGlassSettingsDefault, App.Instance.Settings.MagnifyingGlassSettingsExtraList, App.Instance.Settings.CurrentMagnifyingGlassSettingsIndex))
         {
         }
 

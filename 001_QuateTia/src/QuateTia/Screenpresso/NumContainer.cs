@@ -22,7 +22,7 @@ namespace QuateTia.Screenpresso
         private int numericValue = 1;
 
         public NumContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.NumSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.NumSettingsDefault, App.Instance.Settings.NumSettingsExtraList, App.Instance.Settings.CurrentNumSettingsIndex))
         {
             if (parent is ImageEditor.DrawingCanvas canvas)
             {

@@ -68,7 +68,7 @@ namespace QuateTia.Screenpresso
             // BeginOCR runs first because ShowDialog blocks until the status handler disposes this
             // form. The cancel callback only requests cancellation; the handler still runs
             // afterwards.
-            formWaitExtraction = new FormProgress(Resources2.ExtractingText, (s, e) => ocrHelper.CancelOperation(), ProgressBarStyle.Marquee);
+            formWaitExtraction = new global::ImageEditor.ProgressForm(Resources2.ExtractingText, (s, e) => ocrHelper.CancelOperation(), ProgressBarStyle.Marquee);
             formWaitExtraction.ShowDialog(settings.DisplayFormParent);
         }
 
@@ -95,7 +95,7 @@ namespace QuateTia.Screenpresso
                         if (e.Exception is ApplicationException)
                             XMessageBox.ShowError(formWaitExtraction, e.Exception.Message, formWaitExtraction.Text);
                         else
-                            XExceptionHandler.ShowErrorDialog(formWaitExtraction, e.Exception, "OCR.OCR_StatusChanged1");
+                            global::ImageEditor.ExceptionReportForm.ShowException(formWaitExtraction, e.Exception, "OCR.OCR_StatusChanged1");
                     }
                     else
                     {
@@ -103,7 +103,7 @@ namespace QuateTia.Screenpresso
                         string text = (string)e.Result;
                         if (text == null)
                             text = string.Empty;
-                        else if (!AppGlobals.IsLicenseLoaded)
+                        else if (!global::ImageEditor.LicenseManager2.ValidLicense)
                         {
                             // Unlicensed users get the first half of the characters, e.g. 11
                             // characters keeps 5. An empty result gets only the purchase message,
@@ -122,7 +122,7 @@ namespace QuateTia.Screenpresso
                         formWaitExtraction.Dispose();
                         formWaitExtraction = null;
                         // Compute the usage information.
-                        AppGlobals.UsageStat.RegisterEvent("Editor", "OCR");
+                        global::ImageEditor.LicenseManager2.Tracker.TrackEvent("Editor", "OCR");
 
                         // Create a edit box.
                         step = "4";
@@ -157,12 +157,12 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 // The step value records how far the handler got before it failed.
-                XExceptionHandler.ShowErrorDialog(null, ex, "OCR.OCR_StatusChanged2", "step " + step, false);
+                global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "OCR.OCR_StatusChanged2", "step " + step, false);
             }
         }
 
         readonly OCRHelper ocrHelper;
 
-        FormProgress formWaitExtraction;
+        global::ImageEditor.ProgressForm formWaitExtraction;
     }
 }

@@ -68,7 +68,7 @@ namespace QuateTia.Screenpresso
                 _logger.Exception("DoOCR", ex);
                 // Failures are reported here and null is returned, so the status event carries no
                 // exception for them.
-                XExceptionHandler.ShowErrorDialog(null, ex, "DoOCR " + step);
+                global::ImageEditor.ExceptionReportForm.ShowException(null, ex, "DoOCR " + step);
             }
             finally
             {

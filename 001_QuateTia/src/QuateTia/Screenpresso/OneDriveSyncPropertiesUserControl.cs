@@ -95,7 +95,7 @@ namespace QuateTia.Screenpresso
             }
             catch (Exception ex)
             {
-                Helpers.ErrorHandler.ShowError(FindForm(), ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_BeforeExpand)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(FindForm(), ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_BeforeExpand)}");
             }
         }
 
@@ -110,7 +110,7 @@ namespace QuateTia.Screenpresso
             }
             catch (Exception ex)
             {
-                Helpers.ErrorHandler.ShowError(FindForm(), ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_BeforeSelect)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(FindForm(), ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_BeforeSelect)}");
             }
         }
 
@@ -259,7 +259,7 @@ namespace QuateTia.Screenpresso
             }
             catch (Exception ex)
             {
-                Helpers.ErrorHandler.ShowError((Form)null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(OneDriveHelperForFolder_StatusChanged)}");
+                global::ImageEditor.ExceptionReportForm.ShowException((Form)null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(OneDriveHelperForFolder_StatusChanged)}");
             }
         }
 
@@ -276,7 +276,7 @@ namespace QuateTia.Screenpresso
             }
             catch (Exception ex)
             {
-                Helpers.ErrorHandler.ShowError((Form)null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_AfterSelect)}");
+                global::ImageEditor.ExceptionReportForm.ShowException((Form)null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_AfterSelect)}");
             }
         }
 
@@ -301,15 +301,15 @@ namespace QuateTia.Screenpresso
 
                 new XContextForm((Control)sender, XContextForm.XLocationStyle.Above, ctrls.ToArray(), false, false)
                 {
-                    BackColor = Helpers.Theme.InfoBackColor,
-                    ForeColor = Helpers.Theme.InfoForeColor,
+                    BackColor = AppColors.TooltipBackColor,
+                    ForeColor = AppColors.TooltipForeColor,
                     Padding = new Padding(8, 8, 8, 8),
                     TopMost = true
                 }.Show(this);
             }
             catch (Exception ex)
             {
-                Helpers.ErrorHandler.ShowError(FindForm(), ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(BtnHelp_Click)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(FindForm(), ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(BtnHelp_Click)}");
             }
         }
 

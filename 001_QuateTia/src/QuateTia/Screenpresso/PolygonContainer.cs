@@ -29,7 +29,7 @@ namespace QuateTia.Screenpresso
         private bool hasFloatingPoint;
 
         public PolygonContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.PolygonSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.PolygonSettingsDefault, App.Instance.Settings.PolygonSettingsExtraList, App.Instance.Settings.CurrentPolygonSettingsIndex))
         {
         }
 

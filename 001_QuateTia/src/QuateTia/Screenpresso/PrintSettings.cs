@@ -56,5 +56,10 @@ namespace QuateTia.Screenpresso
 
 		[DefaultValue(false)]
 		public bool ShowTitleAtBottomRight { get; set; }
+
+		public PrintSettings Clone()
+		{
+			return (PrintSettings)MemberwiseClone();
+		}
 	}
 }

@@ -73,5 +73,10 @@ namespace QuateTia.Screenpresso
 			}
 			return request;
 		}
+
+		public ProxySettings Clone()
+		{
+			return (ProxySettings)MemberwiseClone();
+		}
 	}
 }

@@ -43,7 +43,7 @@
             /// </summary>
             public RegionWindow(
                 bool colorPickerMode,
-                CaptureScreenshotSettings settings)
+                QuateTia.ScreenpressoCapture.CaptureScreenshotSettings settings)
             {
                 _Logger.StartMethod("ctor", new { colorPickerMode, settings, dpiAwarness = DpiUtils.GetProcessDpiAwareness() });
 
@@ -83,7 +83,7 @@
                         _WpfCanvasDraw.Visibility = Visibility.Hidden;
                         _WinformsMouseTuto.Visibility = Visibility.Visible;
                         step = "6";
-                        ((HelpPanel)_WpfHelp.Child).SetColorPickerMode();
+                        ((Help)_WpfHelp.Child).SetColorPickerMode();
                     }
                 }
                 catch (Exception ex)

@@ -13,11 +13,11 @@ namespace QuateTia.Screenpresso
     {
         #region Private fields
         private static readonly XLogger _xLog = new XLogger(nameof(RegionWindowAutoMovable), false);
-        private readonly XInterceptMouse _xInterceptMouse; 
+        private readonly QuateTia.RalreTro.XInterceptMouse _xInterceptMouse; 
         #endregion
 
         #region Constructor
-        public RegionWindowAutoMovable(bool colorPickerMode, CaptureScreenshotSettings settings)
+        public RegionWindowAutoMovable(bool colorPickerMode, QuateTia.ScreenpressoCapture.CaptureScreenshotSettings settings)
             : base(colorPickerMode, settings)
         {
             _xLog.StartMethod("ctor");
@@ -26,10 +26,10 @@ namespace QuateTia.Screenpresso
             var screen = XScreen.GetByMousePosition();
             MoveToScreen(screen);
 
-            _xInterceptMouse = new XInterceptMouse();
+            _xInterceptMouse = new QuateTia.RalreTro.XInterceptMouse();
             // The handler is attached to a static event, so it stays attached until StopCapture
             // removes it.
-            XInterceptMouse.MouseMove += InterceptMouse_MouseMove;
+            QuateTia.RalreTro.XInterceptMouse.MouseMove += InterceptMouse_MouseMove;
         }
         #endregion
 
@@ -101,7 +101,7 @@ namespace QuateTia.Screenpresso
         /// </summary>
         private void StopCapture()
         {
-            XInterceptMouse.MouseMove -= InterceptMouse_MouseMove;
+            QuateTia.RalreTro.XInterceptMouse.MouseMove -= InterceptMouse_MouseMove;
             _xInterceptMouse.Dispose();
         }
         #endregion

@@ -1,4 +1,4 @@
-using QuateTia.Screenpresso.Helpers;
+using QuateTia.ScreenpressoCapture;
 using QuateTia.Screenpresso.UI;
 using System;
 using System.Collections.Generic;

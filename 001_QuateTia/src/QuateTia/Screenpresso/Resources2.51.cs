@@ -8,7 +8,7 @@
  * property.
  */
 using QuateTia.Screenpresso;
-using QuateTia.Properties;
+using QuateTia.Screenpresso.Properties;
 using System;
 
 namespace QuateTia.Screenpresso

@@ -395,6 +395,9 @@ namespace QuateTia.RalreTro
 
 namespace QuateTia.XThirdParties.Core
 {
+    // The classes these declarations name come from the served SharpZipLib.
+    using ICSharpCode.SharpZipLib.Core;
+
     public delegate void CompletedFileHandler(object sender, ScanEventArgs e);
 
     public delegate void DirectoryFailureHandler(object sender, ScanFailureEventArgs e);
@@ -439,11 +442,17 @@ namespace QuateTia.XThirdParties.DSP
 
 namespace QuateTia.XThirdParties.Tar
 {
+    // The classes these declarations name come from the served SharpZipLib.
+    using ICSharpCode.SharpZipLib.Tar;
+
     public delegate void ProgressMessageHandler(TarArchive archive, TarEntry entry, string message);
 }
 
 namespace QuateTia.XThirdParties.Zip
 {
+    // The classes these declarations name come from the served SharpZipLib.
+    using ICSharpCode.SharpZipLib.Zip;
+
     /// <summary>
     /// The method applied when compressing an entry
     /// </summary>

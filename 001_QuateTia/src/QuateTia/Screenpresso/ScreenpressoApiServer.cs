@@ -42,7 +42,7 @@ namespace QuateTia.Screenpresso
         // workspace.
         if (args == null || args.Length == 0)
           args = new string[1]{ "-showworkspace" };
-        XNamedPipeClient pipeClient = new XNamedPipeClient(AppEnvironment.GetServiceName(ScreenpressoService.Api), false)
+        XNamedPipeClient pipeClient = new XNamedPipeClient(ImageEditor.PipeNames.BuildPipeName(ApiService.Api), false)
         {
           LocalLogLevel = XLoggerLevel.Debug
         };
@@ -50,13 +50,13 @@ namespace QuateTia.Screenpresso
         {
           // The fast path waits 200 ms to connect, the normal path 2000 ms.
           pipeClient.Connect(fast ? 200 : 2000);
-          ScreenpressoApiRequest apiRequest = new ScreenpressoApiRequest()
+          ImageEditor.ApiRequest apiRequest = new ImageEditor.ApiRequest()
           {
             Args = args
           };
           byte[] request = apiRequest.Serialize();
           logger.Info(nameof (RemoteRunCommand), 1, (object) "request", (object) apiRequest);
-          ScreenpressoApiResponse response = ScreenpressoApiResponse.Deserialize(pipeClient.Write(request));
+          ImageEditor.ApiResponse response = ImageEditor.ApiResponse.Deserialize(pipeClient.Write(request));
           logger.Info(nameof (RemoteRunCommand), 2, (object) "response", (object) response);
         }
         return (Exception) null;
@@ -216,7 +216,7 @@ namespace QuateTia.Screenpresso
       Process currentProcess = Process.GetCurrentProcess();
       string currentProcessName = currentProcess.ProcessName.ToLower();
       string currentFileVersion = currentProcess.MainModule.FileVersionInfo.FileVersion;
-      int currentUserSessionId = AppEnvironment.GetCurrentSessionId();
+      int currentUserSessionId = ImageEditor.PipeNames.GetSessionId();
       // Any() stops at the first true, so the Select runs lazily and processes after the first
       // clean quit are not handled.
       return Process.GetProcesses().Where<Process>((Func<Process, bool>) (p => p.ProcessName.ToLower() == currentProcessName || p.ProcessName.ToLower().Contains(currentProcessName) && !p.ProcessName.ToLower().Contains("screenpressorpc"))).Where<Process>((Func<Process, bool>) (p =>
@@ -271,7 +271,7 @@ namespace QuateTia.Screenpresso
         {
           if (this.pipeServer != null)
             this.StartPipeServer(false);
-          string openPath = AppEnvironment.GetServiceName(ScreenpressoService.Api);
+          string openPath = ImageEditor.PipeNames.BuildPipeName(ApiService.Api);
           logger.Info("StartPipeServer", 1);
           this.pipeServer = new XNamedPipeServer(openPath, true)
           {
@@ -308,7 +308,8 @@ namespace QuateTia.Screenpresso
     {
       string step = (string) null;
       logger.StartMethod("DataReceivedHandler");
-      ScreenpressoApiRequest screenpressoApiRequest = ScreenpressoApiRequest.Deserialize(requestData);
+      ImageEditor.ApiRequest screenpressoApiRequest;
+      ImageEditor.ApiRequest.TryDeserialize(requestData, out screenpressoApiRequest);
       if (screenpressoApiRequest == null)
       {
         responseData = (byte[]) null;
@@ -331,12 +332,12 @@ namespace QuateTia.Screenpresso
           // Pipe callbacks arrive off the UI thread, so the thumbnail is added through Invoke on
           // the main form.
           App.Instance.Workspace.Invoke((Delegate) new MethodInvoker(() => App.Instance.Workspace.Thumbnails.AddFromBitmap(screenpressoApiRequest.GetImage(), ref step, null, _editableImageMetadata)));
-          responseData = new ScreenpressoApiResponse().Serialize();
+          responseData = new ImageEditor.ApiResponse().Serialize();
         }
         else
         {
           this.OnRunNextInstance(screenpressoApiRequest.Args);
-          responseData = new ScreenpressoApiResponse().Serialize();
+          responseData = new ImageEditor.ApiResponse().Serialize();
         }
       }
       catch (Exception ex)
@@ -344,7 +345,7 @@ namespace QuateTia.Screenpresso
         logger.Exception("DataReceivedHandler", ex);
         XForm.ShowXExceptionMessage((Form) null, ex, "ScreenpressoApiServer.DataReceivedHandler");
         // Errors go back to the caller as ErrorMessage so the sending launch sees the failure too.
-        responseData = new ScreenpressoApiResponse()
+        responseData = new ImageEditor.ApiResponse()
         {
           ErrorMessage = ex.Message
         }.Serialize();

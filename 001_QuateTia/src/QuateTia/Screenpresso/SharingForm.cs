@@ -1,3 +1,4 @@
+using ResultsPanel = global::ImageEditor.SharingResultsPanel;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -51,10 +51,10 @@ namespace QuateTia.Screenpresso
 		[XmlElement("NOU")]
 		public string NumberOfUploadsEncrypted
 		{
-			get { return ValueCipher.Encrypt(numberOfUploads.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+			get { return global::ImageEditor.CryptoHelper.Encrypt(numberOfUploads.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 			// Stored only in this encrypted form under "NOU". Loading throws in Int32.Parse if the
 			// decrypted text is not an integer.
-			set { numberOfUploads = Int32.Parse(ValueCipher.Decrypt(value), System.Globalization.CultureInfo.InvariantCulture); }
+			set { numberOfUploads = Int32.Parse(global::ImageEditor.CryptoHelper.Decrypt(value), System.Globalization.CultureInfo.InvariantCulture); }
 		}
 
 		public string WorkspaceUrl

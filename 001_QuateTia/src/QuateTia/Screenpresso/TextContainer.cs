@@ -22,7 +22,7 @@ namespace QuateTia.Screenpresso
         private TextBox txtText;
 
         public TextContainer(SettingsForms.EffectPictureBox parent)
-            : base(parent, App.Instance.Settings.TextSettingsDefault.Clone())
+            : base(parent, Preset(App.Instance.Settings.TextSettingsDefault, App.Instance.Settings.TextSettingsExtraList, App.Instance.Settings.CurrentTextSettingsIndex))
         {
         }
 

@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
+using MonitorInfo = ImageEditor.ScreenInfo;
 
 namespace QuateTia.Screenpresso
 {

@@ -49,7 +49,7 @@ public partial class WebcamWindow {
 							   this.UpdateBounds();
 						   } catch (Exception ex) {
 							   log.Exception(nameof(Loaded), ex);
-							   ExceptionReportForm.HandleWpfException(this, ex, "WebcamWindow.Loaded");
+							   ExceptionReportForm.ShowExceptionForWindow(this, ex, "WebcamWindow.Loaded");
 						   }
 					   };
 
@@ -60,7 +60,7 @@ public partial class WebcamWindow {
 									  }
 								  } catch (Exception ex) {
 									  log.Exception("PropertyChanged", ex);
-									  ExceptionReportForm.HandleWpfException(this, ex, "WebcamWindow.PropertyChanged");
+									  ExceptionReportForm.ShowExceptionForWindow(this, ex, "WebcamWindow.PropertyChanged");
 								  }
 							  };
 	}

@@ -11,9 +11,9 @@ namespace QuateTia.Screenpresso.CaptureVideo
 
         public ActionType Action { get { return action; } set { action = value; } }
         
-        private CaptureVideoSettings settings;
+        private QuateTia.ScreenpressoCapture.CaptureVideoSettings settings;
 
-        public CaptureVideoSettings Settings { get { return settings; } set { settings = value; } }
+        public QuateTia.ScreenpressoCapture.CaptureVideoSettings Settings { get { return settings; } set { settings = value; } }
 
         public override string ToString()
         {

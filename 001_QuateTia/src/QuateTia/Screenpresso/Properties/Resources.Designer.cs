@@ -2960,6 +2960,16 @@ namespace QuateTia.Screenpresso.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap script16 {
+            get {
+                object obj = ResourceManager.GetObject("script16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap screenshot24 {
             get {
                 object obj = ResourceManager.GetObject("screenshot24", resourceCulture);

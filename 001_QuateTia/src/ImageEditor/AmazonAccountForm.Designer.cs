@@ -1,0 +1,125 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System;
+using QuateTia.Screenpresso;
+using QuateTia.RalreTro;
+
+namespace ImageEditor
+{
+    partial class AmazonAccountForm
+    {
+        /// <summary>Creates the controls the code uses, laid out plainly top to bottom.</summary>
+        private void InitializeComponent()
+        {
+            components = new Container();
+            btnOK = new XButton();
+            btnCancel = new XButton();
+            lblAccountExplanation = new Label();
+            lnkCreateAnAccount = new LinkLabel();
+            chkAutoRun = new CheckBox();
+            pbAccount = new XPictureBox();
+            txtAccessKey = new TextBox();
+            lblAccessKey = new Label();
+            txtSecretAccessKey = new TextBox();
+            lblSecretAccessKey = new Label();
+            lblBucketName = new Label();
+            cmbBucketName = new ComboBox();
+            btnConnect = new XButton();
+            cmbRegions = new ComboBox();
+            lblRegion = new Label();
+            toolTip = new ToolTip(components);
+            erpError = new ErrorProvider(components);
+            SuspendLayout();
+            lblAccountExplanation.Name = "lblAccountExplanation";
+            lblAccountExplanation.AutoSize = true;
+            lblAccountExplanation.Location = new Point(12, 12);
+            lblAccountExplanation.TabIndex = 0;
+            lnkCreateAnAccount.Name = "lnkCreateAnAccount";
+            lnkCreateAnAccount.AutoSize = true;
+            lnkCreateAnAccount.Location = new Point(12, 38);
+            lnkCreateAnAccount.TabIndex = 1;
+            chkAutoRun.Name = "chkAutoRun";
+            chkAutoRun.AutoSize = true;
+            chkAutoRun.Location = new Point(12, 64);
+            chkAutoRun.TabIndex = 2;
+            pbAccount.Name = "pbAccount";
+            pbAccount.Location = new Point(12, 90);
+            pbAccount.Size = new Size(32, 32);
+            pbAccount.TabStop = false;
+            pbAccount.TabIndex = 3;
+            txtAccessKey.Name = "txtAccessKey";
+            txtAccessKey.Location = new Point(12, 130);
+            txtAccessKey.Size = new Size(320, 20);
+            txtAccessKey.TabIndex = 4;
+            lblAccessKey.Name = "lblAccessKey";
+            lblAccessKey.AutoSize = true;
+            lblAccessKey.Location = new Point(12, 158);
+            lblAccessKey.TabIndex = 5;
+            txtSecretAccessKey.Name = "txtSecretAccessKey";
+            txtSecretAccessKey.Location = new Point(12, 184);
+            txtSecretAccessKey.Size = new Size(320, 20);
+            txtSecretAccessKey.TabIndex = 6;
+            lblSecretAccessKey.Name = "lblSecretAccessKey";
+            lblSecretAccessKey.AutoSize = true;
+            lblSecretAccessKey.Location = new Point(12, 212);
+            lblSecretAccessKey.TabIndex = 7;
+            lblBucketName.Name = "lblBucketName";
+            lblBucketName.AutoSize = true;
+            lblBucketName.Location = new Point(12, 238);
+            lblBucketName.TabIndex = 8;
+            cmbBucketName.Name = "cmbBucketName";
+            cmbBucketName.Location = new Point(12, 264);
+            cmbBucketName.Size = new Size(320, 20);
+            cmbBucketName.TabIndex = 9;
+            btnConnect.Name = "btnConnect";
+            btnConnect.Location = new Point(12, 292);
+            btnConnect.Size = new Size(160, 26);
+            btnConnect.TabIndex = 10;
+            cmbRegions.Name = "cmbRegions";
+            cmbRegions.Location = new Point(12, 324);
+            cmbRegions.Size = new Size(320, 20);
+            cmbRegions.TabIndex = 11;
+            lblRegion.Name = "lblRegion";
+            lblRegion.AutoSize = true;
+            lblRegion.Location = new Point(12, 352);
+            lblRegion.TabIndex = 12;
+            btnOK.Name = "btnOK";
+            btnOK.Location = new Point(228, 386);
+            btnOK.Size = new Size(110, 26);
+            btnOK.TabIndex = 13;
+            btnOK.DialogResult = DialogResult.OK;
+            btnCancel.Name = "btnCancel";
+            btnCancel.Location = new Point(344, 386);
+            btnCancel.Size = new Size(110, 26);
+            btnCancel.TabIndex = 14;
+            btnCancel.DialogResult = DialogResult.Cancel;
+            btnConnect.Click += BtnConnect_Click;
+            lnkCreateAnAccount.LinkClicked += LnkCreateAnAccount_LinkClicked;
+            AcceptButton = btnOK;
+            CancelButton = btnCancel;
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(470, 424);
+            Controls.Add(btnOK);
+            Controls.Add(btnCancel);
+            Controls.Add(lblAccountExplanation);
+            Controls.Add(lnkCreateAnAccount);
+            Controls.Add(chkAutoRun);
+            Controls.Add(pbAccount);
+            Controls.Add(txtAccessKey);
+            Controls.Add(lblAccessKey);
+            Controls.Add(txtSecretAccessKey);
+            Controls.Add(lblSecretAccessKey);
+            Controls.Add(lblBucketName);
+            Controls.Add(cmbBucketName);
+            Controls.Add(btnConnect);
+            Controls.Add(cmbRegions);
+            Controls.Add(lblRegion);
+            Name = "AmazonAccountForm";
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for GemBox.Document.FieldType: kinds of field.
+namespace GemBox.Document
+{
+    public enum FieldType
+    {
+        TOC
+    }
+}

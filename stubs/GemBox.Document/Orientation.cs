@@ -1,0 +1,9 @@
+// Stand-in for GemBox.Document.Orientation: page orientation.
+namespace GemBox.Document
+{
+    public enum Orientation
+    {
+        Portrait,
+        Landscape
+    }
+}
