@@ -1,9 +1,8 @@
 // Part of the GemBox.Document stand-in: writes a document as a Word (DOCX) package: the body
 // paragraphs with their styles, alignment, breaks and inline pictures, the Title and Heading1
 // styles, the page size and margins, and the default footer.
+using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
-using System.IO.Packaging;
 using System.Security;
 using System.Text;
 
@@ -18,65 +17,76 @@ namespace GemBox.Document
 
         public static void Write(DocumentModel document, string path)
         {
-            if (File.Exists(path))
+            var zip = new ZipPackageWriter();
+            var types = new StringBuilder();
+            var mainRels = new List<string> { Rel("rIdStyles", R + "/styles", "styles.xml") };
+            var footerRels = new List<string>();
+            int pictureCount = 0;
+            var body = new StringBuilder();
+            string footerId = null;
+            foreach (Section section in document.Sections)
             {
-                File.Delete(path);
-            }
-
-            using (Package package = Package.Open(path, FileMode.CreateNew))
-            {
-                PackagePart main = package.CreatePart(new System.Uri("/word/document.xml", System.UriKind.Relative), "application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml", CompressionOption.Normal);
-                package.CreateRelationship(main.Uri, TargetMode.Internal, R + "/officeDocument", "rId1");
-
-                PackagePart styles = package.CreatePart(new System.Uri("/word/styles.xml", System.UriKind.Relative), "application/vnd.openxmlformats-officedocument.wordprocessingml.styles+xml", CompressionOption.Normal);
-                main.CreateRelationship(new System.Uri("styles.xml", System.UriKind.Relative), TargetMode.Internal, R + "/styles", "rIdStyles");
-                WriteText(styles, StylesXml(document));
-
-                int pictureCount = 0;
-                var body = new StringBuilder();
-                string footerId = null;
-                foreach (Section section in document.Sections)
+                foreach (Block block in section.Blocks)
                 {
-                    foreach (Block block in section.Blocks)
+                    WriteBlock(body, document, block, zip, mainRels, types, ref pictureCount);
+                }
+
+                HeaderFooter footer = section.HeadersFooters[HeaderFooterType.FooterDefault];
+                if (footer != null && footerId == null)
+                {
+                    footerId = "rIdFooter";
+                    mainRels.Add(Rel(footerId, R + "/footer", "footer1.xml"));
+                    var footerXml = new StringBuilder();
+                    foreach (Block block in footer.Blocks)
                     {
-                        WriteBlock(body, document, block, package, main, ref pictureCount);
+                        WriteBlock(footerXml, document, block, zip, footerRels, types, ref pictureCount);
                     }
 
-                    HeaderFooter footer = section.HeadersFooters[HeaderFooterType.FooterDefault];
-                    if (footer != null && footerId == null)
+                    zip.Add("word/footer1.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><w:ftr xmlns:w=\"" + W + "\" xmlns:r=\"" + R + "\" " + DrawingNamespaces + ">" + footerXml + "</w:ftr>");
+                    types.Append("<Override PartName=\"/word/footer1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.footer+xml\"/>");
+                    if (footerRels.Count > 0)
                     {
-                        PackagePart footerPart = package.CreatePart(new System.Uri("/word/footer1.xml", System.UriKind.Relative), "application/vnd.openxmlformats-officedocument.wordprocessingml.footer+xml", CompressionOption.Normal);
-                        footerId = "rIdFooter";
-                        main.CreateRelationship(new System.Uri("footer1.xml", System.UriKind.Relative), TargetMode.Internal, R + "/footer", footerId);
-                        var footerXml = new StringBuilder();
-                        foreach (Block block in footer.Blocks)
-                        {
-                            WriteBlock(footerXml, document, block, package, footerPart, ref pictureCount);
-                        }
-
-                        WriteText(footerPart, "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><w:ftr xmlns:w=\"" + W + "\" xmlns:r=\"" + R + "\" " + DrawingNamespaces + ">" + footerXml + "</w:ftr>");
+                        zip.Add("word/_rels/footer1.xml.rels", Rels(footerRels));
                     }
                 }
-
-                PageSetup page = document.Sections.Count > 0 ? document.Sections[0].PageSetup : new PageSetup();
-                body.Append("<w:sectPr>");
-                if (footerId != null)
-                {
-                    body.Append("<w:footerReference w:type=\"default\" r:id=\"").Append(footerId).Append("\"/>");
-                }
-
-                body.Append("<w:pgSz w:w=\"").Append(Twips(page.PageWidth)).Append("\" w:h=\"").Append(Twips(page.PageHeight)).Append('"');
-                if (page.Orientation == Orientation.Landscape)
-                {
-                    body.Append(" w:orient=\"landscape\"");
-                }
-
-                body.Append("/><w:pgMar w:top=\"").Append(Twips(page.PageMargins.Top)).Append("\" w:right=\"").Append(Twips(page.PageMargins.Right))
-                    .Append("\" w:bottom=\"").Append(Twips(page.PageMargins.Bottom)).Append("\" w:left=\"").Append(Twips(page.PageMargins.Left))
-                    .Append("\" w:header=\"708\" w:footer=\"708\" w:gutter=\"0\"/></w:sectPr>");
-
-                WriteText(main, "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><w:document xmlns:w=\"" + W + "\" xmlns:r=\"" + R + "\" " + DrawingNamespaces + "><w:body>" + body + "</w:body></w:document>");
             }
+
+            PageSetup page = document.Sections.Count > 0 ? document.Sections[0].PageSetup : new PageSetup();
+            body.Append("<w:sectPr>");
+            if (footerId != null)
+            {
+                body.Append("<w:footerReference w:type=\"default\" r:id=\"").Append(footerId).Append("\"/>");
+            }
+
+            body.Append("<w:pgSz w:w=\"").Append(Twips(page.PageWidth)).Append("\" w:h=\"").Append(Twips(page.PageHeight)).Append('"');
+            if (page.Orientation == Orientation.Landscape)
+            {
+                body.Append(" w:orient=\"landscape\"");
+            }
+
+            body.Append("/><w:pgMar w:top=\"").Append(Twips(page.PageMargins.Top)).Append("\" w:right=\"").Append(Twips(page.PageMargins.Right))
+                .Append("\" w:bottom=\"").Append(Twips(page.PageMargins.Bottom)).Append("\" w:left=\"").Append(Twips(page.PageMargins.Left))
+                .Append("\" w:header=\"708\" w:footer=\"708\" w:gutter=\"0\"/></w:sectPr>");
+
+            zip.Add("[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\">" +
+                "<Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>" +
+                "<Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/>" +
+                "<Override PartName=\"/word/styles.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.styles+xml\"/>" + types + "</Types>");
+            zip.Add("_rels/.rels", Rels(new List<string> { Rel("rId1", R + "/officeDocument", "word/document.xml") }));
+            zip.Add("word/document.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><w:document xmlns:w=\"" + W + "\" xmlns:r=\"" + R + "\" " + DrawingNamespaces + "><w:body>" + body + "</w:body></w:document>");
+            zip.Add("word/_rels/document.xml.rels", Rels(mainRels));
+            zip.Add("word/styles.xml", StylesXml(document));
+            zip.Save(path);
+        }
+
+        private static string Rel(string id, string type, string target)
+        {
+            return "<Relationship Id=\"" + id + "\" Type=\"" + type + "\" Target=\"" + target + "\"/>";
+        }
+
+        private static string Rels(List<string> relationships)
+        {
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">" + string.Concat(relationships) + "</Relationships>";
         }
 
         private const string DrawingNamespaces =
@@ -84,7 +94,7 @@ namespace GemBox.Document
             "xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\" " +
             "xmlns:pic=\"http://schemas.openxmlformats.org/drawingml/2006/picture\"";
 
-        private static void WriteBlock(StringBuilder xml, DocumentModel document, Block block, Package package, PackagePart owner, ref int pictureCount)
+        private static void WriteBlock(StringBuilder xml, DocumentModel document, Block block, ZipPackageWriter zip, List<string> relationships, StringBuilder types, ref int pictureCount)
         {
             if (!(block is Paragraph paragraph))
             {
@@ -125,15 +135,11 @@ namespace GemBox.Document
                     case Picture picture:
                         pictureCount++;
                         string extension = picture.Format == PictureFormat.Jpeg ? "jpeg" : picture.Format.ToString().ToLowerInvariant();
-                        var imageUri = new System.Uri("/word/media/image" + pictureCount + "." + extension, System.UriKind.Relative);
-                        PackagePart imagePart = package.CreatePart(imageUri, HtmlDocumentWriter.MimeType(picture.Format), CompressionOption.NotCompressed);
-                        using (Stream stream = imagePart.GetStream())
-                        {
-                            stream.Write(picture.Data, 0, picture.Data.Length);
-                        }
-
+                        string mediaName = "media/image" + pictureCount + "." + extension;
+                        zip.Add("word/" + mediaName, picture.Data);
+                        types.Append("<Override PartName=\"/word/").Append(mediaName).Append("\" ContentType=\"").Append(HtmlDocumentWriter.MimeType(picture.Format)).Append("\"/>");
                         string id = "rIdImage" + pictureCount;
-                        owner.CreateRelationship(new System.Uri("media/image" + pictureCount + "." + extension, System.UriKind.Relative), TargetMode.Internal, RelImage, id);
+                        relationships.Add(Rel(id, RelImage, mediaName));
                         long cx = (long)(picture.Width * EmuPerPoint), cy = (long)(picture.Height * EmuPerPoint);
                         xml.Append("<w:r><w:drawing><wp:inline distT=\"0\" distB=\"0\" distL=\"0\" distR=\"0\"><wp:extent cx=\"").Append(cx).Append("\" cy=\"").Append(cy)
                             .Append("\"/><wp:docPr id=\"").Append(pictureCount).Append("\" name=\"Picture ").Append(pictureCount)
@@ -172,15 +178,6 @@ namespace GemBox.Document
         private static string Twips(double points)
         {
             return ((long)(points * 20)).ToString(CultureInfo.InvariantCulture);
-        }
-
-        private static void WriteText(PackagePart part, string text)
-        {
-            using (Stream stream = part.GetStream(FileMode.Create))
-            using (var writer = new StreamWriter(stream, new UTF8Encoding(false)))
-            {
-                writer.Write(text);
-            }
         }
     }
 }

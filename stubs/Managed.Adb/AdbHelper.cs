@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 
 namespace Managed.Adb
@@ -60,9 +61,19 @@ namespace Managed.Adb
                 socket.Request("shell:" + command);
                 var buffer = new byte[16384];
                 int count;
+                // Reads wake up every half second so a cancel is seen even when the command
+                // prints nothing (screenrecord); closing the connection then ends the command.
+                socket.Stream.ReadTimeout = 500;
                 while (receiver == null || !receiver.IsCancelled)
                 {
-                    count = socket.Stream.Read(buffer, 0, buffer.Length);
+                    try
+                    {
+                        count = socket.Stream.Read(buffer, 0, buffer.Length);
+                    }
+                    catch (IOException ex) when (ex.InnerException is SocketException socketException && socketException.SocketErrorCode == SocketError.TimedOut)
+                    {
+                        continue;
+                    }
                     if (count <= 0)
                         break;
                     if (receiver != null)

@@ -4,7 +4,7 @@
  */
 #include "win32.h"
 
-/* TEXTMETRICW (TEXTMETRICA has 1-byte characters). */
+/* TEXTMETRICW */
 typedef struct
 {
     LONG tmHeight, tmAscent, tmDescent, tmInternalLeading, tmExternalLeading, tmAveCharWidth,
@@ -12,14 +12,6 @@ typedef struct
     WCHAR tmFirstChar, tmLastChar, tmDefaultChar, tmBreakChar;
     uint8_t tmItalic, tmUnderlined, tmStruckOut, tmPitchAndFamily, tmCharSet;
 } TEXTMETRICW;
-
-typedef struct
-{
-    LONG tmHeight, tmAscent, tmDescent, tmInternalLeading, tmExternalLeading, tmAveCharWidth,
-        tmMaxCharWidth, tmWeight, tmOverhang, tmDigitizedAspectX, tmDigitizedAspectY;
-    uint8_t tmFirstChar, tmLastChar, tmDefaultChar, tmBreakChar;
-    uint8_t tmItalic, tmUnderlined, tmStruckOut, tmPitchAndFamily, tmCharSet;
-} TEXTMETRICA;
 
 WINAPI BOOL BitBlt(HANDLE dest, INT x, INT y, INT cx, INT cy, HANDLE source, INT x1, INT y1, DWORD rop) { NOT_AVAILABLE(FALSE); }
 
@@ -35,21 +27,9 @@ WINAPI BOOL DeleteObject(HANDLE object) { return FALSE; }
 
 WINAPI INT GetDIBits(HANDLE dc, HANDLE bitmap, UINT start, UINT lines, PVOID bits, PVOID info, UINT usage) { return 0; }
 
-WINAPI BOOL GetTextMetricsA(HANDLE dc, TEXTMETRICA *metrics)
-{
-    ZERO(metrics);
-    return FALSE;
-}
-
 WINAPI BOOL GetTextMetricsW(HANDLE dc, TEXTMETRICW *metrics)
 {
     ZERO(metrics);
-    return FALSE;
-}
-
-WINAPI BOOL GetTextExtentPoint32A(HANDLE dc, const char *text, INT count, SIZE *size)
-{
-    ZERO(size);
     return FALSE;
 }
 

@@ -14,10 +14,6 @@ WINAPI HANDLE OpenProcess(DWORD access, BOOL inherit, DWORD process_id) { NOT_AV
 
 WINAPI HANDLE GetModuleHandleA(const char *name) { NOT_AVAILABLE(NULL); }
 
-WINAPI HANDLE GetModuleHandleW(const WCHAR *name) { NOT_AVAILABLE(NULL); }
-
-WINAPI HANDLE LoadLibraryExA(const char *name, HANDLE file, DWORD flags) { NOT_AVAILABLE(NULL); }
-
 WINAPI HANDLE LoadLibraryExW(const WCHAR *name, HANDLE file, DWORD flags) { NOT_AVAILABLE(NULL); }
 
 /* 0: the execution state was not set. */

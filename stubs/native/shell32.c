@@ -11,13 +11,5 @@ WINAPI BOOL SHGetSpecialFolderPathA(HANDLE owner, char *path, INT folder, BOOL c
     return FALSE;
 }
 
-WINAPI BOOL SHGetSpecialFolderPathW(HANDLE owner, WCHAR *path, INT folder, BOOL create)
-{
-    EMPTY_W(path, 1);
-    return FALSE;
-}
-
 /* Nonzero: the operation was not done (the structure's fAnyOperationsAborted stays as given). */
-WINAPI INT SHFileOperationA(void *operation) { return ERROR_CALL_NOT_IMPLEMENTED; }
-
 WINAPI INT SHFileOperationW(void *operation) { return ERROR_CALL_NOT_IMPLEMENTED; }

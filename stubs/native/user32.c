@@ -16,17 +16,11 @@ typedef struct { BOOL fIcon; DWORD xHotspot, yHotspot; HANDLE hbmMask, hbmColor;
 
 WINAPI LONG SetWindowLongA(HANDLE window, INT index, LONG value) { NOT_AVAILABLE(0); }
 
-WINAPI LONG SetWindowLongW(HANDLE window, INT index, LONG value) { NOT_AVAILABLE(0); }
-
 WINAPI LONG GetWindowLongA(HANDLE window, INT index) { NOT_AVAILABLE(0); }
-
-WINAPI LONG GetWindowLongW(HANDLE window, INT index) { NOT_AVAILABLE(0); }
 
 WINAPI BOOL SetWindowPos(HANDLE window, HANDLE after, INT x, INT y, INT cx, INT cy, UINT flags) { NOT_AVAILABLE(FALSE); }
 
 WINAPI LRESULT SendMessageA(HANDLE window, UINT message, WPARAM wparam, LPARAM lparam) { return 0; }
-
-WINAPI LRESULT SendMessageW(HANDLE window, UINT message, WPARAM wparam, LPARAM lparam) { return 0; }
 
 WINAPI INT GetWindowTextA(HANDLE window, char *text, INT count)
 {
@@ -34,21 +28,9 @@ WINAPI INT GetWindowTextA(HANDLE window, char *text, INT count)
     NOT_AVAILABLE(0);
 }
 
-WINAPI INT GetWindowTextW(HANDLE window, WCHAR *text, INT count)
-{
-    EMPTY_W(text, count);
-    NOT_AVAILABLE(0);
-}
-
 WINAPI INT GetClassNameA(HANDLE window, char *name, INT count)
 {
     EMPTY_A(name, count);
-    NOT_AVAILABLE(0);
-}
-
-WINAPI INT GetClassNameW(HANDLE window, WCHAR *name, INT count)
-{
-    EMPTY_W(name, count);
     NOT_AVAILABLE(0);
 }
 
@@ -97,13 +79,9 @@ WINAPI BOOL EnumChildWindows(HANDLE parent, WNDENUMPROC callback, LPARAM param) 
 
 WINAPI BOOL EnumDisplayMonitors(HANDLE dc, const RECT *clip, MONITORENUMPROC callback, LPARAM param) { NOT_AVAILABLE(FALSE); }
 
-WINAPI BOOL EnumDisplayDevicesA(const char *device, DWORD index, void *display_device, DWORD flags) { return FALSE; }
-
 WINAPI BOOL EnumDisplayDevicesW(const WCHAR *device, DWORD index, void *display_device, DWORD flags) { return FALSE; }
 
 WINAPI BOOL GetMonitorInfoA(HANDLE monitor, void *info) { NOT_AVAILABLE(FALSE); }
-
-WINAPI BOOL GetMonitorInfoW(HANDLE monitor, void *info) { NOT_AVAILABLE(FALSE); }
 
 /*
  * System metrics: the standard Windows sizes at 96 DPI for the frame and cursor parts the program
@@ -186,8 +164,6 @@ WINAPI HANDLE GetCursorFrameInfo(HANDLE cursor, DWORD reserved, DWORD step, DWOR
 
 WINAPI HANDLE LoadImageA(HANDLE instance, const char *name, UINT type, INT cx, INT cy, UINT flags) { NOT_AVAILABLE(NULL); }
 
-WINAPI HANDLE LoadImageW(HANDLE instance, const WCHAR *name, UINT type, INT cx, INT cy, UINT flags) { NOT_AVAILABLE(NULL); }
-
 /* Device contexts */
 
 WINAPI HANDLE GetWindowDC(HANDLE window) { return NULL; }
@@ -205,8 +181,6 @@ WINAPI BOOL UnregisterHotKey(HANDLE window, INT id) { NOT_AVAILABLE(FALSE); }
 
 WINAPI HANDLE SetWindowsHookExA(INT hook, HOOKPROC callback, HANDLE module, DWORD thread_id) { NOT_AVAILABLE(NULL); }
 
-WINAPI HANDLE SetWindowsHookExW(INT hook, HOOKPROC callback, HANDLE module, DWORD thread_id) { NOT_AVAILABLE(NULL); }
-
 WINAPI BOOL UnhookWindowsHookEx(HANDLE hook) { NOT_AVAILABLE(FALSE); }
 
 WINAPI LRESULT CallNextHookEx(HANDLE hook, INT code, WPARAM wparam, LPARAM lparam) { return 0; }
@@ -218,6 +192,4 @@ WINAPI HANDLE GetOpenClipboardWindow(void) { return NULL; }
 WINAPI DWORD GetGuiResources(HANDLE process, DWORD flags) { NOT_AVAILABLE(0); }
 
 /* 0: the message box could not be shown. */
-WINAPI INT MessageBoxA(HANDLE owner, const char *text, const char *caption, UINT type) { NOT_AVAILABLE(0); }
-
 WINAPI INT MessageBoxW(HANDLE owner, const WCHAR *text, const WCHAR *caption, UINT type) { NOT_AVAILABLE(0); }

@@ -4,6 +4,10 @@
  * libquatetiawin32.so, built from these files. Every function is a plain "not available" answer
  * (FALSE, 0, NULL handles, a failure HRESULT) so that the caller takes its own fallback path; no
  * function pretends to have a window, a monitor, a process or a file.
+ *
+ * Exported names are the entry points Mono on Linux binds the declarations to: the declared name
+ * (or EntryPoint), else that name with "A" for CharSet.Ansi (the default) and CharSet.Auto, whose
+ * strings Mono passes as 8-bit UTF-8, or with "W" for CharSet.Unicode (16-bit strings).
  */
 #ifndef QUATETIA_WIN32_H
 #define QUATETIA_WIN32_H

@@ -2,5 +2,3 @@
 #include "win32.h"
 
 WINAPI BOOL InternetSetOptionA(HANDLE internet, DWORD option, PVOID buffer, DWORD length) { NOT_AVAILABLE(FALSE); }
-
-WINAPI BOOL InternetSetOptionW(HANDLE internet, DWORD option, PVOID buffer, DWORD length) { NOT_AVAILABLE(FALSE); }

@@ -1,3 +1,4 @@
+using HttpClientFactory = global::ImageEditor.HttpClientFactory;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

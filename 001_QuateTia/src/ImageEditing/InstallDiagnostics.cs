@@ -168,7 +168,7 @@ namespace ImageEditing;
 				// With no loaded settings path, the expected location follows the same NoRoaming
 				// choice between local and roaming data as the search order.
 				Environment.SpecialFolder folder = !Policies.NoRoaming ? Environment.SpecialFolder.ApplicationData : Environment.SpecialFolder.LocalApplicationData;
-				path = Path.Combine(PathHelper.GetSettingsFolder(Environment.GetFolderPath(folder)), "settings.xml");
+				path = Path.Combine(ImageEditor.FolderPaths.CombineCompanyFolder(Environment.GetFolderPath(folder)), "settings.xml");
 			}
 			return File.Exists(path) ? path : path + " " + Resources2.InstallNotCreated;
 		}
@@ -183,8 +183,8 @@ namespace ImageEditing;
 		  string roamingAppData,
 		  string tempFolder)
 		{
-			string str1 = Path.Combine(PathHelper.GetSettingsFolder(noRoaming ? localAppData : roamingAppData), "settings.xml");
-			string str2 = Path.Combine(PathHelper.GetSettingsFolder(tempFolder), "settings.xml");
+			string str1 = Path.Combine(ImageEditor.FolderPaths.CombineCompanyFolder(noRoaming ? localAppData : roamingAppData), "settings.xml");
+			string str2 = Path.Combine(ImageEditor.FolderPaths.CombineCompanyFolder(tempFolder), "settings.xml");
 			List<string> source = new List<string>();
 			if (noRoaming)
 				source.Add(Resources2.InstallSettingsNoRoaming);

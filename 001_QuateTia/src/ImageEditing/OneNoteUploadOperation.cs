@@ -15,6 +15,7 @@ using System.IO;
 using Newtonsoft.Json;
 using static QuateTia.RalreTro.XAsync;
 using QuateTia.Screenpresso;
+using EditableImageFile = ImageEditor.EditableImage;
 
 namespace ImageEditing
 {

@@ -50,6 +50,17 @@ namespace ImageEditing
             }
         }
 
+        /// <summary>
+        /// Shows the copy and open buttons beside the link.
+        /// </summary>
+        private void ShowActionButtons()
+        {
+            btnCopy.Text = Resources2.CopyToClipboard;
+            btnOpen.Text = Resources2.Open;
+            btnCopy.Visible = true;
+            btnOpen.Visible = true;
+        }
+
         private void BtnDelete_Click(Object sender, EventArgs e)
         {
             try

@@ -104,7 +104,7 @@ namespace ImageEditing
 					Application.DoEvents();
 				}
 
-				// Images are replaced by the temporary path BorderEffectRenderer gives for them,
+				// Images are replaced by the temporary path ImageHelper.ApplyCopyEffects gives for them,
 				// and other media are sent as they are. The array keeps the original order.
 				var filesPaths = new string[this.filesPaths.Length];
 				for (int i = 0; i < this.filesPaths.Length; i++)
@@ -112,7 +112,7 @@ namespace ImageEditing
 					string file = this.filesPaths[i];
 					if (global::ImageEditor.MediaHelper.GetMediaType(file, true) == MediaType.Image)
 					{
-						filesPaths[i] = BorderEffectRenderer.GetTempFilePath(file);
+						filesPaths[i] = global::ImageEditor.ImageHelper.ApplyCopyEffects(file);
 					}
 					else
 					{

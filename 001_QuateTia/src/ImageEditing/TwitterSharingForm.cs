@@ -69,7 +69,7 @@ namespace ImageEditing
                 string filepath = imageFilepath;
                 if (global::ImageEditor.MediaHelper.GetMediaType(filepath, true) == MediaType.Image)
                 {
-                    filepath = BitmapHelper.hoa(filepath);
+                    filepath = global::ImageEditor.ImageHelper.ApplyCopyEffects(filepath);
                 }
 
                 twitterHelper.ProgressChanged += Helper_ProgressChanged;

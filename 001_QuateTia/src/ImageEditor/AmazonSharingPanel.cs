@@ -98,6 +98,18 @@ namespace ImageEditor
             }
         }
 
+        /// <summary>
+        /// Stores the chosen folder on the account; without a loaded account there is nothing to
+        /// store.
+        /// </summary>
+        public void SaveFolder()
+        {
+            if (this.account != null)
+            {
+                this.account.Folder = this.CurrentPathText;
+            }
+        }
+
         public string CurrentPathText
         {
             get

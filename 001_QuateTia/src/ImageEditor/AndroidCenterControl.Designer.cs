@@ -19,8 +19,9 @@ namespace ImageEditor
             SuspendLayout();
             // Blink of the record button while recording.
             timer.Interval = 500;
-            // screenrecord stops by itself after 3 minutes; the button then offers Stop.
-            timerRecStop.Interval = 180000;
+            // A recording must last at least 5 seconds: Stop is offered once this ticks (screenrecord
+            // itself ends after 3 minutes).
+            timerRecStop.Interval = 5000;
             lblStatus.Name = "lblStatus";
             lblStatus.Location = new Point(12, 36);
             lblStatus.AutoSize = true;

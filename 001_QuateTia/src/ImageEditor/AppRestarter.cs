@@ -33,6 +33,19 @@ namespace ImageEditor
         private const int _startupCheckDelay = 2000;
 
         /// <summary>
+        /// Stops and drops the restart timer, if one runs.
+        /// </summary>
+        public static void Cancel()
+        {
+            if (timer == null)
+                return;
+            timer.Stop();
+            timer.Tick -= Timer_Tick;
+            timer.Dispose();
+            timer = null;
+        }
+
+        /// <summary>
         /// A la fin du Timer, relance l'application si aucune fenetre n'est ouverte.
         /// </summary>
         private static void Timer_Tick(object sender, EventArgs e)

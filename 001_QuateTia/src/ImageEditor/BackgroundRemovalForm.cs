@@ -40,6 +40,61 @@ namespace ImageEditor
             }
         }
 
+        /// <summary>
+        /// Lets the user pick how the background is removed (a model, the system AI or the colour
+        /// method), downloads a model when needed and runs removeBackground; the caller's token
+        /// cancels the work too.
+        /// </summary>
+        internal BackgroundRemovalForm(String selectedModelId, ModelStore store, CancellationToken token, Func<BackgroundModel, IProgress<String>, CancellationToken, Task<Bitmap>> removeBackground)
+        {
+            this.store = store;
+            this.removeBackground = removeBackground;
+            token.Register(() =>
+            {
+                try
+                {
+                    this.cancellation.Cancel();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            });
+            this.Text = Resources2.RemoveBackground;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MinimizeBox = this.MaximizeBox = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.ClientSize = new Size(440, 240);
+            this.models = new ComboBox { Name = "models", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Fill };
+            this.models.Format += (sender, e) => e.Value = ((BackgroundModel)e.ListItem).Name ?? Resources2.BackgroundRemovalColor;
+            foreach (BackgroundModel model in BackgroundModel.All)
+            {
+                this.models.Items.Add(model);
+            }
+            this.models.SelectedItem = BackgroundModel.Find(selectedModelId) ?? BackgroundModel.SmallModel;
+            this.description = MakeLabel("description", 8, 4);
+            this.download = MakeLabel("download", 0, 4);
+            this.status = MakeLabel("status", 4, 4);
+            this.progressBar = new ProgressBar { Name = "progressBar", Style = ProgressBarStyle.Marquee, Dock = DockStyle.Fill, Height = 12, Visible = false };
+            this.downloadButton = new XButton { Name = "downloadButton", Size = ButtonSize };
+            this.cancelButton = new XButton { Name = "cancelButton", Size = ButtonSize, Text = Resources2.Cancel, DialogResult = DialogResult.Cancel };
+            var buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill, AutoSize = true };
+            buttons.Controls.Add(this.cancelButton);
+            buttons.Controls.Add(this.downloadButton);
+            this.layout = new TableLayoutPanel { Name = "layout", Dock = DockStyle.Fill, ColumnCount = 1, Padding = new Padding(12) };
+            this.layout.Controls.Add(MakeLabel("modelLabel", 0, 4, Resources2.BackgroundRemovalModelLabel));
+            this.layout.Controls.Add(this.models);
+            this.layout.Controls.Add(this.description);
+            this.layout.Controls.Add(this.download);
+            this.layout.Controls.Add(this.progressBar);
+            this.layout.Controls.Add(this.status);
+            this.layout.Controls.Add(buttons);
+            this.Controls.Add(this.layout);
+            this.CancelButton = this.cancelButton;
+            this.models.SelectedIndexChanged += this.ModelSelectionChanged;
+            this.downloadButton.Click += this.DownloadAndRemove;
+            this.UpdateSelection();
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             this.ResizeToContent();

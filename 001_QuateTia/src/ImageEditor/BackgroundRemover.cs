@@ -45,7 +45,7 @@ namespace ImageEditor
                     throw new PlatformNotSupportedException(BackgroundRemovalRequires64Bit);
                 }
 
-                return ForegroundExtractors.ExtractAsync(bitmap, BackgroundModel.SmallModel, token);
+                return ForegroundExtractors.ExtractWithBundledModel(bitmap, BackgroundModel.SmallModel, token);
             }, fallbackOnFailure: true).ConfigureAwait(continueOnCapturedContext: false);
         }
 
@@ -68,7 +68,7 @@ namespace ImageEditor
                     throw new PlatformNotSupportedException(BackgroundRemovalRequires64Bit);
                 }
 
-                extractor = (Bitmap bitmap, CancellationToken cancellation) => ForegroundExtractors.ExtractAsync(bitmap, model, cancellation);
+                extractor = (Bitmap bitmap, CancellationToken cancellation) => ForegroundExtractors.ExtractWithBundledModel(bitmap, model, cancellation);
             }
             else if (model.HasFile)
             {
@@ -86,7 +86,7 @@ namespace ImageEditor
                     httpClient.DefaultRequestHeaders.Accept.Clear();
                     DownloadProgressReporter progress2 = new DownloadProgressReporter(progress);
                     string modelPath = await cache.DownloadAsync(model, httpClient, progress2, token).ConfigureAwait(continueOnCapturedContext: false);
-                    extractor = (Bitmap bitmap, CancellationToken cancellation) => ForegroundExtractors.ExtractAsync(bitmap, model, modelPath, cancellation);
+                    extractor = (Bitmap bitmap, CancellationToken cancellation) => ForegroundExtractors.ExtractWithModelFile(bitmap, model, modelPath, cancellation);
                 }
             }
 

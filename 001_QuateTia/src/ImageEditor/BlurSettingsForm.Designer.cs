@@ -32,6 +32,7 @@ namespace ImageEditor
             this.tbLevel.Location = new System.Drawing.Point(12, 36);
             this.tbLevel.Size = new System.Drawing.Size(236, 28);
             this.tbLevel.TabIndex = 1;
+            this.tbLevel.ValueChanged += this.TbLevelValueChanged;
             //
             // btnSetDefault
             //
@@ -39,6 +40,8 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 70);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 2;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
+            this.btnSetDefault.Click += this.BtnSetDefaultClick;
             //
             // chkPixelate
             //
@@ -46,6 +49,7 @@ namespace ImageEditor
             this.chkPixelate.Location = new System.Drawing.Point(12, 104);
             this.chkPixelate.Size = new System.Drawing.Size(220, 22);
             this.chkPixelate.TabIndex = 3;
+            this.chkPixelate.CheckedChanged += this.ChkPixelateCheckedChanged;
             //
             // BlurSettingsForm
             //

@@ -31,6 +31,21 @@ namespace ImageEditor
 			btnSetDefault.Text = QuateTia.Screenpresso.Resources2.SetDefault;
 		}
 
+		/// <summary>
+		/// Makes the current blur the one new blur shapes take.
+		/// </summary>
+		private void BtnSetDefault_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				App.Instance.Settings.BlurSettings = (BlurSettings)blurContainer.DrawSettings.Clone();
+			}
+			catch (Exception ex)
+			{
+				ExceptionReportForm.ShowException(this, ex, "BlurSettingsForm.BtnSetDefault_Click");
+			}
+		}
+
 		protected override void ContainerToForm()
 		{
 			if (blurContainer != null)

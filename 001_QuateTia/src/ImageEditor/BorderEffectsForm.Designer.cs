@@ -55,6 +55,7 @@ namespace ImageEditor
             this.rbShadowLevel.Location = new System.Drawing.Point(12, 12);
             this.rbShadowLevel.Size = new System.Drawing.Size(236, 28);
             this.rbShadowLevel.TabIndex = 0;
+            this.rbShadowLevel.ValueChanged += this.RbShadowLevelValueChanged;
             //
             // lblShadow
             //
@@ -69,6 +70,7 @@ namespace ImageEditor
             this.rbBkgTransparent.Location = new System.Drawing.Point(12, 70);
             this.rbBkgTransparent.Size = new System.Drawing.Size(220, 22);
             this.rbBkgTransparent.TabIndex = 2;
+            this.rbBkgTransparent.CheckedChanged += this.RbBkgTransparent_CheckedChanged;
             //
             // preview
             //
@@ -83,6 +85,7 @@ namespace ImageEditor
             this.tbReflection.Location = new System.Drawing.Point(12, 184);
             this.tbReflection.Size = new System.Drawing.Size(236, 28);
             this.tbReflection.TabIndex = 4;
+            this.tbReflection.ValueChanged += this.TbReflectionValueChanged;
             //
             // lblReflection
             //
@@ -97,6 +100,7 @@ namespace ImageEditor
             this.tbBorderWidth.Location = new System.Drawing.Point(12, 242);
             this.tbBorderWidth.Size = new System.Drawing.Size(236, 28);
             this.tbBorderWidth.TabIndex = 6;
+            this.tbBorderWidth.ValueChanged += this.TbBorderWidthValueChanged;
             //
             // tbBorderRadius
             //
@@ -111,6 +115,7 @@ namespace ImageEditor
             this.btnBorderColor.Location = new System.Drawing.Point(12, 310);
             this.btnBorderColor.Size = new System.Drawing.Size(110, 28);
             this.btnBorderColor.TabIndex = 8;
+            this.btnBorderColor.SelectedColorChanged += this.BtnBorderColorSelectedColorChanged;
             //
             // rbBkgColor
             //
@@ -118,6 +123,7 @@ namespace ImageEditor
             this.rbBkgColor.Location = new System.Drawing.Point(12, 344);
             this.rbBkgColor.Size = new System.Drawing.Size(220, 22);
             this.rbBkgColor.TabIndex = 9;
+            this.rbBkgColor.CheckedChanged += this.RbBkgColorCheckedChanged;
             //
             // btnBkgColor
             //
@@ -125,6 +131,7 @@ namespace ImageEditor
             this.btnBkgColor.Location = new System.Drawing.Point(12, 372);
             this.btnBkgColor.Size = new System.Drawing.Size(110, 28);
             this.btnBkgColor.TabIndex = 10;
+            this.btnBkgColor.SelectedColorChanged += this.BtnBkgColorSelectedColorChanged;
             //
             // lblBackground
             //
@@ -160,6 +167,7 @@ namespace ImageEditor
             this.btnOk.Location = new System.Drawing.Point(12, 502);
             this.btnOk.Size = new System.Drawing.Size(110, 28);
             this.btnOk.TabIndex = 15;
+            this.btnOk.Click += this.BtnOk_Click;
             //
             // btnCancel
             //
@@ -174,6 +182,7 @@ namespace ImageEditor
             this.tbReflectionOffset.Location = new System.Drawing.Point(12, 570);
             this.tbReflectionOffset.Size = new System.Drawing.Size(236, 28);
             this.tbReflectionOffset.TabIndex = 17;
+            this.tbReflectionOffset.ValueChanged += this.TbReflectionOffset_ValueChanged;
             //
             // lblReflectionOffset
             //
@@ -188,6 +197,7 @@ namespace ImageEditor
             this.tbRotateLevel.Location = new System.Drawing.Point(12, 628);
             this.tbRotateLevel.Size = new System.Drawing.Size(236, 28);
             this.tbRotateLevel.TabIndex = 19;
+            this.tbRotateLevel.ValueChanged += this.TbRotateLevel_ValueChanged;
             //
             // lblRotation
             //
@@ -202,6 +212,7 @@ namespace ImageEditor
             this.cbBkgAuto.Location = new System.Drawing.Point(12, 686);
             this.cbBkgAuto.Size = new System.Drawing.Size(220, 22);
             this.cbBkgAuto.TabIndex = 21;
+            this.cbBkgAuto.CheckedChanged += this.CbBkgAuto_CheckedChanged;
             //
             // lblTorn
             //
@@ -216,6 +227,7 @@ namespace ImageEditor
             this.btnTornTop.Location = new System.Drawing.Point(12, 738);
             this.btnTornTop.Size = new System.Drawing.Size(110, 28);
             this.btnTornTop.TabIndex = 23;
+            this.btnTornTop.Click += this.BtnTornTop_Click;
             //
             // btnTornLeft
             //
@@ -223,6 +235,7 @@ namespace ImageEditor
             this.btnTornLeft.Location = new System.Drawing.Point(12, 772);
             this.btnTornLeft.Size = new System.Drawing.Size(110, 28);
             this.btnTornLeft.TabIndex = 24;
+            this.btnTornLeft.Click += this.BtnTornLeft_Click;
             //
             // btnTornBottom
             //
@@ -230,6 +243,7 @@ namespace ImageEditor
             this.btnTornBottom.Location = new System.Drawing.Point(12, 806);
             this.btnTornBottom.Size = new System.Drawing.Size(110, 28);
             this.btnTornBottom.TabIndex = 25;
+            this.btnTornBottom.Click += this.BtnTornBottom_Click;
             //
             // btnTornRight
             //
@@ -237,6 +251,7 @@ namespace ImageEditor
             this.btnTornRight.Location = new System.Drawing.Point(12, 840);
             this.btnTornRight.Size = new System.Drawing.Size(110, 28);
             this.btnTornRight.TabIndex = 26;
+            this.btnTornRight.Click += this.BtnTornRight_Click;
             //
             // cbRemoveColors
             //
@@ -244,6 +259,7 @@ namespace ImageEditor
             this.cbRemoveColors.Location = new System.Drawing.Point(12, 874);
             this.cbRemoveColors.Size = new System.Drawing.Size(220, 22);
             this.cbRemoveColors.TabIndex = 27;
+            this.cbRemoveColors.Click += this.CbRemoveColors_Click;
             //
             // chkShadowOnlyOnTheTightAndBottomSides
             //
@@ -251,6 +267,7 @@ namespace ImageEditor
             this.chkShadowOnlyOnTheTightAndBottomSides.Location = new System.Drawing.Point(12, 902);
             this.chkShadowOnlyOnTheTightAndBottomSides.Size = new System.Drawing.Size(220, 22);
             this.chkShadowOnlyOnTheTightAndBottomSides.TabIndex = 28;
+            this.chkShadowOnlyOnTheTightAndBottomSides.CheckedChanged += this.ChkShadowOnlyOnTheTightAndBottomSides_CheckedChanged;
             //
             // btnPresetDropShadow
             //
@@ -258,6 +275,7 @@ namespace ImageEditor
             this.btnPresetDropShadow.Location = new System.Drawing.Point(12, 930);
             this.btnPresetDropShadow.Size = new System.Drawing.Size(110, 28);
             this.btnPresetDropShadow.TabIndex = 29;
+            this.btnPresetDropShadow.Click += this.BtnPresetDropShadow_Click;
             //
             // lblTornRatio
             //
@@ -272,12 +290,14 @@ namespace ImageEditor
             this.tbTornRatio.Location = new System.Drawing.Point(12, 988);
             this.tbTornRatio.Size = new System.Drawing.Size(236, 28);
             this.tbTornRatio.TabIndex = 31;
+            this.tbTornRatio.ValueChanged += this.TbTornRatio_ValueChanged;
             //
             // BorderEffectsForm
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 1028);
+            this.ClientSize = new System.Drawing.Size(260, 640);
+            this.AutoScroll = true;
             this.Controls.Add(this.tbTornRatio);
             this.Controls.Add(this.lblTornRatio);
             this.Controls.Add(this.btnPresetDropShadow);

@@ -48,6 +48,7 @@ namespace ImageEditor
             this.btnColor.Location = new System.Drawing.Point(12, 36);
             this.btnColor.Size = new System.Drawing.Size(110, 28);
             this.btnColor.TabIndex = 1;
+            this.btnColor.SelectedColorChanged += this.BtnColorSelectedColorChanged;
             //
             // tbOpacity
             //
@@ -55,6 +56,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 70);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 2;
+            this.tbOpacity.ValueChanged += this.TbOpacityValueChanged;
             //
             // lblOpacity
             //
@@ -76,6 +78,7 @@ namespace ImageEditor
             this.tbFilling.Location = new System.Drawing.Point(12, 152);
             this.tbFilling.Size = new System.Drawing.Size(236, 28);
             this.tbFilling.TabIndex = 5;
+            this.tbFilling.ValueChanged += this.TbFillingValueChanged;
             //
             // lblPenWidth
             //
@@ -90,6 +93,7 @@ namespace ImageEditor
             this.tbPenWidth.Location = new System.Drawing.Point(12, 210);
             this.tbPenWidth.Size = new System.Drawing.Size(236, 28);
             this.tbPenWidth.TabIndex = 7;
+            this.tbPenWidth.ValueChanged += this.TbPenWidthValueChanged;
             //
             // lblShadow
             //
@@ -104,6 +108,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 268);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 9;
+            this.tbShadow.ValueChanged += this.TbShadowValueChanged;
             //
             // btnSetDefault
             //
@@ -111,6 +116,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 302);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 10;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // lblRadius
             //
@@ -125,6 +131,7 @@ namespace ImageEditor
             this.tbRadius.Location = new System.Drawing.Point(12, 360);
             this.tbRadius.Size = new System.Drawing.Size(236, 28);
             this.tbRadius.TabIndex = 12;
+            this.tbRadius.ValueChanged += this.TbRadiusValueChanged;
             //
             // btnTop
             //
@@ -132,6 +139,7 @@ namespace ImageEditor
             this.btnTop.Location = new System.Drawing.Point(12, 394);
             this.btnTop.Size = new System.Drawing.Size(110, 28);
             this.btnTop.TabIndex = 13;
+            this.btnTop.Click += this.BtnTopClick;
             //
             // btnRight
             //
@@ -139,6 +147,7 @@ namespace ImageEditor
             this.btnRight.Location = new System.Drawing.Point(12, 428);
             this.btnRight.Size = new System.Drawing.Size(110, 28);
             this.btnRight.TabIndex = 14;
+            this.btnRight.Click += this.BtnRightClick;
             //
             // btnBottom
             //
@@ -146,6 +155,7 @@ namespace ImageEditor
             this.btnBottom.Location = new System.Drawing.Point(12, 462);
             this.btnBottom.Size = new System.Drawing.Size(110, 28);
             this.btnBottom.TabIndex = 15;
+            this.btnBottom.Click += this.BtnBottomClick;
             //
             // btnLeft
             //
@@ -153,6 +163,7 @@ namespace ImageEditor
             this.btnLeft.Location = new System.Drawing.Point(12, 496);
             this.btnLeft.Size = new System.Drawing.Size(110, 28);
             this.btnLeft.TabIndex = 16;
+            this.btnLeft.Click += this.BtnLeftClick;
             //
             // lblType
             //

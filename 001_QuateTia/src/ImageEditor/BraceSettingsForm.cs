@@ -14,6 +14,24 @@ namespace ImageEditor
 		/// Holds the state shared by the preset menu handlers: the owning form, the settings object
 		/// and the preset list.
 		/// </summary>
+		/// <summary>
+		/// Offers to make the current style the default, to put it in place of a saved preset or
+		/// to add it as a new preset.
+		/// </summary>
+		private void BtnSetDefault_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				CustomSettings settings = App.Instance.Settings;
+				var handlers = new BraceFormCapture { Owner = this, settings = settings, bsel = settings.BraceSettingsExtraList };
+				ImageEditor.PresetPopup.ShowSave((Control)sender, settings.BraceSettingsExtraList, CreatePresetButton, handlers.CopyToDefaultSettings, handlers.SelectSettingsIndex, handlers.AddBraceSettings);
+			}
+			catch (Exception ex)
+			{
+				ExceptionReportForm.ShowException(this, ex, "BraceSettingsForm.BtnSetDefault_Click");
+			}
+		}
+
 		private sealed class BraceFormCapture
 		{
 			public BraceSettingsForm Owner;

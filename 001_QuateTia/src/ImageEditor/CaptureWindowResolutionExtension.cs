@@ -1,6 +1,7 @@
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;
+using CaptureWindow = QuateTia.Screenpresso.RegionWindow;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -251,7 +251,7 @@ namespace ImageEditor
         catch (Exception ex)
         {
           ClipboardHelper.Log.Exception(nameof (CopyMediaToClipboard), ex);
-          ExceptionReportForm.ShowException((IWin32Window) owner, ex, "SysTrayForm.CopyImagesToClipboard", "step " + step, false);
+          ExceptionReportForm.ShowException(owner, ex, "SysTrayForm.CopyImagesToClipboard", "step " + step, false);
         }
       }
     }

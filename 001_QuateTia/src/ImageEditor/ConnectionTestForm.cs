@@ -150,7 +150,7 @@ namespace ImageEditor
 				Resources2.ConnectionUpdate,
 				Resources2.ConnectionService
 			};
-			UpdateChecker.ContentKind[] endpoints = { UpdateChecker.ContentKind.TargetInternet, UpdateChecker.ContentKind.TargetUpdate, UpdateChecker.ContentKind.TargetScreenpresso };
+			UpdateChecker.ContentKind[] endpoints = { UpdateChecker.ContentKind.ConnectTest, UpdateChecker.ContentKind.Xml, UpdateChecker.ContentKind.Ping };
 			int passed = 0;
 
 			try
@@ -172,7 +172,7 @@ namespace ImageEditor
 					if (result.ProxyAddress != null)
 						AppendDetail(result.ProxyAddress.Length == 0 ? Resources2.ConnectionDirect : Resources2.ConnectionProxy + result.ProxyAddress);
 					AppendDetail(Resources2.GetConnectionTestMessage(result.Status) + (result.HttpStatusCode.HasValue ? " (HTTP " + result.HttpStatusCode + ")" : string.Empty) + Environment.NewLine);
-					if (result.Status == UpdateChecker.NetworkProbeStatus.Up)
+					if (result.Status == UpdateChecker.UpdateStatus.Success)
 						passed++;
 				}
 

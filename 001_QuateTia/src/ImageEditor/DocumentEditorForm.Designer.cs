@@ -9,6 +9,7 @@ namespace ImageEditor
     using System.IO;
     using System.Windows.Forms;
     using QuateTia.Screenpresso;
+    using static QuateTia.Screenpresso.CustomSettings;
     using QuateTia.Screenpresso.Properties;
     using QuateTia.RalreTro;
 
@@ -57,6 +58,7 @@ namespace ImageEditor
             this.txtTitle.Location = new System.Drawing.Point(12, 36);
             this.txtTitle.Size = new System.Drawing.Size(220, 23);
             this.txtTitle.TabIndex = 1;
+            this.txtTitle.TextChanged += this.TxtTitle_TextChanged;
             //
             // btnCancel
             //
@@ -71,6 +73,7 @@ namespace ImageEditor
             this.btnUp.Location = new System.Drawing.Point(12, 99);
             this.btnUp.Size = new System.Drawing.Size(110, 28);
             this.btnUp.TabIndex = 3;
+            this.btnUp.Click += this.BtnUp_Click;
             //
             // btnDown
             //
@@ -78,6 +81,7 @@ namespace ImageEditor
             this.btnDown.Location = new System.Drawing.Point(12, 133);
             this.btnDown.Size = new System.Drawing.Size(110, 28);
             this.btnDown.TabIndex = 4;
+            this.btnDown.Click += this.BtnDown_Click;
             //
             // lblOutputFileName
             //
@@ -134,6 +138,7 @@ namespace ImageEditor
             this.btnAddImages.Location = new System.Drawing.Point(12, 370);
             this.btnAddImages.Size = new System.Drawing.Size(110, 28);
             this.btnAddImages.TabIndex = 12;
+            this.btnAddImages.Click += this.BtnAddImages_Click;
             //
             // listView
             //
@@ -142,6 +147,8 @@ namespace ImageEditor
             this.listView.Size = new System.Drawing.Size(236, 80);
             this.listView.TabIndex = 13;
             this.listView.RetrieveVirtualItem += this.ListView_RetrieveVirtualItem;
+            this.listView.DragEnter += this.ListView_DragEnter;
+            this.listView.DragDrop += this.ListView_DragDrop;
             //
             // btnHtml
             //
@@ -156,6 +163,7 @@ namespace ImageEditor
             this.btnSettings.Location = new System.Drawing.Point(12, 524);
             this.btnSettings.Size = new System.Drawing.Size(110, 28);
             this.btnSettings.TabIndex = 15;
+            this.btnSettings.Click += this.BtnSettings_Click;
             //
             // btnGif
             //
@@ -170,6 +178,7 @@ namespace ImageEditor
             this.lnkBuyPro.Location = new System.Drawing.Point(12, 592);
             this.lnkBuyPro.AutoSize = true;
             this.lnkBuyPro.TabIndex = 17;
+            this.lnkBuyPro.LinkClicked += this.LnkBuyPro_LinkClicked;
             //
             // btnPng
             //
@@ -189,7 +198,8 @@ namespace ImageEditor
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 690);
+            this.ClientSize = new System.Drawing.Size(260, 640);
+            this.AutoScroll = true;
             this.Controls.Add(this.btnJpg);
             this.Controls.Add(this.btnPng);
             this.Controls.Add(this.lnkBuyPro);

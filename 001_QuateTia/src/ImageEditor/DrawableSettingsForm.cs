@@ -23,6 +23,13 @@ namespace ImageEditor
         }
 
         /// <summary>
+        /// Set by the designers of the forms that lay out an extra row of their own (the presets
+        /// button) under the settings.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool ShowExtraPanel { get; set; }
+
+        /// <summary>
         /// Preview image of a shape drawn with the given settings, for the preset buttons.
         /// </summary>
         public static Bitmap RenderPreviewBitmap(DrawableSettings settings, DrawableContainerType containerType, DrawableContainer container)

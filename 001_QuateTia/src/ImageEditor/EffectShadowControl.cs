@@ -12,12 +12,12 @@ namespace ImageEditor
         /// <summary>
         /// Owning form, told to redraw its preview after every change to the shadow settings.
         /// </summary>
-        HostForm parentForm;
+        EffectsForm parentForm;
 
         EffectShadow helper;
 
 
-        public EffectShadowControl(HostForm parentForm, EffectShadow helper)
+        public EffectShadowControl(EffectsForm parentForm, EffectShadow helper)
         {
             InitializeComponent();
             this.parentForm = parentForm;
@@ -57,7 +57,7 @@ namespace ImageEditor
             else
                 helper.CurrentIndex = -1;
 
-            this.parentForm.RefreshEffects();
+            this.parentForm.UpdatePreview();
         }
 
 
@@ -67,7 +67,7 @@ namespace ImageEditor
             float value = rbShadowLevel.Value / 100f;
             rbShadowLevel.Text = string.Format("{0} %", rbShadowLevel.Value);
             helper.Intensity = value;
-            this.parentForm.RefreshEffects();
+            this.parentForm.UpdatePreview();
         }
 
     }

@@ -70,6 +70,7 @@ namespace ImageEditor
             this.btnBorder.Location = new System.Drawing.Point(12, 338);
             this.btnBorder.Size = new System.Drawing.Size(110, 28);
             this.btnBorder.TabIndex = 5;
+            this.btnBorder.Click += this.BtnBorder_Click;
             //
             // btnShadow
             //
@@ -77,6 +78,7 @@ namespace ImageEditor
             this.btnShadow.Location = new System.Drawing.Point(12, 372);
             this.btnShadow.Size = new System.Drawing.Size(110, 28);
             this.btnShadow.TabIndex = 6;
+            this.btnShadow.Click += this.BtnShadow_Click;
             //
             // btnExtra
             //
@@ -91,6 +93,7 @@ namespace ImageEditor
             this.Presets.Location = new System.Drawing.Point(12, 440);
             this.Presets.Size = new System.Drawing.Size(110, 28);
             this.Presets.TabIndex = 8;
+            this.Presets.Click += this.Presets_Click;
             //
             // btnReflection
             //

@@ -1,4 +1,3 @@
-using AppParts.Clipboard;
 using QuateTia;
 using QuateTia.Screenpresso;
 using QuateTia.RalreTro;

@@ -71,6 +71,9 @@ namespace ImageEditor
             this.BeginOperation(() => this.ListFolder(folder), tag);
         }
 
+        // Name the ImageEditing FTP control uses for iik.
+        public void ikc(string folder, object tag) => this.iik(folder, tag);
+
         public List<FtpFileInfo> ListFolder(string folder)
         {
             Logger.StartMethod(nameof(ListFolder), "folder", folder);

@@ -15,7 +15,7 @@ namespace ImageEditor
 			List<KeyValuePair<string, string>> result;
 			using (TranslateService translateService = GoogleTranslator.CreateService())
 			{
-				LanguagesResource.ListRequest listRequest = translateService.Languages.List();
+				Google.Apis.Translate.v2.LanguagesResource.ListRequest listRequest = translateService.Languages.List();
 				// Language names come back in the UI language.
 				listRequest.Target = GoogleTranslator.GetTargetLanguage();
 				result = (from language in listRequest.Execute().Languages

@@ -48,6 +48,7 @@ namespace ImageEditor
             this.lblReSizeMode = new Label();
             this.lbCurrentSize = new Label();
             this.lblCurrentSize = new Label();
+            this.errorProvider = new ErrorProvider(this.components);
             this.SuspendLayout();
             //
             // panelBkgColor
@@ -280,6 +281,30 @@ namespace ImageEditor
             this.lblCurrentSize.Location = new System.Drawing.Point(12, 1187);
             this.lblCurrentSize.AutoSize = true;
             this.lblCurrentSize.TabIndex = 32;
+            //
+            // handlers
+            //
+            foreach (Control anchorButton in new Control[] { this.btnNW, this.btnN, this.btnNE, this.btnW, this.btnCenter, this.btnE, this.btnSW, this.btnS, this.btnSE })
+            {
+                anchorButton.Click += this.OnAnchorButtonClick;
+            }
+
+            this.rbAutoSize.CheckedChanged += this.OnAutoSizeCheckedChanged;
+            this.rbFixedSize.CheckedChanged += this.OnFixedSizeCheckedChanged;
+            this.rbColorBkg.CheckedChanged += this.OnColorBackgroundCheckedChanged;
+            this.rbTransparentBkg.CheckedChanged += this.OnTransparentBackgroundCheckedChanged;
+            this.cbPourcentage.TextChanged += this.OnPercentageTextChanged;
+            this.cbPourcentage.SelectedIndexChanged += this.OnPercentageSelectedIndexChanged;
+            this.rbPercentage.CheckedChanged += this.OnPercentageModeCheckedChanged;
+            this.rbWidthAndHeight.CheckedChanged += this.OnWidthAndHeightModeCheckedChanged;
+            this.txtWidth.TextChanged += this.OnWidthTextChanged;
+            this.txtHeight.TextChanged += this.OnHeightTextChanged;
+            this.btnBackColor.SelectedColorChanged += this.OnBackColorSelected;
+            this.btnOk.DialogResult = DialogResult.OK;
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.AcceptButton = this.btnOk;
+            this.CancelButton = this.btnCancel;
+            this.FormClosing += this.ValidateOnClosing;
             //
             // CanvasDialog
             //

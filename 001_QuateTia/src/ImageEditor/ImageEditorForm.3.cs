@@ -1052,8 +1052,8 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
             {
                 // The setting picks whether the clipboard gets the file path or the image.
                 ClipboardDataType dataType = App.Instance.Settings.EditorCopyFilePathToClipboard ?
-                    ClipboardDataType.FilesPathsOnly
-                    : ClipboardDataType.Images;
+                    ClipboardDataType.FilePath
+                    : ClipboardDataType.Image;
 
                 ClipboardHelper.CopyMediaToClipboard(this, [currentFilePath], dataType);
 

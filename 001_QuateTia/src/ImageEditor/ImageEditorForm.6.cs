@@ -349,7 +349,7 @@ namespace ImageEditor
                                                                          select element);
             if (source.Count > 0)
             {
-                this.propertiesBottomUserControl.ResetNavigation();
+                this.propertiesBottomUserControl.Reset();
                 // Selection is cleared before the elements are disposed, so the properties panel
                 // never holds a disposed element.
                 this.SetSelectedElement(null);
@@ -393,7 +393,7 @@ namespace ImageEditor
                     this.CreateRestorePoint(true);
                     this.containers.Clear();
                     text = "5";
-                    this.propertiesBottomUserControl.ResetNavigation();
+                    this.propertiesBottomUserControl.Reset();
                     text = "6";
                     this.SetSelectedElement(null);
                     text = "7";

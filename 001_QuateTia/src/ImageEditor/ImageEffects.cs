@@ -57,7 +57,10 @@ namespace ImageEditor
             if (right < 0)
             {
                 var empty = new Bitmap(1, 1, PixelFormat.Format32bppArgb);
-                empty.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+                if (bitmap.HorizontalResolution > 0 && bitmap.VerticalResolution > 0)
+                {
+                    empty.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+                }
                 return empty;
             }
 
@@ -68,7 +71,10 @@ namespace ImageEditor
 
             var rect = Rectangle.FromLTRB(left, top, right + 1, bottom + 1);
             Bitmap cropped = bitmap.Clone(rect, PixelFormat.Format32bppArgb);
-            cropped.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+            if (bitmap.HorizontalResolution > 0 && bitmap.VerticalResolution > 0)
+            {
+                cropped.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+            }
             return cropped;
         }
 
@@ -119,7 +125,10 @@ namespace ImageEditor
             }
 
             var shadowed = new Bitmap(width, height, PixelFormat.Format32bppArgb);
-            shadowed.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+            if (bitmap.HorizontalResolution > 0 && bitmap.VerticalResolution > 0)
+            {
+                shadowed.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+            }
             WritePixels(shadowed, result);
             bitmap = shadowed;
         }
@@ -146,7 +155,10 @@ namespace ImageEditor
             }
 
             var result = new Bitmap(width, height, PixelFormat.Format32bppArgb);
-            result.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+            {
+                result.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            }
             WritePixels(result, pixels);
             return result;
         }

@@ -687,6 +687,69 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  }
 
 
+ /// <summary>
+ /// The picture to share or copy with the export settings applied (resize, then effects), saved
+ /// as a temporary file of the same type; the file itself when neither setting is on or it cannot
+ /// be read.
+ /// </summary>
+ public static string ApplyCopyEffects(string filepath)
+ {
+ CustomSettings settings = QuateTia.Screenpresso.App.Instance.Settings;
+ if (!settings.ExportResizeEnable && !settings.ExportEffectsEnable)
+ {
+ return filepath;
+ }
+ Bitmap? image = LoadImage(filepath, true);
+ if (image == null)
+ {
+ return filepath;
+ }
+ try
+ {
+ if (settings.ExportResizeEnable && settings.ExportResize != null)
+ {
+ Bitmap resized = ResizeImage(image, settings.ExportResize);
+ if (resized != image) { image.Dispose(); image = resized; }
+ }
+ if (settings.ExportEffectsEnable && settings.ExportEffects != null)
+ {
+ Bitmap withEffects = ApplyEffects(image, settings.ExportEffects);
+ if (withEffects != image) { image.Dispose(); image = withEffects; }
+ }
+ string folder = Path.Combine(Path.GetTempPath(), "QuateTiaShare");
+ Directory.CreateDirectory(folder);
+ string target = Path.Combine(folder, Path.GetFileName(filepath));
+ MediaHelper.SaveToFile(image, target, settings.ScreenshotQuality, false, false, false, 5);
+ return target;
+ }
+ finally
+ {
+ image.Dispose();
+ }
+ }
+
+
+ /// <summary>
+ /// A copy of the picture as a PNG file in the temporary folder, for programs that are handed
+ /// pictures; the file itself when it cannot be read.
+ /// </summary>
+ public static string ConvertToTempPng(string filepath)
+ {
+ using (Bitmap? image = LoadImage(filepath, true))
+ {
+ if (image == null)
+ {
+ return filepath;
+ }
+ string folder = Path.Combine(Path.GetTempPath(), "QuateTiaShare");
+ Directory.CreateDirectory(folder);
+ string target = Path.Combine(folder, Path.GetFileNameWithoutExtension(filepath) + ".png");
+ image.Save(target, ImageFormat.Png);
+ return target;
+ }
+ }
+
+
  public static Bitmap ApplyEffects(Bitmap img, EffectsSettings settings)
  {
  return ApplyEffectsPipeline(img, settings.BackColor, settings.BorderColor, settings.BorderRadius, settings.BorderWidth, settings.ShadowLevel, settings.ShadowOnlyOnTheTightAndBottomSides, settings.Reflection, settings.ReflectionOffset, settings.RotationAngle, settings.LeftTornEdge, settings.TopTornEdge, settings.RightTornEdge, settings.BottomTornEdge, settings.TornRatio, settings.GrayScale);

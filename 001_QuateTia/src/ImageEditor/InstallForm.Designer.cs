@@ -22,6 +22,9 @@ namespace ImageEditor
             timer = new System.Windows.Forms.Timer(components);
             tsInstallForAllUsers = new ToolStripMenuItem();
             SuspendLayout();
+            // Install and Run stay disabled until the licence agreement is accepted (chkAgree).
+            btnInstall.Enabled = false;
+            btnRun.Enabled = false;
             installContextMenuStrip.Items.Add(tsInstallForAllUsers);
             tsInstallForAllUsers.Name = "tsInstallForAllUsers";
             btnInstall.ContextMenuStrip = installContextMenuStrip;

@@ -50,6 +50,7 @@ namespace ImageEditor
             this.cbDisplayType.Location = new System.Drawing.Point(12, 36);
             this.cbDisplayType.Size = new System.Drawing.Size(220, 23);
             this.cbDisplayType.TabIndex = 1;
+            this.cbDisplayType.SelectedIndexChanged += this.CbDisplayType_SelectedIndexChanged;
             //
             // lblColor
             //
@@ -78,6 +79,7 @@ namespace ImageEditor
             this.btnColor.Location = new System.Drawing.Point(12, 137);
             this.btnColor.Size = new System.Drawing.Size(110, 28);
             this.btnColor.TabIndex = 5;
+            this.btnColor.SelectedColorChanged += this.BtnColor_SelectedColorChanged;
             //
             // lblShadow
             //
@@ -92,6 +94,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 195);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 7;
+            this.tbOpacity.ValueChanged += this.TbOpacity_ValueChanged;
             //
             // tbPenWidth
             //
@@ -99,6 +102,7 @@ namespace ImageEditor
             this.tbPenWidth.Location = new System.Drawing.Point(12, 229);
             this.tbPenWidth.Size = new System.Drawing.Size(236, 28);
             this.tbPenWidth.TabIndex = 8;
+            this.tbPenWidth.ValueChanged += this.TbPenWidth_ValueChanged;
             //
             // tbShadow
             //
@@ -106,6 +110,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 263);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 9;
+            this.tbShadow.ValueChanged += this.TbShadow_ValueChanged;
             //
             // btnSetDefault
             //
@@ -113,6 +118,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 297);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 10;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // btnDash
             //
@@ -120,6 +126,7 @@ namespace ImageEditor
             this.btnDash.Location = new System.Drawing.Point(12, 331);
             this.btnDash.Size = new System.Drawing.Size(110, 28);
             this.btnDash.TabIndex = 11;
+            this.btnDash.Click += this.BtnDash_Click;
             //
             // btnSolid
             //
@@ -127,6 +134,7 @@ namespace ImageEditor
             this.btnSolid.Location = new System.Drawing.Point(12, 365);
             this.btnSolid.Size = new System.Drawing.Size(110, 28);
             this.btnSolid.TabIndex = 12;
+            this.btnSolid.Click += this.BtnSolid_Click;
             //
             // lblPenType
             //
@@ -141,6 +149,7 @@ namespace ImageEditor
             this.btnDashDot.Location = new System.Drawing.Point(12, 423);
             this.btnDashDot.Size = new System.Drawing.Size(110, 28);
             this.btnDashDot.TabIndex = 14;
+            this.btnDashDot.Click += this.BtnDashDot_Click;
             //
             // LineSettingsForm
             //

@@ -368,6 +368,24 @@ namespace ImageEditor
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Offers to make the current style the default, to put it in place of a saved preset or
+        /// to add it as a new preset.
+        /// </summary>
+        private void BtnSetDefault_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CustomSettings settings = App.Instance.Settings;
+                var handlers = new MenuActionHandlers { ownerForm = this, settings = settings, lsel = settings.LineSettingsExtraList };
+                ImageEditor.PresetPopup.ShowSave((Control)sender, settings.LineSettingsExtraList, CreateLineSettingsButton, handlers.SetDefaultFromContainer, handlers.SelectLineSettingsIndex, handlers.AddLineSettings);
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(this, ex, "LineSettingsForm.BtnSetDefault_Click");
+            }
+        }
+
         private sealed class MenuActionHandlers
         {
             public LineSettingsForm ownerForm;

@@ -37,6 +37,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 12);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 0;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // tbShadow
             //
@@ -44,6 +45,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 46);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 1;
+            this.tbShadow.ValueChanged += this.TbShadow_ValueChanged;
             //
             // tbZoom
             //
@@ -51,6 +53,7 @@ namespace ImageEditor
             this.tbZoom.Location = new System.Drawing.Point(12, 80);
             this.tbZoom.Size = new System.Drawing.Size(236, 28);
             this.tbZoom.TabIndex = 2;
+            this.tbZoom.ValueChanged += this.TbZoom_ValueChanged;
             //
             // tbOpacity
             //
@@ -58,6 +61,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 114);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 3;
+            this.tbOpacity.ValueChanged += this.TbOpacity_ValueChanged;
             //
             // lblShadow
             //
@@ -101,6 +105,7 @@ namespace ImageEditor
             this.chkLockImg.Location = new System.Drawing.Point(12, 278);
             this.chkLockImg.Size = new System.Drawing.Size(220, 22);
             this.chkLockImg.TabIndex = 9;
+            this.chkLockImg.CheckedChanged += this.ChkLockImg_CheckedChanged;
             //
             // tbPenWidth
             //
@@ -108,6 +113,7 @@ namespace ImageEditor
             this.tbPenWidth.Location = new System.Drawing.Point(12, 306);
             this.tbPenWidth.Size = new System.Drawing.Size(236, 28);
             this.tbPenWidth.TabIndex = 10;
+            this.tbPenWidth.ValueChanged += this.TbPenWidth_ValueChanged;
             //
             // lblPenWidth
             //
@@ -137,6 +143,7 @@ namespace ImageEditor
             this.chkSmoothZoomedImage.Location = new System.Drawing.Point(12, 422);
             this.chkSmoothZoomedImage.Size = new System.Drawing.Size(220, 22);
             this.chkSmoothZoomedImage.TabIndex = 14;
+            this.chkSmoothZoomedImage.CheckedChanged += this.ChkSmoothZoomedImage_CheckedChanged;
             //
             // MagnifyingGlassSettingsForm
             //

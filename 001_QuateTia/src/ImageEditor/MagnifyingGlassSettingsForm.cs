@@ -119,6 +119,24 @@ namespace ImageEditor
             initialized = true;
         }
 
+        /// <summary>
+        /// Offers to make the current style the default, to put it in place of a saved preset or
+        /// to add it as a new preset.
+        /// </summary>
+        private void BtnSetDefault_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CustomSettings settings = App.Instance.Settings;
+                ImageEditor.PresetPopup.ShowSave((Control)sender, (MagnifyingGlassSettings)magnifyingGlassContainer.DrawSettings, settings.MagnifyingGlassSettingsExtraList, CreateSettingsButton,
+                    style => settings.MagnifyingGlassSettingsDefault = style, index => settings.CurrentMagnifyingGlassSettingsIndex = index);
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(this, ex, "MagnifyingGlassSettingsForm.BtnSetDefault_Click");
+            }
+        }
+
         static XButton CreateSettingsButton(MagnifyingGlassSettings rs, string btnText, bool selected)
         {
             var xButton = new XButton

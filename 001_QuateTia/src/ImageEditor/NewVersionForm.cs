@@ -558,7 +558,7 @@ namespace ImageEditor
 							string fileName = filepath;
 							string args = CommandLineResult.FormatCommandLine(new DeployVerb
 							{
-								Update = AppInfo.ahpt
+								Update = AppInfo.ExecutablePath
 							});
 							Log.Info("UnzipAndInstall", 4, new object[]
 							{

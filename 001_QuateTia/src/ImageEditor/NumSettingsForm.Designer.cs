@@ -45,6 +45,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 12);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 0;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // tbShadow
             //
@@ -52,6 +53,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 46);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 1;
+            this.tbShadow.ValueChanged += this.TbShadow_ValueChanged;
             //
             // tbSize
             //
@@ -59,6 +61,7 @@ namespace ImageEditor
             this.tbSize.Location = new System.Drawing.Point(12, 80);
             this.tbSize.Size = new System.Drawing.Size(236, 28);
             this.tbSize.TabIndex = 2;
+            this.tbSize.ValueChanged += this.TbSize_ValueChanged;
             //
             // tbOpacity
             //
@@ -66,6 +69,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 114);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 3;
+            this.tbOpacity.ValueChanged += this.TbOpacity_ValueChanged;
             //
             // lblShadow
             //
@@ -183,6 +187,7 @@ namespace ImageEditor
             this.rbNumber.Location = new System.Drawing.Point(12, 583);
             this.rbNumber.Size = new System.Drawing.Size(220, 22);
             this.rbNumber.TabIndex = 19;
+            this.rbNumber.Click += this.RbNumber_Click;
             //
             // rbLetter
             //
@@ -190,6 +195,7 @@ namespace ImageEditor
             this.rbLetter.Location = new System.Drawing.Point(12, 611);
             this.rbLetter.Size = new System.Drawing.Size(220, 22);
             this.rbLetter.TabIndex = 20;
+            this.rbLetter.Click += this.RbLetter_Click;
             //
             // btnBottom
             //
@@ -204,12 +210,14 @@ namespace ImageEditor
             this.rbRoman.Location = new System.Drawing.Point(12, 673);
             this.rbRoman.Size = new System.Drawing.Size(220, 22);
             this.rbRoman.TabIndex = 22;
+            this.rbRoman.Click += this.RbRoman_Click;
             //
             // NumSettingsForm
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 707);
+            this.ClientSize = new System.Drawing.Size(260, 640);
+            this.AutoScroll = true;
             this.Controls.Add(this.rbRoman);
             this.Controls.Add(this.btnBottom);
             this.Controls.Add(this.rbLetter);

@@ -487,6 +487,24 @@ namespace ImageEditor
 		/// Holds the state shared by the preset menu's click handlers: the owning panel, the app
 		/// settings and the extra preset list.
 		/// </summary>
+		/// <summary>
+		/// Offers to make the current style the default, to put it in place of a saved preset or
+		/// to add it as a new preset.
+		/// </summary>
+		private void BtnSetDefault_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				CustomSettings settings = App.Instance.Settings;
+				var handlers = new PresetHandlers { owner = this, settings = settings, nsel = settings.NumSettingsExtraList };
+				ImageEditor.PresetPopup.ShowSave((Control)sender, settings.NumSettingsExtraList, CreatePresetButton, handlers.SaveDefaultSettings, handlers.SelectNumSettingsIndex, handlers.AddNumSettings);
+			}
+			catch (Exception ex)
+			{
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.BtnSetDefault_Click");
+			}
+		}
+
 		private sealed class PresetHandlers
 		{
 			public NumSettingsForm owner;

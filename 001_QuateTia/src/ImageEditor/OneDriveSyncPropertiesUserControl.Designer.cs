@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuateTia.RalreTro;
+using QuateTia.Screenpresso;
 
 namespace ImageEditor
 {

@@ -51,6 +51,7 @@ namespace ImageEditor
             this.btnColor.Location = new System.Drawing.Point(12, 36);
             this.btnColor.Size = new System.Drawing.Size(110, 28);
             this.btnColor.TabIndex = 1;
+            this.btnColor.SelectedColorChanged += this.BtnColor_SelectedColorChanged;
             //
             // tbOpacity
             //
@@ -58,6 +59,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 70);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 2;
+            this.tbOpacity.ValueChanged += this.TbOpacity_ValueChanged;
             //
             // lblOpacity
             //
@@ -79,6 +81,7 @@ namespace ImageEditor
             this.tbFilling.Location = new System.Drawing.Point(12, 152);
             this.tbFilling.Size = new System.Drawing.Size(236, 28);
             this.tbFilling.TabIndex = 5;
+            this.tbFilling.ValueChanged += this.TbFilling_ValueChanged;
             this.tbFilling.DoubleClick += this.TbFilling_DoubleClick;
             //
             // lblPenWidth
@@ -94,6 +97,7 @@ namespace ImageEditor
             this.tbPenWidth.Location = new System.Drawing.Point(12, 210);
             this.tbPenWidth.Size = new System.Drawing.Size(236, 28);
             this.tbPenWidth.TabIndex = 7;
+            this.tbPenWidth.ValueChanged += this.TbPenWidth_ValueChanged;
             //
             // lblShadow
             //
@@ -108,6 +112,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 268);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 9;
+            this.tbShadow.ValueChanged += this.TbShadow_ValueChanged;
             //
             // btnSetDefault
             //
@@ -115,6 +120,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 302);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 10;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // btnDash
             //
@@ -122,6 +128,7 @@ namespace ImageEditor
             this.btnDash.Location = new System.Drawing.Point(12, 336);
             this.btnDash.Size = new System.Drawing.Size(110, 28);
             this.btnDash.TabIndex = 11;
+            this.btnDash.Click += this.BtnDash_Click;
             //
             // btnSolid
             //
@@ -129,6 +136,7 @@ namespace ImageEditor
             this.btnSolid.Location = new System.Drawing.Point(12, 370);
             this.btnSolid.Size = new System.Drawing.Size(110, 28);
             this.btnSolid.TabIndex = 12;
+            this.btnSolid.Click += this.BtnSolid_Click;
             //
             // lblPenType
             //
@@ -143,6 +151,7 @@ namespace ImageEditor
             this.chkBlur.Location = new System.Drawing.Point(12, 428);
             this.chkBlur.Size = new System.Drawing.Size(220, 22);
             this.chkBlur.TabIndex = 14;
+            this.chkBlur.CheckedChanged += this.ChkBlur_Checked;
             //
             // lblStartPoint
             //
@@ -178,6 +187,7 @@ namespace ImageEditor
             this.btnDashDot.Location = new System.Drawing.Point(12, 562);
             this.btnDashDot.Size = new System.Drawing.Size(110, 28);
             this.btnDashDot.TabIndex = 19;
+            this.btnDashDot.Click += this.BtnDashDot_Click;
             //
             // PolygonSettingsForm
             //

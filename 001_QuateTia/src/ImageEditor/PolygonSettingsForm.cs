@@ -443,6 +443,24 @@ namespace ImageEditor
 			}
 			base.Dispose(disposing);
 		}
+		/// <summary>
+		/// Offers to make the current style the default, to put it in place of a saved preset or
+		/// to add it as a new preset.
+		/// </summary>
+		private void BtnSetDefault_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				CustomSettings settings = App.Instance.Settings;
+				var handlers = new PresetHandlers { owner = this, settings = settings, psel = settings.PolygonSettingsExtraList };
+				ImageEditor.PresetPopup.ShowSave((Control)sender, settings.PolygonSettingsExtraList, CreatePresetButton, handlers.SaveDefaultSettings, handlers.SelectPreset, handlers.AddPreset);
+			}
+			catch (Exception ex)
+			{
+				ExceptionReportForm.ShowException(this, ex, "PolygonSettingsForm.BtnSetDefault_Click");
+			}
+		}
+
 		private sealed class PresetHandlers
 		{
 			public PolygonSettingsForm owner;

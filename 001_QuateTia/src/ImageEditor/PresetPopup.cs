@@ -66,5 +66,72 @@ namespace ImageEditor
             form.Show(sender.FindForm());
             return form;
         }
+
+        /// <summary>
+        /// The popup of a form's "set default" button: make the current style the default, put it
+        /// in place of a saved preset (one button per preset), or add it as a new preset.
+        /// </summary>
+        public static XContextForm ShowSave<T>(Control sender, IList<T> extras, Func<T, string, bool, XButton> createButton,
+            EventHandler saveDefault, EventHandler updateSaved, EventHandler addCurrent)
+            where T : DrawableSettings
+        {
+            var controls = new List<Control>();
+            var setDefault = new XButton { Text = Resources2.SetDefault, AutoSize = true };
+            setDefault.Click += Then(saveDefault);
+            controls.Add(setDefault);
+            for (int i = 0; i < (extras?.Count ?? 0); i++)
+            {
+                XButton preset = createButton(extras[i], (i + 2).ToString(), false);
+                preset.Click += Then(updateSaved);
+                controls.Add(preset);
+            }
+
+            var add = new XButton { Text = "+", Size = new System.Drawing.Size(25, 25) };
+            add.Click += Then(addCurrent);
+            controls.Add(add);
+            var form = new XContextForm(sender, XContextForm.XLocationStyle.Under, controls.ToArray(), false);
+            form.Show(sender.FindForm());
+            return form;
+        }
+
+        /// <summary>
+        /// The same popup for forms without handlers of their own: the current style is copied as
+        /// the default, over the preset clicked (by its place in the popup, after the default
+        /// button), or as a new preset; setIndex gets the preset now current (-1 for the default).
+        /// </summary>
+        public static XContextForm ShowSave<T>(Control sender, T current, IList<T> extras, Func<T, string, bool, XButton> createButton, Action<T> setDefault, Action<int> setIndex)
+            where T : DrawableSettings
+        {
+            return ShowSave(sender, extras, createButton,
+                (o, e) =>
+                {
+                    setDefault((T)current.Clone());
+                    setIndex(-1);
+                },
+                (o, e) =>
+                {
+                    var button = (Control)o;
+                    int index = button.Parent.Controls.IndexOf(button) - 1;
+                    extras[index] = (T)current.Clone();
+                    setIndex(index);
+                },
+                (o, e) =>
+                {
+                    extras.Add((T)current.Clone());
+                    setIndex(extras.Count - 1);
+                });
+        }
+
+        /// <summary>
+        /// Runs the handler, then closes the popup holding the button.
+        /// </summary>
+        private static EventHandler Then(EventHandler handler)
+        {
+            return (o, e) =>
+            {
+                handler(o, e);
+                ((Control)o).FindForm()?.Close();
+            };
+        }
     }
 }

@@ -49,6 +49,7 @@ namespace ImageEditor
             this.rbPortrait.Location = new System.Drawing.Point(12, 12);
             this.rbPortrait.Size = new System.Drawing.Size(220, 22);
             this.rbPortrait.TabIndex = 0;
+            this.rbPortrait.CheckedChanged += this.RbPortrait_CheckedChanged;
             //
             // rbLandscape
             //
@@ -56,6 +57,7 @@ namespace ImageEditor
             this.rbLandscape.Location = new System.Drawing.Point(12, 40);
             this.rbLandscape.Size = new System.Drawing.Size(220, 22);
             this.rbLandscape.TabIndex = 1;
+            this.rbLandscape.CheckedChanged += this.RbLandscape_CheckedChanged;
             //
             // lblPrintOrientation
             //
@@ -92,6 +94,7 @@ namespace ImageEditor
             this.rbAutomatic.Location = new System.Drawing.Point(12, 246);
             this.rbAutomatic.Size = new System.Drawing.Size(220, 22);
             this.rbAutomatic.TabIndex = 6;
+            this.rbAutomatic.CheckedChanged += this.RbAutomatic_CheckedChanged;
             //
             // chkFitToPage
             //
@@ -99,6 +102,7 @@ namespace ImageEditor
             this.chkFitToPage.Location = new System.Drawing.Point(12, 274);
             this.chkFitToPage.Size = new System.Drawing.Size(220, 22);
             this.chkFitToPage.TabIndex = 7;
+            this.chkFitToPage.CheckedChanged += this.ChkFitToPage_CheckedChanged;
             //
             // lblPosition
             //
@@ -197,6 +201,7 @@ namespace ImageEditor
             this.chkFilename.Location = new System.Drawing.Point(12, 714);
             this.chkFilename.Size = new System.Drawing.Size(220, 22);
             this.chkFilename.TabIndex = 21;
+            this.chkFilename.CheckedChanged += this.ChkFilename_CheckedChanged;
             //
             // btnChangePrinter
             //
@@ -212,6 +217,7 @@ namespace ImageEditor
             this.chkFilenameAtBottomRight.Location = new System.Drawing.Point(12, 776);
             this.chkFilenameAtBottomRight.Size = new System.Drawing.Size(220, 22);
             this.chkFilenameAtBottomRight.TabIndex = 23;
+            this.chkFilenameAtBottomRight.CheckedChanged += this.ChkFilenameAtBottomRight_CheckedChanged;
             //
             // lblPrinterName
             //
@@ -224,7 +230,8 @@ namespace ImageEditor
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 834);
+            this.ClientSize = new System.Drawing.Size(260, 640);
+            this.AutoScroll = true;
             this.Controls.Add(this.lblPrinterName);
             this.Controls.Add(this.chkFilenameAtBottomRight);
             this.Controls.Add(this.btnChangePrinter);

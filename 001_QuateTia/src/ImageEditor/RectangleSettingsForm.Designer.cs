@@ -47,6 +47,7 @@ namespace ImageEditor
             this.btnColor.Location = new System.Drawing.Point(12, 36);
             this.btnColor.Size = new System.Drawing.Size(110, 28);
             this.btnColor.TabIndex = 1;
+            this.btnColor.SelectedColorChanged += this.BtnColor_SelectedColorChanged;
             //
             // tbOpacity
             //
@@ -54,6 +55,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 70);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 2;
+            this.tbOpacity.ValueChanged += this.TbOpacity_ValueChanged;
             //
             // lblOpacity
             //
@@ -75,6 +77,7 @@ namespace ImageEditor
             this.tbFilling.Location = new System.Drawing.Point(12, 152);
             this.tbFilling.Size = new System.Drawing.Size(236, 28);
             this.tbFilling.TabIndex = 5;
+            this.tbFilling.ValueChanged += this.TbFilling_ValueChanged;
             //
             // lblPenWidth
             //
@@ -89,6 +92,7 @@ namespace ImageEditor
             this.tbPenWidth.Location = new System.Drawing.Point(12, 210);
             this.tbPenWidth.Size = new System.Drawing.Size(236, 28);
             this.tbPenWidth.TabIndex = 7;
+            this.tbPenWidth.ValueChanged += this.TbPenWidth_ValueChanged;
             //
             // lblShadow
             //
@@ -103,6 +107,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 268);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 9;
+            this.tbShadow.ValueChanged += this.TbShadow_ValueChanged;
             //
             // btnSetDefault
             //
@@ -110,6 +115,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 302);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 10;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // lblRadius
             //
@@ -124,6 +130,7 @@ namespace ImageEditor
             this.tbRadius.Location = new System.Drawing.Point(12, 360);
             this.tbRadius.Size = new System.Drawing.Size(236, 28);
             this.tbRadius.TabIndex = 12;
+            this.tbRadius.ValueChanged += this.TbRadius_ValueChanged;
             //
             // chkBlur
             //
@@ -131,6 +138,7 @@ namespace ImageEditor
             this.chkBlur.Location = new System.Drawing.Point(12, 394);
             this.chkBlur.Size = new System.Drawing.Size(220, 22);
             this.chkBlur.TabIndex = 13;
+            this.chkBlur.CheckedChanged += this.ChkBlur_Checked;
             //
             // btnDash
             //
@@ -138,6 +146,7 @@ namespace ImageEditor
             this.btnDash.Location = new System.Drawing.Point(12, 422);
             this.btnDash.Size = new System.Drawing.Size(110, 28);
             this.btnDash.TabIndex = 14;
+            this.btnDash.Click += this.BtnDash_Click;
             //
             // btnSolid
             //
@@ -145,6 +154,7 @@ namespace ImageEditor
             this.btnSolid.Location = new System.Drawing.Point(12, 456);
             this.btnSolid.Size = new System.Drawing.Size(110, 28);
             this.btnSolid.TabIndex = 15;
+            this.btnSolid.Click += this.BtnSolid_Click;
             //
             // lblType
             //
@@ -159,6 +169,7 @@ namespace ImageEditor
             this.btnDashDot.Location = new System.Drawing.Point(12, 514);
             this.btnDashDot.Size = new System.Drawing.Size(110, 28);
             this.btnDashDot.TabIndex = 17;
+            this.btnDashDot.Click += this.BtnDashDot_Click;
             //
             // RectangleSettingsForm
             //

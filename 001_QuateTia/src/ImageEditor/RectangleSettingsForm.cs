@@ -402,6 +402,24 @@ internal partial class RectangleSettingsForm : DrawableSettingsForm {
     /// <summary>
     /// Handlers for the default and the extra rectangle presets.
     /// </summary>
+    /// <summary>
+    /// Offers to make the current style the default, to put it in place of a saved preset or
+    /// to add it as a new preset.
+    /// </summary>
+    private void BtnSetDefault_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            CustomSettings settings = App.Instance.Settings;
+            var handlers = new PresetHandlers { owner = this, settings = settings, rsel = settings.RectSettingsExtraList };
+            ImageEditor.PresetPopup.ShowSave((Control)sender, settings.RectSettingsExtraList, CreateToolBarItemButton, handlers.SetDefaultSettings, handlers.SelectSettingsIndex, handlers.AddSettingsSnapshot);
+        }
+        catch (Exception ex)
+        {
+            ExceptionReportForm.ShowException(this, ex, "RectangleSettingsForm.BtnSetDefault_Click");
+        }
+    }
+
     private sealed class PresetHandlers {
         public RectangleSettingsForm owner;
         public CustomSettings settings;

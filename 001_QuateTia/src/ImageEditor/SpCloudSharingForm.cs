@@ -18,7 +18,7 @@ namespace ImageEditor
             Logger.StartMethod("ctor", new object[]
             {
                 "filesPaths",
-                filesPaths.ToStringLogger<string[]>()
+                filesPaths.ToStringLogger()
             });
             this.InitializeComponent();
             base.Text = "Screenpresso Cloud";

@@ -51,6 +51,7 @@ namespace ImageEditor
             this.cbFonts.Location = new System.Drawing.Point(12, 12);
             this.cbFonts.Size = new System.Drawing.Size(220, 23);
             this.cbFonts.TabIndex = 0;
+            this.cbFonts.SelectedIndexChanged += this.CbFontsSelectedIndexChanged;
             //
             // cbDisplayType
             //
@@ -58,6 +59,7 @@ namespace ImageEditor
             this.cbDisplayType.Location = new System.Drawing.Point(12, 41);
             this.cbDisplayType.Size = new System.Drawing.Size(220, 23);
             this.cbDisplayType.TabIndex = 1;
+            this.cbDisplayType.SelectedIndexChanged += this.CbDisplayTypeSelectedIndexChanged;
             //
             // lblFont
             //
@@ -79,6 +81,7 @@ namespace ImageEditor
             this.tbFontSize.Location = new System.Drawing.Point(12, 118);
             this.tbFontSize.Size = new System.Drawing.Size(236, 28);
             this.tbFontSize.TabIndex = 4;
+            this.tbFontSize.ValueChanged += this.TbFontSizeValueChanged;
             //
             // btnTextColor
             //
@@ -86,6 +89,7 @@ namespace ImageEditor
             this.btnTextColor.Location = new System.Drawing.Point(12, 152);
             this.btnTextColor.Size = new System.Drawing.Size(110, 28);
             this.btnTextColor.TabIndex = 5;
+            this.btnTextColor.SelectedColorChanged += this.BtnTextColorSelectedColorChanged;
             //
             // btnFillColor
             //
@@ -93,6 +97,7 @@ namespace ImageEditor
             this.btnFillColor.Location = new System.Drawing.Point(12, 186);
             this.btnFillColor.Size = new System.Drawing.Size(110, 28);
             this.btnFillColor.TabIndex = 6;
+            this.btnFillColor.SelectedColorChanged += this.BtnFillColorSelectedColorChanged;
             //
             // btnBold
             //
@@ -100,6 +105,7 @@ namespace ImageEditor
             this.btnBold.Location = new System.Drawing.Point(12, 220);
             this.btnBold.Size = new System.Drawing.Size(110, 28);
             this.btnBold.TabIndex = 7;
+            this.btnBold.Click += this.BtnBoldClick;
             //
             // btnItalic
             //
@@ -107,6 +113,7 @@ namespace ImageEditor
             this.btnItalic.Location = new System.Drawing.Point(12, 254);
             this.btnItalic.Size = new System.Drawing.Size(110, 28);
             this.btnItalic.TabIndex = 8;
+            this.btnItalic.Click += this.BtnItalicClick;
             //
             // btnUnderline
             //
@@ -114,6 +121,7 @@ namespace ImageEditor
             this.btnUnderline.Location = new System.Drawing.Point(12, 288);
             this.btnUnderline.Size = new System.Drawing.Size(110, 28);
             this.btnUnderline.TabIndex = 9;
+            this.btnUnderline.Click += this.BtnUnderlineClick;
             //
             // btnRightAlign
             //
@@ -170,6 +178,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 500);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 17;
+            this.tbOpacity.ValueChanged += this.TbOpacityValueChanged;
             //
             // tbFilling
             //
@@ -177,6 +186,7 @@ namespace ImageEditor
             this.tbFilling.Location = new System.Drawing.Point(12, 534);
             this.tbFilling.Size = new System.Drawing.Size(236, 28);
             this.tbFilling.TabIndex = 18;
+            this.tbFilling.ValueChanged += this.TbFillingValueChanged;
             //
             // tbShadow
             //
@@ -184,6 +194,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 568);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 19;
+            this.tbShadow.ValueChanged += this.TbShadowValueChanged;
             //
             // btnSetDefault
             //
@@ -191,6 +202,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 602);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 20;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // lblGlowColor
             //
@@ -205,6 +217,7 @@ namespace ImageEditor
             this.btnGlowColor.Location = new System.Drawing.Point(12, 660);
             this.btnGlowColor.Size = new System.Drawing.Size(110, 28);
             this.btnGlowColor.TabIndex = 22;
+            this.btnGlowColor.SelectedColorChanged += this.BtnGlowColorSelectedColorChanged;
             //
             // tbGlowWidth
             //
@@ -212,6 +225,7 @@ namespace ImageEditor
             this.tbGlowWidth.Location = new System.Drawing.Point(12, 694);
             this.tbGlowWidth.Size = new System.Drawing.Size(236, 28);
             this.tbGlowWidth.TabIndex = 23;
+            this.tbGlowWidth.ValueChanged += this.TbGlowWidthValueChanged;
             //
             // lblGlowWidth
             //
@@ -233,6 +247,7 @@ namespace ImageEditor
             this.tbGlowBlur.Location = new System.Drawing.Point(12, 776);
             this.tbGlowBlur.Size = new System.Drawing.Size(236, 28);
             this.tbGlowBlur.TabIndex = 26;
+            this.tbGlowBlur.ValueChanged += this.TbGlowBlurValueChanged;
             //
             // btnCenterAlign
             //
@@ -252,7 +267,8 @@ namespace ImageEditor
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 884);
+            this.ClientSize = new System.Drawing.Size(260, 640);
+            this.AutoScroll = true;
             this.Controls.Add(this.btnLeftAlign);
             this.Controls.Add(this.btnCenterAlign);
             this.Controls.Add(this.tbGlowBlur);

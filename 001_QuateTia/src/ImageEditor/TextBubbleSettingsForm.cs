@@ -236,6 +236,24 @@ namespace ImageEditor
         /// swatch in the fill colour. The width grows by about 10 px per character of the label,
         /// with a 25 px minimum.
         /// </summary>
+        /// <summary>
+        /// Offers to make the current style the default, to put it in place of a saved preset or
+        /// to add it as a new preset.
+        /// </summary>
+        private void BtnSetDefault_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CustomSettings settings = App.Instance.Settings;
+                ImageEditor.PresetPopup.ShowSave((Control)sender, (TextBubbleSettings)textBubbleContainer.DrawSettings, settings.TextBubbleSettingsExtraList, CreateSettingsButton,
+                    style => settings.TextBubbleSettingsDefault = style, index => settings.CurrentTextBubbleSettingsIndex = index);
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(this, ex, "TextBubbleSettingsForm.BtnSetDefault_Click");
+            }
+        }
+
         private static XButton CreateSettingsButton(TextBubbleSettings rs, string btnText, bool selected)
         {
             var xb = new XButton() { ShowBorders = XBorderVisibility.Always, ShowBordersShadow = false, ShowFocus = false };

@@ -49,6 +49,7 @@ namespace ImageEditor
             this.cbFonts.Location = new System.Drawing.Point(12, 12);
             this.cbFonts.Size = new System.Drawing.Size(220, 23);
             this.cbFonts.TabIndex = 0;
+            this.cbFonts.SelectedIndexChanged += this.CbFontsSelectedIndexChanged;
             //
             // lblFont
             //
@@ -63,6 +64,7 @@ namespace ImageEditor
             this.tbFontSize.Location = new System.Drawing.Point(12, 65);
             this.tbFontSize.Size = new System.Drawing.Size(236, 28);
             this.tbFontSize.TabIndex = 2;
+            this.tbFontSize.ValueChanged += this.TbFontSizeValueChanged;
             //
             // btnTextColor
             //
@@ -70,6 +72,7 @@ namespace ImageEditor
             this.btnTextColor.Location = new System.Drawing.Point(12, 99);
             this.btnTextColor.Size = new System.Drawing.Size(110, 28);
             this.btnTextColor.TabIndex = 3;
+            this.btnTextColor.SelectedColorChanged += this.BtnTextColorSelectedColorChanged;
             //
             // btnBold
             //
@@ -77,6 +80,7 @@ namespace ImageEditor
             this.btnBold.Location = new System.Drawing.Point(12, 133);
             this.btnBold.Size = new System.Drawing.Size(110, 28);
             this.btnBold.TabIndex = 4;
+            this.btnBold.Click += this.BtnBoldClick;
             //
             // btnItalic
             //
@@ -84,6 +88,7 @@ namespace ImageEditor
             this.btnItalic.Location = new System.Drawing.Point(12, 167);
             this.btnItalic.Size = new System.Drawing.Size(110, 28);
             this.btnItalic.TabIndex = 5;
+            this.btnItalic.Click += this.BtnItalicClick;
             //
             // btnUnderline
             //
@@ -91,6 +96,7 @@ namespace ImageEditor
             this.btnUnderline.Location = new System.Drawing.Point(12, 201);
             this.btnUnderline.Size = new System.Drawing.Size(110, 28);
             this.btnUnderline.TabIndex = 6;
+            this.btnUnderline.Click += this.BtnUnderlineClick;
             //
             // btnRightAlign
             //
@@ -133,6 +139,7 @@ namespace ImageEditor
             this.tbOpacity.Location = new System.Drawing.Point(12, 365);
             this.tbOpacity.Size = new System.Drawing.Size(236, 28);
             this.tbOpacity.TabIndex = 12;
+            this.tbOpacity.ValueChanged += this.TbOpacityValueChanged;
             //
             // tbShadow
             //
@@ -140,6 +147,7 @@ namespace ImageEditor
             this.tbShadow.Location = new System.Drawing.Point(12, 399);
             this.tbShadow.Size = new System.Drawing.Size(236, 28);
             this.tbShadow.TabIndex = 13;
+            this.tbShadow.ValueChanged += this.TbShadowValueChanged;
             //
             // btnSetDefault
             //
@@ -147,6 +155,7 @@ namespace ImageEditor
             this.btnSetDefault.Location = new System.Drawing.Point(12, 433);
             this.btnSetDefault.Size = new System.Drawing.Size(110, 28);
             this.btnSetDefault.TabIndex = 14;
+            this.btnSetDefault.Click += this.BtnSetDefault_Click;
             //
             // lblGlowColor
             //
@@ -161,6 +170,7 @@ namespace ImageEditor
             this.btnGlowColor.Location = new System.Drawing.Point(12, 491);
             this.btnGlowColor.Size = new System.Drawing.Size(110, 28);
             this.btnGlowColor.TabIndex = 16;
+            this.btnGlowColor.SelectedColorChanged += this.BtnGlowColorSelectedColorChanged;
             //
             // tbGlowWidth
             //
@@ -168,6 +178,7 @@ namespace ImageEditor
             this.tbGlowWidth.Location = new System.Drawing.Point(12, 525);
             this.tbGlowWidth.Size = new System.Drawing.Size(236, 28);
             this.tbGlowWidth.TabIndex = 17;
+            this.tbGlowWidth.ValueChanged += this.TbGlowWidthValueChanged;
             //
             // lblGlowWidth
             //
@@ -189,6 +200,7 @@ namespace ImageEditor
             this.tbGlowBlur.Location = new System.Drawing.Point(12, 607);
             this.tbGlowBlur.Size = new System.Drawing.Size(236, 28);
             this.tbGlowBlur.TabIndex = 20;
+            this.tbGlowBlur.ValueChanged += this.TbGlowBlurValueChanged;
             //
             // btnCenterAlign
             //
@@ -210,6 +222,7 @@ namespace ImageEditor
             this.tbRotationAngle.Location = new System.Drawing.Point(12, 709);
             this.tbRotationAngle.Size = new System.Drawing.Size(236, 28);
             this.tbRotationAngle.TabIndex = 23;
+            this.tbRotationAngle.ValueChanged += this.TbRotationAngleValueChanged;
             //
             // lblRotation
             //
@@ -222,7 +235,8 @@ namespace ImageEditor
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 773);
+            this.ClientSize = new System.Drawing.Size(260, 640);
+            this.AutoScroll = true;
             this.Controls.Add(this.lblRotation);
             this.Controls.Add(this.tbRotationAngle);
             this.Controls.Add(this.btnLeftAlign);

@@ -550,6 +550,24 @@ namespace ImageEditor
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Offers to make the current style the default, to put it in place of a saved preset or
+        /// to add it as a new preset.
+        /// </summary>
+        private void BtnSetDefault_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CustomSettings settings = App.Instance.Settings;
+                var handlers = new SettingsHandlers { owner = this, settings = settings, tsel = settings.TextSettingsExtraList };
+                ImageEditor.PresetPopup.ShowSave((Control)sender, settings.TextSettingsExtraList, CreatePresetButton, handlers.SaveDefaultSettings, handlers.SelectPresetSettings, handlers.AddPresetSettings);
+            }
+            catch (Exception ex)
+            {
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.BtnSetDefault_Click");
+            }
+        }
+
         private sealed class SettingsHandlers
         {
             public TextSettingsForm owner;

@@ -70,13 +70,13 @@ namespace ImageEditor
 			metadata.Title = Title;
 			metadata.DescriptionAbove = DescriptionAbove; }
 
-		public bool IsEditing()
+		public bool HasTextFocus()
 		{ return lblTitle.TextBox.Visible || lblDescriptionAbove.TextBox.Visible; }
 
 		public void Reset()
 		{ Title = null; DescriptionAbove = null; }
 
-		public void BeginEdit()
+		public void BeginEditTitle()
 		{ if (!Visible) return; if (!lblTitle.TextBox.Visible) lblTitle.ShowTextBox(true); }
 
 		protected override void OnVisibleChanged(EventArgs e)

@@ -74,6 +74,7 @@ namespace ImageEditor
             this.txtText.Location = new System.Drawing.Point(12, 80);
             this.txtText.Size = new System.Drawing.Size(220, 23);
             this.txtText.TabIndex = 2;
+            this.txtText.TextChanged += this.TxtText_TextChanged;
             //
             // lblMessage
             //
@@ -88,6 +89,7 @@ namespace ImageEditor
             this.chkUseImage.Location = new System.Drawing.Point(12, 133);
             this.chkUseImage.Size = new System.Drawing.Size(220, 22);
             this.chkUseImage.TabIndex = 4;
+            this.chkUseImage.CheckedChanged += this.ChkUseImage_CheckedChanged;
             //
             // chkUseAText
             //
@@ -95,6 +97,7 @@ namespace ImageEditor
             this.chkUseAText.Location = new System.Drawing.Point(12, 161);
             this.chkUseAText.Size = new System.Drawing.Size(220, 22);
             this.chkUseAText.TabIndex = 5;
+            this.chkUseAText.CheckedChanged += this.ChkUseAText_CheckedChanged;
             //
             // btnTextSW
             //
@@ -228,7 +231,9 @@ namespace ImageEditor
             this.pbImage.Location = new System.Drawing.Point(12, 801);
             this.pbImage.Size = new System.Drawing.Size(236, 80);
             this.pbImage.TabIndex = 24;
+            this.pbImage.Click += this.PbImage_Click;
             this.pbImage.DragEnter += this.PbImage_DragEnter;
+            this.pbImage.DragDrop += this.PbImage_DragDrop;
             //
             // btnImageConfigure
             //
@@ -236,6 +241,7 @@ namespace ImageEditor
             this.btnImageConfigure.Location = new System.Drawing.Point(12, 887);
             this.btnImageConfigure.Size = new System.Drawing.Size(110, 28);
             this.btnImageConfigure.TabIndex = 25;
+            this.btnImageConfigure.Click += this.BtnImageConfigure_Click;
             //
             // btnTextConfigure
             //
@@ -243,6 +249,7 @@ namespace ImageEditor
             this.btnTextConfigure.Location = new System.Drawing.Point(12, 921);
             this.btnTextConfigure.Size = new System.Drawing.Size(110, 28);
             this.btnTextConfigure.TabIndex = 26;
+            this.btnTextConfigure.Click += this.BtnTextConfigure_Click;
             //
             // btnTextAdvanced
             //
@@ -250,6 +257,7 @@ namespace ImageEditor
             this.btnTextAdvanced.Location = new System.Drawing.Point(12, 955);
             this.btnTextAdvanced.Size = new System.Drawing.Size(110, 28);
             this.btnTextAdvanced.TabIndex = 27;
+            this.btnTextAdvanced.Click += this.BtnTextAdvanced_Click;
             //
             // pbSample
             //
@@ -257,6 +265,8 @@ namespace ImageEditor
             this.pbSample.Location = new System.Drawing.Point(12, 989);
             this.pbSample.Size = new System.Drawing.Size(236, 80);
             this.pbSample.TabIndex = 28;
+            this.pbSample.DragEnter += this.PbSample_DragEnter;
+            this.pbSample.DragDrop += this.PbSample_DragDrop;
             //
             // btnImageBrowse
             //
@@ -271,6 +281,7 @@ namespace ImageEditor
             this.btnSampleBrowse.Location = new System.Drawing.Point(12, 1109);
             this.btnSampleBrowse.Size = new System.Drawing.Size(110, 28);
             this.btnSampleBrowse.TabIndex = 30;
+            this.btnSampleBrowse.Click += this.BtnSampleBrowse_Click;
             //
             // chkUseATimestamp
             //
@@ -278,12 +289,14 @@ namespace ImageEditor
             this.chkUseATimestamp.Location = new System.Drawing.Point(12, 1143);
             this.chkUseATimestamp.Size = new System.Drawing.Size(220, 22);
             this.chkUseATimestamp.TabIndex = 31;
+            this.chkUseATimestamp.CheckedChanged += this.ChkUseATimestamp_CheckedChanged;
             //
             // WatermarkSettingsForm
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 1177);
+            this.ClientSize = new System.Drawing.Size(260, 640);
+            this.AutoScroll = true;
             this.Controls.Add(this.chkUseATimestamp);
             this.Controls.Add(this.btnSampleBrowse);
             this.Controls.Add(this.btnImageBrowse);

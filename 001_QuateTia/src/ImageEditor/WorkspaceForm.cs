@@ -502,7 +502,7 @@ namespace ImageEditor
             // events do not update this banner.
             if (settings.CurrentWorkspaceSettings.GetSharingAccountGuid() != null)
             {
-                App.Instance.SyncEngineManager.SetRefreshMedia(
+                App.Instance.SyncEngineManager.SetProgressHandlers(
                     App.Instance.Settings.CurrentWorkspaceSettings.FolderPath, false, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
                 ShowBanner(null);
             }
@@ -514,7 +514,7 @@ namespace ImageEditor
 
             if (workspaceSettings.GetSharingAccountGuid() != null)
             {
-                App.Instance.SyncEngineManager.SetRefreshMedia(workspaceSettings.FolderPath, true, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
+                App.Instance.SyncEngineManager.SetProgressHandlers(workspaceSettings.FolderPath, true, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
             }
         }
 
@@ -522,13 +522,13 @@ namespace ImageEditor
         {
             if (!string.IsNullOrEmpty(oldSai))
             {
-                App.Instance.SyncEngineManager.SetRefreshMedia(oldFolderPath, false, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
+                App.Instance.SyncEngineManager.SetProgressHandlers(oldFolderPath, false, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
                 ShowBanner(null);
             }
 
             if (App.Instance.Settings.CurrentWorkspaceSettings.GetSharingAccountGuid() != null)
             {
-                App.Instance.SyncEngineManager.SetRefreshMedia(App.Instance.Settings.CurrentWorkspaceSettings.FolderPath, true, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
+                App.Instance.SyncEngineManager.SetProgressHandlers(App.Instance.Settings.CurrentWorkspaceSettings.FolderPath, true, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
             }
         }
 
@@ -651,7 +651,7 @@ namespace ImageEditor
 
                 if (!string.IsNullOrEmpty(settings.CurrentWorkspaceSettings.GetSharingAccountGuid()))
                 {
-                    App.Instance.SyncEngineManager.SetRefreshMedia(
+                    App.Instance.SyncEngineManager.SetProgressHandlers(
                         settings.CurrentWorkspaceSettings.FolderPath, true, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
                 }
                 else if (medias.Count > 0)
@@ -3987,7 +3987,7 @@ namespace ImageEditor
             lnkMessage.Tag = null;
             string sai = App.Instance.Settings.CurrentWorkspaceSettings.GetSharingAccountGuid();
             // Stops sync progress callbacks into this form.
-            if (sai != null) App.Instance.SyncEngineManager.SetRefreshMedia(App.Instance.Settings.CurrentWorkspaceSettings.FolderPath, false, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
+            if (sai != null) App.Instance.SyncEngineManager.SetProgressHandlers(App.Instance.Settings.CurrentWorkspaceSettings.FolderPath, false, SyncEngine_ProgressChanged, SyncEngine_StatusChanged);
 
             if (fileSystemWatcher != null)
             {

@@ -313,7 +313,7 @@ namespace ImageEditor
 			}
 
 			LicenseFailureException possibleNetworkException = null;
-			if (ProxyConfigChecker.CanConnect(cs.ProxySettings))
+			if (Installer.CanConnect("https://www.vendor.example/api/v1/ping", cs.ProxySettings))
 			{
 				try
 				{

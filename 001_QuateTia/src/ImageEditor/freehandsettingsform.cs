@@ -221,6 +221,24 @@ namespace ImageEditor
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// Offers to make the current style the default, to put it in place of a saved preset or
+		/// to add it as a new preset.
+		/// </summary>
+		private void BtnSetDefault_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				CustomSettings settings = App.Instance.Settings;
+				var helper = new FreeHandEventHelper { owner = this, settings = settings, fhsel = settings.FreeHandSettingsExtraList };
+				ImageEditor.PresetPopup.ShowSave((Control)sender, settings.FreeHandSettingsExtraList, CreateSettingsButton, helper.SaveDefaultSettings, helper.UpdateSavedSettings, helper.AddCurrentSettings);
+			}
+			catch (Exception ex)
+			{
+				ExceptionReportForm.ShowException(this, ex, "FreeHandSettingsForm.BtnSetDefault_Click");
+			}
+		}
+
 		private sealed class FreeHandEventHelper
 		{
 			public FreeHandSettingsForm owner;

@@ -183,6 +183,24 @@ namespace ImageEditor
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// Offers to make the current style the default, to put it in place of a saved preset or
+		/// to add it as a new preset.
+		/// </summary>
+		private void BtnSetDefault_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				CustomSettings settings = App.Instance.Settings;
+				var helper = new HighlighterEventHelper { owner = this, settings = settings, tsel = settings.HighlighterSettingsExtraList };
+				ImageEditor.PresetPopup.ShowSave((Control)sender, settings.HighlighterSettingsExtraList, CreateSettingsButton, helper.SaveDefaultSettings, helper.UpdateSavedSettings, helper.AddCurrentSettings);
+			}
+			catch (Exception ex)
+			{
+				ExceptionReportForm.ShowException(this, ex, "HighlighterSettingsForm.BtnSetDefault_Click");
+			}
+		}
+
 		private sealed class HighlighterEventHelper
 		{
 			public HighlighterSettingsForm owner;

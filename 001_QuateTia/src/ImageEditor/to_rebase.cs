@@ -60,6 +60,11 @@ namespace ImageEditor {
             }), tag);
         }
 
+        // Names the SettingsForms engine manager calls SynchronizeFolder and CancelOperationAsync by.
+        public void jfr(object tag) => SynchronizeFolder(tag);
+
+        public Task jfq(int timeout) => CancelOperationAsync(timeout);
+
         protected string[] GetLocalFileNames() {
             // Only the top level is listed; files in sub-folders such as Originals are reached
             // only through their capture.

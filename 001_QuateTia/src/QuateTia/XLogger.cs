@@ -219,6 +219,28 @@ namespace QuateTia
         }
 
         /// <summary>
+        /// Logs the start of the calling method (at Debug level) with the values of an anonymous
+        /// object, e.g. <c>new { issueId }</c>.
+        /// </summary>
+        public void StartMethod(object values)
+        {
+            if (!IsEnabled(XLoggerLevel.Debug))
+                return;
+            Write(XLoggerLevel.Debug, "START", new StackFrame(1, false).GetMethod()?.Name, new object[] { values });
+        }
+
+        /// <summary>
+        /// Logs the start of the calling method at the given level with the values of an
+        /// anonymous object.
+        /// </summary>
+        public void StartMethod(XLoggerLevel level, object values)
+        {
+            if (!IsEnabled(level))
+                return;
+            Write(level, "START", new StackFrame(1, false).GetMethod()?.Name, new object[] { values });
+        }
+
+        /// <summary>
         /// Logs an Info entry with a step number in the calling method.
         /// </summary>
         public void Info(int step, params object[] args)

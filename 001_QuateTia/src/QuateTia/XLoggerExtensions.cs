@@ -64,5 +64,15 @@ namespace QuateTia
             }
             return sb.Append(']').ToString();
         }
+
+        /// <summary>
+        /// An image for the log: its size in pixels, resolution and pixel format, or "null".
+        /// </summary>
+        public static string ToStringLogger(this System.Windows.Media.Imaging.BitmapSource image)
+        {
+            if (image == null)
+                return "null";
+            return image.PixelWidth + "x" + image.PixelHeight + " px, " + image.DpiX + "x" + image.DpiY + " dpi, " + image.Format;
+        }
     }
 }

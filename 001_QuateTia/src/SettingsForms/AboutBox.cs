@@ -154,8 +154,8 @@ namespace SettingsForms
 			lnkLicense.Text = Resources2.License;
 			lnkReleaseNotes.Text = Resources2.ReleaseNotes;
 			chkGetBetas.Text = Resources2.GetBetaReleases;
-			// Shown only when neither update policy is set and kf.aidf.aidh holds.
-			chkGetBetas.Visible = (!policies.NoUpdate && !policies.NoUpdateBeta && kf.aidf.aidh);
+			// Shown only when neither update policy is set and the program is not a Store package.
+			chkGetBetas.Visible = (!policies.NoUpdate && !policies.NoUpdateBeta && ImageEditor.PackageInfo.Current.IsSideloaded);
 			toolTip.SetToolTip(btnCheckForUpdate, Resources2.AutomaticUpdatesAreEnabledByDefaultUseThisButtonOnlyOnSupportRequestsToGetHotfixesAndBetaVersion);
 			lnkSupport.Text = SupportEmail;
 			btnCheckForUpdate.Text = Resources2.CheckForUpdate;
@@ -377,9 +377,9 @@ namespace SettingsForms
 				{
 					XMessageBox.Show(this, Resources2.ThisFeatureHasBeenDisabledByYourAdministrator, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
-				else if (!kf.aidf.aidh)
+				else if (!ImageEditor.PackageInfo.Current.IsSideloaded)
 				{
-					XMessageBox.Show(this, km.aien, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					XMessageBox.Show(this, string.Format(Resources2.ThisFeatureIsDisabledBecause0IsManagedByTheWindowsStore, AppInfo.Title), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				else
 				{

@@ -34,7 +34,7 @@ namespace SettingsForms
             {
                 const int resize = 200;
                 var resizeSettings = new ResizeSettings() { ResizeType = ResizeType.Max, KeepAspectRatio = true, WidthMax = resize, HeightMax = resize };
-                image = ImageTools.ResizeBitmap(image, resizeSettings, System.Drawing.Drawing2D.SmoothingMode.HighQuality, System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic);
+                image = ImageEditor.ImageHelper.ResizeImage(image, resizeSettings, System.Drawing.Drawing2D.SmoothingMode.HighQuality, System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic);
 
                 result = reader.Decode(image);
                 if (result == null)

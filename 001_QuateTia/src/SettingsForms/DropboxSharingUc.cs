@@ -40,6 +40,13 @@ this.account=account;
 lblCurrentPath.Text=string.IsNullOrEmpty(account.Folder)?"/":account.Folder;
 chkGeneratePublicLink.Checked=account.GeneratePublicLink;
 }
+/// <summary>
+/// Stores the chosen folder on the account; without a loaded account there is nothing to store.
+/// </summary>
+public void SaveFolder()
+{
+if(account!=null){account.Folder=CurrentFolder;}
+}
 public void Init(string[]filesPaths,DropboxClient helper)
 {
 // The public link box is hidden for several files, but its checked state is still passed on.

@@ -5,6 +5,7 @@ using Google.Apis.Services;
 using QuateTia.Screenpresso;
 
 using MediaDetector = global::ImageEditor.MediaHelper;
+using ImageFile = global::ImageEditor.EditableImage;
 namespace SettingsForms
 {
     class GoogleAuthorizer

@@ -125,7 +125,7 @@ namespace SettingsForms
 			{
 				List<string> list = Originals(source).ToList();
 				foreach (string item in list)
-					MoveFile(item, Path.Combine(ImageFileResolver.hnf(destination), fileName + Path.GetExtension(item)));
+					MoveFile(item, Path.Combine(global::ImageEditor.EditableImage.GetOriginalsFolder(destination), fileName + Path.GetExtension(item)));
 				string text = MediaDetector.GetThumbnailPath(source);
 				if (File.Exists(text))
 					MoveFile(text, MediaDetector.GetThumbnailPath(destination));

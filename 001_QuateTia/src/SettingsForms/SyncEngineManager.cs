@@ -1,4 +1,4 @@
-using SyncEngine = global::SettingsForms.SyncEngineBase;
+using SyncEngine = global::ImageEditor.SyncEngineBase;
 using System;
 using System.Collections.Generic;
 using System.Linq;

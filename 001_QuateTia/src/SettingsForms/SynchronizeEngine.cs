@@ -120,11 +120,6 @@ namespace SettingsForms
                 );
         }
 
-        // Names SyncEngineManager calls StartSynchronize and CancelOperationAsync by.
-        public void jfr(object tag) => StartSynchronize(tag);
-
-        public Task jfq(int timeout) => CancelOperationAsync(timeout);
-
         #endregion
 
         protected string[]

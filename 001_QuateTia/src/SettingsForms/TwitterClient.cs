@@ -1,7 +1,7 @@
 /*
  * Wraps a Twitter account session. RequestAuthorization fills requestToken and requestTokenSecret
- * through ra.jdz and opens the authorize page. CompleteAuthorization then passes that pair and a
- * PIN to ra.jeb, which fills the access token pair used by every later call. GetScreenName checks
+ * through OAuthSigner.TryGetRequestToken and opens the authorize page. CompleteAuthorization then passes that pair and a
+ * PIN to OAuthSigner.TryGetAccessToken, which fills the access token pair used by every later call. GetScreenName checks
  * those credentials. PostStatusWithMedia sends a status with one file and reports progress through
  * FireProgressChanged while the upload runs, and PostStatusWithMediaAsync runs the same post
  * through BeginOperation.
@@ -57,7 +57,7 @@ namespace SettingsForms
 
         public void RequestAuthorization()
         {
-            ra.jdz("https://api.twitter.com/oauth/request_token", ConsumerKey, ConsumerSecret, out this.requestToken, out this.requestTokenSecret);
+            global::ImageEditor.OAuthSigner.TryGetRequestToken("https://api.twitter.com/oauth/request_token", ConsumerKey, ConsumerSecret, out this.requestToken, out this.requestTokenSecret);
             // The token is escaped because it goes into the query string of the page opened in the
             // default browser.
             global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://api.twitter.com/oauth/authorize?oauth_token=" + Uri.EscapeDataString(this.requestToken), false);
@@ -71,12 +71,12 @@ namespace SettingsForms
             {
                 throw new Exception("requestToken or requestTokenSecret are empty");
             }
-            ra.jeb("https://api.twitter.com/oauth/access_token", ConsumerKey, ConsumerSecret, this.requestToken, this.requestTokenSecret, pin, out this.accessToken, out this.accessTokenSecret);
+            global::ImageEditor.OAuthSigner.TryGetAccessToken("https://api.twitter.com/oauth/access_token", ConsumerKey, ConsumerSecret, this.requestToken, this.requestTokenSecret, pin, out this.accessToken, out this.accessTokenSecret);
         }
 
         public string GetScreenName()
         {
-            string response = ra.jed("https://api.twitter.com/1.1/account/verify_credentials.json", "GET", ConsumerKey, ConsumerSecret, this.accessToken, this.accessTokenSecret);
+            string response = global::ImageEditor.OAuthSigner.SendSignedRequestText("https://api.twitter.com/1.1/account/verify_credentials.json", "GET", ConsumerKey, ConsumerSecret, this.accessToken, this.accessTokenSecret);
             // An empty reply yields null, which the dialog treats as an invalid account; a reply
             // without screen_name throws KeyNotFoundException.
             if (string.IsNullOrEmpty(response))
@@ -108,7 +108,7 @@ namespace SettingsForms
             global::ImageEditor.HttpHelper.WebFormParams form = new global::ImageEditor.HttpHelper.WebFormParams();
             form.AddValue("status", message);
             form.AddFile("media", mediaAbsFilePath);
-            var request = ra.jef(null, "https://api.twitter.com/1.1/statuses/update_with_media.json", ConsumerKey, ConsumerSecret, this.accessToken, this.accessTokenSecret);
+            var request = global::ImageEditor.OAuthSigner.CreateSignedWebRequest(null, "https://api.twitter.com/1.1/statuses/update_with_media.json", ConsumerKey, ConsumerSecret, this.accessToken, this.accessTokenSecret);
             this.uploadedSize = 0L;
             FileInfo file = new FileInfo(mediaAbsFilePath);
             this.totalSize = file.Length;

@@ -1,3 +1,5 @@
+using FileUnavailableException = global::ImageEditor.RecordingSaveException;
+using RemovedFileException = global::ImageEditor.RecordingAccessException;
 using ShareItem = global::ImageEditor.MediaFile;
 using System;
 using System.Diagnostics;

@@ -58,7 +58,7 @@ namespace SettingsForms
         // An empty title sends nothing and leaves the form open.
         if (string.IsNullOrEmpty(sharingUc.Title)) return;
 
-        // Image paths are replaced by what ImageConverter.hoa returns; other files pass as is,
+        // Image paths are replaced by what ImageHelper.ApplyCopyEffects returns; other files pass as is,
         // keeping count and order matched to filesPaths.
         var images = new string[filesPaths.Length];
         for (int i = 0; i < filesPaths.Length; i++)
@@ -66,7 +66,7 @@ namespace SettingsForms
           var filePath = filesPaths[i];
           if (MediaDetector.GetMediaType(filePath, true) == MediaType.Image)
           {
-            images[i] = ImageConverter.hoa(filePath);
+            images[i] = global::ImageEditor.ImageHelper.ApplyCopyEffects(filePath);
           }
           else
           {

@@ -196,7 +196,7 @@ namespace Timeline
 			{
 				graphics.SmoothingMode = SmoothingMode.AntiAlias;
 				int width = bitmap.Width;
-				int aiuo = TimelineControl.aiur.aiuo;
+				int aiuo = TimelineControl.Ruler.RulerHeight;
 				// Bright colours are darkened and dark ones lightened, so the gradient end stays
 				// distinct from its white start.
 				Color color = ((!(pen.Color.GetBrightness() > 0.5)) ? ControlPaint.Light(pen.Color) : ControlPaint.Dark(pen.Color));
@@ -340,14 +340,14 @@ namespace Timeline
 			// Pixel to time, then clamped into the clip range. With x 300, width 600 and duration
 			// 20, the time is 10.0.
 			double num = (double)posX * timelineControl.TotalDuration / (double)timelineControl.Width;
-			ClipView clipView = timelineControl.aius;
-			if (num < clipView.StartPosition)
+			var clipView = timelineControl.CurrentMedia;
+			if (num < clipView.ClipStart)
 			{
-				num = clipView.StartPosition;
+				num = clipView.ClipStart;
 			}
-			else if (num > clipView.EndPosition)
+			else if (num > clipView.ClipEnd)
 			{
-				num = clipView.EndPosition;
+				num = clipView.ClipEnd;
 				posX = (int)(num * (double)timelineControl.Width / timelineControl.TotalDuration - (double)Bounds.Width / 2.0);
 			}
 			posX = (int)(num * (double)timelineControl.Width / timelineControl.TotalDuration - (double)Bounds.Width / 2.0);

@@ -22,7 +22,7 @@ namespace QuateTia.RalreTro
             ReadOnly = true;
             ShortcutsEnabled = false;
             BackColor = System.Drawing.SystemColors.Window;
-            resetItem = new ToolStripMenuItem("Reset", null, delegate { ResetHotKey?.Invoke(this, EventArgs.Empty); });
+            resetItem = new ToolStripMenuItem("Reset", null, delegate { OnResetHotKey(); });
             clearItem = new ToolStripMenuItem("Clear", null, delegate { SetHotKey(new KeyEventArgs3(Keys.None, false)); });
             ContextMenuStrip = new ContextMenuStrip();
             ContextMenuStrip.Items.AddRange(new ToolStripItem[] { resetItem, clearItem });
@@ -54,9 +54,14 @@ namespace QuateTia.RalreTro
         public event EventHandler<KeyEventArgs3> HotKeyUpdated;
 
         /// <summary>
+        /// The form restores its default key and hands it back.
+        /// </summary>
+        public delegate void ResetHotKeyHandler(out Keys key, out bool winModifier);
+
+        /// <summary>
         /// The user asked for the default key; the form sets it.
         /// </summary>
-        public event EventHandler ResetHotKey;
+        public event ResetHotKeyHandler ResetHotKey;
 
         #endregion
 
@@ -81,6 +86,15 @@ namespace QuateTia.RalreTro
         {
             string text = currentHotKey == null ? string.Empty : currentHotKey.CompleteKeyPress;
             Text = text.Length == 0 ? noneText : text;
+        }
+
+        private void OnResetHotKey()
+        {
+            if (ResetHotKey == null)
+                return;
+            ResetHotKey(out Keys key, out bool winModifier);
+            CurrentHotKey = new KeyEventArgs3(key, winModifier);
+            HotKeyUpdated?.Invoke(this, CurrentHotKey);
         }
 
         private void SetHotKey(KeyEventArgs3 hotKey)

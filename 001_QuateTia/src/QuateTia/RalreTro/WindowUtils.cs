@@ -17,6 +17,14 @@ namespace QuateTia.RalreTro
         }
 
         /// <summary>
+        /// The monitor's rectangle in WPF units, at the system DPI, to place a window over it.
+        /// </summary>
+        internal static Rect GetWindowScreenRect(ImageEditor.ScreenInfo screen)
+        {
+            return new Rect(ScreenToWpfPoint(screen.Bounds.TopLeft), ScreenToWpfPoint(screen.Bounds.BottomRight));
+        }
+
+        /// <summary>
         /// A rectangle in screen pixels in the coordinates of the visual (its top-left corner is
         /// 0,0), in WPF units when <paramref name="toDip"/>, else in pixels.
         /// </summary>

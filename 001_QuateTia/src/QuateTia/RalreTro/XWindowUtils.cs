@@ -38,5 +38,26 @@ namespace QuateTia.RalreTro
                 }
             }
         }
+
+        /// <summary>
+        /// Brings the WPF window to the foreground.
+        /// </summary>
+        public static void SetForegroundWindow(System.Windows.Window window)
+        {
+            if (window == null)
+                return;
+            window.Activate();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                try
+                {
+                    NativeMethods.SetForegroundWindow(new System.Windows.Interop.WindowInteropHelper(window).Handle);
+                }
+                catch (Exception)
+                {
+                    // Activate above already did what the platform allows.
+                }
+            }
+        }
     }
 }

@@ -1,3 +1,5 @@
+using XAmazonHelper = global::ImageEditor.S3Uploader;
+using XAmazonUserControl = global::ImageEditor.AmazonSharingPanel;
 using QuateTia.Screenpresso.Properties;
 using QuateTia.RalreTro;
 using static QuateTia.RalreTro.XAsync;
@@ -48,7 +50,10 @@ namespace QuateTia.Screenpresso
             };
 
             if (!App.Instance.Settings.SharingAutoClose)
-                amazonSharingUc.SetCloudContent(filesPaths, _account, _amazonHelper);
+            {
+                amazonSharingUc.LoadAccount(_account);
+                amazonSharingUc.Init(filesPaths, _amazonHelper);
+            }
             else
                 // submit send
                 btnSend.PerformClick();
@@ -83,7 +88,7 @@ namespace QuateTia.Screenpresso
             logger.StartMethod();
             try
             {
-                if (string.IsNullOrEmpty(amazonSharingUc.Folder))
+                if (string.IsNullOrEmpty(amazonSharingUc.CurrentPathText))
                     return;
 
                 if (_amazonHelper.Running)
@@ -94,25 +99,25 @@ namespace QuateTia.Screenpresso
                     Application.DoEvents();
                 }
 
-                // Image files are replaced by the file that CreateImageFile returns, while other
+                // Image files are replaced by the file that GetBrandedPath returns, while other
                 // files are sent as they are; the order of paths follows the order of _filesPaths.
                 var paths = new string[_filesPaths.Length];
                 for (var i = 0; i < _filesPaths.Length; i++)
                 {
                     var filePath = _filesPaths[i];
-                    if (filePath.GetMediaType(true) == MediaType.Image)
-                        paths[i] = global::ImageEditor.ImageHelper.ApplyCopyEffects(filePath);
+                    if (global::ImageEditor.MediaHelper.GetMediaType(filePath, true) == MediaType.Image)
+                        paths[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
                     else
                         paths[i] = filePath;
                 }
 
-                amazonSharingUc.StartSending();
+                amazonSharingUc.UnHook();
 
                 // Handlers are attached on each send and detached when the run ends, so each
                 // upload gets exactly one pair of subscriptions.
                 _amazonHelper.ProgressChanged += AmazonHelper_ProgressChanged;
                 _amazonHelper.StatusChanged += AmazonHelper_StatusChanged;
-                _amazonHelper.RunUploadAsync(paths, amazonSharingUc.Folder, null);
+                _amazonHelper.StartUpload(paths, amazonSharingUc.CurrentPathText, null);
             }
             catch (Exception ex)
             {
@@ -166,9 +171,9 @@ namespace QuateTia.Screenpresso
 
         private string GetFinalFileName(string path)
         {
-            if (string.IsNullOrEmpty(amazonSharingUc.ClipboardBuilder))
+            if (string.IsNullOrEmpty(amazonSharingUc.ClipboardText))
                 return path;
-            return amazonSharingUc.ClipboardBuilder.Replace("[filename]", System.IO.Path.GetFileName(path));
+            return amazonSharingUc.ClipboardText.Replace("[filename]", System.IO.Path.GetFileName(path));
         }
 
         private void AmazonHelper_StatusChanged(object sender, XStatusChangedEventArgs e)
@@ -191,7 +196,7 @@ namespace QuateTia.Screenpresso
                     // Operation finished
                     _amazonHelper.StatusChanged -= AmazonHelper_StatusChanged;
                     _amazonHelper.ProgressChanged -= AmazonHelper_ProgressChanged;
-                    amazonSharingUc.StopSending();
+                    amazonSharingUc.Hook();
 
                     if (e.Cancelled)
                     {
@@ -212,7 +217,7 @@ namespace QuateTia.Screenpresso
                     // edit URL and the second and third as view URLs. The last one is copied to
                     // the clipboard.
                     var result = (List<string>)e.Result;
-                    if (string.IsNullOrWhiteSpace(amazonSharingUc.ClipboardBuilder))
+                    if (string.IsNullOrWhiteSpace(amazonSharingUc.ClipboardText))
                     {
                         XClipboard.SetText(this, result[result.Count - 1]);
 
@@ -250,8 +255,8 @@ namespace QuateTia.Screenpresso
 
                     // The folder and pattern are stored on the account only after a successful
                     // upload, so cancelled or failed runs leave the saved values as they were.
-                    _account.Folder = amazonSharingUc.Folder;
-                    _account.Clipboard = amazonSharingUc.ClipboardBuilder;
+                    _account.Folder = amazonSharingUc.CurrentPathText;
+                    _account.Clipboard = amazonSharingUc.ClipboardText;
                     FinishUpload();
                 }
             }

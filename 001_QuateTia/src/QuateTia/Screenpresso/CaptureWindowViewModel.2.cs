@@ -31,10 +31,10 @@ namespace QuateTia.Screenpresso
     public sealed class CaptureWindowViewModel : INotifyPropertyChanged
     {
         readonly Window owner;
-        readonly ScreenInfo screen;
+        ScreenInfo screen;
         readonly CaptureOptions settings;
         readonly bool colorPickerMode;
-        readonly BitmapSource screenCapture, screenCaptureFadded;
+        BitmapSource screenCapture, screenCaptureFadded;
         readonly Brush linesBrush;
         Cursor2Wpf cursor;
         bool linesVisible = true, cursorVisible, faddedImageVisible, selectionAreaVisible, manualSelectionIsOngoing, magnifierVisible = true, helpPanelVisible = true;
@@ -84,7 +84,7 @@ namespace QuateTia.Screenpresso
                             hotSpot.Offset (capturedCursor.HotSpot.X, capturedCursor.HotSpot.Y);
                             if(capturedCursor != null)
                             {
-                                if(screen.Bounds.Contains(hotSpot))
+                                if(screen == null || screen.Bounds.Contains(hotSpot))
                                 {
                                     // Drawing it needs both the system's visible flag and the
                                     // ShowCursor option.
@@ -103,6 +103,25 @@ namespace QuateTia.Screenpresso
                 // Rethrown after logging so the caller never gets a half-built view model.
                 throw;
             }
+        }
+
+        /// <summary>
+        /// The selection window's view model (RegionWindow): its screen and images are given later,
+        /// as the window moves to a monitor, so a captured cursor is kept wherever it is. The
+        /// overlay options are read from the screenshot settings.
+        /// </summary>
+        internal CaptureWindowViewModel(bool colorPickerMode, QuateTia.ScreenpressoCapture.CaptureScreenshotSettings settings)
+            : this(null, null, new CaptureOptions
+            {
+                Rect = settings.Rect,
+                ShowCursor = settings.CaptureCursor,
+                ShowBorder = settings.HideCursor,
+                ShowDebugInfo = settings.DisableMagnifier,
+                Compact = settings.DisableHelp,
+                ShiftRadius = settings.SnappingDepth,
+            }, colorPickerMode, null, null)
+        {
+            ScreenshotSettings = settings;
         }
 
         public static bool WindowsIsInDarkMode()
@@ -138,8 +157,16 @@ namespace QuateTia.Screenpresso
         }
         public bool ColorPickerMode => colorPickerMode;
 
-        public BitmapSource ScreenCapture => screenCapture;
-        public BitmapSource ScreenCaptureFadded => screenCaptureFadded;
+        public BitmapSource ScreenCapture
+        {
+            get => screenCapture;
+            set { screenCapture = value; OnPropertyChanged(); }
+        }
+        public BitmapSource ScreenCaptureFadded
+        {
+            get => screenCaptureFadded;
+            set { screenCaptureFadded = value; OnPropertyChanged(); OnPropertyChanged(nameof(FaddedImageVisible)); }
+        }
         public bool ColorPickerVisible => colorPickerMode;
         /// <summary>
         /// Arrow only when settings exist and ShowBorder is false; otherwise the pointer is hidden.
@@ -384,7 +411,11 @@ namespace QuateTia.Screenpresso
         }
         void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => propertyChangedHandlers?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         internal CaptureOptions Settings => settings;
-        internal ScreenInfo Screen => screen;
+        internal ScreenInfo Screen
+        {
+            get => screen;
+            set { screen = value; OnPropertyChanged(); }
+        }
         public void SetActive(bool active)
         {
             LinesVisible = active;
@@ -396,6 +427,34 @@ namespace QuateTia.Screenpresso
             // Cleared so a stale color isn't shown when the window changes activation.
             if (colorPickerMode)
                 PixelColor = default;
+        }
+        /// <summary>
+        /// The settings the selection window was opened with; null for a view model made for one
+        /// screen.
+        /// </summary>
+        internal QuateTia.ScreenpressoCapture.CaptureScreenshotSettings ScreenshotSettings { get; }
+        /// <summary>
+        /// The monitor the selection window is on.
+        /// </summary>
+        internal UI.XScreen CurretnScreen { get; set; }
+        /// <summary>
+        /// Direction of the last drag from its start point: left, up, right, down.
+        /// </summary>
+        public bool[] SelectedAreaOffsets { get; set; }
+        /// <summary>
+        /// The selection in the screen's pixels: window units times the screen's scale factor.
+        /// </summary>
+        public Rect SelectedAreaRect96Dpi => screen == null || selectedAreaRect.IsEmpty
+            ? selectedAreaRect
+            : new Rect(selectedAreaRect.X * screen.ScaleFactor.X, selectedAreaRect.Y * screen.ScaleFactor.Y,
+                selectedAreaRect.Width * screen.ScaleFactor.X, selectedAreaRect.Height * screen.ScaleFactor.Y);
+        /// <summary>
+        /// The M key: shows or hides the captured mouse cursor, when one was captured.
+        /// </summary>
+        public void SwitchCursorVisibility()
+        {
+            if (cursor != null)
+                CursorVisible = !CursorVisible;
         }
         public void ResetSelectedArea()
         {

@@ -39,6 +39,19 @@ namespace QuateTia.Screenpresso
         }
 
         /// <summary>
+        /// The same cursor with another image (see CursorUtils.ScaleCursor).
+        /// </summary>
+        internal Cursor2Wpf(Cursor2Wpf cursor, BitmapSource image)
+        {
+            Visible = cursor.Visible;
+            LocationDesktop = cursor.LocationDesktop;
+            HotSpotLocationDesktop = cursor.HotSpotLocationDesktop;
+            RelativeLocation = cursor.RelativeLocation;
+            Size = cursor.Size;
+            Image = image;
+        }
+
+        /// <summary>
         /// The system showed the cursor.
         /// </summary>
         public bool Visible { get; }

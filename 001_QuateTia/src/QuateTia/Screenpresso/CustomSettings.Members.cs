@@ -168,9 +168,8 @@ namespace QuateTia.Screenpresso
 		[Browsable(false)]
 		public string VideoWebcamId { get; set; }
 
-		[DefaultValue(null)]
 		[Browsable(false)]
-		public string LastVideoRegion { get; set; }
+		public System.Drawing.Rectangle LastVideoRegion { get; set; }
 
 		[DefaultValue(true)]
 		[Browsable(false)]

@@ -19,6 +19,36 @@ using QuateTia.RalreTro;
 
 namespace QuateTia.Screenpresso
 {
+	// The concrete sharing accounts and synchronisation settings the lists hold, as the other
+	// version of this class (CustomSettings.2.2.cs) names them, with the script account.
+	[XmlInclude(typeof(SpCloudAccount))]
+	[XmlInclude(typeof(FileCopyAccount))]
+	[XmlInclude(typeof(SyncSettingsOneDrive))]
+	[XmlInclude(typeof(SyncSettingsDrive))]
+	[XmlInclude(typeof(BoxAccount))]
+	[XmlInclude(typeof(TwitterAccount))]
+	[XmlInclude(typeof(EvernoteAccount))]
+	[XmlInclude(typeof(FacebookAccount))]
+	[XmlInclude(typeof(FlickrAccount))]
+	[XmlInclude(typeof(GmailAccount))]
+	[XmlInclude(typeof(EMailAccount))]
+	[XmlInclude(typeof(FtpAccount))]
+	[XmlInclude(typeof(MinusAccount))]
+	[XmlInclude(typeof(DropboxAccount))]
+	[XmlInclude(typeof(ImgurAccount))]
+	[XmlInclude(typeof(ImageShackAccount))]
+	[XmlInclude(typeof(JiraAccount))]
+	[XmlInclude(typeof(SyncSettingsDropbox))]
+	[XmlInclude(typeof(YouSendItAccount))]
+	[XmlInclude(typeof(DriveAccount))]
+	[XmlInclude(typeof(YouTubeAccount))]
+	[XmlInclude(typeof(AmazonAccount))]
+	[XmlInclude(typeof(RunProgramAccount))]
+	[XmlInclude(typeof(OneNoteAccount))]
+	[XmlInclude(typeof(OneDriveAccount))]
+	[XmlInclude(typeof(LinearAccount))]
+	[XmlInclude(typeof(CloudinaryAccount))]
+	[XmlInclude(typeof(ScriptAccount))]
 	public partial class CustomSettings : ICloneable
 	{
 		private const string SettingsFileName = "settings.xml";
@@ -44,9 +74,9 @@ namespace QuateTia.Screenpresso
 		#region Serialization
 
 		/// <summary>
-		/// One serializer for the whole run: the root element is ScreenpressoSettings, and every
-		/// sharing account and synchronisation settings class of the assembly is known, so the
-		/// lists of base-class items keep their concrete classes.
+		/// One serializer for the whole run: the root element is ScreenpressoSettings; the
+		/// XmlInclude list above keeps the concrete classes of the sharing accounts and
+		/// synchronisation settings.
 		/// </summary>
 		private static XmlSerializer Serializer
 		{
@@ -56,11 +86,7 @@ namespace QuateTia.Screenpresso
 				{
 					if (serializer == null)
 					{
-						Type[] extraTypes = typeof(CustomSettings).Assembly.GetTypes()
-							.Where(t => !t.IsAbstract && !t.IsGenericTypeDefinition
-								&& (typeof(SharingAccount).IsAssignableFrom(t) || typeof(SyncSettings).IsAssignableFrom(t)))
-							.ToArray();
-						serializer = new XmlSerializer(typeof(CustomSettings), null, extraTypes, new XmlRootAttribute("ScreenpressoSettings"), null);
+						serializer = new XmlSerializer(typeof(CustomSettings), new XmlRootAttribute("ScreenpressoSettings"));
 					}
 					return serializer;
 				}

@@ -57,6 +57,10 @@ namespace QuateTia.Screenpresso
             DrawSettings = drawSettings ?? new DrawableSettings();
             ChildLabel = new Label();
             LastDrawnRegion = Rectangle.Empty;
+            if (parent != null)
+            {
+                InitControls(false, false);
+            }
         }
 
         /// <summary>
@@ -233,6 +237,10 @@ namespace QuateTia.Screenpresso
 
                 RemoveGrippers();
                 parent = value;
+                if (parent != null)
+                {
+                    InitControls(false, false);
+                }
             }
         }
 

@@ -45,7 +45,7 @@ namespace QuateTia.Screenpresso
 			this.dAccount = account;
 			this.dDriveHelper = new DriveHelper(this.dAccount.UserId);
 			// With auto-close on, the upload starts straight from the constructor and the folder
-			// picker is never started, so the send step sees whatever SharingPath the control has
+			// picker is never started, so the send step sees whatever CurrentPath the control has
 			// without it.
 			if (App.Instance.Settings.SharingAutoClose)
 			{
@@ -54,7 +54,8 @@ namespace QuateTia.Screenpresso
 			}
 			// The control gets the same helper instance that does the upload, so browsing and
 			// uploading share one account session.
-			this.sharingUc.Start(filesPaths, this.dAccount, this.dDriveHelper);
+			this.sharingUc.LoadAccount(this.dAccount);
+			this.sharingUc.Init(filesPaths, this.dDriveHelper);
 		}
 
 		protected override void OnClosing(CancelEventArgs e)
@@ -62,7 +63,7 @@ namespace QuateTia.Screenpresso
 			DriveSharingForm.logger.StartMethod("OnClosing", Array.Empty<object>());
 			try
 			{
-				this.sharingUc.Stop();
+				this.sharingUc.CancelOperation();
 				base.OnClosing(e);
 			}
 			catch (Exception exception)
@@ -78,7 +79,7 @@ namespace QuateTia.Screenpresso
 			{
 				// No upload starts without a sharing path; the click then does nothing and shows
 				// no message.
-				if (!string.IsNullOrEmpty(this.sharingUc.SharingPath))
+				if (!string.IsNullOrEmpty(this.sharingUc.CurrentPath))
 				{
 					// A helper still busy, for example with folder browsing, is cancelled first,
 					// waiting up to 1000 ms, and pending messages are pumped so its final status
@@ -90,7 +91,7 @@ namespace QuateTia.Screenpresso
 					}
 					// The folder chosen in the control wins; the account's remembered folder is
 					// the fallback when it is null.
-					string folderId = this.sharingUc.FolderId ?? this.dAccount.FolderId;
+					string folderId = this.sharingUc.SelectedFolderId ?? this.dAccount.FolderId;
 					// Each output slot keeps the position of its source file, so results line up
 					// with the original list; only images are replaced by the path ImageHelper
 					// returns.
@@ -104,17 +105,18 @@ namespace QuateTia.Screenpresso
 						}
 						else
 						{
-							strArray[i] = ImageHelper.ApplyCopyEffects(str);
+							strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(str);
 						}
 					}
-					this.sharingUc.Sharing();
+					this.sharingUc.UnHook();
 					// Handlers are attached on every send and detached only in the final status,
 					// so a send that throws before the final status can leave them attached twice.
 					this.dDriveHelper.ProgressChanged += new EventHandler<XProgressChanged2EventArgs>(this.DriveHelper_ProgressChanged);
 					this.dDriveHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.DriveHelper_StatusChanged);
 					// The folder id is passed both as the target and as the tag, and comes back in
 					// e.Tag to be remembered on success.
-					this.dDriveHelper.Upload(strArray, folderId, this.sharingUc.FilesDescription, folderId);
+					this.dAccount.GeneratePublicLink = this.sharingUc.ShouldGeneratePublicLink;
+					this.dDriveHelper.BeginUpload(strArray, folderId, this.sharingUc.ShouldGeneratePublicLink, folderId);
 				}
 			}
 			catch (Exception exception)
@@ -183,7 +185,7 @@ namespace QuateTia.Screenpresso
 					// update a finished form.
 					this.dDriveHelper.StatusChanged -= new EventHandler<XStatusChangedEventArgs>(this.DriveHelper_StatusChanged);
 					this.dDriveHelper.ProgressChanged -= new EventHandler<XProgressChanged2EventArgs>(this.DriveHelper_ProgressChanged);
-					this.sharingUc.FinishSharing();
+					this.sharingUc.Hook();
 					if (e.Cancelled)
 					{
 						base.CancelUpload();
@@ -199,7 +201,7 @@ namespace QuateTia.Screenpresso
 						// Folder id and path are written back to the account only on success, so a
 						// failed or cancelled upload keeps the last good destination.
 						this.dAccount.FolderId = (string)e.Tag;
-						this.dAccount.FolderPath = this.sharingUc.SharingPath;
+						this.dAccount.FolderPath = this.sharingUc.CurrentPath;
 						base.FinishUpload();
 					}
 					else

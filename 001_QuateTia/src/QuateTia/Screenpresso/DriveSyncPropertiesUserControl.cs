@@ -64,7 +64,7 @@ namespace QuateTia.Screenpresso
         {
           e.Node.Nodes.Clear();
           string folderId = (string) e.Node.Tag;
-          this.m_driveHelper.ListFolders(folderId, e.Node);
+          this.m_driveHelper.BeginScanDirectory(folderId, e.Node);
         }
       }
       catch (Exception ex)

@@ -88,7 +88,7 @@ namespace QuateTia.Screenpresso
 				return;
 			}
 			Logger.StartMethod(nameof(Execute), "files", filePaths.Length);
-			using (var form = new SettingsForms.DropboxSharingForm(filePaths, this))
+			using (var form = new DropboxSharingForm(filePaths, this))
 			{
 				form.ShowDialog(parent);
 			}

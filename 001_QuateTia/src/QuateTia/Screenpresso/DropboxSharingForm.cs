@@ -38,13 +38,14 @@ namespace QuateTia.Screenpresso
             _filesPaths = filesPaths;
             _account = account;
 
-            _dropboxHelper = new XDropboxHelper
-            {
-                AccessToken = _account.AccessToken
-            };
+            // The client reads and refreshes the tokens of the account it is given.
+            _dropboxHelper = new XDropboxHelper(_account);
 
             if (!App.Instance.Settings.SharingAutoClose)
-                dropboxSharingUc.SetCloudContent(filesPaths, _account, _dropboxHelper);
+            {
+                dropboxSharingUc.LoadAccount(_account);
+                dropboxSharingUc.Init(filesPaths, _dropboxHelper);
+            }
             else
                 // submit send
                 btnSend.PerformClick();
@@ -79,7 +80,7 @@ namespace QuateTia.Screenpresso
             logger.StartMethod();
             try
             {
-                if (string.IsNullOrEmpty(dropboxSharingUc.Path))
+                if (string.IsNullOrEmpty(dropboxSharingUc.CurrentFolder))
                     return;
 
                 if (_dropboxHelper.Running)
@@ -88,25 +89,26 @@ namespace QuateTia.Screenpresso
                     Application.DoEvents();
                 }
 
-                // Image files are replaced by the file that CreateImageFile returns, while other
+                // Image files are replaced by the file that GetBrandedPath returns, while other
                 // files are sent as they are, in the same order.
                 var paths = new string[_filesPaths.Length];
                 for (var i = 0; i < _filesPaths.Length; i++)
                 {
                     var filePath = _filesPaths[i];
-                    if (filePath.GetMediaType(true) == MediaType.Image)
-                        paths[i] = global::ImageEditor.ImageHelper.ApplyCopyEffects(filePath);
+                    if (global::ImageEditor.MediaHelper.GetMediaType(filePath, true) == MediaType.Image)
+                        paths[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
                     else
                         paths[i] = filePath;
                 }
 
-                dropboxSharingUc.StartSending();
+                dropboxSharingUc.UnHook();
 
                 // Handlers are attached on each send and removed when the run ends, so each upload
                 // is handled once.
                 _dropboxHelper.ProgressChanged += DropboxHelper_ProgressChanged;
                 _dropboxHelper.StatusChanged += DropboxHelper_StatusChanged;
-                _dropboxHelper.RunUploadAsync(paths, dropboxSharingUc.Path, dropboxSharingUc.FileName, null);
+                _account.GeneratePublicLink = dropboxSharingUc.WantsPublicLink;
+                _dropboxHelper.UploadFilesAsync(paths, dropboxSharingUc.CurrentFolder, dropboxSharingUc.WantsPublicLink, null);
             }
             catch (Exception ex)
             {
@@ -177,7 +179,7 @@ namespace QuateTia.Screenpresso
                     // Operation finished
                     _dropboxHelper.StatusChanged -= DropboxHelper_StatusChanged;
                     _dropboxHelper.ProgressChanged -= DropboxHelper_ProgressChanged;
-                    dropboxSharingUc.StopSending();
+                    dropboxSharingUc.Hook();
 
                     if (e.Cancelled)
                     {
@@ -214,7 +216,7 @@ namespace QuateTia.Screenpresso
                     ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", _account.SharingType.ToString(), _filesPaths.Length.ToString());
 
                     // The path is stored on the account only after a successful upload.
-                    _account.Folder = dropboxSharingUc.Path;
+                    _account.Folder = dropboxSharingUc.CurrentFolder;
                     FinishUpload();
                 }
             }

@@ -1,3 +1,5 @@
+using DropboxFolderListing = global::CloudStorage.Models.ListFolderResult;
+using DropboxItem = global::CloudStorage.Models.FileMetadata;
 using DropboxHelper = global::ImageEditing.DropboxClient;
 using QuateTia.RalreTro;
 using static QuateTia.RalreTro.XAsync;
@@ -32,10 +34,8 @@ namespace QuateTia.Screenpresso
       this.m_sharingAccount = sharingAccount;
       this.m_syncSettingsDropbox = syncSettings;
       this.label1.Text = string.Format(Resources2.SelectA0FolderToSynchronizeWith, (object) "Dropbox");
-      this.m_dropboxHelper = new DropboxHelper()
-      {
-        AccessToken = this.m_sharingAccount.AccessToken
-      };
+      // The client reads and refreshes the tokens of the account it is given.
+      this.m_dropboxHelper = new DropboxHelper(this.m_sharingAccount);
       this.m_dropboxHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.DropboxHelperForFolder_StatusChanged);
       // The leading slash is stripped so the first segment matches a child of "/"; an empty
       // setting becomes "/".
@@ -69,7 +69,7 @@ namespace QuateTia.Screenpresso
           e.Node.Nodes.Clear();
           // Dropbox lists by path, so the path is built from node texts rather than an id.
           string path = this.GetFolderPath(e.Node);
-          this.m_dropboxHelper.ListFolder(path, false, e.Node);
+          this.m_dropboxHelper.ListFolderAsync(path, false, e.Node);
         }
       }
       catch (Exception ex)
@@ -153,7 +153,7 @@ namespace QuateTia.Screenpresso
                 foreach (DropboxItem dropBoxItem in folderListing.Entries)
                 {
                   // Only folders become nodes; files in the listing are skipped.
-                  if (dropBoxItem.ItemType == DropboxItemType.Folder)
+                  if (dropBoxItem.Kind == CloudStorage.Models.ItemKind.Folder)
                   {
                     if (parentNode == null)
                     {

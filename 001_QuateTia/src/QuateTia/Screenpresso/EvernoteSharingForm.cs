@@ -103,14 +103,14 @@ namespace QuateTia.Screenpresso
 				}
 				account.DefaultNoteBook = cmbNoteBook.Text;
 
-				// Images are swapped for the path from Files.PngToIcoPath. Other files are passed
+				// Images are swapped for the path from ImageHelper.GetBrandedPath. Other files are passed
 				// as they are. The original paths stay in filesPaths for the result records.
 				string[] convertedFilesPaths = new string[filesPaths.Length];
 				for (int i = 0; i < filesPaths.Length; i++)
 				{
 					string filePath = filesPaths[i];
 				    if (XFileHelper.GetMediaType(filePath, true) == MediaType.Image)
-					    convertedFilesPaths[i] = Files.PngToIcoPath(filePath);
+					    convertedFilesPaths[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
 				    else
 					    convertedFilesPaths[i] = filePath;
 				}
@@ -334,7 +334,7 @@ namespace QuateTia.Screenpresso
 										if (this.chkPublicUrl.Checked)
 										{
 											string publicUrl = helper.GetResultNotePublicLink((string)e.Result);
-											string publicUrlTiny = XCompute.UrlToTiny(publicUrl);
+											string publicUrlTiny = global::SettingsForms.UrlShortener.ShortenUrl(publicUrl);
 											XClipboard.SetText(this, publicUrlTiny, false);
 											AddResultData(account, this.filesPaths, Resources2.PublicUrl + ": ", publicUrl, true);
 											AddResultData(account, this.filesPaths, Resources2.PublicShortUrl + ": ", publicUrlTiny, true);

@@ -30,8 +30,8 @@ namespace QuateTia.Screenpresso
 			this.account = account;
 			this.helper = new FileCopyHelper()
             {
-                Path = this.account.Folder,
-                CreateArchiveFile = this.account.CreateArchive
+                Folder = this.account.Folder,
+                CreateArchive = this.account.CreateArchive
             };
 			if (App.Instance.Settings.SharingAutoClose)
 				this.btnSend.PerformClick();
@@ -50,21 +50,21 @@ namespace QuateTia.Screenpresso
                 if (string.IsNullOrEmpty(lblCurrentPath.Text))
 					return;
 
-				// Images are swapped for the path from Files.PngToIcoPath, as in the Evernote
+				// Images are swapped for the path from ImageHelper.GetBrandedPath, as in the Evernote
 				// dialog, while the original paths are kept for the result records.
 				string[] convertedFilesPaths = new string[filesPaths.Length];
 				for (int i = 0; i < filesPaths.Length; i++)
 				{
 					string filePath = filesPaths[i];
 					if (XFileHelper.GetMediaType(filePath, true) == MediaType.Image)
-						convertedFilesPaths[i] = Files.PngToIcoPath(filePath);
+						convertedFilesPaths[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
 					else
 						convertedFilesPaths[i] = filePath;
 				}
 
 				this.helper.ProgressChanged += this.FileCopyHelper_ProgressChanged;
 				this.helper.StatusChanged += this.FileCopyHelper_StatusChanged;
-				this.helper.RunAsync(convertedFilesPaths, null);
+				this.helper.UploadAsync(convertedFilesPaths, null);
 			}
 			catch (Exception ex)
 			{

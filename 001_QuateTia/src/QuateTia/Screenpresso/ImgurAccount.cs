@@ -85,7 +85,7 @@ namespace QuateTia.Screenpresso
 				return;
 			}
 			Logger.StartMethod(nameof(Execute), "files", filePaths.Length);
-			using (var form = new SettingsForms.ImgurSharingForm(filePaths, this))
+			using (var form = new ImgurSharingForm(filePaths, this))
 			{
 				form.ShowDialog(parent);
 			}

@@ -51,7 +51,8 @@ namespace QuateTia.Screenpresso
 				this.btnSend.PerformClick();
 				return;
 			}
-			this.sharingUc.Start(filesPaths, this.fAccount, this.fImgurHelper);
+			this.sharingUc.SetAccount(this.fAccount);
+			this.sharingUc.Init(filesPaths, this.fImgurHelper);
 		}
 
 		protected override void OnClosing(CancelEventArgs e)
@@ -59,7 +60,7 @@ namespace QuateTia.Screenpresso
 			ImgurSharingForm.logger.StartMethod("OnClosing", Array.Empty<object>());
 			try
 			{
-				this.sharingUc.Stop();
+				this.sharingUc.CancelOperation();
 				base.OnClosing(e);
 			}
 			catch (Exception exception)
@@ -90,15 +91,15 @@ namespace QuateTia.Screenpresso
 					}
 					else
 					{
-						strArray[i] = ImageHelper.ApplyCopyEffects(str);
+						strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(str);
 					}
 				}
-				this.sharingUc.Sharing();
+				this.sharingUc.UnHook();
 				this.fImgurHelper.ProgressChanged += new EventHandler<XProgressChanged2EventArgs>(this.ImgurHelper_ProgressChanged);
 				this.fImgurHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.ImgurHelper_StatusChanged);
 				// The album hash may be null or empty, meaning no album; the same value is saved
 				// on the account after success.
-				this.fImgurHelper.Upload(strArray, this.sharingUc.AlbumHash, null);
+				this.fImgurHelper.BeginUpload(strArray, this.sharingUc.AlbumId, null);
 			}
 			catch (Exception exception)
 			{
@@ -160,7 +161,7 @@ namespace QuateTia.Screenpresso
 				{
 					this.fImgurHelper.StatusChanged -= new EventHandler<XStatusChangedEventArgs>(this.ImgurHelper_StatusChanged);
 					this.fImgurHelper.ProgressChanged -= new EventHandler<XProgressChanged2EventArgs>(this.ImgurHelper_ProgressChanged);
-					this.sharingUc.FinishSharing();
+					this.sharingUc.Hook();
 					if (e.Cancelled)
 					{
 						base.CancelUpload();
@@ -206,7 +207,7 @@ namespace QuateTia.Screenpresso
 						string str4 = this.fAccount.SharingType.ToString();
 						int num1 = (int)this.fFileToUpload.Length;
 						current.AddFeature(str3, str4, num1.ToString());
-						this.fAccount.Album = this.sharingUc.AlbumHash;
+						this.fAccount.Album = this.sharingUc.AlbumId;
 						base.FinishUpload();
 					}
 					else

@@ -43,18 +43,19 @@ namespace QuateTia.Screenpresso
 			this.SetSharingLogo(account.Image32, account.ImageKey);
 			this.dFileToUpload = filesPaths;
 			this.dAccount = account;
-			// The helper is built from the account's refresh token; the same instance is given to
+			// The helper is built from the account's sign-in record; the same instance is given to
 			// the control for folder browsing.
 			this.dDropboxHelper = new OneDriveHelper()
 			{
-				RefreshToken = this.dAccount.RefreshToken
+				Buffer = this.dAccount.Token
 			};
 			if (App.Instance.Settings.SharingAutoClose)
 			{
 				this.btnSend.PerformClick();
 				return;
 			}
-			this.sharingUc.Start(filesPaths, this.dAccount, this.dDropboxHelper);
+			this.sharingUc.BindAccount(this.dAccount);
+			this.sharingUc.Init(filesPaths, this.dDropboxHelper);
 		}
 
 		protected override void OnClosing(CancelEventArgs e)
@@ -62,7 +63,7 @@ namespace QuateTia.Screenpresso
 			OneDriveSharingForm.logger.StartMethod("OnClosing", Array.Empty<object>());
 			try
 			{
-				this.sharingUc.Stop();
+				this.sharingUc.CancelOperation();
 				base.OnClosing(e);
 			}
 			catch (Exception exception)
@@ -77,7 +78,7 @@ namespace QuateTia.Screenpresso
 			try
 			{
 				// Without a chosen folder the send does nothing.
-				if (!string.IsNullOrEmpty(this.sharingUc.Folder))
+				if (!string.IsNullOrEmpty(this.sharingUc.CurrentPath))
 				{
 					// A running helper operation is cancelled, with up to 1000 ms wait and a
 					// message pump, so its final status is handled before handlers are attached
@@ -97,13 +98,14 @@ namespace QuateTia.Screenpresso
 						}
 						else
 						{
-							strArray[i] = ImageHelper.ApplyCopyEffects(str);
+							strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(str);
 						}
 					}
-					this.sharingUc.Sharing();
+					this.sharingUc.UnHook();
 					this.dDropboxHelper.ProgressChanged += new EventHandler<XProgressChanged2EventArgs>(this.DropboxHelper_ProgressChanged);
 					this.dDropboxHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.DropboxHelper_StatusChanged);
-					this.dDropboxHelper.Upload(strArray, this.sharingUc.Folder, this.sharingUc.AccessType, null);
+					this.dAccount.GeneratePublicLink = this.sharingUc.GeneratePublicLink;
+					this.dDropboxHelper.BeginUpload(strArray, this.sharingUc.CurrentPath, this.sharingUc.GeneratePublicLink, null);
 				}
 			}
 			catch (Exception exception)
@@ -166,7 +168,7 @@ namespace QuateTia.Screenpresso
 				{
 					this.dDropboxHelper.StatusChanged -= new EventHandler<XStatusChangedEventArgs>(this.DropboxHelper_StatusChanged);
 					this.dDropboxHelper.ProgressChanged -= new EventHandler<XProgressChanged2EventArgs>(this.DropboxHelper_ProgressChanged);
-					this.sharingUc.FinishSharing();
+					this.sharingUc.Hook();
 					if (e.Cancelled)
 					{
 						base.CancelUpload();
@@ -193,7 +195,7 @@ namespace QuateTia.Screenpresso
 						}
 						WebApi.Current.AddFeature("Sharing", this.dAccount.SharingType.ToString(), ((int)this.dFileToUpload.Length).ToString());
 						// The folder is remembered only after success.
-						this.dAccount.Folder = this.sharingUc.Folder;
+						this.dAccount.Folder = this.sharingUc.CurrentPath;
 						base.FinishUpload();
 					}
 					else

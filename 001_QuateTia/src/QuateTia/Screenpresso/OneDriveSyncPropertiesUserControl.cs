@@ -47,7 +47,7 @@ namespace QuateTia.Screenpresso
 
             access = new OneDriveHelper()
             {
-                RefreshToken = this.sharingAccount.RefreshToken
+                Buffer = this.sharingAccount.Token
             };
             access.StatusChanged += OneDriveHelperForFolder_StatusChanged;
 
@@ -89,7 +89,7 @@ namespace QuateTia.Screenpresso
                         // same node does not start another load.
                         e.Node.Nodes.Clear();
                         string path = GetPath(e.Node);
-                        access.RetrieveFolder(path, e.Node);
+                        access.BeginScanDirectory(path, e.Node);
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using TechnicalException = global::ImageEditor.ScreenStepException;
 /*
  * Draws a rectangle annotation with optional rounded corners, a dashed outline, an inner fill, or
  * a dimmed area outside the shape. A single Filling value picks the mode: below 0.5 it fills the

@@ -8,6 +8,12 @@
     using System.Windows.Media.Imaging;
     using System.Windows.Threading;
     using QuateTia.RalreTro;
+    using ScreenData = global::ImageEditor.ScreenInfo;
+    using WindowInfo = global::ImageEditor.WindowInfo;
+    using RegionWindowViewModel = QuateTia.Screenpresso.CaptureWindowViewModel;
+    using LengthyBrowser = global::ImageEditor.WindowScanner;
+    using CaptureSessionResult = global::ImageEditor.CaptureResult2;
+    using PpcCaptureException = global::ImageEditor.ScreenStepException;
 
     namespace QuateTia.Screenpresso
     {
@@ -29,6 +35,14 @@
             private bool panelHidden;
             public WindowInfo ScrollingWindowToCapture { get; private set; }
             public string ExceptionMessage { get; private set; }
+            /// <summary>
+            /// The view model shown by this window.
+            /// </summary>
+            public RegionWindowViewModel ViewModel => this.vm;
+            /// <summary>
+            /// The selection was confirmed with the scroll-down arrow, for a scrolling capture.
+            /// </summary>
+            public bool ScrollDownClicked => this.ScrollingWindowToCapture != null;
 
             /// <summary>
             /// Number of upcoming OnMouseMove calls to ignore. It starts at 1, so the first move
@@ -60,7 +74,7 @@
                     step = "2";
 
                     //position this window on the good screen
-                    var screenFrame = WindowUtils.GetWindowScreenRect(ScreenData.GetScreenFromMouse());
+                    var screenFrame = WindowUtils.GetWindowScreenRect(ScreenData.GetAbovetheMouse());
                     Left = screenFrame.Left;
                     Width = screenFrame.Width;
                     Top = screenFrame.Top;
@@ -106,7 +120,7 @@
                     if (vm == null)
                         return null;
 
-                    if (vm.ScreenData == null)
+                    if (vm.Screen == null)
                         return null;
 
                     //screens
@@ -115,17 +129,17 @@
                     // at (1920, 0) and a selection of (100, 50, 300, 200), this gives (2020, 50,
                     // 300, 200).
                     var selectedAreaRect_DesktopCoordinate = new Rect(
-                        vm.ScreenData.ScreenRect.Left + selectedAreaRect_96Dpi.Left,
-                        vm.ScreenData.ScreenRect.Top + selectedAreaRect_96Dpi.Top,
+                        vm.Screen.Bounds.Left + selectedAreaRect_96Dpi.Left,
+                        vm.Screen.Bounds.Top + selectedAreaRect_96Dpi.Top,
                         selectedAreaRect_96Dpi.Width,
                         selectedAreaRect_96Dpi.Height);
 
                     var result = new CaptureSessionResult()
                     {
-                        ScreenCapture = vm.ScreenCapture,
-                        SelectedAreaRect_96Dpi = selectedAreaRect_96Dpi,
-                        SelectedAreaRect_DesktopCoordinate = selectedAreaRect_DesktopCoordinate,
-                        WindowToCapture = ScrollingWindowToCapture
+                        ScreenImage = vm.ScreenCapture,
+                        ScreenSelectedBounds = selectedAreaRect_96Dpi,
+                        DesktopSelectedBounds = selectedAreaRect_DesktopCoordinate,
+                        ScrollDownClicked = ScrollingWindowToCapture != null
                     };
                     step = "2";
 
@@ -152,11 +166,11 @@
                         {
                             step = "6";
                             // A 32-unit cursor scaled by DPI gives 48 x 48 at 1.5.
-                            var cursorSize = new Size(32 * vm.ScreenData.DpiScale.X, 32 * vm.ScreenData.DpiScale.Y);
-                            result.CursorData = new()
+                            var cursorSize = new Size(32 * vm.Screen.ScaleFactor.X, 32 * vm.Screen.ScaleFactor.Y);
+                            result.CursorInfo = new()
                             {
                                 Image = cursor.Image,
-                                RelativeLocation = cursor.RelativeLocation,
+                                Location = cursor.RelativeLocation,
                                 Size = cursorSize,
                             };
                         }
@@ -168,7 +182,7 @@
                     if (!IsMouseCaptureWithin
                         && vm.SelectedWindow != null)
                     {
-                        result.SelectedWindowHandle = vm.SelectedWindow.Handle;
+                        result.WindowHandle = vm.SelectedWindow.Handle;
                     }
                     return result;
                 }
@@ -253,10 +267,26 @@
             {
                 this.vm.ScreenCapture = capture;
                 this.vm.ScreenCaptureFadded = faddedCapture;
-                this.vm.ScreenData = screen;
+                this.vm.Screen = screen;
 
                 // A new screen always starts unzoomed.
                 this.vm.ZoomScale = new Point(1, 1);
+            }
+            /// <summary>
+            /// The window is now on this monitor: keep it and show its images.
+            /// </summary>
+            private protected void SetBitmaps(UI.XScreen screen, BitmapSource visible, BitmapSource capture)
+            {
+                this.vm.CurretnScreen = screen;
+                SetDesktopImages(screen.ScreenInfo, capture, visible);
+            }
+            /// <summary>
+            /// Lays the magnifier, selection and help panel out again for the window's new size.
+            /// </summary>
+            private protected void UpdateWindowRegion()
+            {
+                this.UpdateDisplay(GetMousePosScreen());
+                this.UpdateHelpPanel();
             }
             private protected void OnLoad()
             {
@@ -312,11 +342,11 @@
                 }
                 var pos0 = new Point(pos.X, pos.Y);
 
-                var screen = ScreenData.TryGetScreenFromPoint(pos0);
+                var screen = ScreenData.GetFromPoint(pos0);
 
                 // The cursor moves by one pixel scaled by DPI, and the cast truncates. At 1.5 from
                 // x = 100, Right gives 101.5 -> 101 and Left gives 98.5 -> 98.
-                var newMousePos = new Point(pos0.X + dirX * screen.DpiScale.X, pos0.Y + dirY * screen.DpiScale.Y);
+                var newMousePos = new Point(pos0.X + dirX * screen.ScaleFactor.X, pos0.Y + dirY * screen.ScaleFactor.Y);
                 NativeMethods.SetCursorPos(new System.Drawing.Point((int)newMousePos.X, (int)newMousePos.Y));
             }
 
@@ -332,7 +362,7 @@
 
                     //lenghty browser
                     //it's not very responsive to move it in an async operation
-                    this.lengtyBrowser.StartBrowsingLengthy(this.vm.Settings.SnappingDepth, this);
+                    this.lengtyBrowser.Refresh(this.vm.ScreenshotSettings.SnappingDepth, this);
 
                     OnLoad();
                     XWindowUtils.SetForegroundWindow(this);
@@ -372,11 +402,11 @@
                 //so the magnifier do not disappear
                 if (fix && !this.colorPickerMode && !this.SelectedArea.IsMouseCaptured)
                 {
-                    var screen = ScreenData.TryGetScreenFromPoint(pos);
+                    var screen = ScreenData.GetFromPoint(pos);
 
                     if (screen != null)
                     {
-                        var screenRect = screen.ScreenRect;
+                        var screenRect = screen.Bounds;
 
                         // The cursor cannot go beyond the last pixel. On a screen whose right edge
                         // is 1920, x = 1919 is pushed to 1920 so the magnifier logic sees the true
@@ -398,7 +428,7 @@
                 _Logger.StartMethod(XLoggerLevel.Verbose, nameof(UpdateHelpPanel));
 
                 //keep Help panel size constant
-                var zoom = this.vm.ScreenData.DpiScale;
+                var zoom = this.vm.Screen.ScaleFactor;
                 // Dividing by the last applied scale keeps repeated calls from compounding. At
                 // 1.5, a 300-wide panel becomes 450, and a second call at 1.5 gives 450 * 1.5 /
                 // 1.5 = 450.
@@ -435,13 +465,13 @@
                         //the mouse is captured when the user had selected an area
                         //looking for a window in this configuration make no sense
                         //when the area has been zoomed-in the mouse is always inside a selected window
-                        var window = this.lengtyBrowser.GetWindowFromPosition(mousePosScreen);
+                        var window = this.lengtyBrowser.GetWindowAt(mousePosScreen);
                         if (window != null)
                         {
                             var windowRect = WindowUtils.GetWindowScreenRect(window.Rect, this, true);
                             this.vm.SelectedAreaRect = windowRect;
                             this.vm.SelectedWindow = window;
-                            if (!this.vm.Settings.DisableAutoscroll)
+                            if (!this.vm.ScreenshotSettings.DisableAutoscroll)
                             {
                                 SelectedArea.UpdateScrollArrow(this.vm);
                             }
@@ -464,7 +494,7 @@
                 try
                 {
                     // Outside the current screen PixelColor is left at its last value.
-                    if (this.vm.ScreenData.ScreenRect.Contains(mousePosScreen) == false)
+                    if (this.vm.Screen.Bounds.Contains(mousePosScreen) == false)
                     {
                         return;
                     }
@@ -518,14 +548,14 @@
                 _Logger.StartMethod(XLoggerLevel.Verbose, nameof(UpdateMagnifier), new { mousePosScreen });
 
                 //no valid screen at cursor position nothing to do
-                if (ScreenData.TryGetScreenFromPoint(mousePosScreen) == null) return;
+                if (ScreenData.GetFromPoint(mousePosScreen) == null) return;
 
                 var regionWindowRect = new Rect(0, 0, this.Width, this.Height);
                 var mousePosWindow = PointFromScreen(mousePosScreen);
                 var mousePosRegionWindow = TranslatePoint(mousePosWindow, this);
 
                 //magnifier image
-                var zoom = this.vm.ScaleFactor;
+                var zoom = this.vm.Screen.ScaleFactor;
                 // The magnifier shows a 20-unit square centred on the cursor. At a scale factor of
                 // 1.5 that is 30 x 30, starting 15 left of and 15 above the cursor.
                 this.vm.MagnifierViewBox = new Rect(
@@ -591,7 +621,7 @@
                 // The zoom centre is taken from the last known mouse position. Each wheel notch
                 // changes the zoom by 0.5 whatever the delta's size.
                 var centerPos = this.TranslatePoint(this.vm.MousePosition, this);
-                this.vm.ChangeScale(e.Delta > 0 ? 0.5 : -0.5);
+                this.vm.ChangeScale(e.Delta > 0 ? 0.5 : -0.5, centerPos);
 
                 this.vm.ZoomScaleCenter = centerPos;
 
@@ -601,12 +631,12 @@
                     this.vm.SelectedWindow = null;
                     SelectedArea.UpdateScrollArrow(this.vm);
                     this.vm.SelectedAreaRect = new Rect(0, 0, 0, 0);//FIX : do not update the message/info section
-                    this.vm.ShowFaddedImage = false;
+                    this.vm.FaddedImageVisible = false;
                 }
                 //restore the background
                 else
                 {
-                    this.vm.ShowFaddedImage = true;
+                    this.vm.FaddedImageVisible = true;
                 }
             }
             private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -650,7 +680,7 @@
                 }
 
                 // Any drag shows the faded background again, even after zooming in.
-                this.vm.ShowFaddedImage = true;
+                this.vm.FaddedImageVisible = true;
 
                 var start = (Point)ctrl.Tag;
                 var current = e.GetPosition(ctrl);

@@ -60,7 +60,7 @@ namespace QuateTia.Screenpresso
             {
                 // Runs once per monitor, on its first visit, using the resolution setting in force
                 // at that moment.
-                XScreenGraphics.GetGraphicsInfo(screen.ScreenInfo, vm.Settings.SetScreenResolution, out BitmapSource visible, out BitmapSource capture);
+                XScreenGraphics.GetGraphicsInfo(screen.ScreenInfo, vm.ScreenshotSettings.SetScreenResolution, out BitmapSource visible, out BitmapSource capture);
                 graphicsInfoSource = Tuple.Create(visible, capture);
 
                 _graphicsInfoCache.Add(screen.UniqueId, graphicsInfoSource);

@@ -119,7 +119,7 @@ namespace QuateTia.Screenpresso
 				{
 					// Images are passed to the program as temporary PNG files. Other media are
 					// passed by their own path.
-					input[i] = global::ImageEditor.MediaHelper.GetMediaType(filePaths[i], true) == MediaType.Image ? BorderEffectRenderer.ConvertToTempPng(filePaths[i]) : filePaths[i];
+					input[i] = global::ImageEditor.MediaHelper.GetMediaType(filePaths[i], true) == MediaType.Image ? global::ImageEditor.ImageHelper.ConvertToTempPng(filePaths[i]) : filePaths[i];
 				}
 				ImageEditor.LicenseManager2.Tracker.TrackEvent("Sharing", SharingType.ToString(), filePaths.Length.ToString());
 

@@ -7,6 +7,7 @@
  */
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Media.Animation;
 
 namespace QuateTia.Screenpresso
@@ -81,6 +82,37 @@ namespace QuateTia.Screenpresso
             // first.
             BeginAnimation(ActualBoundsProperty, null);
             ActualBounds = bounds;
+        }
+
+        /// <summary>
+        /// Raised by a click on the scroll-down arrow: the hovered window is to be captured by
+        /// scrolling.
+        /// </summary>
+        public event MouseButtonEventHandler ScrollDownClick;
+
+        /// <summary>
+        /// Shows the scroll-down arrow at the bottom centre of the hovered window's rectangle, or
+        /// hides it when no window is hovered or the rectangle is too small to hold it.
+        /// </summary>
+        public void UpdateScrollArrow(CaptureWindowViewModel vm)
+        {
+            Rect area = vm.SelectedAreaRect;
+            if (vm.SelectedWindow == null || area.IsEmpty || area.Width <= scrollArrow.Width || area.Height <= scrollArrow.Height)
+            {
+                scrollArrow.Visibility = Visibility.Collapsed;
+                return;
+            }
+
+            Canvas.SetLeft(scrollArrow, area.Left + (area.Width - scrollArrow.Width) / 2);
+            Canvas.SetTop(scrollArrow, area.Bottom - scrollArrow.Height);
+            scrollArrow.Visibility = Visibility.Visible;
+        }
+
+        private void ScrollArrow_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            // Handled here, so the window does not also start a selection with this click.
+            e.Handled = true;
+            ScrollDownClick?.Invoke(this, e);
         }
 
         private static bool IsDegenerate(Rect rect)

@@ -1,3 +1,4 @@
+using UrlSharingResult = global::ImageEditing.ResultEntry;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -113,7 +114,7 @@ namespace QuateTia.Screenpresso
 
             btnCancel.Text = Resources2.Close;
 
-            if (App.AppContext.Settings.SharingAutoClose)
+            if (App.Instance.Settings.SharingAutoClose)
             {
                 Close();
             }
@@ -131,7 +132,7 @@ namespace QuateTia.Screenpresso
                 workspaceGroup = new SharingWorkspaceGroup(DateTime.Now, account.SharingType,
                     account.Identifier, filenames, string.Empty);
 
-                App.AppContext.Settings.SharingHistory.Add(workspaceGroup);
+                App.Instance.Settings.SharingHistory.Add(workspaceGroup);
             }
 
             workspaceGroup?.AddUrlEntry(name, url, deleteUrl);
@@ -139,6 +140,29 @@ namespace QuateTia.Screenpresso
             // The flag is true only for ScreenpressoCloud accounts.
             sharingResults.Add(new UrlSharingResult(name, url, deleteUrl,
                 account.SharingType == CustomSettings.ShareActionType.ScreenpressoCloud));
+        }
+
+        /// <summary>
+        /// Shows a result line whose action buttons (copy, open) are shown or not; a line kept out
+        /// of the history (addToHistory false) is only shown.
+        /// </summary>
+        protected void AddResultData(SharingAccount account, string[] filenames, string name, string url,
+            bool showActionButtons, bool addToHistory = true)
+        {
+            if (addToHistory)
+            {
+                if (workspaceGroup == null)
+                {
+                    workspaceGroup = new SharingWorkspaceGroup(DateTime.Now, account.SharingType,
+                        account.Identifier, filenames, string.Empty);
+
+                    App.Instance.Settings.SharingHistory.Add(workspaceGroup);
+                }
+
+                workspaceGroup.AddUrlEntry(name, url, null);
+            }
+
+            sharingResults.Add(new UrlSharingResult(name, url, null, showActionButtons));
         }
 
         #endregion

@@ -1,4 +1,3 @@
-using ResultsPanel = global::ImageEditor.SharingResultsPanel;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -11,15 +11,18 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 namespace QuateTia.Screenpresso
 {
-	public abstract class SyncSettings
+	public class SyncSettings
 	{
 		[DefaultValue(null)]
 		public string SharingAccountGuid { get; set; }
 
 		/// <summary>
-		/// Forgets what was synchronised, so that the next run starts over.
+		/// Forgets what was synchronised, so that the next run starts over. Plain settings (file
+		/// copy, cloud) keep no database.
 		/// </summary>
-		public abstract void ResetDatabase();
+		public virtual void ResetDatabase()
+		{
+		}
 
 		/// <summary>
 		/// A copy of these settings; the subclasses copy or drop the database as asked.

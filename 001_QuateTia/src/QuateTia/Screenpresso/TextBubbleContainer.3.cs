@@ -1,5 +1,4 @@
 using ImageEditor;
-using QuateTia.Properties;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -39,11 +38,11 @@ namespace QuateTia.Screenpresso
             Bottom
         }
 
-        public TextBubbleContainer(DrawableControl parent)
-            : base(parent, App.AppContext.Settings.TextBubbleSettings.Clone()) { }
+        public TextBubbleContainer(SettingsForms.EffectPictureBox parent)
+            : base(parent, Preset(App.Instance.Settings.TextBubbleSettingsDefault, App.Instance.Settings.TextBubbleSettingsExtraList, App.Instance.Settings.CurrentTextBubbleSettingsIndex)) { }
 
         public TextBubbleContainer(SerializationInfo info, StreamingContext ctxt)
-            : base(info, App.AppContext.Settings.TextBubbleSettings.Clone(), ctxt)
+            : base(info, App.Instance.Settings.TextBubbleSettingsDefault.Clone(), ctxt)
         {
             ChildLabel = new Label();
             int version = info.GetInt32("version");
@@ -440,6 +439,32 @@ namespace QuateTia.Screenpresso
                 Logger.Exception(nameof(Draw), ex);
                 ExceptionReportForm.ShowException(null, ex, "TextBubbleContainer.Draw", step, false);
             }
+        }
+
+        /// <summary>
+        /// Creates, once the bubble is on a canvas, the text box used to type its text and the
+        /// grip that moves the tail tip, next to the standard grips.
+        /// </summary>
+        protected override void InitControls(bool avoidEvents, bool dolayout)
+        {
+            if (Parent != null && txtText == null)
+            {
+                txtText = new TextBox { Multiline = true, AcceptsReturn = true, Visible = false, ImeMode = imeMode };
+                txtText.ImeModeChanged += TxtText_ImeModeChanged;
+                customGripper = new DrawableContainerGrip { Visible = false, Cursor = Cursors.SizeAll };
+                if (!avoidEvents)
+                {
+                    txtText.KeyDown += TxtText_KeyDown;
+                    customGripper.MouseDown += CustomGripper_MouseDown;
+                    customGripper.MouseMove += CustomGripper_MouseMove;
+                    customGripper.MouseUp += CustomGripper_MouseUp;
+                }
+
+                Parent.Controls.Add(txtText);
+                Parent.Controls.Add(customGripper);
+            }
+
+            base.InitControls(avoidEvents, dolayout);
         }
 
         public override void ShowGrippers()

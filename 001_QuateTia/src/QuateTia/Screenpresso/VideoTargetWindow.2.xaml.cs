@@ -66,7 +66,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 logger.Exception("OnSourceInitialized", ex);
-                this.Msg_Exclamation(ex, "VideoTargetWindow.OnSourceInitialized");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoTargetWindow.OnSourceInitialized");
             }
         }
 
@@ -84,7 +84,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 logger.Exception("OnClosing", ex);
-                this.Msg_Exclamation(ex, "VideoTargetWindow.OnClosing");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoTargetWindow.OnClosing");
             }
         }
 
@@ -129,7 +129,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 logger.Exception("PropertyChanged", ex);
-                this.Msg_Exclamation(ex, "VideoTargetWindow.PropertyChanged");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoTargetWindow.PropertyChanged");
             }
         }
 
@@ -163,7 +163,7 @@ namespace QuateTia.Screenpresso
             {
 
                 logger.Exception("Thumb_DragStarted", ex);
-                this.Msg_Exclamation(ex, "VideoTargetWindow.Thumb_DragStarted");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoTargetWindow.Thumb_DragStarted");
             }
         }
 
@@ -241,7 +241,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 logger.Exception("ResizeThumb_DragDelta." + step, ex);
-                this.Msg_Exclamation(ex, "VideoTargetWindow.ResizeThumb_DragDelta");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoTargetWindow.ResizeThumb_DragDelta");
             }
         }
 
@@ -261,7 +261,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 logger.Exception("MoveThumb_DragDelta", ex);
-                this.Msg_Exclamation(ex, "VideoTargetWindow.MoveThumb_DragDelta");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoTargetWindow.MoveThumb_DragDelta");
             }
         }
 
@@ -339,7 +339,7 @@ namespace QuateTia.Screenpresso
             catch (Exception ex)
             {
                 logger.Exception("Thumb_DragCompleted", ex);
-                this.Msg_Exclamation(ex, "VideoTargetWindow.Thumb_DragCompleted");
+                ExceptionReportForm.ShowExceptionForWindow(this, ex, "VideoTargetWindow.Thumb_DragCompleted");
             }
         }
 

@@ -189,7 +189,7 @@ public partial class WebcamWindow {
 			// A stored index past the end falls back to the last device. A device matching the
 			// saved webcam id overrides the index.
 			var deviceIndex = Math.Min(vm.WebcamDeviceIndex, devices.Length - 1);
-			var foundIndex = Array.FindIndex(devices, device => Device2.IsSameDevice(device.DevicePath, App.AppContext.Settings.VideoWebcamId));
+			var foundIndex = Array.FindIndex(devices, device => Device2.IsSameDevice(device.DevicePath, App.Instance.Settings.VideoWebcamId));
 			if (foundIndex >= 0) {
 				deviceIndex = foundIndex;
 			}

@@ -5,6 +5,14 @@ namespace QuateTia.Screenpresso {
     public class XLicenseException : ApplicationException {
         /// <summary>Constructor</summary>
         protected XLicenseException(string message) : base(message) { }
+
+        /// <summary>Constructor of the key exceptions (EmptyKeyException …): the message and the key it is about, which may be null.</summary>
+        protected XLicenseException(string message, string licenseKey) : base(message) { this.licenseKey = licenseKey; }
+
+        private readonly string licenseKey;
+
+        /// <summary>The key given to the second constructor (null otherwise).</summary>
+        public string LicenseKey => licenseKey;
     }
 
     /// <summary>Activation key problem exceptions</summary>
