@@ -30,3 +30,5 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyVersion("2.4.6.0")]
 
 [assembly: NeutralResourcesLanguage("en")]
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("QuateTia.Tests")]
