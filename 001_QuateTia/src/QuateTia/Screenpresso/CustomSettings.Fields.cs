@@ -106,6 +106,7 @@ namespace QuateTia.Screenpresso
 		private string saveAsVideoLastDirectory;
 		private int scrollingCaptureMaxPixels = 32000;
 		private List<SharingAccount> sharingAccounts = new List<SharingAccount>();
+		private string currentWorkspace;
 		private List<SharingAccount> sharingAccountsXml = new List<SharingAccount>();
 		private int sharingDefaultIndex;
 		private SharingHistory sharingWorkspace = new SharingHistory();

@@ -219,9 +219,20 @@ namespace QuateTia.Screenpresso
 		[Browsable(false)]
 		public string WebcamBackgroundImage { get; set; }
 
-		[DefaultValue(null)]
+		/// <summary>
+		/// The workspace in use; the default one when none was chosen.
+		/// </summary>
 		[Browsable(false)]
-		public string CurrentWorkspace { get; set; }
+		public string CurrentWorkspace
+		{
+			get { return string.IsNullOrEmpty(currentWorkspace) ? DefaultWorkspace : currentWorkspace; }
+			set { currentWorkspace = value; }
+		}
+
+		public bool ShouldSerializeCurrentWorkspace()
+		{
+			return !string.IsNullOrEmpty(currentWorkspace);
+		}
 
 		[DefaultValue(false)]
 		[Browsable(false)]

@@ -157,7 +157,9 @@ namespace QuateTia.Screenpresso
 		{
 			using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
-				return (CustomSettings)Serializer.Deserialize(stream);
+				CustomSettings settings = (CustomSettings)Serializer.Deserialize(stream);
+				settings.SharingAccounts = new List<SharingAccount>(settings.SharingAccountsXml);
+				return settings;
 			}
 		}
 
@@ -220,6 +222,8 @@ namespace QuateTia.Screenpresso
 			string folder = Path.GetDirectoryName(Path.GetFullPath(path));
 			Directory.CreateDirectory(folder);
 			string temp = path + ".tmp";
+			// The accounts the program uses are written under the SharingAccounts element.
+			settings.SharingAccountsXml = new List<SharingAccount>(settings.SharingAccounts);
 			using (XmlWriter writer = XmlWriter.Create(temp, new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) }))
 			{
 				Serializer.Serialize(writer, settings);
@@ -281,9 +285,11 @@ namespace QuateTia.Screenpresso
 			CustomSettings copy;
 			using (MemoryStream stream = new MemoryStream())
 			{
+				SharingAccountsXml = new List<SharingAccount>(SharingAccounts);
 				Serializer.Serialize(stream, this);
 				stream.Position = 0;
 				copy = (CustomSettings)Serializer.Deserialize(stream);
+				copy.SharingAccounts = new List<SharingAccount>(copy.SharingAccountsXml);
 			}
 			copy.FilePath = keepFilePath ? FilePath : null;
 			copy.CheckSettingsVersion = checkSettingsVersion;

@@ -6,9 +6,9 @@ using System.Collections.Generic;
 namespace QuateTia.Screenpresso
 {
     /// <summary>
-    /// Hidden keeps this verb out of the help verb list.
+    /// The install operations, given to the parser as the deploy verb (DeployVerb): the command
+    /// line's "install" is rewritten to "deploy".
     /// </summary>
-    [Verb("install", false, HelpText = "Install operations.", Hidden = true)]
     public class InstallVerb : CommandVerb
     {
         [Option(SetName = "install", HelpText = "Install Screenpresso.")]

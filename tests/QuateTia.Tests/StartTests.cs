@@ -1,0 +1,152 @@
+using System;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using ImageEditor;
+using QuateTia.RalreTro;
+using QuateTia.Screenpresso;
+using Xunit;
+
+namespace QuateTia.Tests
+{
+    // Start and single instance (jobs 1 and 2): StartupApplication.Run and the api pipe that a later
+    // launch talks to. Tests using the api pipe name share one collection so they never run at once.
+    [Collection("ApiPipe")]
+    public class StartTests
+    {
+        static string ApiPipeName => PipeNames.BuildPipeName(ApiService.Api);
+
+        // The pipe server as SingleInstanceHost.StartPipeServer creates it; the handler records what
+        // arrives and answers as the host does.
+        static XNamedPipeServer StartServer(Action<string[]> received)
+        {
+            var server = new XNamedPipeServer(ApiPipeName, true);
+            server.Listen(false, (byte[] data, out byte[] response) =>
+            {
+                ApiRequest.TryDeserialize(data, out ApiRequest request);
+                received(request?.Args);
+                response = new ApiResponse().Serialize();
+                return true;
+            }, null);
+            return server;
+        }
+
+        // Runs code that may show a message box on its own STA thread and closes the boxes of that thread.
+        static T WithMessageBoxesClosed<T>(Func<T> code)
+        {
+            T result = default(T);
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms)
+                        {
+                            if (!form.InvokeRequired)
+                            {
+                                form.Close();
+                                break;
+                            }
+                        }
+                    };
+                    timer.Start();
+                    try { result = code(); }
+                    catch (Exception ex) { error = ex; }
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000), "a dialog stayed open");
+            if (error != null)
+                throw new Exception("failed", error);
+            return result;
+        }
+
+        [Fact]
+        public void SecondLaunchWithQuitHandsItsArgsToTheRunningCopy()
+        {
+            string[] got = null;
+            using (var arrived = new ManualResetEventSlim())
+            using (StartServer(args => { got = args; arrived.Set(); }))
+            using (var app = new StartupApplication())
+            {
+                Assert.Equal(RunVerb.ForwardToRunningCopy, app.Run(new[] { "--quit" }));
+                Assert.True(arrived.Wait(5000));
+            }
+            Assert.Equal(new[] { "--quit" }, got);
+        }
+
+        [Fact]
+        public void RemoteRunCommandReportsWhenNoCopyIsRunning()
+        {
+            Exception e = SingleInstanceHost.RemoteRunCommand(new[] { "--hideworkspace" }, true);
+
+            Assert.NotNull(e);
+        }
+
+        [Fact]
+        public void RemoteRunCommandDeliversTheArgs()
+        {
+            string[] got = null;
+            using (var arrived = new ManualResetEventSlim())
+            using (StartServer(args => { got = args; arrived.Set(); }))
+            {
+                Assert.Null(SingleInstanceHost.RemoteRunCommand(new[] { "run", "--hideworkspace" }, false));
+                Assert.True(arrived.Wait(5000));
+            }
+            Assert.Equal(new[] { "run", "--hideworkspace" }, got);
+        }
+
+        sealed class Host : SingleInstanceHost
+        {
+            protected override int OnInitialize(string[] args) => 0;
+            protected override void OnRun() { }
+            protected override void OnRunNextInstance(string[] args) { }
+        }
+
+        [Fact]
+        public void TheHostAnswersAnUnreadableRequestWithInvalidRequest()
+        {
+            using (var host = new Host())
+            {
+                // StartServer would look for other copies among this machine's processes (and stop
+                // them), so only its last step is taken here.
+                typeof(SingleInstanceHost).GetMethod("StartPipeServer", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(host, new object[] { true });
+                Assert.True(host.IsServerRunning);
+
+                using (var client = new XNamedPipeClient(ApiPipeName, false))
+                {
+                    client.Connect(3000);
+                    ApiResponse response = ApiResponse.Deserialize(client.Write(Encoding.ASCII.GetBytes("{not json")));
+
+                    Assert.Equal("Invalid request.", response.ErrorMessage);
+                }
+            }
+        }
+
+        [Fact]
+        public void ArgsFromTheFilesAbortTheStart()
+        {
+            using (var app = new StartupApplication())
+            {
+                Assert.Equal(-1, app.Run(new[] { "Files", "a.png" }));
+            }
+        }
+
+        [Fact]
+        public void HelpIsShownAndEndsTheStart()
+        {
+            int rc = WithMessageBoxesClosed(() =>
+            {
+                using (var app = new StartupApplication())
+                    return app.Run(new[] { "--help" });
+            });
+
+            Assert.Equal(-1, rc);
+        }
+    }
+}
