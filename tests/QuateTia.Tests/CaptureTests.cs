@@ -1,0 +1,316 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ImageEditor;
+using QuateTia.Screenpresso;
+using QuateTia.ScreenpressoCapture;
+using Xunit;
+
+namespace QuateTia.Tests
+{
+    // Capture kinds (jobs.md §2 B, jobs 9-14) through the classes CaptureWorkflow hands a capture to.
+    // The screenshot itself (jobs 7, 8, 11) needs App.Instance.Settings and PresentationCore
+    // (CaptureEngine, ScreenCapture2 through HdrImage), which Mono lacks.
+    public class CaptureTests : IDisposable
+    {
+        private readonly string temp = Path.Combine(Path.GetTempPath(), "qt-capture-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(this.temp))
+            {
+                Directory.Delete(this.temp, true);
+            }
+        }
+
+        // A picture whose rows all differ and are not of one colour, as a scrolled page is.
+        private static Bitmap Page(int width, int height, int firstRow = 0)
+        {
+            Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format32bppRgb);
+            // A capture carries its screen's DPI (ScreenCapture2.SetScreenResolution); libgdiplus gives 0.
+            bitmap.SetResolution(96, 96);
+            for (int y = 0; y < height; y++)
+            {
+                int row = firstRow + y;
+                for (int x = 0; x < width; x++)
+                {
+                    bitmap.SetPixel(x, y, Color.FromArgb((x * 5 + row * 3) % 256, (row * 7) % 256, (x * 11 + row) % 256));
+                }
+            }
+            return bitmap;
+        }
+
+        #region Job 9: scrolling capture
+
+        // The row matcher: frames are handed on as the worker does (ReadRows, then AddFrame).
+        private static ScrollingProgressArgs AddFrame(ScrollingCaptureSession session, Bitmap frame)
+        {
+            object rows = typeof(ScrollingCaptureSession).GetMethod("ReadRows", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { frame });
+            return (ScrollingProgressArgs)typeof(ScrollingCaptureSession).GetMethod("AddFrame", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(session, new[] { rows });
+        }
+
+        [Fact]
+        public void OverlappingFramesAreMergedIntoOnePage()
+        {
+            using (ScrollingCaptureSession session = new ScrollingCaptureSession(new Rectangle(0, 0, 40, 100), 1000, Size.Empty))
+            using (Bitmap first = Page(40, 100))
+            using (Bitmap second = Page(40, 100, 30))
+            using (Bitmap page = Page(40, 130))
+            {
+                AddFrame(session, first);
+                ScrollingProgressArgs progress = AddFrame(session, second);
+
+                Assert.Equal(130, progress.ahsh);
+                Assert.Equal(ScrollingStopReason.None, progress.ahsj);
+                using (Bitmap merged = session.Finish())
+                {
+                    Assert.Equal(new Size(40, 130), merged.Size);
+                    foreach (int y in new[] { 0, 99, 100, 129 })
+                    {
+                        Assert.Equal(page.GetPixel(7, y).ToArgb(), merged.GetPixel(7, y).ToArgb());
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void FrameThatMatchesNothingIsNotMergedAndLosesTrack()
+        {
+            using (ScrollingCaptureSession session = new ScrollingCaptureSession(new Rectangle(0, 0, 40, 100), 1000, Size.Empty))
+            using (Bitmap first = Page(40, 100))
+            using (Bitmap unrelated = Page(40, 100, 150))
+            {
+                AddFrame(session, first);
+                ScrollingProgressArgs progress = AddFrame(session, unrelated);
+
+                Assert.Equal(ScrollingStopReason.LostTrack, progress.ahsj);
+                Assert.Equal(100, progress.ahsh);
+            }
+        }
+
+        [Fact]
+        public void MergeStopsBeforeTheMaximumHeight()
+        {
+            using (ScrollingCaptureSession session = new ScrollingCaptureSession(new Rectangle(0, 0, 40, 100), 110, Size.Empty))
+            using (Bitmap first = Page(40, 100))
+            using (Bitmap second = Page(40, 100, 30))
+            {
+                AddFrame(session, first);
+                ScrollingProgressArgs progress = AddFrame(session, second);
+
+                Assert.Equal(ScrollingStopReason.MaxSizeReached, progress.ahsj);
+                using (Bitmap merged = session.Finish())
+                {
+                    Assert.Equal(100, merged.Height);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Job 10: delayed screenshot
+
+        [Fact]
+        public void CountdownClosesWithOkWhenItReachesZero()
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            using (CountdownCaptureForm form = new CountdownCaptureForm(1))
+            {
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+            }
+            Assert.True(watch.ElapsedMilliseconds >= 900, watch.ElapsedMilliseconds.ToString());
+        }
+
+        [Fact]
+        public void EscapeCancelsTheCountdown()
+        {
+            using (CountdownCaptureForm form = new CountdownCaptureForm(30))
+            {
+                MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                form.Shown += (sender, e) => form.BeginInvoke(new MethodInvoker(() => onKeyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.Escape) })));
+                Stopwatch watch = Stopwatch.StartNew();
+
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                Assert.True(watch.ElapsedMilliseconds < 10000);
+            }
+        }
+
+        #endregion
+
+        #region Job 12: OCR
+
+        [Fact]
+        public void OcrReportsNotAvailableWithoutTheWindowsEngine()
+        {
+            using (Bitmap image = Page(60, 20))
+            {
+                // OcrService.EnsureAvailable and WindowsOcr.FindSensitiveRegions refuse on no language.
+                Assert.Empty(WindowsOcr.SafeLanguageTags);
+                Assert.Null(WindowsOcr.DoOcrFast(image));
+                // The message OcrService shows when a pass ends with an ApplicationException.
+                Assert.Throws<ApplicationException>(() => new WindowsOcr().DoOCR(image, "en-US"));
+            }
+        }
+
+        [Theory]
+        [InlineData(100, 50, 400, 200)]      // small: enlarged four times
+        [InlineData(1000, 500, 2000, 1000)]  // enlarged twice
+        [InlineData(2000, 100, 2000, 100)]   // kept
+        [InlineData(5200, 1300, 2600, 650)]  // over the engine limit: shrunk
+        public void OcrImageIsScaledWithinTheEngineLimit(int width, int height, int expectedWidth, int expectedHeight)
+        {
+            Assert.Equal(new Size(expectedWidth, expectedHeight), WindowsOcr.ComputeScaledSize(new Size(width, height), 2600));
+        }
+
+        [Theory]
+        [InlineData("john.doe@example.com", true)]
+        [InlineData("4111111111111111", true)]
+        [InlineData("192.168.10.1", true)]
+        [InlineData("key=sk_abcdefghijklmnopqrstuvwxyz", true)]
+        [InlineData("screenshot", false)]
+        public void SensitiveWordsAreFoundForBlurring(string word, bool sensitive)
+        {
+            Assert.Equal(sensitive, WindowsOcr.IsSensitiveText(word));
+        }
+
+        #endregion
+
+        #region Job 13: QR code
+
+        [Fact]
+        public void QrCodeInACaptureIsDecoded()
+        {
+            ZXing.BarcodeWriter writer = new ZXing.BarcodeWriter
+            {
+                Format = ZXing.BarcodeFormat.QR_CODE,
+                Options = new ZXing.Common.EncodingOptions { Width = 240, Height = 240 }
+            };
+            using (Bitmap capture = writer.Write("https://example.org/capture?id=42"))
+            {
+                Assert.Equal("https://example.org/capture?id=42", QrCodeHelper.ReadQrCode(capture));
+            }
+        }
+
+        [Fact]
+        public void CaptureWithoutQrCodeGivesNull()
+        {
+            using (Bitmap capture = Page(300, 300))
+            {
+                Assert.Null(QrCodeHelper.ReadQrCode(capture));
+            }
+        }
+
+        #endregion
+
+        #region Job 14: after-capture processing
+
+        [Fact]
+        public void CaptureIsResizedGivenEffectsAndSaved()
+        {
+            string path = Path.Combine(this.temp, "Screenshots", "screenshot_1.jpg");
+            using (Bitmap capture = Page(400, 200))
+            {
+                Bitmap resized = ImageHelper.ResizeImage(capture, new ResizeSettings { ResizeType = ResizeType.Max, WidthMax = 200, HeightMax = 200 });
+                Assert.Equal(new Size(200, 100), resized.Size);
+                using (Bitmap withEffects = ImageHelper.ApplyEffects(resized, new EffectsSettings { GrayScale = true }))
+                {
+                    // The default shadow adds 15 pixels on each side.
+                    Assert.Equal(230, withEffects.Width);
+                    Assert.True(MediaHelper.SaveToFile(withEffects, path, 90, false, false, false, 5));
+                }
+                resized.Dispose();
+            }
+
+            using (Bitmap saved = new Bitmap(new MemoryStream(File.ReadAllBytes(path))))
+            {
+                Assert.Equal(ImageFormat.Jpeg.Guid, saved.RawFormat.Guid);
+                Color centre = saved.GetPixel(115, 65);
+                Assert.True(Math.Abs(centre.R - centre.G) < 10 && Math.Abs(centre.G - centre.B) < 10, centre.ToString());
+            }
+        }
+
+        [Theory]
+        [InlineData(ResizeType.Percentage, 50, 50, 100, 50)]
+        [InlineData(ResizeType.WidthOnly, 100, 0, 100, 50)]
+        [InlineData(ResizeType.HeightOnly, 0, 25, 50, 25)]
+        [InlineData(ResizeType.WidthAndHeight, 100, 100, 100, 100)]
+        public void ResizeFollowsTheResizeKind(ResizeType type, int width, int height, int expectedWidth, int expectedHeight)
+        {
+            ResizeSettings settings = new ResizeSettings
+            {
+                ResizeType = type,
+                Percentage = width,
+                WidthOnly = width,
+                HeightOnly = height,
+                Width = width,
+                Height = height,
+                KeepAspectRatio = true,
+                BackColor = Color.Red
+            };
+            using (Bitmap capture = Page(200, 100))
+            using (Bitmap resized = ImageHelper.ResizeImage(capture, settings))
+            {
+                Assert.Equal(new Size(expectedWidth, expectedHeight), resized.Size);
+                if (type == ResizeType.WidthAndHeight)
+                {
+                    // Letterboxed: the picture keeps its ratio and the margin takes the back colour.
+                    Assert.Equal(Color.Red.ToArgb(), resized.GetPixel(50, 2).ToArgb());
+                    Assert.NotEqual(Color.Red.ToArgb(), resized.GetPixel(50, 50).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void FileWithoutAnImageExtensionIsSavedAsPng()
+        {
+            string path = Path.Combine(this.temp, "screenshot_title.MyApp");
+            using (Bitmap capture = Page(20, 10))
+            {
+                Assert.True(MediaHelper.SaveToFile(capture, path, 90, false, false, false, 5));
+            }
+            Assert.True(File.Exists(path + ".png"));
+        }
+
+        [Fact]
+        public void UserDefinedFileNameFillsItsTagsAndReplacesBadCharacters()
+        {
+            string name = CustomSettings.CreateUserDefinedMediaFilename("{title}_{yyyy}-{MM}-{dd}_{HH}{mm}{ss}_{num}", 3,
+                new DateTime(2026, 12, 15, 22, 5, 9), ".png", "Notes/draft", null, false);
+
+            Assert.Equal("Notes_draft_2026-12-15_220509_3.png", name);
+        }
+
+        #endregion
+
+        #region Capture settings exchanged between processes
+
+        [Fact]
+        public void CaptureSettingsSurviveTheProtobufRoundTrip()
+        {
+            CaptureScreenshotSettings settings = new CaptureScreenshotSettings
+            {
+                Rect = new System.Windows.Rect(10, 20, 300, 200),
+                CaptureCursor = false,
+                AutoscrollDelay = 75,
+                DisableHelp = true
+            };
+
+            CaptureScreenshotSettings copy = ScreenpressoCaptureSerializer.Deserialize<CaptureScreenshotSettings>(ScreenpressoCaptureSerializer.Serialize(settings));
+            CaptureScreenshotSettings defaults = ScreenpressoCaptureSerializer.Deserialize<CaptureScreenshotSettings>(ScreenpressoCaptureSerializer.Serialize(new CaptureScreenshotSettings()));
+
+            Assert.Equal(new System.Windows.Rect(10, 20, 300, 200), copy.Rect);
+            Assert.False(copy.CaptureCursor);
+            Assert.Equal(75, copy.AutoscrollDelay);
+            Assert.True(copy.DisableHelp);
+            Assert.Null(defaults.Rect);
+            Assert.True(defaults.CaptureCursor);
+            Assert.Equal(200, defaults.AutoscrollDelayForIE);
+        }
+
+        #endregion
+    }
+}
