@@ -1,5 +1,5 @@
 // Stand-in for GemBox.Document.DocumentModel: a document of sections, built in code and saved as
-// DOCX, HTML or PDF according to the file extension. Loading a template gives an empty document
+// DOCX, HTML, PDF, PNG or JPEG according to the file extension. Loading a template gives an empty document
 // with one A4 section: the stand-in does not read Word files, so the template's own content and
 // formatting are not taken over.
 using System;
@@ -54,6 +54,13 @@ namespace GemBox.Document
                     break;
                 case ".pdf":
                     PdfDocumentWriter.Write(this, path);
+                    break;
+                case ".png":
+                    ImageDocumentWriter.Write(this, path, System.Drawing.Imaging.ImageFormat.Png);
+                    break;
+                case ".jpg":
+                case ".jpeg":
+                    ImageDocumentWriter.Write(this, path, System.Drawing.Imaging.ImageFormat.Jpeg);
                     break;
                 default:
                     throw new NotSupportedException("Unsupported document format: " + extension);

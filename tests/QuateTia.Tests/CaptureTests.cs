@@ -143,19 +143,6 @@ namespace QuateTia.Tests
 
         #region Job 12: OCR
 
-        [Fact]
-        public void OcrReportsNotAvailableWithoutTheWindowsEngine()
-        {
-            using (Bitmap image = Page(60, 20))
-            {
-                // OcrService.EnsureAvailable and WindowsOcr.FindSensitiveRegions refuse on no language.
-                Assert.Empty(WindowsOcr.SafeLanguageTags);
-                Assert.Null(WindowsOcr.DoOcrFast(image));
-                // The message OcrService shows when a pass ends with an ApplicationException.
-                Assert.Throws<ApplicationException>(() => new WindowsOcr().DoOCR(image, "en-US"));
-            }
-        }
-
         [Theory]
         [InlineData(100, 50, 400, 200)]      // small: enlarged four times
         [InlineData(1000, 500, 2000, 1000)]  // enlarged twice

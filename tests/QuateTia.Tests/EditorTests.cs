@@ -1,0 +1,429 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using ImageEditor;
+using QuateTia.Screenpresso;
+using Xunit;
+
+namespace QuateTia.Tests
+{
+    // The image editor (jobs.md §2 D): annotate (23), image operations (24), background removal
+    // without cloud (25), document editor export (26). ImageEditorForm cannot open a picture under
+    // libgdiplus (SetNewImage copies EXIF items with SetPropertyItem, which it does not support),
+    // so the tests call the classes the form calls, the way it calls them.
+    [CollectionDefinition(nameof(EditorTests), DisableParallelization = true)]
+    public class EditorTestsCollection
+    {
+    }
+
+    // Run alone: these tests set App.Instance, which the whole program reads, and put it back after.
+    [Collection(nameof(EditorTests))]
+    public class EditorTests : IDisposable
+    {
+        private static readonly PropertyInfo AppInstance = typeof(App).GetProperty("Instance");
+
+        private static readonly FieldInfo TrackerField = typeof(LicenseManager2).GetField("internalTracker", BindingFlags.NonPublic | BindingFlags.Static);
+
+        // The running application with the built-in default settings, as on a first start.
+        private static readonly StartupApplication Running = new StartupApplication { Settings = CustomSettings.Create(false) };
+
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "qt-editor-" + Guid.NewGuid().ToString("N"));
+
+        private readonly StartupApplication previousApp = App.Instance;
+
+        private readonly LiveUpdateTracker previousTracker = LicenseManager2.Tracker;
+
+        public EditorTests()
+        {
+            Directory.CreateDirectory(dir);
+            // The shapes and the document export read App.Instance.Settings (the tool styles,
+            // DocumentMaximumImageSize). App.Main sets Instance the same way.
+            AppInstance.SetValue(null, Running);
+            // The editor reports its actions to the usage tracker. LicenseManager2.Init makes it
+            // first (tracking off here), then reads the licence, which needs the entry assembly the
+            // test host lacks: the tracker is made alone, the licence stays unvalidated.
+            if (LicenseManager2.Tracker == null)
+            {
+                var tracker = new LiveUpdateTracker(CustomSettings.PortableMode, false, "https://stats.vendor.example", "UA-0000000-00", "https://www.vendor.example/binaries/version4.xml", AppInfo.Version, ProxySettings.CreateNewWebRequest, !Policies.NoRoaming) { TrackingEnabled = false };
+                TrackerField.SetValue(null, tracker);
+            }
+        }
+
+        public void Dispose()
+        {
+            AppInstance.SetValue(null, previousApp);
+            TrackerField.SetValue(null, previousTracker);
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private static Bitmap White(int width, int height)
+        {
+            var bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb);
+            // A screen capture's resolution (a bitmap made in memory has none under libgdiplus).
+            bitmap.SetResolution(96, 96);
+            using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(Color.White);
+            return bitmap;
+        }
+
+        private string SavePng(string name, int width, int height, Color color)
+        {
+            string path = Path.Combine(dir, name);
+            using (var bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb))
+            {
+                bitmap.SetResolution(96, 96);
+                using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(color);
+                bitmap.Save(path, ImageFormat.Png);
+            }
+            return path;
+        }
+
+        private static bool IsRed(Color c) => c.R > 200 && c.G < 80 && c.B < 80;
+
+        private static DrawableContainer Shape(DrawingCanvas canvas, Rectangle bounds, float filling)
+        {
+            DrawableContainer rect = DrawableContainerType.Rectangle.Create(canvas);
+            rect.Left = bounds.Left; rect.Top = bounds.Top; rect.Width = bounds.Width; rect.Height = bounds.Height;
+            rect.DrawSettings.ForeColor = Color.Red;
+            rect.DrawSettings.Thickness = 4;
+            rect.DrawSettings.ShadowLevel = 0;
+            rect.DrawSettings.Transparency = 1;
+            rect.DrawSettings.BlurFilling = 0;
+            rect.DrawSettings.Filling = filling;
+            return rect;
+        }
+
+        #region job 23: annotate
+
+        [Fact]
+        public void ARectangleIsDrawnIntoTheImageWhereItWasPlaced()
+        {
+            using (Bitmap source = White(120, 80))
+            using (var canvas = new DrawingCanvas { Image = source })
+            using (var image = new EditableImage(source))
+            {
+                // Filling 0.5: outline only.
+                image.Containers.Add(Shape(canvas, new Rectangle(20, 20, 60, 40), 0.5f));
+
+                using (Bitmap result = image.GetImageWithElements())
+                {
+                    Assert.True(IsRed(result.GetPixel(20, 40)), "left edge");
+                    Assert.True(IsRed(result.GetPixel(50, 60)), "bottom edge");
+                    Assert.Equal(Color.White.ToArgb(), result.GetPixel(50, 40).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), result.GetPixel(5, 5).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), source.GetPixel(20, 40).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void AFilledRectangleDimsEverythingOutsideIt()
+        {
+            using (Bitmap source = White(120, 80))
+            using (var canvas = new DrawingCanvas { Image = source })
+            using (var image = new EditableImage(source))
+            {
+                // Filling above 0.5 makes the shape a hole in a tinted picture.
+                DrawableContainer hole = Shape(canvas, new Rectangle(20, 20, 60, 40), 1f);
+                hole.DrawSettings.ForeColor = Color.Black;
+                image.Containers.Add(hole);
+
+                using (Bitmap result = image.GetImageWithElements())
+                {
+                    Assert.True(result.GetPixel(5, 5).GetBrightness() < 0.5f, "outside is dimmed");
+                    Assert.Equal(Color.White.ToArgb(), result.GetPixel(50, 40).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void ThePressoFileKeepsTheElementsAndThePicture()
+        {
+            string presso = Path.Combine(dir, "shot.presso");
+            using (Bitmap source = White(120, 80))
+            using (var canvas = new DrawingCanvas { Image = source })
+            {
+                Bitmap expected;
+                using (var image = new EditableImage(source))
+                {
+                    image.Containers.Add(Shape(canvas, new Rectangle(20, 20, 60, 40), 0.5f));
+                    DrawableContainer line = DrawableContainerType.Line.Create(canvas);
+                    line.Left = 10; line.Top = 70; line.Width = 100; line.Height = 0;
+                    image.Containers.Add(line);
+                    // A crop frame is an editing state, not an element: it is not saved.
+                    image.Containers.Add(new CropContainer(canvas, CropType.Region));
+                    image.ContainerCounter = 2;
+                    image.Save(presso);
+                    expected = image.GetImageWithElements();
+                }
+
+                using (expected)
+                using (EditableImage loaded = EditableImage.Load(presso, canvas))
+                {
+                    Assert.Equal(new[] { DrawableContainerType.Rectangle, DrawableContainerType.Line }, loaded.Containers.Select(c => c.ContainerType).ToArray());
+                    Assert.Equal(new Rectangle(20, 20, 60, 40), loaded.Containers[0].Rect);
+                    Assert.Equal(Color.Red.ToArgb(), loaded.Containers[0].DrawSettings.ForeColor.ToArgb());
+                    Assert.Equal(2, loaded.ContainerCounter);
+                    Assert.Equal(source.Size, loaded.ImageWithoutElement.Size);
+                    using (Bitmap again = loaded.GetImageWithElements())
+                    {
+                        Assert.Equal(0, ImageEffects.CompareImagesDiff(expected, again));
+                    }
+                }
+            }
+            Assert.Null(EditableImage.Load(Path.Combine(dir, "none.presso"), null));
+        }
+
+        [Fact]
+        public void EveryToolOfTheFactoryMakesItsOwnShape()
+        {
+            using (var canvas = new DrawingCanvas { Image = new Bitmap(40, 40) })
+            {
+                var tools = new[]
+                {
+                    DrawableContainerType.Ellipse, DrawableContainerType.Line, DrawableContainerType.Num,
+                    DrawableContainerType.Rectangle, DrawableContainerType.Bubble, DrawableContainerType.Text,
+                    DrawableContainerType.Highlighter, DrawableContainerType.MagnifyingGlass, DrawableContainerType.Brace,
+                    DrawableContainerType.FreeHand, DrawableContainerType.Polygon, DrawableContainerType.Blur,
+                };
+                foreach (DrawableContainerType tool in tools)
+                {
+                    Assert.Equal(tool, tool.Create(canvas).ContainerType);
+                }
+                // The crop frame is made by the crop button itself, never by the factory.
+                Assert.Throws<NotImplementedException>(() => DrawableContainerType.Crop.Create(canvas));
+            }
+        }
+
+        #endregion
+
+        #region job 24: image operations
+
+        [Fact]
+        public void CropKeepsTheRegionAndShiftsTheShapes()
+        {
+            using (Bitmap source = White(200, 100))
+            using (var canvas = new DrawingCanvas { Image = source })
+            {
+                source.SetPixel(60, 30, Color.Red);
+                // As CropImage: the picture is cut out and every shape moves by the crop origin.
+                using (Bitmap cropped = ImageHelper.Clone(source, new Rectangle(50, 20, 100, 50), "CropImage"))
+                {
+                    Assert.Equal(new Size(100, 50), cropped.Size);
+                    Assert.True(IsRed(cropped.GetPixel(10, 10)));
+                }
+                DrawableContainer rect = Shape(canvas, new Rectangle(70, 40, 20, 10), 0.5f);
+                rect.Translate(-50, -20);
+                Assert.Equal(new Rectangle(20, 20, 20, 10), rect.Rect);
+
+                // A region partly outside is cut to the picture; one wholly outside gives nothing.
+                using (Bitmap edge = ImageHelper.Clone(source, new Rectangle(150, 50, 100, 100), "CropImage"))
+                {
+                    Assert.Equal(new Size(50, 50), edge.Size);
+                }
+                Assert.Null(ImageHelper.Clone(source, new Rectangle(300, 300, 10, 10), "CropImage"));
+            }
+        }
+
+        [Fact]
+        public void RotateTurnsThePictureAQuarter()
+        {
+            using (Bitmap source = White(80, 40))
+            {
+                // The editor's rotations: +90 (right) and -90 (left) degrees, transparent fill.
+                // (libgdiplus draws nothing through a rotated DrawImage, so only the size is checked.)
+                using (Bitmap right = ImageHelper.RotateCenter(source, 90, Color.Transparent))
+                using (Bitmap left = ImageHelper.RotateCenter(source, -90, Color.Transparent))
+                {
+                    Assert.Equal(new Size(40, 80), right.Size);
+                    Assert.Equal(new Size(40, 80), left.Size);
+                }
+            }
+        }
+
+        [Fact]
+        public void ShapesFollowAResizeAndACanvasMargin()
+        {
+            using (var canvas = new DrawingCanvas { Image = new Bitmap(40, 40) })
+            {
+                DrawableContainer rect = Shape(canvas, new Rectangle(10, 20, 30, 40), 0.5f);
+                // BtnResize_Click: scale by the ratios, shifted by the new canvas offsets.
+                rect.ResizeAll(5, 7, 2.0, 0.5);
+                Assert.Equal(new Rectangle(25, 17, 60, 20), rect.Rect);
+            }
+        }
+
+        [Fact]
+        public void TheBorderAndShadowEffectsFrameThePicture()
+        {
+            using (Bitmap source = White(100, 60))
+            {
+                var settings = new EffectsSettings
+                {
+                    BackColor = Color.Transparent,
+                    BorderColor = Color.Blue,
+                    BorderWidth = 6,
+                    BorderRadius = 0,
+                    ShadowLevel = 0,
+                    Reflection = 0,
+                    RotationAngle = 0,
+                    GrayScale = false,
+                };
+                // The border is drawn over the picture's edge, keeping its size.
+                using (Bitmap framed = ImageHelper.ApplyEffects(ImageHelper.Clone(source, "test"), settings))
+                {
+                    Assert.Equal(source.Size, framed.Size);
+                    Assert.Equal(Color.Blue.ToArgb(), framed.GetPixel(2, 30).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), framed.GetPixel(50, 30).ToArgb());
+                }
+
+                // A shadow adds 15 pixels round the picture, or only right and bottom.
+                settings.BorderWidth = 0;
+                settings.ShadowLevel = 1;
+                using (Bitmap shadowed = ImageHelper.ApplyEffects(ImageHelper.Clone(source, "test"), settings))
+                {
+                    Assert.Equal(new Size(130, 90), shadowed.Size);
+                    Assert.True(shadowed.GetPixel(1, 1).A < shadowed.GetPixel(14, 30).A, "shadow fades outwards");
+                }
+                settings.ShadowOnlyOnTheTightAndBottomSides = true;
+                using (Bitmap shadowed = ImageHelper.ApplyEffects(ImageHelper.Clone(source, "test"), settings))
+                {
+                    Assert.Equal(new Size(115, 75), shadowed.Size);
+                    Assert.Equal(Color.White.ToArgb(), shadowed.GetPixel(0, 0).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void UndoAndRedoWalkTheHistory()
+        {
+            using (var canvas = new DrawingCanvas { Image = new Bitmap(40, 40) })
+            {
+                var history = new UndoHistory();
+                Bitmap first = White(10, 10);
+                Bitmap second = White(20, 20);
+                var shapes = new List<DrawableContainer> { Shape(canvas, new Rectangle(1, 1, 5, 5), 0.5f), new CropContainer(canvas, CropType.Region) };
+                history.Push(first, shapes, System.Drawing.Rectangle.Empty);
+                history.Push(second, new List<DrawableContainer>(), new Rectangle(1, 2, 3, 4));
+
+                // The snapshot holds its own copies: later edits do not reach it.
+                shapes[0].Left = 30;
+                first.SetPixel(0, 0, Color.Red);
+
+                EditSnapshot back = history.Cancel();
+                Assert.Equal(new Size(10, 10), back.Image.Size);
+                Assert.Equal(Color.White.ToArgb(), back.Image.GetPixel(0, 0).ToArgb());
+                Assert.Single(back.Elements);
+                Assert.Equal(1, back.Elements[0].Left);
+                Assert.Null(history.Cancel());
+
+                EditSnapshot forward = history.Redo();
+                Assert.Equal(new Rectangle(1, 2, 3, 4), forward.Canvas);
+                Assert.Null(history.Redo());
+
+                // A new action after an undo drops what could have been redone.
+                history.Cancel();
+                history.Push(White(30, 30), new List<DrawableContainer>(), System.Drawing.Rectangle.Empty);
+                Assert.Null(history.Redo());
+                Assert.Equal(new Size(10, 10), history.Cancel().Image.Size);
+            }
+        }
+
+        #endregion
+
+        #region job 25: background removal without cloud or AI
+
+        [Fact]
+        public void BackgroundRemovalFallsBackToColourWhenNoModelRuns()
+        {
+            using (Bitmap source = White(40, 40))
+            {
+                using (Graphics g = Graphics.FromImage(source)) g.FillRectangle(Brushes.Red, 10, 10, 20, 20);
+
+                // The editor's default entry: AI allowed, but no model can run here.
+                using (Bitmap result = BackgroundRemover.RemoveBackgroundAsync(source, false, true, CancellationToken.None).Result)
+                {
+                    Assert.Equal(0, result.GetPixel(2, 2).A);
+                    Assert.Equal(Color.Red.ToArgb(), result.GetPixel(20, 20).ToArgb());
+                }
+
+                // A model chosen explicitly is not replaced: the removal reports it is not available.
+                var error = Assert.ThrowsAny<Exception>(() => BackgroundRemover.RemoveBackgroundWithModelAsync(source, false, true, BackgroundModel.SmallModel, null, null, CancellationToken.None).GetAwaiter().GetResult());
+                Assert.True(error is InvalidDataException || error is InvalidOperationException || error is PlatformNotSupportedException, error.ToString());
+            }
+        }
+
+        #endregion
+
+        #region job 26: document editor
+
+        [Fact]
+        public void ImagesCombineIntoAnAnimatedGifWithOneFramePerImage()
+        {
+            string[] files = { SavePng("a.png", 60, 40, Color.Red), SavePng("b.png", 30, 80, Color.Green), SavePng("c.png", 50, 50, Color.Blue) };
+            string gif = Path.Combine(dir, "doc.gif");
+
+            Assert.True(MediaHelper.SaveToDocument(null, new EditableDocument(files) { DelayBetweenFrames = 1 }, gif));
+
+            using (Image image = Image.FromFile(gif))
+            {
+                // Frames take the largest width and height; unlicensed output ends with a banner frame.
+                Assert.Equal(new Size(60, 80), image.Size);
+                int banner = LicenseManager2.ValidLicense ? 0 : 1;
+                Assert.Equal(files.Length + banner, image.GetFrameCount(FrameDimension.Time));
+            }
+        }
+
+        [Fact]
+        public void ImagesCombineIntoDocxPdfAndHtml()
+        {
+            string[] files = { SavePng("a.png", 60, 40, Color.Red), SavePng("b.png", 30, 80, Color.Green) };
+            var document = new EditableDocument(files) { Title = "Editor test title" };
+            // Unlicensed documents carry the logo in the footer as one more picture.
+            int pictures = files.Length + (LicenseManager2.ValidLicense ? 0 : 1);
+
+            string docx = Path.Combine(dir, "doc.docx");
+            Assert.True(MediaHelper.SaveToDocument(null, document, docx));
+            string zip = Encoding.ASCII.GetString(File.ReadAllBytes(docx));
+            Assert.StartsWith("PK", zip);
+            Assert.Contains("word/document.xml", zip);
+            Assert.Equal(pictures, Regex.Matches(zip, @"word/media/image\d+\.(png|jpe?g|gif|bmp)").Cast<Match>().Select(m => m.Value).Distinct().Count());
+
+            string pdf = Path.Combine(dir, "doc.pdf");
+            Assert.True(MediaHelper.SaveToDocument(null, document, pdf));
+            string pdfText = Encoding.ASCII.GetString(File.ReadAllBytes(pdf));
+            Assert.StartsWith("%PDF", pdfText);
+            Assert.Equal(pictures, Regex.Matches(pdfText, "/Subtype /Image").Count);
+
+            string html = Path.Combine(dir, "doc.html");
+            Assert.True(MediaHelper.SaveToDocument(null, document, html));
+            string htmlText = File.ReadAllText(html);
+            Assert.Contains("Editor test title", htmlText);
+            Assert.Equal(pictures, Regex.Matches(htmlText, "<img ").Count);
+
+            // The document is kept beside its output, so Edit on it reopens the same images.
+            document.Save(html);
+            EditableDocument reopened = EditableDocument.Load(html);
+            Assert.Equal(files, reopened.FilesPaths);
+            Assert.Equal("Editor test title", reopened.Title);
+        }
+
+        [Fact]
+        public void DocumentExportRefusesBadTargetsBeforeWriting()
+        {
+            string[] files = { SavePng("a.png", 10, 10, Color.Red) };
+            Assert.Throws<DirectoryNotFoundException>(() => MediaHelper.SaveToDocument(null, new EditableDocument(files), Path.Combine(dir, "missing", "doc.pdf")));
+            Assert.Throws<NotSupportedException>(() => MediaHelper.SaveToDocument(null, new EditableDocument(files), Path.Combine(dir, "doc.bmp")));
+            Assert.False(MediaHelper.SaveToDocument(null, new EditableDocument(new string[0]), Path.Combine(dir, "doc.pdf")));
+            Assert.Empty(Directory.GetFiles(dir, "doc.*"));
+        }
+
+        #endregion
+    }
+}

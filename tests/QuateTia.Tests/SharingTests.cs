@@ -1,0 +1,357 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using ImageEditing;
+using ImageEditor;
+using QuateTia.Screenpresso;
+using Xunit;
+
+namespace QuateTia.Tests
+{
+    // Sharing and synchronisation (jobs 30, 32, 33, 34) through the destinations that run locally.
+    public class SharingTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "qt-sharing-" + Guid.NewGuid().ToString("N"));
+
+        public SharingTests()
+        {
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        // Job 30: a workspace linked to a folder copy account takes the account folder's files.
+        [Fact]
+        public void FolderSyncCopiesAccountFilesIntoWorkspace()
+        {
+            LicenseManager2.Init();
+            string source = Dir("account");
+            string workspace = Dir("workspace");
+            File.WriteAllText(Path.Combine(source, "a.png"), "aa");
+            File.WriteAllText(Path.Combine(source, "b.txt"), "bbb");
+            var engine = Detached(() => new FileCopySyncEngine(new WorkspaceSettings(workspace) { SyncSettings = new SyncSettings() },
+                new FileCopyAccount { Identifier = source, Folder = source }));
+
+            engine.SynchronizeFolder(null);
+
+            Assert.True(engine.Join(10000));
+            Assert.Equal("aa", File.ReadAllText(Path.Combine(workspace, "a.png")));
+            Assert.Equal("bbb", File.ReadAllText(Path.Combine(workspace, "b.txt")));
+        }
+
+        // Job 32, folder copy: the sharing dialog's helper copies the files into the folder and
+        // answers the folder, which the dialog puts on the clipboard.
+        [Fact]
+        public void FolderCopySendsFilesIntoFolder()
+        {
+            string target = Dir("target");
+            string[] files = { Write("one.txt", "1"), Write("two.txt", "22") };
+            var helper = Detached(() => new FileCopyHelper { Folder = target, CreateArchive = false });
+
+            Assert.Equal(target, helper.Upload(files));
+            Assert.Equal(new[] { "one.txt", "two.txt" }, helper.ListFiles().Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal("22", File.ReadAllText(Path.Combine(target, "two.txt")));
+        }
+
+        // Job 32, run program: the account starts its program once per file ({file}). It does not
+        // wait here: a run longer than half a second opens a progress dialog, and the waiting runs
+        // are covered through ProgramRunner below.
+        [Fact]
+        public void RunProgramAccountStartsProgramWithEachFile()
+        {
+            LicenseManager2.Init();
+            string log = Path.Combine(folder, "log.txt");
+            string[] files = { Write("a b.txt", "x"), Write("c.txt", "y") };
+            var account = new RunProgramAccount { Identifier = "Lister", WaitForExit = false, ProgramPath = Script("list.sh", "echo \"$1\" >> \"" + log + "\"") };
+            // The start needs the console code page from the Win32 stand-in; without it Execute
+            // would report the failure in a message box.
+            Assert.NotNull(ProgramRunner.CreateStartInfo(account.ProgramPath, string.Empty));
+
+            RunBounded(() => account.Execute(files, null));
+
+            for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Equal(files, File.ReadAllLines(log).OrderBy(line => line));
+        }
+
+        // The run rules behind job 32: one run for {files}, a failing exit code stops the runs, a
+        // slow program is stopped at the timeout, and the clipboard takes the pattern's group.
+        [Fact]
+        public void ProgramRunnerStopsOnFailureAndTimeout()
+        {
+            string[] files = { Path.Combine(folder, "a.png"), Path.Combine(folder, "b.png") };
+            Assert.Single(ProgramRunner.ExpandTemplate("-x {files}", files));
+            Assert.Equal(2, ProgramRunner.ExpandTemplate(RunProgramAccount.DefaultArguments, files).Count);
+
+            string fail = Script("fail.sh", "echo ran\necho broken >&2\nexit 3");
+            ProgramRunner.RunResult failed = ProgramRunner.Run(fail, ProgramRunner.ExpandTemplate("{file}", files), TimeSpan.FromSeconds(10), CancellationToken.None);
+            Assert.Equal(3, failed.ExitCode);
+            Assert.Equal("ran", failed.Output.ToString().Trim());
+            Assert.False(failed.Succeeded);
+
+            string slow = Script("slow.sh", "exec sleep 10");
+            ProgramRunner.RunResult timedOut = ProgramRunner.Run(slow, new[] { "" }, TimeSpan.FromMilliseconds(300), CancellationToken.None);
+            Assert.True(timedOut.TimedOut);
+
+            Assert.Equal("https://x/1" + Environment.NewLine + "https://x/2", ProgramRunner.ExtractMatches("url: https://x/1\nurl: https://x/2\n", @"url: (\S+)"));
+        }
+
+        // Job 32, script: a script file is read with its header and its Execute gets the files.
+        [Fact]
+        public void ScriptAccountCompilesAndRunsScript()
+        {
+            string log = Path.Combine(folder, "script.txt").Replace("\\", "\\\\");
+            string source = Write("Lister.cs",
+                "//@Name=Lister " + Guid.NewGuid().ToString("N") + "\n//@SupportedMedias=3\n//@MaxExecutionTime=30\n" +
+                "public class Lister { public void Execute(string[] files, object parent) { System.IO.File.WriteAllLines(\"" + log + "\", files); } }\n");
+            ScriptAccount account = ScriptAccount.Load(source);
+            string[] files = { Path.Combine(folder, "a.png") };
+
+            account.Execute(files, null);
+
+            Assert.Equal(MediaType.Image | MediaType.Video, account.SupportedMedias);
+            Assert.Equal(files, File.ReadAllLines(Path.Combine(folder, "script.txt")));
+        }
+
+        [Fact]
+        public void ScriptAccountRefusesNamelessOrBrokenScript()
+        {
+            Assert.Throws<InvalidDataException>(() => ScriptAccount.Load(Write("x.cs", "public class X {}\n")));
+
+            var broken = new ScriptAccount { Identifier = "Broken " + Guid.NewGuid().ToString("N"), Body = "public class X { void" };
+            var error = Assert.Throws<ApplicationException>(() => broken.Execute(new[] { "a.png" }, null));
+            Assert.Contains("Compilation error", error.Message);
+        }
+
+        // Job 32, FTP: the FTP sending control's client uploads into a folder and lists it,
+        // against a small FTP server on the loopback address.
+        [Fact]
+        public void FtpClientUploadsAndLists()
+        {
+            using (var server = new LoopbackFtpServer())
+            {
+                var client = Detached(() => new FtpClient(false, "ftp://" + server.Host + "/", "user", "secret"));
+                string file = Write("shot.png", "png-bytes");
+
+                Assert.Equal("shots/shot.png", client.Upload(file, "/shots/"));
+                List<FtpClient.FtpFileInfo> entries = client.ListFolder("shots");
+
+                Assert.Equal("png-bytes", server.Received["shot.png"]);
+                Assert.Equal(new[] { "my shot.png", "sub" }, entries.Select(e => e.Filename));
+                Assert.Equal(FtpClient.FtpFileInfo.DirectoryEntryTypes.Directory, entries[1].FileType);
+                Assert.Equal("user", server.User);
+            }
+            Assert.Throws<NotSupportedException>(() => Detached(() => new FtpClient(true, "host", "u", "p")));
+        }
+
+        // Job 33: the history keeps the 40 newest shares, newest first, and is kept with the settings.
+        [Fact]
+        public void SharingHistoryKeepsNewestAndSurvivesSettingsFile()
+        {
+            var settings = new CustomSettings();
+            for (int i = 0; i < 43; i++)
+            {
+                var group = new SharingWorkspaceGroup(new DateTime(2020, 1, 1).AddDays(i), CustomSettings.ShareActionType.FileCopy, "acc", new[] { "f" + i + ".png" }, "d" + i);
+                group.Items.Add(new SharingHistoryEntry("f" + i + ".png", "https://example.test/" + i, null));
+                settings.SharingHistory.Add(group);
+            }
+            Assert.Equal(40, settings.SharingHistory.Items.Count);
+
+            CustomSettings loaded = SaveAndLoad(settings);
+
+            List<SharingWorkspaceGroup> items = loaded.SharingHistory.Items;
+            Assert.Equal(40, items.Count);
+            Assert.Equal("d42", items[0].Description);
+            Assert.Equal("d3", items[39].Description);
+            Assert.Equal("https://example.test/42", items[0].Items.Single().Content);
+            Assert.Equal(new[] { "f42.png" }, items[0].Filepaths);
+        }
+
+        // Job 34: configured accounts are written to the settings file and read back as their own
+        // classes with their settings.
+        [Fact]
+        public void SharingAccountsSurviveSettingsFile()
+        {
+            var settings = new CustomSettings();
+            settings.SharingAccounts = new List<SharingAccount>
+            {
+                new FileCopyAccount { Identifier = "/backup", Folder = "/backup", CreateArchive = true, AutoRun = true },
+                new RunProgramAccount { Identifier = "Tool", ProgramPath = "/usr/bin/tool", WaitForExit = false, TimeoutSeconds = 5 },
+                new ScriptAccount { Identifier = "Script", Body = "class X {}", CSharp = false }
+            };
+
+            List<SharingAccount> accounts = SaveAndLoad(settings).SharingAccounts;
+
+            var copy = Assert.IsType<FileCopyAccount>(accounts[0]);
+            Assert.True(copy.CreateArchive && copy.AutoRun && copy.Created);
+            Assert.Equal("/backup", copy.Folder);
+            var run = Assert.IsType<RunProgramAccount>(accounts[1]);
+            Assert.Equal("/usr/bin/tool", run.ProgramPath);
+            Assert.False(run.WaitForExit);
+            Assert.Equal(5, run.TimeoutSeconds);
+            Assert.Equal(RunProgramAccount.DefaultArguments, run.Arguments);
+            var script = Assert.IsType<ScriptAccount>(accounts[2]);
+            Assert.False(script.CSharp);
+            Assert.Equal("class X {}", script.Body);
+        }
+
+        private CustomSettings SaveAndLoad(CustomSettings settings)
+        {
+            string path = Path.Combine(folder, "settings.xml");
+            Assert.True(CustomSettings.Save(settings, path, false));
+            return CustomSettings.Load(path, "test");
+        }
+
+        private string Dir(string name)
+        {
+            return Directory.CreateDirectory(Path.Combine(folder, name)).FullName;
+        }
+
+        private string Write(string name, string text)
+        {
+            string path = Path.Combine(folder, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        private string Script(string name, string body)
+        {
+            string path = Write(name, "#!/bin/sh\n" + body + "\n");
+            VideoTests.Chmod(path);
+            return path;
+        }
+
+        // XAsync registers an operation with the creating thread's context and never ends it; the
+        // test runner waits for such operations, so the workers are made outside its context.
+        private static T Detached<T>(Func<T> create)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return create();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        // A failure of Execute opens a message box; the bound keeps such a failure from blocking.
+        private static void RunBounded(Action action)
+        {
+            Exception error = null;
+            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(20000), "Execute did not return (a dialog opened)");
+            Assert.Null(error);
+        }
+
+        // Just enough of an FTP server for passive uploads and listings, on the loopback address.
+        private sealed class LoopbackFtpServer : IDisposable
+        {
+            private readonly TcpListener control = new TcpListener(IPAddress.Loopback, 0);
+            private readonly Thread thread;
+
+            public LoopbackFtpServer()
+            {
+                control.Start();
+                thread = new Thread(Serve) { IsBackground = true };
+                thread.Start();
+            }
+
+            public string Host => IPAddress.Loopback + ":" + ((IPEndPoint)control.LocalEndpoint).Port;
+
+            public Dictionary<string, string> Received { get; } = new Dictionary<string, string>();
+
+            public string User { get; private set; }
+
+            public void Dispose()
+            {
+                control.Stop();
+                thread.Join(2000);
+            }
+
+            private void Serve()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (TcpClient client = control.AcceptTcpClient())
+                        {
+                            client.ReceiveTimeout = 5000;
+                            Session(client.GetStream());
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    // Stopped, or the client went away.
+                }
+            }
+
+            private void Session(NetworkStream stream)
+            {
+                var reader = new StreamReader(stream, Encoding.ASCII);
+                var writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
+                TcpListener data = null;
+                writer.WriteLine("220 ready");
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    int space = line.IndexOf(' ');
+                    string command = (space < 0 ? line : line.Substring(0, space)).ToUpperInvariant();
+                    string argument = space < 0 ? string.Empty : line.Substring(space + 1);
+                    switch (command)
+                    {
+                        case "USER": User = argument; writer.WriteLine("331 password"); break;
+                        case "PASS": writer.WriteLine("230 logged in"); break;
+                        case "PWD": writer.WriteLine("257 \"/\""); break;
+                        case "CWD": writer.WriteLine("250 ok"); break;
+                        case "PASV":
+                            data = new TcpListener(IPAddress.Loopback, 0);
+                            data.Start();
+                            int port = ((IPEndPoint)data.LocalEndpoint).Port;
+                            writer.WriteLine("227 passive (" + string.Join(",", IPAddress.Loopback.GetAddressBytes()) + "," + (port >> 8) + "," + (port & 255) + ")");
+                            break;
+                        case "STOR":
+                        case "LIST":
+                        case "NLST":
+                            writer.WriteLine("150 opening");
+                            using (TcpClient transfer = data.AcceptTcpClient())
+                            {
+                                NetworkStream channel = transfer.GetStream();
+                                if (command == "STOR")
+                                {
+                                    Received[argument.Split('/').Last()] = new StreamReader(channel).ReadToEnd();
+                                }
+                                else
+                                {
+                                    byte[] listing = Encoding.ASCII.GetBytes("drwxr-xr-x 1 o g 0 Jan 1 00:00 .\r\n-rw-r--r-- 1 o g 9 Jan 1 00:00 my shot.png\r\ndrwxr-xr-x 1 o g 0 Jan 1 00:00 sub\r\n");
+                                    channel.Write(listing, 0, listing.Length);
+                                }
+                            }
+                            data.Stop();
+                            writer.WriteLine("226 done");
+                            break;
+                        case "QUIT": writer.WriteLine("221 bye"); return;
+                        case "EPSV": writer.WriteLine("500 not here"); break;
+                        default: writer.WriteLine("200 ok"); break;
+                    }
+                }
+            }
+        }
+    }
+}
