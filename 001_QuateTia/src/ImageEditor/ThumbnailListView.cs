@@ -64,9 +64,9 @@ namespace ImageEditor
             var indices = new List<int>();
             if (VirtualListSize == 0) return indices;
 
-            ListViewItem top = TopItem ?? (VirtualListSize > 0 ? Items[0] : null);
-            if (top == null) return indices;
-            for (int index = top.Index; index < VirtualListSize; index++)
+            // TopItem exists only in the Details and List views; in the icon views the scan starts at the first item.
+            int first = View == View.Details || View == View.List ? TopItem?.Index ?? 0 : 0;
+            for (int index = first; index < VirtualListSize; index++)
             {
                 Rectangle bounds = GetItemRect(index);
                 if (bounds.Top > ClientRectangle.Bottom) break;
