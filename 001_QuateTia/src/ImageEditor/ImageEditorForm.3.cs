@@ -88,9 +88,11 @@ internal partial class ImageEditorForm : ThemedForm, IEditorHost, System.Windows
                 }
 
                 // An element of 0 by 0 or exactly 8 by 8 counts as a click without a drag. It is
-                // discarded instead of kept.
-                if (((drawingElement.Width == 0) && (drawingElement.Height == 0)) ||
-                    ((drawingElement.Width == 8) && (drawingElement.Height == 8)))
+                // discarded instead of kept, except a numbering marker, which a click places and
+                // InitContent sizes.
+                if ((drawingElement is not NumContainer) &&
+                    (((drawingElement.Width == 0) && (drawingElement.Height == 0)) ||
+                    ((drawingElement.Width == 8) && (drawingElement.Height == 8))))
                 {
                     paramName = "5";
 

@@ -46,7 +46,7 @@ namespace ImageEditor
             // failure here just leaves Paste disabled instead of aborting the menu.
             try
             {
-                flag2 = (Clipboard.ContainsData("Obrovio.DrawableContainers") || Clipboard.ContainsImage() || Clipboard.ContainsData("DrawableContainer"));
+                flag2 = (Clipboard.ContainsData(shapeClipboardFormat) || Clipboard.ContainsImage() || Clipboard.ContainsData("DrawableContainer"));
             }
             catch
             {
@@ -466,9 +466,9 @@ namespace ImageEditor
                 // The app's own multi-shape format wins over the single-container format and over
                 // plain images; that path returns early and skips the single-element handling
                 // below.
-                if (Clipboard.ContainsData("Obrovio.DrawableContainers"))
+                if (Clipboard.ContainsData(shapeClipboardFormat))
                 {
-                    object data = Clipboard.GetData("Obrovio.DrawableContainers");
+                    object data = Clipboard.GetData(shapeClipboardFormat);
                     this.PasteShapes(data as string, location);
                     return;
                 }

@@ -506,7 +506,7 @@ namespace ImageEditor
             }
             else
             {
-                dataObject.SetData("Screenpresso.DrawableContainers", ImageEditorForm.SerializeShapes(shapes));
+                dataObject.SetData(shapeClipboardFormat, ImageEditorForm.SerializeShapes(shapes));
             }
             // The picture copy lets other programs paste the shapes as an image. A null bitmap
             // from GetBitmap just leaves the image format out.

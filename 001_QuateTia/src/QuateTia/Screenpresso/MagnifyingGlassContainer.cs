@@ -99,7 +99,11 @@ namespace QuateTia.Screenpresso
             double zoom = Math.Abs(settings.ZoomFactor) < 0.1 ? 2 : Math.Abs(settings.ZoomFactor);
             var source = new RectangleF((float)(center.X - lens.Width / zoom / 2), (float)(center.Y - lens.Height / zoom / 2), (float)(lens.Width / zoom), (float)(lens.Height / zoom));
 
+            // The source area is copied first: the bitmap may be the one being drawn into.
+            Rectangle copyRect = Rectangle.Intersect(Rectangle.Round(source), new Rectangle(0, 0, underlyingBitmap?.Width ?? 0, underlyingBitmap?.Height ?? 0));
+            Bitmap part = copyRect.Width > 0 && copyRect.Height > 0 ? underlyingBitmap.Clone(copyRect, underlyingBitmap.PixelFormat) : null;
             g.SmoothingMode = SmoothingMode.HighQuality;
+            using (part)
             using (var path = new GraphicsPath())
             {
                 path.AddEllipse(lens);
@@ -121,21 +125,16 @@ namespace QuateTia.Screenpresso
                         g.FillRectangle(fill, lens);
                     }
 
-                    // The source area is copied first: the bitmap may be the one being drawn into.
-                    Rectangle copyRect = Rectangle.Intersect(Rectangle.Round(source), new Rectangle(0, 0, underlyingBitmap?.Width ?? 0, underlyingBitmap?.Height ?? 0));
-                    if (copyRect.Width > 0 && copyRect.Height > 0)
+                    if (part != null)
                     {
-                        using (Bitmap part = underlyingBitmap.Clone(copyRect, underlyingBitmap.PixelFormat))
-                        {
-                            g.InterpolationMode = settings.SmoothZoomedImage ? InterpolationMode.HighQualityBicubic : InterpolationMode.NearestNeighbor;
-                            g.PixelOffsetMode = PixelOffsetMode.Half;
-                            var dest = new RectangleF(
-                                lens.Left + (float)((copyRect.Left - source.Left) * zoom),
-                                lens.Top + (float)((copyRect.Top - source.Top) * zoom),
-                                (float)(copyRect.Width * zoom),
-                                (float)(copyRect.Height * zoom));
-                            g.DrawImage(part, dest, new RectangleF(0, 0, copyRect.Width, copyRect.Height), GraphicsUnit.Pixel);
-                        }
+                        g.InterpolationMode = settings.SmoothZoomedImage ? InterpolationMode.HighQualityBicubic : InterpolationMode.NearestNeighbor;
+                        g.PixelOffsetMode = PixelOffsetMode.Half;
+                        var dest = new RectangleF(
+                            lens.Left + (float)((copyRect.Left - source.Left) * zoom),
+                            lens.Top + (float)((copyRect.Top - source.Top) * zoom),
+                            (float)(copyRect.Width * zoom),
+                            (float)(copyRect.Height * zoom));
+                        g.DrawImage(part, dest, new RectangleF(0, 0, copyRect.Width, copyRect.Height), GraphicsUnit.Pixel);
                     }
                 }
                 finally
