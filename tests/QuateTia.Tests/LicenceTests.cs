@@ -108,10 +108,10 @@ namespace QuateTia.Tests
 
         #region Live update (40)
 
-        const string VersionXml = "<version number=\"{0}\" date=\"2030-01-31\" size=\"1234\">"
-            + "<releaseUrl> https://www.vendor.example/release </releaseUrl><releaseNotes>https://www.vendor.example/notes</releaseNotes>"
-            + "<download framework=\"4.0\">https://www.vendor.example/old.zip</download>"
-            + "<download framework=\"4.8\">https://www.vendor.example/new.zip</download></version>";
+        const string VersionXml = "<checkforupdate><latestversion><version>{0}</version><builddate>2030-01-31</builddate><downloadsize>1234</downloadsize>"
+            + "<releaseurl> https://www.vendor.example/release </releaseurl><releasenotes>https://www.vendor.example/notes</releasenotes>"
+            + "<downloadurl framework=\"4.0\">https://www.vendor.example/old.zip</downloadurl>"
+            + "<downloadurl framework=\"4.8\">https://www.vendor.example/new.zip</downloadurl></latestversion></checkforupdate>";
 
         static LiveUpdateTracker NewTracker(string versionUrl, Version current)
         {
@@ -135,7 +135,10 @@ namespace QuateTia.Tests
                 Assert.Equal(1234, offered.DownloadSize);
                 Assert.Equal("https://www.vendor.example/release", offered.ReleaseUrl);
                 Assert.Equal("https://www.vendor.example/new.zip", offered.DownloadUrlBasedOnCurrentDotNetFrmk);
+                Assert.Equal("https://www.vendor.example/notes", offered.ReleaseNotesUri.AbsoluteUri);
                 Assert.Equal("/binaries/version4.xml", server.Requests.Single().Path);
+                // The connection test accepts the same file.
+                Assert.True(UpdateChecker.ValidatePayload(string.Format(VersionXml, "10.2.0.0"), UpdateChecker.ContentKind.Xml));
             }
         }
 

@@ -7,7 +7,12 @@ namespace ImageEditor
 {
     partial class NewVersionForm
     {
-        /// <summary>Creates the controls the code uses, laid out plainly top to bottom.</summary>
+        /// <summary>
+        /// Creates the controls the code uses: the header (picture, text, link) down to pictureBox.Bottom, the
+        /// release notes browser that PlaceWebBrowser puts below it, and the footer docked at the bottom with
+        /// the message, the progress bar and the buttons. Without a browser the form shrinks to the header and
+        /// the footer, at its minimum width.
+        /// </summary>
         private void InitializeComponent()
         {
             components = new Container();
@@ -21,70 +26,81 @@ namespace ImageEditor
             btnSkipThisVersion = new XButton();
             btnDisableLiveUpdate = new XButton();
             btnBuyARenewal = new XButton();
+            panelFooter.SuspendLayout();
             SuspendLayout();
-            progressBar.Visible = false;
-            lblMessage.Visible = false;
             pictureBox.Name = "pictureBox";
-            pictureBox.Location = new Point(12, 36);
-            pictureBox.Size = new Size(360, 24);
+            pictureBox.Location = new Point(12, 12);
+            pictureBox.Size = new Size(80, 86);
             pictureBox.TabIndex = 0;
             lblText.Name = "lblText";
-            lblText.Location = new Point(12, 66);
+            lblText.Location = new Point(104, 17);
             lblText.AutoSize = true;
             lblText.TabIndex = 1;
             linkUrl.Name = "linkUrl";
-            linkUrl.Location = new Point(12, 90);
+            linkUrl.Location = new Point(104, 72);
             linkUrl.AutoSize = true;
             linkUrl.TabIndex = 2;
+            linkUrl.LinkClicked += LinkUrlLink_Click;
             lblMessage.Name = "lblMessage";
-            lblMessage.Location = new Point(12, 114);
+            lblMessage.Location = new Point(17, 6);
             lblMessage.AutoSize = true;
-            lblMessage.TabIndex = 3;
+            lblMessage.Visible = false;
+            lblMessage.TabIndex = 0;
             progressBar.Name = "progressBar";
-            progressBar.Location = new Point(12, 138);
-            progressBar.Size = new Size(360, 24);
-            progressBar.TabIndex = 4;
-            panelFooter.Name = "panelFooter";
-            panelFooter.Location = new Point(12, 168);
-            panelFooter.Size = new Size(360, 24);
-            panelFooter.TabIndex = 5;
-            btnDownloadAndInstall.Name = "btnDownloadAndInstall";
-            btnDownloadAndInstall.Location = new Point(12, 198);
-            btnDownloadAndInstall.Size = new Size(120, 26);
-            btnDownloadAndInstall.TabIndex = 6;
-            btnSkipThisVersion.Name = "btnSkipThisVersion";
-            btnSkipThisVersion.Location = new Point(12, 230);
-            btnSkipThisVersion.Size = new Size(120, 26);
-            btnSkipThisVersion.TabIndex = 7;
-            btnDisableLiveUpdate.Name = "btnDisableLiveUpdate";
-            btnDisableLiveUpdate.Location = new Point(12, 262);
-            btnDisableLiveUpdate.Size = new Size(120, 26);
-            btnDisableLiveUpdate.TabIndex = 8;
+            progressBar.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            progressBar.Location = new Point(17, 28);
+            progressBar.Size = new Size(793, 18);
+            progressBar.Visible = false;
+            progressBar.TabIndex = 1;
             btnBuyARenewal.Name = "btnBuyARenewal";
-            btnBuyARenewal.Location = new Point(12, 294);
-            btnBuyARenewal.Size = new Size(120, 26);
-            btnBuyARenewal.TabIndex = 9;
-            btnDisableLiveUpdate.Click += BtnDisableLiveUpdate_Click;
-            btnDownloadAndInstall.Click += BtnDownloadAndInstall_Click;
-            btnSkipThisVersion.Click += BtnSkipThisVersion_Click;
+            btnBuyARenewal.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnBuyARenewal.Location = new Point(190, 54);
+            btnBuyARenewal.Size = new Size(140, 30);
+            btnBuyARenewal.Visible = false;
+            btnBuyARenewal.TabIndex = 2;
             btnBuyARenewal.Click += BtnBuyARenewal_Click;
+            btnDisableLiveUpdate.Name = "btnDisableLiveUpdate";
+            btnDisableLiveUpdate.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnDisableLiveUpdate.Location = new Point(336, 54);
+            btnDisableLiveUpdate.Size = new Size(140, 30);
+            btnDisableLiveUpdate.TabIndex = 3;
+            btnDisableLiveUpdate.Click += BtnDisableLiveUpdate_Click;
+            btnSkipThisVersion.Name = "btnSkipThisVersion";
+            btnSkipThisVersion.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnSkipThisVersion.Location = new Point(482, 54);
+            btnSkipThisVersion.Size = new Size(140, 30);
+            btnSkipThisVersion.TabIndex = 4;
+            btnSkipThisVersion.Click += BtnSkipThisVersion_Click;
+            btnDownloadAndInstall.Name = "btnDownloadAndInstall";
+            btnDownloadAndInstall.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnDownloadAndInstall.Location = new Point(628, 54);
+            btnDownloadAndInstall.Size = new Size(182, 30);
+            btnDownloadAndInstall.TabIndex = 5;
+            btnDownloadAndInstall.Click += BtnDownloadAndInstall_Click;
+            panelFooter.Name = "panelFooter";
+            panelFooter.Dock = DockStyle.Bottom;
+            panelFooter.Size = new Size(827, 96);
+            panelFooter.TabIndex = 3;
+            panelFooter.Controls.Add(lblMessage);
+            panelFooter.Controls.Add(progressBar);
+            panelFooter.Controls.Add(btnBuyARenewal);
+            panelFooter.Controls.Add(btnDisableLiveUpdate);
+            panelFooter.Controls.Add(btnSkipThisVersion);
+            panelFooter.Controls.Add(btnDownloadAndInstall);
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(400, 398);
+            ClientSize = new Size(827, 560);
+            MinimumSize = new Size(660, 240);
             Controls.Add(pictureBox);
             Controls.Add(lblText);
             Controls.Add(linkUrl);
-            Controls.Add(lblMessage);
-            Controls.Add(progressBar);
             Controls.Add(panelFooter);
-            Controls.Add(btnDownloadAndInstall);
-            Controls.Add(btnSkipThisVersion);
-            Controls.Add(btnDisableLiveUpdate);
-            Controls.Add(btnBuyARenewal);
             Name = "NewVersionForm";
+            StartPosition = FormStartPosition.CenterScreen;
+            panelFooter.ResumeLayout(false);
+            panelFooter.PerformLayout();
             ResumeLayout(false);
             PerformLayout();
         }
     }
 }
-

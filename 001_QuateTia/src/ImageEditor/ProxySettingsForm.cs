@@ -35,13 +35,12 @@ namespace ImageEditor
 		}
 
 		/// <summary>
-		/// Only an OK click that leaves CloseReason as None is validated; closing from the title
-		/// bar or Cancel skips it.
+		/// Only the OK button is validated; closing from the title bar or Cancel skips it.
 		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			base.OnFormClosing(e);
-			if (e.CloseReason != CloseReason.None || base.DialogResult != DialogResult.OK)
+			if (base.DialogResult != DialogResult.OK)
 			{
 				return;
 			}

@@ -5,9 +5,10 @@ using System.Xml;
 namespace ImageEditor
 {
 	/// <summary>
-	/// One release as the live-update version file describes it:
-	/// &lt;version number="…" date="yyyy-MM-dd" size="…"&gt; with child elements releaseUrl,
-	/// releaseNotes and one download element per framework (attribute framework="4.8" …).
+	/// One release as the live-update version file describes it, in the format UpdateChecker.ValidatePayload
+	/// checks: a root &lt;checkforupdate&gt; holding &lt;latestversion&gt;, whose child elements are version,
+	/// builddate (yyyy-MM-dd), releaseurl, releasenotes, downloadsize and one downloadurl per framework
+	/// (attribute framework="4.8" …).
 	/// </summary>
 	internal class VersionInfo
 	{
@@ -27,26 +28,26 @@ namespace ImageEditor
 		public static VersionInfo Parse(XmlDocument document)
 		{
 			var root = document.DocumentElement;
-			var node = root != null && root.Name == "version" ? root : root?.SelectSingleNode("version") as XmlElement;
+			var node = root != null && root.Name == "checkforupdate" ? root.SelectSingleNode("latestversion") as XmlElement : null;
 			if (node == null)
-				throw new FormatException("No version element in the version file.");
+				throw new FormatException("No latestversion element in the version file.");
 
 			var info = new VersionInfo
 			{
-				Version = new Version(node.GetAttribute("number")),
-				BuildDate = DateTime.ParseExact(node.GetAttribute("date"), "yyyy-MM-dd", CultureInfo.InvariantCulture),
-				ReleaseUrl = node.SelectSingleNode("releaseUrl")?.InnerText.Trim()
+				Version = new Version(node.SelectSingleNode("version")?.InnerText.Trim() ?? string.Empty),
+				BuildDate = DateTime.ParseExact(node.SelectSingleNode("builddate")?.InnerText.Trim() ?? string.Empty, "yyyy-MM-dd", CultureInfo.InvariantCulture),
+				ReleaseUrl = node.SelectSingleNode("releaseurl")?.InnerText.Trim()
 			};
 			long size;
-			if (long.TryParse(node.GetAttribute("size"), NumberStyles.Integer, CultureInfo.InvariantCulture, out size))
+			if (long.TryParse(node.SelectSingleNode("downloadsize")?.InnerText.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out size))
 				info.DownloadSize = size;
-			var notes = node.SelectSingleNode("releaseNotes")?.InnerText.Trim();
+			var notes = node.SelectSingleNode("releasenotes")?.InnerText.Trim();
 			Uri notesUri;
 			if (!string.IsNullOrEmpty(notes) && Uri.TryCreate(notes, UriKind.Absolute, out notesUri))
 				info.ReleaseNotesUri = notesUri;
 
 			string fallback = null;
-			foreach (XmlElement download in node.SelectNodes("download"))
+			foreach (XmlElement download in node.SelectNodes("downloadurl"))
 			{
 				if (download.GetAttribute("framework") == "4.8")
 					info.DownloadUrlBasedOnCurrentDotNetFrmk = download.InnerText.Trim();

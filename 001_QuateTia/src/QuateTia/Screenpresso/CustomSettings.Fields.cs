@@ -151,7 +151,7 @@ namespace QuateTia.Screenpresso
 		private Size? workspaceSelectorSize;
 		private WorkspaceSettingsCollection workspaceSettings;
 		private Size? workspaceSize;
-		private Size? workspaceThumbnailSize;
+		private Size? workspaceThumbnailSize = new Size(150, 150);
 		private VideoRecorderType videoRecorder = VideoRecorderType.MediaFoundation;
 
 		/// <summary>
