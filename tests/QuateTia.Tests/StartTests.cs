@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -147,6 +148,32 @@ namespace QuateTia.Tests
             });
 
             Assert.Equal(-1, rc);
+        }
+
+        // The log (job 1): pairs given after a step are written as name=value, and entries logged after
+        // Application_ThreadException's Flush(false, true) still reach the file.
+        [Fact]
+        public void TheLogWritesStepPairsAndKeepsWritingAfterAnError()
+        {
+            string old = XLogger.LogFilePath;
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            try
+            {
+                XLogger.LogFilePath = path;
+                var logger = new XLogger("StartTests");
+                logger.Info("KillOtherInstances", 1, new object[] { "screenpressoInstances.Count", 2 });
+                XLogger.Flush(false, true);
+                logger.Info("OnRunNextInstance", 2, new object[] { "args", "--quit" });
+
+                string text = File.ReadAllText(path);
+                Assert.Contains("StartTests.KillOtherInstances #1 screenpressoInstances.Count=2", text);
+                Assert.Contains("StartTests.OnRunNextInstance #2 args=--quit", text);
+            }
+            finally
+            {
+                XLogger.LogFilePath = old;
+                File.Delete(path);
+            }
         }
     }
 }

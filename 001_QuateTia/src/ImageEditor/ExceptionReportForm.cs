@@ -257,12 +257,14 @@ namespace ImageEditor
                 {
                     try
                     {
-                        // If showing with the owner throws, the dialog is retried without one.
+                        // If showing with the owner throws, the dialog is retried without one, on a
+                        // new form: the first may still count as shown.
                         form.ShowDialog(owner);
                     }
                     catch
                     {
-                        form.ShowDialog();
+                        using (var retry = new ExceptionReportForm(location, ex, message))
+                            retry.ShowDialog();
                     }
                 }
             }

@@ -22,6 +22,7 @@ namespace QuateTia
         private static readonly object fileLock = new object();
         private static readonly List<string> pending = new List<string>();
         private static readonly Timer flushTimer;
+        private static bool writeAtOnce;
         private static string logFilePath;
 
         /// <summary>
@@ -70,11 +71,15 @@ namespace QuateTia
         /// </summary>
         /// <param name="wait">Wait for a write already running on another thread instead of
         /// leaving the lines to it.</param>
-        /// <param name="stopTimer">Stop the periodic flush (used when the process is ending).</param>
+        /// <param name="stopTimer">Stop the periodic flush and write every later entry at once (used
+        /// when the process may be ending).</param>
         public static void Flush(bool wait, bool stopTimer = false)
         {
             if (stopTimer)
+            {
+                writeAtOnce = true;
                 flushTimer.Change(Timeout.Infinite, Timeout.Infinite);
+            }
             bool taken = false;
             try
             {
@@ -314,6 +319,9 @@ namespace QuateTia
             sb.Append(name).Append('.').Append(location);
             if (kind != null)
                 sb.Append(' ').Append(kind);
+            // (location, step, new object[] { "name", value, ... }): the pairs follow the step.
+            if (args != null && args.Length == 2 && args[0] is int && args[1] is object[] values)
+                args = new object[] { args[0] }.Concat(values).ToArray();
             if (args != null)
             {
                 int i = 0;
@@ -338,8 +346,8 @@ namespace QuateTia
             }
             lock (pending)
                 pending.Add(sb.ToString());
-            if (level == XLoggerLevel.Error)
-                Flush(false);
+            if (level == XLoggerLevel.Error || writeAtOnce)
+                Flush(writeAtOnce);
         }
 
         private static string Format(object value)
