@@ -219,6 +219,7 @@ namespace ImageEditor
             listViewThumbnail.KeyPress += ListViewThumbnail_KeyPress;
             listViewThumbnail.AfterLabelEdit += ListViewThumbnail_AfterLabelEdit;
             listViewThumbnail.BeforeLabelEdit += ListViewThumbnail_BeforeLabelEdit;
+            listViewThumbnail.ItemSelectionChanged += ListViewThumbnail_ItemSelectionChanged;
             listViewThumbnail.VirtualItemsSelectionRangeChanged += ListViewThumbnail_VirtualItemsSelectionRangeChanged;
             listViewThumbnail.RetrieveVirtualItem += ListViewThumbnail_RetrieveVirtualItem;
             listViewThumbnail.ItemDrag += ListViewThumbnail_ItemDrag;
@@ -314,6 +315,8 @@ namespace ImageEditor
             Controls.Add(btnTogglePanel);
             KeyPreview = true;
             Name = "WorkspaceForm";
+            // The docked controls end above the bottom bar (Edit, Publish, Close and lblInfo).
+            Padding = new Padding(0, 0, 0, 36);
             ShowInTaskbar = true;
             Text = "Workspace";
             VisibleChanged += WorkspaceForm_VisibleChanged;
