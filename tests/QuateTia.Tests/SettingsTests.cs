@@ -30,7 +30,7 @@ namespace QuateTia.Tests
         public void SavedSettingsLoadBack()
         {
             CustomSettings settings = WithAccountAndWorkspace();
-            string guid = settings.SharingAccounts[0].Guid;
+            string guid = settings.SharingAccounts[4].Guid;
 
             Assert.True(CustomSettings.Save(settings, SettingsFile, true));
             CustomSettings loaded = CustomSettings.Load(SettingsFile, "test");
@@ -38,7 +38,8 @@ namespace QuateTia.Tests
             Assert.Equal(SettingsFile, loaded.FilePath);
             Assert.Equal(1, loaded.SeqNum);
             Assert.Equal(CustomSettings.ScreenshotAction.DoNothing, loaded.ActionAfterScreenshot);
-            FileCopyAccount account = Assert.IsType<FileCopyAccount>(Assert.Single(loaded.SharingAccounts));
+            Assert.Equal(5, loaded.SharingAccounts.Count);
+            FileCopyAccount account = Assert.IsType<FileCopyAccount>(loaded.SharingAccounts[4]);
             Assert.Equal("/srv/share", account.Folder);
             Assert.True(account.CreateArchive);
             Assert.Equal(guid, account.Guid);
@@ -47,17 +48,22 @@ namespace QuateTia.Tests
             Assert.Equal("Project", loaded.WorkspaceSettings[1].Name);
         }
 
+        // A new user starts with the preset accounts, the vendor's cloud first; its upload count is
+        // written encrypted (NOU) and read back, so the settings with it save and load.
         // Accounts are added to and read from SharingAccounts (SettingsForm, SharingUserControl,
         // CaptureWorkflow...), while the file holds SharingAccountsXml: Save and Load carry them over.
         [Fact]
-        public void AccountsAddedInTheSettingsDialogSurviveARestart()
+        public void ANewUsersPresetAccountsAndAddedOnesSurviveARestart()
         {
             CustomSettings settings = CustomSettings.Create(true);
             settings.SharingAccounts.Add(new FileCopyAccount { Folder = "/srv/share", Identifier = "/srv/share" });
 
-            CustomSettings.Save(settings, SettingsFile, true);
+            Assert.True(CustomSettings.Save(settings, SettingsFile, true));
+            CustomSettings loaded = CustomSettings.Load(SettingsFile, "test");
 
-            Assert.Single(CustomSettings.Load(SettingsFile, "test").SharingAccounts);
+            Assert.Contains("<NOU>", File.ReadAllText(SettingsFile));
+            Assert.Equal(new[] { typeof(SpCloudAccount), typeof(EMailAccount), typeof(DriveAccount), typeof(OneDriveAccount), typeof(FileCopyAccount) },
+                loaded.SharingAccounts.ConvertAll(a => a.GetType()));
         }
 
         [Fact]
@@ -96,11 +102,11 @@ namespace QuateTia.Tests
 
             var copy = (CustomSettings)settings.Clone();
             copy.WorkspaceSettings[1].Name = "Renamed";
-            ((FileCopyAccount)copy.SharingAccounts[0]).Folder = "/elsewhere";
+            ((FileCopyAccount)copy.SharingAccounts[4]).Folder = "/elsewhere";
 
             Assert.Equal(SettingsFile, copy.FilePath);
             Assert.Equal("Project", settings.WorkspaceSettings[1].Name);
-            Assert.Equal("/srv/share", ((FileCopyAccount)settings.SharingAccounts[0]).Folder);
+            Assert.Equal("/srv/share", ((FileCopyAccount)settings.SharingAccounts[4]).Folder);
             Assert.Null(settings.Clone(false, false).FilePath);
         }
 

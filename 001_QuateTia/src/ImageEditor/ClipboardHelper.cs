@@ -279,8 +279,8 @@ namespace ImageEditor
     public static SymmetricAlgorithm CreateAes()
     {
       Aes aes = Aes.Create();
-      ((SymmetricAlgorithm) aes).Key = Convert.FromBase64String("AES_KEY_PLACEHOLDER");
-      ((SymmetricAlgorithm) aes).IV = Convert.FromBase64String("AES_IV_PLACEHOLDER");
+      ((SymmetricAlgorithm) aes).Key = Convert.FromBase64String("cTWeNa/Y0QMn4efxtEXd9aNcim3P3xRO1vzcOFU4INQ=");
+      ((SymmetricAlgorithm) aes).IV = Convert.FromBase64String("nheOmvc/+uDN6+OUe5E5Vg==");
       return (SymmetricAlgorithm) aes;
     }
 

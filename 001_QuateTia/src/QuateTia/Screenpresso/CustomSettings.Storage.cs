@@ -127,7 +127,7 @@ namespace QuateTia.Screenpresso
 					Logger.Exception("Load", ex, template);
 				}
 			}
-			settings = settings ?? new CustomSettings();
+			settings = settings ?? Create(false);
 			settings.FilePath = path;
 			return settings;
 		}
@@ -256,12 +256,14 @@ namespace QuateTia.Screenpresso
 		}
 
 		/// <summary>
-		/// Fresh built-in defaults; with <paramref name="resetHotKeys"/> the shortcuts are set
-		/// back to their default keys as well.
+		/// Fresh built-in defaults, with the preset sharing accounts; with <paramref name="resetHotKeys"/>
+		/// the shortcuts are set back to their default keys as well.
 		/// </summary>
 		public static CustomSettings Create(bool resetHotKeys)
 		{
 			CustomSettings settings = new CustomSettings();
+			settings.SharingAccountsXml = global::ImageEditor.StylePresets.SharingAccountPresets();
+			settings.SharingAccounts = new List<SharingAccount>(settings.SharingAccountsXml);
 			if (resetHotKeys)
 			{
 				settings.ResetHotKeys();
