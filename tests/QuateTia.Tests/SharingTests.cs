@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using ImageEditing;
@@ -47,18 +50,26 @@ namespace QuateTia.Tests
             Assert.Equal("bbb", File.ReadAllText(Path.Combine(workspace, "b.txt")));
         }
 
-        // Job 32, folder copy: the sharing dialog's helper copies the files into the folder and
-        // answers the folder, which the dialog puts on the clipboard.
+        // Job 32, folder copy, shared automatically as after a capture (SharingAutoClose): the
+        // dialog sends once it is shown, copies both images into the account's folder, records the
+        // folder in the sharing history (job 33) and closes itself.
         [Fact]
-        public void FolderCopySendsFilesIntoFolder()
+        public void FolderCopyAutoShareCopiesFilesAndRecordsHistory()
         {
+            LicenseManager2.Init();
             string target = Dir("target");
-            string[] files = { Write("one.txt", "1"), Write("two.txt", "22") };
-            var helper = Detached(() => new FileCopyHelper { Folder = target, CreateArchive = false });
+            string[] files = { Png("one.png"), Png("two.png") };
+            var account = new FileCopyAccount { Identifier = target, Folder = target };
+            var app = new StartupApplication { Settings = CustomSettings.Create(false) };
+            app.Settings.SharingAutoClose = true;
 
-            Assert.Equal(target, helper.Upload(files));
-            Assert.Equal(new[] { "one.txt", "two.txt" }, helper.ListFiles().Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal("22", File.ReadAllText(Path.Combine(target, "two.txt")));
+            WithApp(app, () => RunBounded(() => account.Execute(files, null)));
+
+            Assert.Equal(new[] { "one.png", "two.png" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(n => n));
+            SharingWorkspaceGroup group = app.Settings.SharingHistory.Items.Single();
+            Assert.Equal(CustomSettings.ShareActionType.FileCopy, group.SharingType);
+            Assert.Equal(files, group.Filepaths);
+            Assert.Equal(target, group.Items.Single().Content);
         }
 
         // Job 32, run program: the account starts its program once per file ({file}). It does not
@@ -222,6 +233,32 @@ namespace QuateTia.Tests
             string path = Path.Combine(folder, name);
             File.WriteAllText(path, text);
             return path;
+        }
+
+        private string Png(string name)
+        {
+            string path = Path.Combine(folder, name);
+            using (var bitmap = new Bitmap(40, 30))
+            {
+                bitmap.Save(path, ImageFormat.Png);
+            }
+            return path;
+        }
+
+        // App.Main sets App.Instance, which the sharing dialogs read; it is put back after.
+        private static void WithApp(StartupApplication app, Action action)
+        {
+            PropertyInfo instance = typeof(App).GetProperty("Instance");
+            object previous = instance.GetValue(null);
+            instance.SetValue(null, app);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                instance.SetValue(null, previous);
+            }
         }
 
         private string Script(string name, string body)

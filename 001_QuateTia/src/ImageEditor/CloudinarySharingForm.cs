@@ -53,7 +53,7 @@ namespace ImageEditor {
             if (!App.Instance.Settings.SharingAutoClose) {
                 this.sharingUc.Init(filesPaths, this.helper);
             } else {
-                this.btnSend.PerformClick();
+                this.Shown += (sender, e) => this.btnSend.PerformClick();
             }
         }
 

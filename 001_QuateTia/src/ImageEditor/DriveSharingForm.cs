@@ -37,7 +37,7 @@ namespace ImageEditor
 				this.sharingUc.Init(filesPaths, this.helper);
 				return;
 			}
-			this.btnSend.PerformClick();
+			this.Shown += (sender, e) => this.btnSend.PerformClick();
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)

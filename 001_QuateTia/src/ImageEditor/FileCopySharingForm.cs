@@ -36,11 +36,11 @@ namespace ImageEditor
             // The helper takes a copy of the folder and archive setting when the dialog opens;
             // later changes to the account do not reach it.
             fileCopyHelper = new FileCopyHelper { Folder = this.account.Folder, CreateArchive = this.account.CreateArchive };
-            // With auto close on, the send starts straight from the constructor, before the form
-            // is shown.
+            // With auto close on, the send starts as soon as the form is shown (a button of a form
+            // not shown yet takes no click).
             if (App.Instance.Settings.SharingAutoClose)
             {
-                btnSend.PerformClick();
+                Shown += (sender, e) => btnSend.PerformClick();
             }
         }
 

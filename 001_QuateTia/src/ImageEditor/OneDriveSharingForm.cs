@@ -48,7 +48,7 @@ namespace ImageEditor
                 sharingUc.Init(filesPaths, m_oneDriveHelper);
             } else {
                 // Click OK simulation
-                btnSend.PerformClick();
+                Shown += (sender, e) => btnSend.PerformClick();
             }
         }
 

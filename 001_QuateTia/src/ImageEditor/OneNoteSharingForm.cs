@@ -62,11 +62,11 @@ namespace ImageEditor
             {
                 RefreshToken = account.RefreshToken
             };
-            // With auto-close enabled the send starts straight from the constructor, without
+            // With auto-close enabled the send starts as soon as the form is shown, without
             // waiting for input.
             if (App.Instance.Settings.SharingAutoClose)
             {
-                btnSend.PerformClick();
+                Shown += (sender, e) => btnSend.PerformClick();
             }
         }
 

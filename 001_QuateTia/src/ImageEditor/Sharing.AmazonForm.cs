@@ -19,8 +19,8 @@ namespace ImageEditor
         private readonly S3Uploader helper;
 
         /// <summary>
-        /// With SharingAutoClose set, the panel is not initialised and sending starts at once from
-        /// the constructor, using the account's stored folder.
+        /// With SharingAutoClose set, the panel is not initialised and sending starts as soon as the
+        /// form is shown, using the account's stored folder.
         /// </summary>
         public AmazonSharingForm(string[] filesPaths, AmazonAccount account)
         {
@@ -50,7 +50,7 @@ namespace ImageEditor
             }
             else
             {
-                this.btnSend.PerformClick();
+                this.Shown += (sender, e) => this.btnSend.PerformClick();
             }
         }
 

@@ -27,10 +27,12 @@ namespace ImageEditor
             btnClose.Location = new Point(344, 220);
             btnClose.Size = new Size(110, 26);
             btnClose.TabIndex = 2;
+            btnClose.DialogResult = DialogResult.Cancel;
             btnReset.Click += BtnReset_Click;
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             StartPosition = FormStartPosition.CenterParent;
+            CancelButton = btnClose;
             ClientSize = new Size(470, 258);
             Controls.Add(SharingLinks);
             Controls.Add(btnClose);

@@ -10,8 +10,8 @@ namespace ImageEditor
     internal partial class SpCloudSharingForm : SharingForm
     {
         /// <summary>
-        /// Opening the form starts the upload at once: the constructor ends by pressing the send
-        /// button, so every field the send path reads must already be assigned above it.
+        /// Opening the form starts the upload at once: the send button is pressed when the form is
+        /// shown.
         /// </summary>
         public SpCloudSharingForm(string[] filesPaths, SpCloudAccount account)
         {
@@ -26,9 +26,7 @@ namespace ImageEditor
             this.filesPaths = filesPaths;
             this.account = account;
             this.uploader = new SpCloudUploader(this.account);
-            // Must stay last, because OnSend reads uploader and filesPaths; moving it above their
-            // assignment would upload with null fields.
-            this.btnSend.PerformClick();
+            this.Shown += (sender, e) => this.btnSend.PerformClick();
         }
 
         protected override void OnSend()

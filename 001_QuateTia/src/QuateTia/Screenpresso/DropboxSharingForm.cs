@@ -41,14 +41,15 @@ namespace QuateTia.Screenpresso
             // The client reads and refreshes the tokens of the account it is given.
             _dropboxHelper = new XDropboxHelper(_account);
 
+            // The account's folder and link choice are what an automatic send uses.
+            dropboxSharingUc.LoadAccount(_account);
             if (!App.Instance.Settings.SharingAutoClose)
             {
-                dropboxSharingUc.LoadAccount(_account);
                 dropboxSharingUc.Init(filesPaths, _dropboxHelper);
             }
             else
                 // submit send
-                btnSend.PerformClick();
+                Shown += (sender, e) => btnSend.PerformClick();
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace QuateTia.Screenpresso
 			// auto-close.
 			if (App.Instance.Settings.SharingAutoClose || this.fAccount.Anonymous)
 			{
-				this.btnSend.PerformClick();
+				this.Shown += (sender, e) => this.btnSend.PerformClick();
 				return;
 			}
 			this.sharingUc.SetAccount(this.fAccount);
