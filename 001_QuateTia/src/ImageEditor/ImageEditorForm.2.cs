@@ -96,6 +96,8 @@ namespace ImageEditor {
             this.contextMenuBlurSensitiveData.Text = Resources2.BlurSensitiveData;
             this.contextMenuBlurSensitiveData.ToolTipText = Resources2.AutomaticallyBlurEmailsFoundInTheCapturedImage;
             this.tsDisplayToTheRight.Text = Resources2.DisplayToTheRight;
+            this.tsAbout.Text = Resources2.About;
+            this.toolTip.SetToolTip(this.btnHelp, Resources2.Help);
             try {
                 if (App.Instance.Policies.NoOcr) {
                     this.contextMenuCopyOcr.Visible = false;

@@ -1,7 +1,8 @@
 /*
- * Designer part of the image editor window: the toolbar (drawing tools on the first row, picture
- * operations on the second, navigation, save and print on the right, zoom and picture size), the
- * properties panels above and below the picture, the scrolling panel holding the drawing canvas,
+ * Designer part of the image editor window: the drawing tools in a strip beside the picture, the
+ * picture operations along the top with navigation, save and print on the right, zoom and picture
+ * size below, the properties panels above and below the picture, the scrolling panel holding the
+ * drawing canvas,
  * and the context menus whose items the editor's handlers name. The constructor also sets up the
  * parts the designer cannot: the stamp timer, the shape lists and the menus built in code.
  */
@@ -110,6 +111,8 @@ namespace ImageEditor
             this.tsCopyExitSeparator = new ToolStripSeparator();
             this.saveAndExitAllOpenedWindowsToolStripMenuItem = new ToolStripMenuItem();
             this.tsDisplayToTheRight = new ToolStripMenuItem();
+            this.tsAbout = new ToolStripMenuItem();
+            this.btnHelp = new XTitleBarHelpButton();
             this.pnlToolbar.SuspendLayout();
             this.ribbonTabPage1.SuspendLayout();
             this.panelPicture.SuspendLayout();
@@ -122,146 +125,146 @@ namespace ImageEditor
             this.contextMenuToolbar.SuspendLayout();
             this.SuspendLayout();
             //
-            // tool buttons (first row): one click selects the tool, hovering the selected tool opens its presets
+            // tool buttons (the strip): one click selects the tool, hovering the selected tool opens its presets
             //
             this.btnArrow.Name = "btnArrow";
-            this.btnArrow.Location = new Point(8, 4);
-            this.btnArrow.Size = new Size(40, 40);
+            this.btnArrow.Location = new Point(1, 2);
+            this.btnArrow.Size = new Size(34, 34);
             this.btnArrow.Image = Resources.arrow32;
             this.btnArrow.TabIndex = 0;
             this.btnArrow.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnArrow.MouseMove += new MouseEventHandler(this.BtnArrow_MouseMove);
             this.btnRectangle.Name = "btnRectangle";
-            this.btnRectangle.Location = new Point(50, 4);
-            this.btnRectangle.Size = new Size(40, 40);
+            this.btnRectangle.Location = new Point(1, 37);
+            this.btnRectangle.Size = new Size(34, 34);
             this.btnRectangle.Image = Resources.rectangle32;
             this.btnRectangle.TabIndex = 1;
             this.btnRectangle.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnRectangle.MouseMove += new MouseEventHandler(this.BtnRectangle_MouseMove);
             this.btnEllipse.Name = "btnEllipse";
-            this.btnEllipse.Location = new Point(92, 4);
-            this.btnEllipse.Size = new Size(40, 40);
+            this.btnEllipse.Location = new Point(1, 72);
+            this.btnEllipse.Size = new Size(34, 34);
             this.btnEllipse.Image = Resources.ellipse32;
             this.btnEllipse.TabIndex = 2;
             this.btnEllipse.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnEllipse.MouseMove += new MouseEventHandler(this.BtnEllipse_MouseMove);
             this.btnPolygon.Name = "btnPolygon";
-            this.btnPolygon.Location = new Point(134, 4);
-            this.btnPolygon.Size = new Size(40, 40);
+            this.btnPolygon.Location = new Point(1, 107);
+            this.btnPolygon.Size = new Size(34, 34);
             this.btnPolygon.Image = Resources.polygon32;
             this.btnPolygon.TabIndex = 3;
             this.btnPolygon.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnPolygon.MouseMove += new MouseEventHandler(this.BtnPolygon_MouseMove);
             this.btnFreeHand.Name = "btnFreeHand";
-            this.btnFreeHand.Location = new Point(176, 4);
-            this.btnFreeHand.Size = new Size(40, 40);
+            this.btnFreeHand.Location = new Point(1, 142);
+            this.btnFreeHand.Size = new Size(34, 34);
             this.btnFreeHand.Image = Resources.freehand32;
             this.btnFreeHand.TabIndex = 4;
             this.btnFreeHand.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnFreeHand.MouseMove += new MouseEventHandler(this.BtnFreeHand_MouseMove);
             this.btnBrace.Name = "btnBrace";
-            this.btnBrace.Location = new Point(218, 4);
-            this.btnBrace.Size = new Size(40, 40);
+            this.btnBrace.Location = new Point(1, 177);
+            this.btnBrace.Size = new Size(34, 34);
             this.btnBrace.Image = Resources.braceBtn32;
             this.btnBrace.TabIndex = 5;
             this.btnBrace.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnBrace.MouseMove += new MouseEventHandler(this.BtnBrace_MouseMove);
             this.btnTextbox.Name = "btnTextbox";
-            this.btnTextbox.Location = new Point(260, 4);
-            this.btnTextbox.Size = new Size(40, 40);
+            this.btnTextbox.Location = new Point(1, 212);
+            this.btnTextbox.Size = new Size(34, 34);
             this.btnTextbox.Image = Resources.text32;
             this.btnTextbox.TabIndex = 6;
             this.btnTextbox.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnTextbox.MouseMove += new MouseEventHandler(this.BtnTextbox_MouseMove);
             this.btnBubble.Name = "btnBubble";
-            this.btnBubble.Location = new Point(302, 4);
-            this.btnBubble.Size = new Size(40, 40);
+            this.btnBubble.Location = new Point(1, 247);
+            this.btnBubble.Size = new Size(34, 34);
             this.btnBubble.Image = Resources.bubble32;
             this.btnBubble.TabIndex = 7;
             this.btnBubble.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnBubble.MouseMove += new MouseEventHandler(this.BtnBubble_MouseMove);
             this.btnNumbering.Name = "btnNumbering";
-            this.btnNumbering.Location = new Point(344, 4);
-            this.btnNumbering.Size = new Size(40, 40);
+            this.btnNumbering.Location = new Point(1, 282);
+            this.btnNumbering.Size = new Size(34, 34);
             this.btnNumbering.Image = Resources.numbering32;
             this.btnNumbering.TabIndex = 8;
             this.btnNumbering.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnNumbering.MouseMove += new MouseEventHandler(this.BtnNumbering_MouseMove);
             this.btnHighlighter.Name = "btnHighlighter";
-            this.btnHighlighter.Location = new Point(386, 4);
-            this.btnHighlighter.Size = new Size(40, 40);
+            this.btnHighlighter.Location = new Point(1, 317);
+            this.btnHighlighter.Size = new Size(34, 34);
             this.btnHighlighter.Image = Resources.highlight32;
             this.btnHighlighter.TabIndex = 9;
             this.btnHighlighter.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnHighlighter.MouseMove += new MouseEventHandler(this.BtnHighlighter_MouseMove);
             this.btnMagnifyingGlass.Name = "btnMagnifyingGlass";
-            this.btnMagnifyingGlass.Location = new Point(428, 4);
-            this.btnMagnifyingGlass.Size = new Size(40, 40);
+            this.btnMagnifyingGlass.Location = new Point(1, 352);
+            this.btnMagnifyingGlass.Size = new Size(34, 34);
             this.btnMagnifyingGlass.Image = Resources.magnifier32;
             this.btnMagnifyingGlass.TabIndex = 10;
             this.btnMagnifyingGlass.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnMagnifyingGlass.MouseMove += new MouseEventHandler(this.BtnMagnifyingGlass_MouseMove);
             this.btnBlur.Name = "btnBlur";
-            this.btnBlur.Location = new Point(470, 4);
-            this.btnBlur.Size = new Size(40, 40);
+            this.btnBlur.Location = new Point(1, 387);
+            this.btnBlur.Size = new Size(34, 34);
             this.btnBlur.Image = Resources.blur32;
             this.btnBlur.TabIndex = 11;
             this.btnBlur.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnImage.Name = "btnImage";
-            this.btnImage.Location = new Point(512, 4);
-            this.btnImage.Size = new Size(40, 40);
+            this.btnImage.Location = new Point(1, 422);
+            this.btnImage.Size = new Size(34, 34);
             this.btnImage.Image = Resources.image32;
             this.btnImage.TabIndex = 12;
             this.btnImage.Click += new EventHandler(this.BtnCheckExclusive_Click);
             this.btnImage.MouseMove += new MouseEventHandler(this.BtnImage_MouseMove);
             //
-            // picture operations (second row)
+            // picture operations (along the top)
             //
             this.btnCrop.Name = "btnCrop";
-            this.btnCrop.Location = new Point(8, 48);
-            this.btnCrop.Size = new Size(80, 28);
+            this.btnCrop.Location = new Point(40, 25 + 8);
+            this.btnCrop.Size = new Size(70, 28);
             this.btnCrop.TabIndex = 20;
             this.btnCrop.Click += new EventHandler(this.BtnCrop_Click);
             this.btnCutOut.Name = "btnCutOut";
-            this.btnCutOut.Location = new Point(90, 48);
-            this.btnCutOut.Size = new Size(80, 28);
+            this.btnCutOut.Location = new Point(112, 25 + 8);
+            this.btnCutOut.Size = new Size(70, 28);
             this.btnCutOut.TabIndex = 21;
             this.btnCutOut.Click += new EventHandler(this.StartCutOutMode);
             this.btnResize.Name = "btnResize";
-            this.btnResize.Location = new Point(172, 48);
-            this.btnResize.Size = new Size(80, 28);
+            this.btnResize.Location = new Point(184, 25 + 8);
+            this.btnResize.Size = new Size(70, 28);
             this.btnResize.TabIndex = 22;
             this.btnResize.Click += new EventHandler(this.BtnResize_Click);
             this.btnCanvas.Name = "btnCanvas";
-            this.btnCanvas.Location = new Point(254, 48);
-            this.btnCanvas.Size = new Size(80, 28);
+            this.btnCanvas.Location = new Point(256, 25 + 8);
+            this.btnCanvas.Size = new Size(70, 28);
             this.btnCanvas.TabIndex = 23;
             this.btnCanvas.Click += new EventHandler(this.BtnCanvas_Click);
             this.btnBorder.Name = "btnBorder";
-            this.btnBorder.Location = new Point(336, 48);
-            this.btnBorder.Size = new Size(80, 28);
+            this.btnBorder.Location = new Point(328, 25 + 8);
+            this.btnBorder.Size = new Size(70, 28);
             this.btnBorder.TabIndex = 24;
             this.btnBorder.Click += new EventHandler(this.BtnBorder_Click);
             this.btnUndo.Name = "btnUndo";
-            this.btnUndo.Location = new Point(418, 48);
-            this.btnUndo.Size = new Size(80, 28);
+            this.btnUndo.Location = new Point(400, 25 + 8);
+            this.btnUndo.Size = new Size(70, 28);
             this.btnUndo.TabIndex = 25;
             this.btnUndo.Click += new EventHandler(this.BtnUndo_Click);
             this.btnUndo.ContextMenuStrip = this.contextMenuUndo;
             this.btnCopyImg.Name = "btnCopyImg";
-            this.btnCopyImg.Location = new Point(500, 48);
-            this.btnCopyImg.Size = new Size(80, 28);
+            this.btnCopyImg.Location = new Point(472, 25 + 8);
+            this.btnCopyImg.Size = new Size(70, 28);
             this.btnCopyImg.TabIndex = 26;
             this.btnCopyImg.Click += new EventHandler(this.BtnCopyImg_Click);
             this.btnCopyImg.ContextMenuStrip = this.contextMenuCopy;
             this.btnPublish.Name = "btnPublish";
-            this.btnPublish.Location = new Point(582, 48);
-            this.btnPublish.Size = new Size(80, 28);
+            this.btnPublish.Location = new Point(544, 25 + 8);
+            this.btnPublish.Size = new Size(70, 28);
             this.btnPublish.TabIndex = 27;
             this.btnPublish.Click += new EventHandler(this.BtnPublish_Click);
             this.btnAI.Name = "btnAI";
-            this.btnAI.Location = new Point(664, 48);
-            this.btnAI.Size = new Size(80, 28);
+            this.btnAI.Location = new Point(616, 25 + 8);
+            this.btnAI.Size = new Size(70, 28);
             this.btnAI.TabIndex = 28;
             this.btnAI.Click += new EventHandler(this.RunAiEdit);
             this.btnCrop.ContextMenuStrip = this.contextMenuCrop;
@@ -271,40 +274,40 @@ namespace ImageEditor
             //
             this.btnPreviousImage.Name = "btnPreviousImage";
             this.btnPreviousImage.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnPreviousImage.Location = new Point(1100 + (-540), 4);
-            this.btnPreviousImage.Size = new Size(28, 40);
+            this.btnPreviousImage.Location = new Point(698, 25 + 8);
+            this.btnPreviousImage.Size = new Size(28, 28);
             this.btnPreviousImage.TabIndex = 40;
             this.btnPreviousImage.Text = "<";
             this.btnPreviousImage.Click += new EventHandler(this.BtnPreviousImage_Click);
             this.btnNextImage.Name = "btnNextImage";
             this.btnNextImage.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnNextImage.Location = new Point(1100 + (-508), 4);
-            this.btnNextImage.Size = new Size(28, 40);
+            this.btnNextImage.Location = new Point(728, 25 + 8);
+            this.btnNextImage.Size = new Size(28, 28);
             this.btnNextImage.TabIndex = 41;
             this.btnNextImage.Text = ">";
             this.btnNextImage.Click += new EventHandler(this.BtnNextImage_Click);
             this.btnSaveCopyExit.Name = "btnSaveCopyExit";
             this.btnSaveCopyExit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnSaveCopyExit.Location = new Point(1100 + (-476), 4);
-            this.btnSaveCopyExit.Size = new Size(84, 40);
+            this.btnSaveCopyExit.Location = new Point(758, 25 + 8);
+            this.btnSaveCopyExit.Size = new Size(72, 28);
             this.btnSaveCopyExit.TabIndex = 42;
             this.btnSaveCopyExit.Click += new EventHandler(this.BtnSaveCopyExit_Click);
             this.btnSaveAs.Name = "btnSaveAs";
             this.btnSaveAs.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnSaveAs.Location = new Point(1100 + (-388), 4);
-            this.btnSaveAs.Size = new Size(84, 40);
+            this.btnSaveAs.Location = new Point(832, 25 + 8);
+            this.btnSaveAs.Size = new Size(72, 28);
             this.btnSaveAs.TabIndex = 43;
             this.btnSaveAs.Click += new EventHandler(this.BtnSaveAs_Click);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnPrint.Location = new Point(1100 + (-300), 4);
-            this.btnPrint.Size = new Size(84, 40);
+            this.btnPrint.Location = new Point(906, 25 + 8);
+            this.btnPrint.Size = new Size(72, 28);
             this.btnPrint.TabIndex = 44;
             this.btnPrint.Click += new EventHandler(this.BtnPrint_Click);
             this.btnProperties.Name = "btnProperties";
             this.btnProperties.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnProperties.Location = new Point(1100 + (-212), 4);
-            this.btnProperties.Size = new Size(84, 40);
+            this.btnProperties.Location = new Point(980, 25 + 8);
+            this.btnProperties.Size = new Size(72, 28);
             this.btnProperties.TabIndex = 45;
             this.btnProperties.Click += new EventHandler(this.BtnProperties_Click);
             this.btnSaveCopyExit.ContextMenuStrip = this.contextMenuTools;
@@ -313,8 +316,8 @@ namespace ImageEditor
             // trkZoom, lbImgDim, pbLogo
             //
             this.trkZoom.Name = "trkZoom";
-            this.trkZoom.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.trkZoom.Location = new Point(1100 - 300, 50);
+            this.trkZoom.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.trkZoom.Location = new Point(1100 - 300, 760 - 26);
             this.trkZoom.Size = new Size(180, 24);
             this.trkZoom.Minimum = 10;
             this.trkZoom.Maximum = 400;
@@ -322,22 +325,23 @@ namespace ImageEditor
             this.trkZoom.TabIndex = 50;
             this.trkZoom.ValueChanged += new EventHandler<XValueChangedEventArgs>(this.TrkZoom_ValueChanged);
             this.lbImgDim.Name = "lbImgDim";
-            this.lbImgDim.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.lbImgDim.Location = new Point(1100 - 112, 54);
+            this.lbImgDim.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.lbImgDim.Location = new Point(1100 - 112, 760 - 22);
             this.lbImgDim.Size = new Size(100, 18);
             this.lbImgDim.TextAlign = ContentAlignment.MiddleRight;
             this.lbImgDim.Click += new EventHandler(this.BtnResize_Click);
             this.pbLogo.Name = "pbLogo";
             this.pbLogo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.pbLogo.Location = new Point(1100 - 44, 4);
+            this.pbLogo.Location = new Point(1100 - 44, 25 + 2);
             this.pbLogo.Size = new Size(40, 40);
             this.pbLogo.SizeMode = PictureBoxSizeMode.Zoom;
             this.pbLogo.DoubleClick += new EventHandler(this.PbLogo_DoubleClick);
             //
-            // ribbonTabPage1
+            // ribbonTabPage1 (it always fills its parent): the drawing tools, in pnlToolbar, a strip
+            // beside the picture, on the left or, with "Display to the right", on the right
+            // (MoveToolbar)
             //
             this.ribbonTabPage1.Name = "ribbonTabPage1";
-            this.ribbonTabPage1.Dock = DockStyle.Fill;
             this.ribbonTabPage1.Controls.Add(this.btnArrow);
             this.ribbonTabPage1.Controls.Add(this.btnRectangle);
             this.ribbonTabPage1.Controls.Add(this.btnEllipse);
@@ -351,43 +355,24 @@ namespace ImageEditor
             this.ribbonTabPage1.Controls.Add(this.btnMagnifyingGlass);
             this.ribbonTabPage1.Controls.Add(this.btnBlur);
             this.ribbonTabPage1.Controls.Add(this.btnImage);
-            this.ribbonTabPage1.Controls.Add(this.btnCrop);
-            this.ribbonTabPage1.Controls.Add(this.btnCutOut);
-            this.ribbonTabPage1.Controls.Add(this.btnResize);
-            this.ribbonTabPage1.Controls.Add(this.btnCanvas);
-            this.ribbonTabPage1.Controls.Add(this.btnBorder);
-            this.ribbonTabPage1.Controls.Add(this.btnUndo);
-            this.ribbonTabPage1.Controls.Add(this.btnCopyImg);
-            this.ribbonTabPage1.Controls.Add(this.btnPublish);
-            this.ribbonTabPage1.Controls.Add(this.btnAI);
-            this.ribbonTabPage1.Controls.Add(this.btnPreviousImage);
-            this.ribbonTabPage1.Controls.Add(this.btnNextImage);
-            this.ribbonTabPage1.Controls.Add(this.btnSaveCopyExit);
-            this.ribbonTabPage1.Controls.Add(this.btnSaveAs);
-            this.ribbonTabPage1.Controls.Add(this.btnPrint);
-            this.ribbonTabPage1.Controls.Add(this.btnProperties);
-            this.ribbonTabPage1.Controls.Add(this.trkZoom);
-            this.ribbonTabPage1.Controls.Add(this.lbImgDim);
-            this.ribbonTabPage1.Controls.Add(this.pbLogo);
-            //
-            // pnlToolbar
-            //
+            this.ribbonTabPage1.MouseDown += new MouseEventHandler(this.PnlToolbar_MouseDown);
             this.pnlToolbar.Name = "pnlToolbar";
-            this.pnlToolbar.Dock = DockStyle.Top;
-            this.pnlToolbar.Height = 82;
+            this.pnlToolbar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            this.pnlToolbar.Bounds = new Rectangle(1, 69, 36, 760 - 28 - 69);
             this.pnlToolbar.Controls.Add(this.ribbonTabPage1);
             this.pnlToolbar.MouseDown += new MouseEventHandler(this.PnlToolbar_MouseDown);
-            this.ribbonTabPage1.MouseDown += new MouseEventHandler(this.PnlToolbar_MouseDown);
             //
             // properties panels
             //
             this.propertiesTopUserControl.Name = "propertiesTopUserControl";
-            this.propertiesTopUserControl.Dock = DockStyle.Top;
+            this.propertiesTopUserControl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.propertiesTopUserControl.Bounds = new Rectangle(37, 69, 1100 - 40, 76);
             this.propertiesTopUserControl.TextChanged += new EventHandler(this.PropertiesUserControl_TextChanged);
             this.propertiesTopUserControl.Close += new EventHandler(this.PropertiesUserControl_Close);
             this.propertiesTopUserControl.Leave += new EventHandler(this.FocusSaveIfPropertiesFocused);
             this.propertiesBottomUserControl.Name = "propertiesBottomUserControl";
-            this.propertiesBottomUserControl.Dock = DockStyle.Bottom;
+            this.propertiesBottomUserControl.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.propertiesBottomUserControl.Bounds = new Rectangle(37, 760 - 28 - 40, 1100 - 40, 40);
             this.propertiesBottomUserControl.TextChanged += new EventHandler(this.PropertiesUserControl_TextChanged);
             //
             // drawableCtrl: the canvas; the panel around it forwards presses and drags made beside the picture
@@ -406,7 +391,8 @@ namespace ImageEditor
             this.drawableCtrl.DragDrop += new DragEventHandler(this.DrawableCtrl_DragDrop);
             this.drawableCtrl.DragEnter += new DragEventHandler(this.DrawableCtrl_DragEnter);
             this.panelPicture.Name = "panelPicture";
-            this.panelPicture.Dock = DockStyle.Fill;
+            this.panelPicture.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.panelPicture.Bounds = new Rectangle(37, 69 + 76, 1100 - 40, 760 - 28 - 40 - 69 - 76);
             this.panelPicture.AutoScroll = true;
             this.panelPicture.AllowDrop = true;
             this.panelPicture.BackColor = Color.FromArgb(96, 96, 96);
@@ -474,9 +460,11 @@ namespace ImageEditor
             this.saveAndExitAllOpenedWindowsToolStripMenuItem.Name = "saveAndExitAllOpenedWindowsToolStripMenuItem";
             this.saveAndExitAllOpenedWindowsToolStripMenuItem.Click += new EventHandler(this.SaveAndExitAllOpenedWindowsToolStripMenuItem_Click);
             this.contextMenuToolbar.Name = "contextMenuToolbar";
-            this.contextMenuToolbar.Items.AddRange(new ToolStripItem[] { this.tsDisplayToTheRight });
+            this.contextMenuToolbar.Items.AddRange(new ToolStripItem[] { this.tsDisplayToTheRight, this.tsAbout });
             this.tsDisplayToTheRight.Name = "tsDisplayToTheRight";
             this.tsDisplayToTheRight.Click += new EventHandler(this.TsDisplayToTheRight_Click);
+            this.tsAbout.Name = "tsAbout";
+            this.tsAbout.Click += new EventHandler(this.BtnAbout_Click);
             this.contextMenuTools.Opening += new System.ComponentModel.CancelEventHandler(this.OnCopyMenuOpening);
             this.pnlToolbar.ContextMenuStrip = this.contextMenuToolbar;
             //
@@ -491,15 +479,20 @@ namespace ImageEditor
             this.AutoScaleDimensions = new SizeF(96F, 96F);
             this.AutoScaleMode = AutoScaleMode.Dpi;
             this.ClientSize = new Size(1100, 760);
-            this.MinimumSize = new Size(640, 400);
+            this.MinimumSize = new Size(1100, 560);
             this.KeyPreview = true;
             this.AllowDrop = true;
             this.Name = "ImageEditorForm";
             this.StartPosition = FormStartPosition.CenterScreen;
+            this.Controls.Add(this.btnHelp);
             this.Controls.Add(this.panelPicture);
             this.Controls.Add(this.propertiesBottomUserControl);
             this.Controls.Add(this.propertiesTopUserControl);
             this.Controls.Add(this.pnlToolbar);
+            this.Controls.AddRange(new Control[] { this.btnCrop, this.btnCutOut, this.btnResize, this.btnCanvas, this.btnBorder, this.btnUndo, this.btnCopyImg, this.btnPublish, this.btnAI });
+            this.Controls.AddRange(new Control[] { this.btnPreviousImage, this.btnNextImage, this.btnSaveCopyExit, this.btnSaveAs, this.btnPrint, this.btnProperties, this.pbLogo });
+            this.Controls.Add(this.trkZoom);
+            this.Controls.Add(this.lbImgDim);
             this.FormClosing += new FormClosingEventHandler(this.ImageEditorForm_FormClosing);
             this.KeyDown += new KeyEventHandler(this.ImageEditorForm_KeyDown);
             this.KeyUp += new KeyEventHandler(this.ImageEditorForm_KeyUp);
@@ -507,6 +500,16 @@ namespace ImageEditor
             this.DragDrop += new DragEventHandler(this.ImageEditorForm_DragDrop);
             this.DragEnter += new DragEventHandler(this.ImageEditorForm_DragEnter);
             this.Shown += new EventHandler(this.FocusSaveCopyExitButton);
+            //
+            // title bar: help beside the close button, at the right of the client width
+            //
+            this.TitleBarCloseButton.Location = new Point(1100 - 24, 3);
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnHelp.Location = new Point(1100 - 48, 3);
+            this.btnHelp.Size = new Size(21, 21);
+            this.btnHelp.TabStop = false;
+            this.btnHelp.Click += new EventHandler(this.BtnHelp_Click);
             this.contextMenuUndo.ResumeLayout(false);
             this.contextMenuSelection.ResumeLayout(false);
             this.contextMenuCopy.ResumeLayout(false);

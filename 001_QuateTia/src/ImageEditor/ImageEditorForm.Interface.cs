@@ -182,6 +182,8 @@ namespace ImageEditor
                 }
 
                 step = "6";
+                // The tool strip takes the side saved by "Display to the right"
+                MoveToolbar();
                 // Redimensionner l'application
                 RedimForm();
 

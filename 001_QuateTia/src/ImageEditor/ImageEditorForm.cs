@@ -138,6 +138,8 @@ namespace ImageEditor
         private Panel pnlToolbar;
         private ContextMenuStrip contextMenuToolbar;
         private ToolStripMenuItem tsDisplayToTheRight;
+        private ToolStripMenuItem tsAbout;
+        private XTitleBarHelpButton btnHelp;
         private CancellationTokenSource busyCancellation;
         private ToolStripMenuItem contextRenumber;
         private bool isImageSelecting;
