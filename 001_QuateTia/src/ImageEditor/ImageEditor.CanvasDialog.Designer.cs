@@ -1,5 +1,5 @@
-// Designer part of CanvasDialog: creates the controls its code uses, laid out plainly in one column,
-// and wires the handlers its code defines.
+// Designer part of CanvasDialog: creates the controls its code uses, in the groups its code enables
+// together (size mode, fixed size, anchor, background colour), and wires the handlers its code defines.
 namespace ImageEditor
 {
     using System;
@@ -49,242 +49,154 @@ namespace ImageEditor
             this.lbCurrentSize = new Label();
             this.lblCurrentSize = new Label();
             this.errorProvider = new ErrorProvider(this.components);
+            this.panelSizeMode.SuspendLayout();
+            this.panelManualSize.SuspendLayout();
+            this.panelAnchor.SuspendLayout();
+            this.panelBkgColor.SuspendLayout();
             this.SuspendLayout();
             //
-            // panelBkgColor
-            //
-            this.panelBkgColor.Name = "panelBkgColor";
-            this.panelBkgColor.Location = new System.Drawing.Point(12, 12);
-            this.panelBkgColor.Size = new System.Drawing.Size(236, 80);
-            this.panelBkgColor.TabIndex = 0;
-            //
-            // btnBackColor
-            //
-            this.btnBackColor.Name = "btnBackColor";
-            this.btnBackColor.Location = new System.Drawing.Point(12, 98);
-            this.btnBackColor.Size = new System.Drawing.Size(110, 28);
-            this.btnBackColor.TabIndex = 1;
-            //
-            // lblCanvasColor
-            //
-            this.lblCanvasColor.Name = "lblCanvasColor";
-            this.lblCanvasColor.Location = new System.Drawing.Point(12, 132);
-            this.lblCanvasColor.AutoSize = true;
-            this.lblCanvasColor.TabIndex = 2;
-            //
-            // rbTransparentBkg
-            //
-            this.rbTransparentBkg.Name = "rbTransparentBkg";
-            this.rbTransparentBkg.Location = new System.Drawing.Point(12, 156);
-            this.rbTransparentBkg.Size = new System.Drawing.Size(220, 22);
-            this.rbTransparentBkg.TabIndex = 3;
-            //
-            // rbColorBkg
-            //
-            this.rbColorBkg.Name = "rbColorBkg";
-            this.rbColorBkg.Location = new System.Drawing.Point(12, 184);
-            this.rbColorBkg.Size = new System.Drawing.Size(220, 22);
-            this.rbColorBkg.TabIndex = 4;
-            //
-            // panelAnchor
-            //
-            this.panelAnchor.Name = "panelAnchor";
-            this.panelAnchor.Location = new System.Drawing.Point(12, 212);
-            this.panelAnchor.Size = new System.Drawing.Size(236, 80);
-            this.panelAnchor.TabIndex = 5;
-            //
-            // btnSW
-            //
-            this.btnSW.Name = "btnSW";
-            this.btnSW.Location = new System.Drawing.Point(12, 298);
-            this.btnSW.Size = new System.Drawing.Size(110, 28);
-            this.btnSW.TabIndex = 6;
-            //
-            // btnS
-            //
-            this.btnS.Name = "btnS";
-            this.btnS.Location = new System.Drawing.Point(12, 332);
-            this.btnS.Size = new System.Drawing.Size(110, 28);
-            this.btnS.TabIndex = 7;
-            //
-            // btnSE
-            //
-            this.btnSE.Name = "btnSE";
-            this.btnSE.Location = new System.Drawing.Point(12, 366);
-            this.btnSE.Size = new System.Drawing.Size(110, 28);
-            this.btnSE.TabIndex = 8;
-            //
-            // btnE
-            //
-            this.btnE.Name = "btnE";
-            this.btnE.Location = new System.Drawing.Point(12, 400);
-            this.btnE.Size = new System.Drawing.Size(110, 28);
-            this.btnE.TabIndex = 9;
-            //
-            // btnNE
-            //
-            this.btnNE.Name = "btnNE";
-            this.btnNE.Location = new System.Drawing.Point(12, 434);
-            this.btnNE.Size = new System.Drawing.Size(110, 28);
-            this.btnNE.TabIndex = 10;
-            //
-            // btnCenter
-            //
-            this.btnCenter.Name = "btnCenter";
-            this.btnCenter.Location = new System.Drawing.Point(12, 468);
-            this.btnCenter.Size = new System.Drawing.Size(110, 28);
-            this.btnCenter.TabIndex = 11;
-            //
-            // btnW
-            //
-            this.btnW.Name = "btnW";
-            this.btnW.Location = new System.Drawing.Point(12, 502);
-            this.btnW.Size = new System.Drawing.Size(110, 28);
-            this.btnW.TabIndex = 12;
-            //
-            // btnN
-            //
-            this.btnN.Name = "btnN";
-            this.btnN.Location = new System.Drawing.Point(12, 536);
-            this.btnN.Size = new System.Drawing.Size(110, 28);
-            this.btnN.TabIndex = 13;
-            //
-            // btnNW
-            //
-            this.btnNW.Name = "btnNW";
-            this.btnNW.Location = new System.Drawing.Point(12, 570);
-            this.btnNW.Size = new System.Drawing.Size(110, 28);
-            this.btnNW.TabIndex = 14;
-            //
-            // btnCancel
-            //
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Location = new System.Drawing.Point(12, 604);
-            this.btnCancel.Size = new System.Drawing.Size(110, 28);
-            this.btnCancel.TabIndex = 15;
-            //
-            // btnOk
-            //
-            this.btnOk.Name = "btnOk";
-            this.btnOk.Location = new System.Drawing.Point(12, 638);
-            this.btnOk.Size = new System.Drawing.Size(110, 28);
-            this.btnOk.TabIndex = 16;
-            //
-            // lblAnchor
-            //
-            this.lblAnchor.Name = "lblAnchor";
-            this.lblAnchor.Location = new System.Drawing.Point(12, 672);
-            this.lblAnchor.AutoSize = true;
-            this.lblAnchor.TabIndex = 17;
-            //
-            // panelManualSize
-            //
-            this.panelManualSize.Name = "panelManualSize";
-            this.panelManualSize.Location = new System.Drawing.Point(12, 696);
-            this.panelManualSize.Size = new System.Drawing.Size(236, 80);
-            this.panelManualSize.TabIndex = 18;
-            //
-            // lblResize
-            //
-            this.lblResize.Name = "lblResize";
-            this.lblResize.Location = new System.Drawing.Point(12, 782);
-            this.lblResize.AutoSize = true;
-            this.lblResize.TabIndex = 19;
-            //
-            // txtWidth
-            //
-            this.txtWidth.Name = "txtWidth";
-            this.txtWidth.Location = new System.Drawing.Point(12, 806);
-            this.txtWidth.Size = new System.Drawing.Size(220, 23);
-            this.txtWidth.TabIndex = 20;
-            //
-            // label1
-            //
-            this.label1.Name = "label1";
-            this.label1.Location = new System.Drawing.Point(12, 835);
-            this.label1.AutoSize = true;
-            this.label1.TabIndex = 21;
-            //
-            // rbWidthAndHeight
-            //
-            this.rbWidthAndHeight.Name = "rbWidthAndHeight";
-            this.rbWidthAndHeight.Location = new System.Drawing.Point(12, 859);
-            this.rbWidthAndHeight.Size = new System.Drawing.Size(220, 22);
-            this.rbWidthAndHeight.TabIndex = 22;
-            //
-            // cbPourcentage
-            //
-            this.cbPourcentage.Name = "cbPourcentage";
-            this.cbPourcentage.Location = new System.Drawing.Point(12, 887);
-            this.cbPourcentage.Size = new System.Drawing.Size(220, 23);
-            this.cbPourcentage.TabIndex = 23;
-            //
-            // rbPercentage
-            //
-            this.rbPercentage.Name = "rbPercentage";
-            this.rbPercentage.Location = new System.Drawing.Point(12, 916);
-            this.rbPercentage.Size = new System.Drawing.Size(220, 22);
-            this.rbPercentage.TabIndex = 24;
-            //
-            // lbPourcentage
-            //
-            this.lbPourcentage.Name = "lbPourcentage";
-            this.lbPourcentage.Location = new System.Drawing.Point(12, 944);
-            this.lbPourcentage.AutoSize = true;
-            this.lbPourcentage.TabIndex = 25;
-            //
-            // txtHeight
-            //
-            this.txtHeight.Name = "txtHeight";
-            this.txtHeight.Location = new System.Drawing.Point(12, 968);
-            this.txtHeight.Size = new System.Drawing.Size(220, 23);
-            this.txtHeight.TabIndex = 26;
-            //
-            // panelSizeMode
-            //
-            this.panelSizeMode.Name = "panelSizeMode";
-            this.panelSizeMode.Location = new System.Drawing.Point(12, 997);
-            this.panelSizeMode.Size = new System.Drawing.Size(236, 80);
-            this.panelSizeMode.TabIndex = 27;
-            //
-            // rbFixedSize
-            //
-            this.rbFixedSize.Name = "rbFixedSize";
-            this.rbFixedSize.Location = new System.Drawing.Point(12, 1083);
-            this.rbFixedSize.Size = new System.Drawing.Size(220, 22);
-            this.rbFixedSize.TabIndex = 28;
-            //
-            // rbAutoSize
-            //
-            this.rbAutoSize.Name = "rbAutoSize";
-            this.rbAutoSize.Location = new System.Drawing.Point(12, 1111);
-            this.rbAutoSize.Size = new System.Drawing.Size(220, 22);
-            this.rbAutoSize.TabIndex = 29;
-            //
-            // lblReSizeMode
-            //
-            this.lblReSizeMode.Name = "lblReSizeMode";
-            this.lblReSizeMode.Location = new System.Drawing.Point(12, 1139);
-            this.lblReSizeMode.AutoSize = true;
-            this.lblReSizeMode.TabIndex = 30;
-            //
-            // lbCurrentSize
-            //
-            this.lbCurrentSize.Name = "lbCurrentSize";
-            this.lbCurrentSize.Location = new System.Drawing.Point(12, 1163);
-            this.lbCurrentSize.AutoSize = true;
-            this.lbCurrentSize.TabIndex = 31;
-            //
-            // lblCurrentSize
+            // current size
             //
             this.lblCurrentSize.Name = "lblCurrentSize";
-            this.lblCurrentSize.Location = new System.Drawing.Point(12, 1187);
+            this.lblCurrentSize.Location = new System.Drawing.Point(12, 36);
             this.lblCurrentSize.AutoSize = true;
-            this.lblCurrentSize.TabIndex = 32;
+            this.lblCurrentSize.TabIndex = 0;
+            this.lbCurrentSize.Name = "lbCurrentSize";
+            this.lbCurrentSize.Location = new System.Drawing.Point(220, 36);
+            this.lbCurrentSize.AutoSize = true;
+            this.lbCurrentSize.TabIndex = 1;
+            //
+            // panelSizeMode: automatic or fixed size
+            //
+            this.lblReSizeMode.Name = "lblReSizeMode";
+            this.lblReSizeMode.Location = new System.Drawing.Point(0, 0);
+            this.lblReSizeMode.AutoSize = true;
+            this.rbAutoSize.Name = "rbAutoSize";
+            this.rbAutoSize.Location = new System.Drawing.Point(10, 22);
+            this.rbAutoSize.Size = new System.Drawing.Size(190, 22);
+            this.rbAutoSize.TabIndex = 0;
+            this.rbFixedSize.Name = "rbFixedSize";
+            this.rbFixedSize.Location = new System.Drawing.Point(208, 22);
+            this.rbFixedSize.Size = new System.Drawing.Size(200, 22);
+            this.rbFixedSize.TabIndex = 1;
+            this.panelSizeMode.Name = "panelSizeMode";
+            this.panelSizeMode.Location = new System.Drawing.Point(12, 60);
+            this.panelSizeMode.Size = new System.Drawing.Size(416, 48);
+            this.panelSizeMode.TabIndex = 2;
+            this.panelSizeMode.Controls.Add(this.lblReSizeMode);
+            this.panelSizeMode.Controls.Add(this.rbAutoSize);
+            this.panelSizeMode.Controls.Add(this.rbFixedSize);
+            //
+            // panelManualSize: the fixed size, as a percentage or as width x height
+            //
+            this.lblResize.Name = "lblResize";
+            this.lblResize.Location = new System.Drawing.Point(0, 0);
+            this.lblResize.AutoSize = true;
+            this.rbPercentage.Name = "rbPercentage";
+            this.rbPercentage.Location = new System.Drawing.Point(10, 22);
+            this.rbPercentage.Size = new System.Drawing.Size(150, 22);
+            this.rbPercentage.TabIndex = 0;
+            this.cbPourcentage.Name = "cbPourcentage";
+            this.cbPourcentage.Location = new System.Drawing.Point(170, 22);
+            this.cbPourcentage.Size = new System.Drawing.Size(90, 23);
+            this.cbPourcentage.Items.AddRange(new object[] { "50 %", "75 %", "125 %", "150 %", "200 %" });
+            this.cbPourcentage.TabIndex = 1;
+            this.lbPourcentage.Name = "lbPourcentage";
+            this.lbPourcentage.Location = new System.Drawing.Point(270, 25);
+            this.lbPourcentage.AutoSize = true;
+            this.rbWidthAndHeight.Name = "rbWidthAndHeight";
+            this.rbWidthAndHeight.Location = new System.Drawing.Point(10, 54);
+            this.rbWidthAndHeight.Size = new System.Drawing.Size(150, 22);
+            this.rbWidthAndHeight.TabIndex = 2;
+            this.txtWidth.Name = "txtWidth";
+            this.txtWidth.Location = new System.Drawing.Point(170, 54);
+            this.txtWidth.Size = new System.Drawing.Size(60, 23);
+            this.txtWidth.TabIndex = 3;
+            this.label1.Name = "label1";
+            this.label1.Location = new System.Drawing.Point(236, 57);
+            this.label1.AutoSize = true;
+            this.label1.Text = "x";
+            this.txtHeight.Name = "txtHeight";
+            this.txtHeight.Location = new System.Drawing.Point(252, 54);
+            this.txtHeight.Size = new System.Drawing.Size(60, 23);
+            this.txtHeight.TabIndex = 4;
+            this.panelManualSize.Name = "panelManualSize";
+            this.panelManualSize.Location = new System.Drawing.Point(12, 114);
+            this.panelManualSize.Size = new System.Drawing.Size(416, 84);
+            this.panelManualSize.TabIndex = 3;
+            this.panelManualSize.Controls.Add(this.lblResize);
+            this.panelManualSize.Controls.Add(this.rbPercentage);
+            this.panelManualSize.Controls.Add(this.cbPourcentage);
+            this.panelManualSize.Controls.Add(this.lbPourcentage);
+            this.panelManualSize.Controls.Add(this.rbWidthAndHeight);
+            this.panelManualSize.Controls.Add(this.txtWidth);
+            this.panelManualSize.Controls.Add(this.label1);
+            this.panelManualSize.Controls.Add(this.txtHeight);
+            //
+            // panelAnchor: where the picture stays in a fixed-size canvas, nine buttons in a square
+            //
+            this.lblAnchor.Name = "lblAnchor";
+            this.lblAnchor.Location = new System.Drawing.Point(0, 0);
+            this.lblAnchor.AutoSize = true;
+            XButton[] anchorButtons = { this.btnNW, this.btnN, this.btnNE, this.btnW, this.btnCenter, this.btnE, this.btnSW, this.btnS, this.btnSE };
+            string[] anchorNames = { "btnNW", "btnN", "btnNE", "btnW", "btnCenter", "btnE", "btnSW", "btnS", "btnSE" };
+            string[] anchorArrows = { "\u2196", "\u2191", "\u2197", "\u2190", "\u2022", "\u2192", "\u2199", "\u2193", "\u2198" };
+            for (int i = 0; i < anchorButtons.Length; i++)
+            {
+                anchorButtons[i].Name = anchorNames[i];
+                anchorButtons[i].Text = anchorArrows[i];
+                anchorButtons[i].Location = new System.Drawing.Point(10 + i % 3 * 32, 22 + i / 3 * 32);
+                anchorButtons[i].Size = new System.Drawing.Size(30, 30);
+                anchorButtons[i].TabIndex = i;
+                this.panelAnchor.Controls.Add(anchorButtons[i]);
+            }
+            this.panelAnchor.Name = "panelAnchor";
+            this.panelAnchor.Location = new System.Drawing.Point(12, 204);
+            this.panelAnchor.Size = new System.Drawing.Size(416, 120);
+            this.panelAnchor.TabIndex = 4;
+            this.panelAnchor.Controls.Add(this.lblAnchor);
+            //
+            // panelBkgColor: the colour of the added margins
+            //
+            this.lblCanvasColor.Name = "lblCanvasColor";
+            this.lblCanvasColor.Location = new System.Drawing.Point(0, 0);
+            this.lblCanvasColor.AutoSize = true;
+            this.rbTransparentBkg.Name = "rbTransparentBkg";
+            this.rbTransparentBkg.Location = new System.Drawing.Point(10, 22);
+            this.rbTransparentBkg.Size = new System.Drawing.Size(190, 22);
+            this.rbTransparentBkg.TabIndex = 0;
+            this.rbColorBkg.Name = "rbColorBkg";
+            this.rbColorBkg.Location = new System.Drawing.Point(10, 50);
+            this.rbColorBkg.Size = new System.Drawing.Size(120, 22);
+            this.rbColorBkg.TabIndex = 1;
+            this.btnBackColor.Name = "btnBackColor";
+            this.btnBackColor.Location = new System.Drawing.Point(140, 47);
+            this.btnBackColor.Size = new System.Drawing.Size(110, 28);
+            this.btnBackColor.Enabled = false;
+            this.btnBackColor.TabIndex = 2;
+            this.panelBkgColor.Name = "panelBkgColor";
+            this.panelBkgColor.Location = new System.Drawing.Point(12, 330);
+            this.panelBkgColor.Size = new System.Drawing.Size(416, 80);
+            this.panelBkgColor.TabIndex = 5;
+            this.panelBkgColor.Controls.Add(this.lblCanvasColor);
+            this.panelBkgColor.Controls.Add(this.rbTransparentBkg);
+            this.panelBkgColor.Controls.Add(this.rbColorBkg);
+            this.panelBkgColor.Controls.Add(this.btnBackColor);
+            //
+            // OK and Cancel
+            //
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Location = new System.Drawing.Point(234, 422);
+            this.btnOk.Size = new System.Drawing.Size(94, 28);
+            this.btnOk.TabIndex = 6;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Location = new System.Drawing.Point(334, 422);
+            this.btnCancel.Size = new System.Drawing.Size(94, 28);
+            this.btnCancel.TabIndex = 7;
             //
             // handlers
             //
-            foreach (Control anchorButton in new Control[] { this.btnNW, this.btnN, this.btnNE, this.btnW, this.btnCenter, this.btnE, this.btnSW, this.btnS, this.btnSE })
+            foreach (Control anchorButton in anchorButtons)
             {
                 anchorButton.Click += this.OnAnchorButtonClick;
             }
@@ -310,41 +222,21 @@ namespace ImageEditor
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 1217);
+            this.ClientSize = new System.Drawing.Size(440, 462);
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Controls.Add(this.lblCurrentSize);
             this.Controls.Add(this.lbCurrentSize);
-            this.Controls.Add(this.lblReSizeMode);
-            this.Controls.Add(this.rbAutoSize);
-            this.Controls.Add(this.rbFixedSize);
             this.Controls.Add(this.panelSizeMode);
-            this.Controls.Add(this.txtHeight);
-            this.Controls.Add(this.lbPourcentage);
-            this.Controls.Add(this.rbPercentage);
-            this.Controls.Add(this.cbPourcentage);
-            this.Controls.Add(this.rbWidthAndHeight);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtWidth);
-            this.Controls.Add(this.lblResize);
             this.Controls.Add(this.panelManualSize);
-            this.Controls.Add(this.lblAnchor);
+            this.Controls.Add(this.panelAnchor);
+            this.Controls.Add(this.panelBkgColor);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnNW);
-            this.Controls.Add(this.btnN);
-            this.Controls.Add(this.btnW);
-            this.Controls.Add(this.btnCenter);
-            this.Controls.Add(this.btnNE);
-            this.Controls.Add(this.btnE);
-            this.Controls.Add(this.btnSE);
-            this.Controls.Add(this.btnS);
-            this.Controls.Add(this.btnSW);
-            this.Controls.Add(this.panelAnchor);
-            this.Controls.Add(this.rbColorBkg);
-            this.Controls.Add(this.rbTransparentBkg);
-            this.Controls.Add(this.lblCanvasColor);
-            this.Controls.Add(this.btnBackColor);
-            this.Controls.Add(this.panelBkgColor);
             this.Name = "CanvasDialog";
+            this.panelSizeMode.ResumeLayout(false);
+            this.panelManualSize.ResumeLayout(false);
+            this.panelAnchor.ResumeLayout(false);
+            this.panelBkgColor.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

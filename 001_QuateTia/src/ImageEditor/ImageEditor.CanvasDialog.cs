@@ -265,7 +265,10 @@ namespace ImageEditor
 
 		private void OnAutoSizeCheckedChanged(object sender, EventArgs e)
 		{
-			this.settings.ResizeMode = CanvasResizeType.Automatic;
+			if (this.rbAutoSize.Checked)
+			{
+				this.settings.ResizeMode = CanvasResizeType.Automatic;
+			}
 			// The size and anchor panels are editable only while fixed size is checked.
 			this.panelManualSize.Enabled = this.rbFixedSize.Checked;
 			this.panelAnchor.Enabled = this.rbFixedSize.Checked;
@@ -273,7 +276,10 @@ namespace ImageEditor
 
 		private void OnFixedSizeCheckedChanged(object sender, EventArgs e)
 		{
-			this.settings.ResizeMode = CanvasResizeType.Manual;
+			if (this.rbFixedSize.Checked)
+			{
+				this.settings.ResizeMode = CanvasResizeType.Manual;
+			}
 			this.panelManualSize.Enabled = this.rbFixedSize.Checked;
 			this.panelAnchor.Enabled = this.rbFixedSize.Checked;
 		}

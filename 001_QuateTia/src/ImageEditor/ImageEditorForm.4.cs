@@ -866,15 +866,16 @@ namespace ImageEditor
                 LicenseManager2.Tracker.TrackEvent("Editor", "Rotate", left.ToString());
 
                 FullRefresh("Rotate", true);
-                // The restore point is taken before rotating, so undo returns to the unrotated
-                // image. left rotates by -90 degrees and right by 90, with transparent fill.
-                CreateRestorePoint(true);
                 step = "2";
+                // left rotates by -90 degrees and right by 90, with transparent fill.
                 Bitmap subBitmap = ImageHelper.RotateCenter(effectsBaseImage, left ? -90 : 90, Color.Transparent);
                 step = "3";
                 SetNewImage(subBitmap, true, true);
                 step = "4";
                 isModified = true;
+                // As after every other action, the restore point holds the rotated image: undo
+                // returns to the one before, redo comes back to this one.
+                CreateRestorePoint(true);
 
             }
             catch (Exception ex)
