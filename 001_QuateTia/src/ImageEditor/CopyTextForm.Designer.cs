@@ -1,5 +1,5 @@
-// Designer part of CopyTextForm: creates the controls its code uses, laid out plainly in one column,
-// and wires the handlers its code defines.
+// Designer part of CopyTextForm: creates the controls its code uses (the text above; language, line
+// breaks, translate and the two copy-and-close buttons below) and wires the handlers its code defines.
 namespace ImageEditor
 {
     using System;
@@ -27,74 +27,91 @@ namespace ImageEditor
             this.tsConfigure = new ToolStripMenuItem();
             this.btnFormat = new XButton();
             this.toolTip1 = new ToolTip(this.components);
+            this.translateContextMenuStrip.SuspendLayout();
             this.SuspendLayout();
             //
-            // txtResult
+            // txtResult: the recognised text, one line a line of the picture
             //
             this.txtResult.Name = "txtResult";
-            this.txtResult.Location = new System.Drawing.Point(12, 12);
-            this.txtResult.Size = new System.Drawing.Size(220, 23);
+            this.txtResult.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.txtResult.Location = new System.Drawing.Point(12, 36);
+            this.txtResult.Size = new System.Drawing.Size(576, 280);
+            this.txtResult.Multiline = true;
+            this.txtResult.ScrollBars = ScrollBars.Both;
+            this.txtResult.WordWrap = false;
             this.txtResult.TabIndex = 0;
             this.txtResult.KeyDown += this.txtResult_KeyDown;
             this.txtResult.MouseWheel += this.TxtResult_MouseWheel;
             //
-            // btnCopyAll
-            //
-            this.btnCopyAll.Name = "btnCopyAll";
-            this.btnCopyAll.Location = new System.Drawing.Point(12, 41);
-            this.btnCopyAll.Size = new System.Drawing.Size(110, 28);
-            this.btnCopyAll.TabIndex = 1;
-            //
-            // lblLanguages
+            // lblLanguages, cbLanguages: the OCR language (choosing another runs OCR again)
             //
             this.lblLanguages.Name = "lblLanguages";
-            this.lblLanguages.Location = new System.Drawing.Point(12, 75);
+            this.lblLanguages.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.lblLanguages.Location = new System.Drawing.Point(12, 331);
             this.lblLanguages.AutoSize = true;
-            this.lblLanguages.TabIndex = 2;
-            //
-            // btnCopySelection
-            //
-            this.btnCopySelection.Name = "btnCopySelection";
-            this.btnCopySelection.Location = new System.Drawing.Point(12, 99);
-            this.btnCopySelection.Size = new System.Drawing.Size(110, 28);
-            this.btnCopySelection.TabIndex = 3;
-            //
-            // cbLanguages
-            //
             this.cbLanguages.Name = "cbLanguages";
-            this.cbLanguages.Location = new System.Drawing.Point(12, 133);
-            this.cbLanguages.Size = new System.Drawing.Size(220, 23);
-            this.cbLanguages.TabIndex = 4;
+            this.cbLanguages.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.cbLanguages.Location = new System.Drawing.Point(100, 327);
+            this.cbLanguages.Size = new System.Drawing.Size(120, 23);
+            this.cbLanguages.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbLanguages.TabIndex = 1;
             //
-            // btnTranslate
-            //
-            this.btnTranslate.Name = "btnTranslate";
-            this.btnTranslate.Location = new System.Drawing.Point(12, 162);
-            this.btnTranslate.Size = new System.Drawing.Size(110, 28);
-            this.btnTranslate.TabIndex = 5;
-            this.btnTranslate.Click += this.BtnTranslate_Click;
-            //
-            // btnFormat
+            // btnFormat: removes the line breaks
             //
             this.btnFormat.Name = "btnFormat";
-            this.btnFormat.Location = new System.Drawing.Point(12, 196);
-            this.btnFormat.Size = new System.Drawing.Size(110, 28);
-            this.btnFormat.TabIndex = 6;
+            this.btnFormat.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnFormat.Location = new System.Drawing.Point(228, 324);
+            this.btnFormat.Size = new System.Drawing.Size(32, 28);
+            this.btnFormat.Text = "\u00B6";
+            this.btnFormat.TabIndex = 2;
             this.btnFormat.Click += this.BtnFormat_Click;
+            //
+            // btnTranslate, with Configure on its context menu
+            //
+            this.btnTranslate.Name = "btnTranslate";
+            this.btnTranslate.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnTranslate.Location = new System.Drawing.Point(266, 324);
+            this.btnTranslate.Size = new System.Drawing.Size(170, 28);
+            this.btnTranslate.TabIndex = 3;
+            this.btnTranslate.ContextMenuStrip = this.translateContextMenuStrip;
+            this.btnTranslate.Click += this.BtnTranslate_Click;
+            this.translateContextMenuStrip.Name = "translateContextMenuStrip";
+            this.translateContextMenuStrip.Items.AddRange(new ToolStripItem[] { this.tsConfigure });
+            this.tsConfigure.Name = "tsConfigure";
+            this.tsConfigure.Click += this.TsConfigure_Click;
+            //
+            // btnCopySelection, btnCopyAll: copy and close
+            //
+            this.btnCopySelection.Name = "btnCopySelection";
+            this.btnCopySelection.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnCopySelection.Location = new System.Drawing.Point(288, 362);
+            this.btnCopySelection.Size = new System.Drawing.Size(148, 28);
+            this.btnCopySelection.TabIndex = 4;
+            this.btnCopySelection.DialogResult = DialogResult.OK;
+            this.btnCopySelection.Click += this.BtnCopySelectionClose_Click;
+            this.btnCopyAll.Name = "btnCopyAll";
+            this.btnCopyAll.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnCopyAll.Location = new System.Drawing.Point(440, 362);
+            this.btnCopyAll.Size = new System.Drawing.Size(148, 28);
+            this.btnCopyAll.TabIndex = 5;
+            this.btnCopyAll.DialogResult = DialogResult.OK;
+            this.btnCopyAll.Click += this.BtnCopyAllClose_Click;
             //
             // CopyTextForm
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 236);
+            this.ClientSize = new System.Drawing.Size(600, 402);
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Controls.Add(this.txtResult);
+            this.Controls.Add(this.lblLanguages);
+            this.Controls.Add(this.cbLanguages);
             this.Controls.Add(this.btnFormat);
             this.Controls.Add(this.btnTranslate);
-            this.Controls.Add(this.cbLanguages);
             this.Controls.Add(this.btnCopySelection);
-            this.Controls.Add(this.lblLanguages);
             this.Controls.Add(this.btnCopyAll);
-            this.Controls.Add(this.txtResult);
             this.Name = "CopyTextForm";
+            this.translateContextMenuStrip.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
