@@ -319,13 +319,27 @@ namespace ImageEditor
 					   p.Id != current.processId
 					   // Same session (no need to check for other users process)
 					   && p.SessionId == current.sessionId
-					   && (
+				   let name = GetProcessName(p)
+				   where
 							// Same process name
-							p.ProcessName.ToLower().Contains(current.processName) ||
+							name.Contains(current.processName) ||
 							// Same process name (normalized)
-							p.ProcessName.ToLower().Contains(current.normalProcessName)
-						)
+							name.Contains(current.normalProcessName)
 				   select p;
+		}
+
+		// Under Mono the name of a listed process is read when asked for, and throws once that process has ended
+		// (as the program that starts an update does); such a process is no other instance.
+		static string GetProcessName(Process process)
+		{
+			try
+			{
+				return process.ProcessName.ToLower();
+			}
+			catch (InvalidOperationException)
+			{
+				return string.Empty;
+			}
 		}
 
 		public static bool CanConnect(string url, ProxySettings proxySettings = null)
