@@ -101,7 +101,6 @@ class Handler(BaseHTTPRequestHandler):
         if host not in HOSTS:
             return self.answer(502, 'No network: the stand-in serves only the vendor hosts.\n')
         if path.startswith('/api/v1/license'):
-            self.save('licence', body, '.txt')
             return self.answer(403, 'The licence server refuses this key.\n')
         if method == 'GET' and path == '/api/v1/ping':
             return self.answer(200, 'PONG')
