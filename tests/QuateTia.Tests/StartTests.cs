@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.IO.Pipes;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ImageEditor;
 using QuateTia.RalreTro;
@@ -173,6 +175,39 @@ namespace QuateTia.Tests
             {
                 XLogger.LogFilePath = old;
                 File.Delete(path);
+            }
+        }
+
+        // A client that leaves before its reply must not end the listening of the api pipe.
+        [Fact]
+        public void ThePipeServerGoesOnAfterAClientLeftBeforeItsReply()
+        {
+            string name = "start_tests_" + Guid.NewGuid().ToString("N");
+            using (var clientGone = new ManualResetEventSlim())
+            using (var server = new XNamedPipeServer(name, true))
+            {
+                server.Listen(false, (byte[] data, out byte[] response) =>
+                {
+                    clientGone.Wait(5000);
+                    response = data;
+                    return true;
+                }, null);
+                using (var first = new NamedPipeClientStream(".", name, PipeDirection.InOut))
+                {
+                    first.Connect(3000);
+                    // One request frame (kind 1, length 1, payload) as XPipeBase writes it.
+                    first.Write(new byte[] { 1, 1, 0, 0, 0, 7 }, 0, 6);
+                    first.Flush();
+                }
+                clientGone.Set();
+                using (var second = new XNamedPipeClient(name, true))
+                {
+                    second.Connect(3000);
+                    Task<byte[]> reply = Task.Run(() => second.Write(new byte[] { 8 }));
+
+                    Assert.True(reply.Wait(5000), "the server stopped listening");
+                    Assert.Equal(new byte[] { 8 }, reply.Result);
+                }
             }
         }
     }

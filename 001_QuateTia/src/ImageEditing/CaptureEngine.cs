@@ -76,6 +76,15 @@ namespace ImageEditing
                             return null;
                         }
 
+                        if (result.ScrollDownClicked)
+                        {
+                            // The scroll-down arrow: the region goes to the scrolling capture once
+                            // this capture has ended.
+                            System.Drawing.Rectangle region = ScreenRectHelper.ToDrawingRectangle(result.DesktopSelectedBounds);
+                            App.Instance.Workspace.BeginInvoke(new Action(() => App.Instance.Workspace.Capture.DoVideoOrScreenshot(false, CaptureType.ScreenshotAutoscroll, region, null)));
+                            return new CaptureResult(OutputType.CommandResult, "scrolling");
+                        }
+
                         currentStep = "6";
                         // The image-relative bounds crop the captured image. The desktop bounds
                         // become the result's Rect and the area recorded in the window context.

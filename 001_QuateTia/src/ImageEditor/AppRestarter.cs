@@ -33,6 +33,17 @@ namespace ImageEditor
         private const int _startupCheckDelay = 2000;
 
         /// <summary>
+        /// Starts the restart timer: the application restarts after 2 hours.
+        /// </summary>
+        public static void Start()
+        {
+            Cancel();
+            timer = new System.Windows.Forms.Timer { Interval = _timerDuration };
+            timer.Tick += Timer_Tick;
+            timer.Start();
+        }
+
+        /// <summary>
         /// Stops and drops the restart timer, if one runs.
         /// </summary>
         public static void Cancel()

@@ -421,7 +421,9 @@ namespace ImageEditor
 					text = "4";
 					logger.Info("GetImageWithElements", 1, "this.ImageWithoutElement.Width", ImageWithoutElement.Width, "this.ImageWithoutElement.Height", ImageWithoutElement.Height, "this.ImageWithoutElement.PixelFormat", ImageWithoutElement.PixelFormat);
 					imageWithElements = new Bitmap(ImageWithoutElement.Width, ImageWithoutElement.Height, ImageWithoutElement.PixelFormat);
-					imageWithElements.SetResolution(ImageWithoutElement.HorizontalResolution, ImageWithoutElement.VerticalResolution);
+					// libgdiplus may report no resolution (0), which SetResolution refuses.
+					if (ImageWithoutElement.HorizontalResolution > 0)
+						imageWithElements.SetResolution(ImageWithoutElement.HorizontalResolution, ImageWithoutElement.VerticalResolution);
 				}
 				text = "5";
 				using (Graphics graphics = Graphics.FromImage(imageWithElements))
@@ -472,7 +474,8 @@ namespace ImageEditor
 			{
 				imageWithElements?.Dispose();
 				imageWithElements = new Bitmap(ImageWithoutElement.Width, ImageWithoutElement.Height, ImageWithoutElement.PixelFormat);
-				imageWithElements.SetResolution(ImageWithoutElement.HorizontalResolution, ImageWithoutElement.VerticalResolution);
+				if (ImageWithoutElement.HorizontalResolution > 0)
+					imageWithElements.SetResolution(ImageWithoutElement.HorizontalResolution, ImageWithoutElement.VerticalResolution);
 			}
 			using (Graphics graphics = Graphics.FromImage(imageWithElements))
 			{

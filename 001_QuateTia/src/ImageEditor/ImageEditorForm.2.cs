@@ -148,7 +148,8 @@ namespace ImageEditor {
             this.effectsBaseImage = new Bitmap(this.originalImage.Width, this.originalImage.Height, this.originalImage.PixelFormat);
             this.effectsBaseImage.SetResolution(this.originalImage.HorizontalResolution, this.originalImage.VerticalResolution);
             foreach (PropertyItem item in img.PropertyItems)
-                this.effectsBaseImage.SetPropertyItem(item);
+                try { this.effectsBaseImage.SetPropertyItem(item); }
+                catch (NotSupportedException) { /* libgdiplus keeps no property on a bitmap in memory */ }
 
             this.drawableCtrl.Image = this.originalImage;
             this.drawableCtrl.Bounds = new Rectangle(0, 0, this.originalImage.Width, this.originalImage.Height);

@@ -1605,6 +1605,8 @@ pixelFormat = imageSource.PixelFormat;
  {
  body = new Bitmap(imageSource.Width, imageSource.Height, pixelFormat.Value);
  step = string.Format("2. {0}x{1}", body.Width, body.Height);
+ // libgdiplus may report no resolution (0), which SetResolution refuses.
+ if (imageSource.HorizontalResolution > 0)
  body.SetResolution(imageSource.HorizontalResolution, imageSource.VerticalResolution);
  step = string.Format("3. {0}x{1}", body.Width, body.Height);
  using (Graphics g = Graphics.FromImage(body))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -211,7 +212,7 @@ namespace ImageEditor
                 string assemblyTitle = AppInfo.Title.ToLower();
                 step = "2";
                 IEnumerable<Process> screenpressoInstances = (from Process p in Process.GetProcesses()
-                                                              let name = p.ProcessName.ToLower()
+                                                              let name = GetProgramName(p)
                                                               where (name.Contains(currentProcessName) || name.Contains(assemblyTitle)) && !name.Contains("screenpressorpc")
                                                               select p);
                 // Forces one enumeration of the query so the count can be logged. The query is
@@ -305,6 +306,28 @@ namespace ImageEditor
             }
 
         }
+        /// <summary>
+        /// The name of the program p runs, in lower case. Mono names its own process after the
+        /// program's assembly but every other Mono process after the runtime (mono-sgen): theirs
+        /// is the first .exe of their command line.
+        /// </summary>
+        private static string GetProgramName(Process p)
+        {
+            string name = p.ProcessName.ToLower();
+            if (Type.GetType("Mono.Runtime") != null && name.StartsWith("mono"))
+                try
+                {
+                    string exe = File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').FirstOrDefault(a => a.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
+                    if (exe != null)
+                        name = Path.GetFileNameWithoutExtension(exe).ToLower();
+                }
+                catch (Exception)
+                {
+                    // No /proc: the name stays the runtime's.
+                }
+            return name;
+        }
+
         private bool StartServer(string[] args)
         {
             SingleInstanceHost.Logger.StartMethod(nameof(StartServer));

@@ -74,13 +74,15 @@ namespace ImageEditor
         #region form
 
         /// <summary>
-        /// The form never shows: only its handle is needed, for Invoke and the hotkeys.
+        /// The form never shows: only its handle is needed, for Invoke and the hotkeys. Mono also
+        /// needs CreateControl for Created, and to tick the timers of the message loop.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
             if (!IsHandleCreated)
             {
                 CreateHandle();
+                CreateControl();
                 OnShown();
             }
             base.SetVisibleCore(false);
@@ -92,6 +94,7 @@ namespace ImageEditor
             try
             {
                 RegisterHotKeys();
+                AppRestarter.Start();
                 step = "2";
                 QuickCaptureFormVisible(true);
                 step = "3";
@@ -242,11 +245,12 @@ namespace ImageEditor
             account.Execute(files.Select(file => file.FilePath).ToArray(), owner);
         }
 
-        private static void ShowForm<T>(Func<T> create) where T : Form
+        private static T ShowForm<T>(Func<T> create) where T : Form
         {
             T form = Application.OpenForms.OfType<T>().FirstOrDefault() ?? create();
             form.Show();
             form.Activate();
+            return form;
         }
 
         /// <summary>
@@ -387,9 +391,10 @@ namespace ImageEditor
         }
 
         /// <summary>
-        /// The tray menu and the hotkeys: the windows of their own, or a capture.
+        /// The tray menu, the hotkeys and the capture verb: the windows of their own, or a capture
+        /// (by capture when it is given).
         /// </summary>
-        private void Run(CaptureType captureType, bool fromMenu, bool fromHotkey)
+        internal void Run(CaptureType captureType, bool fromMenu, bool fromHotkey, Action capture = null)
         {
             switch (captureType)
             {
@@ -398,6 +403,10 @@ namespace ImageEditor
                     break;
                 case CaptureType.PtTimer:
                     ShowForm(() => new TimerForm());
+                    break;
+                case CaptureType.PtZoom:
+                    // Zooms in, or back out, on the screen under the pointer.
+                    ShowForm(() => new ZoomForm(new VideoTargetViewModel { Rect = Screen.FromPoint(Cursor.Position).Bounds.ToWindowsRect() })).PerformZoom();
                     break;
                 case CaptureType.ShowQuickView:
                     if (Workspace != null && !Workspace.IsDisposed)
@@ -410,7 +419,14 @@ namespace ImageEditor
                     }
                     break;
                 default:
-                    Capture.DoVideoOrScreenshot(captureType, fromMenu, fromHotkey);
+                    if (capture != null)
+                    {
+                        capture();
+                    }
+                    else
+                    {
+                        Capture.DoVideoOrScreenshot(captureType, fromMenu, fromHotkey);
+                    }
                     break;
             }
         }

@@ -195,6 +195,13 @@ internal class VideoWorkflow2
         try
         {
             var videoHighlighter = systray.Capture.VideoTargetManager;
+            if (videoHighlighter == null)
+            {
+                // No video frame is open (tray's Start recording): it opens as the tray's video
+                // entry opens it.
+                systray.Capture.DoVideoOrScreenshot(CaptureType.Video, true);
+                return;
+            }
             // The first-run set-up only runs for a fresh start; Restart also enters here with
             // state None.
             if (state != VideoStep.Recording)

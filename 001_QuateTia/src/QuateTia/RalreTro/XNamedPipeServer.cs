@@ -70,10 +70,10 @@ namespace QuateTia.RalreTro
 
         private void ListenLoop(bool singleClient, DataReceivedDel dataReceived, ExceptionDel exceptionHandler, CancellationToken token)
         {
-            string location = "Listen";
-            try
+            do
             {
-                do
+                string location = "Listen";
+                try
                 {
                     if (!_NamedPipeServerStream.IsConnected)
                     {
@@ -85,22 +85,29 @@ namespace QuateTia.RalreTro
                     if (_NamedPipeServerStream.IsConnected)
                         _NamedPipeServerStream.Disconnect();
                 }
-                while (!singleClient && !token.IsCancellationRequested);
+                catch (OperationCanceledException)
+                {
+                    Logger.Debug("ListenLoop", 1, "canceled", true);
+                    return;
+                }
+                catch (ObjectDisposedException)
+                {
+                    Logger.Debug("ListenLoop", 2, "disposed", true);
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    Logger.Exception("ListenLoop", ex);
+                    if (!token.IsCancellationRequested)
+                        exceptionHandler?.Invoke(PipeName, location, ex, true);
+                    // A client that failed (e.g. left before the reply) ends only its own
+                    // connection: the pipe is freed for the next one.
+                    if (location != "Serve")
+                        return;
+                    _NamedPipeServerStream.Disconnect();
+                }
             }
-            catch (OperationCanceledException)
-            {
-                Logger.Debug("ListenLoop", 1, "canceled", true);
-            }
-            catch (ObjectDisposedException)
-            {
-                Logger.Debug("ListenLoop", 2, "disposed", true);
-            }
-            catch (Exception ex)
-            {
-                Logger.Exception("ListenLoop", ex);
-                if (!token.IsCancellationRequested)
-                    exceptionHandler?.Invoke(PipeName, location, ex, true);
-            }
+            while (!singleClient && !token.IsCancellationRequested);
         }
 
         /// <summary>

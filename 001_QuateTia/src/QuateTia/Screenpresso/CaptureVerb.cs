@@ -28,7 +28,7 @@ namespace QuateTia.Screenpresso
             {
                 region = (Rectangle)new RectangleConverter().ConvertFromInvariantString(Region);
             }
-            App.Instance.Workspace.Capture.DoVideoOrScreenshot(true, Type, region, Output, HideWorkspace);
+            App.Instance.Workspace.Run(Type, false, false, () => App.Instance.Workspace.Capture.DoVideoOrScreenshot(true, Type, region, Output, HideWorkspace));
             return 0;
         }
     }
