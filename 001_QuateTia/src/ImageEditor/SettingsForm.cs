@@ -393,6 +393,8 @@ namespace ImageEditor
                 base.OnFormClosed(e);
                 if (this.DialogResult != DialogResult.OK)
                 {
+                    // A language tried in the dialog is not kept.
+                    QuateTia.Screenpresso.Resources2.Lang = App.Instance.Settings.Language;
                     return;
                 }
                 // Each tab's Tag is set only once that tab has been filled from the settings. A
@@ -879,6 +881,8 @@ namespace ImageEditor
                 // the current tab is loaded.
                 initialized = false;
                 propertyGrid.SelectedObject = CustomSettings;
+                // Imported or default settings show their own language.
+                QuateTia.Screenpresso.Resources2.Lang = CustomSettings.Language;
                 InitializeStrings();
                 // Clears every tab's loaded mark. After an import or a reset to defaults, each tab
                 // is then read again from the new settings object when it is next shown.
@@ -1265,6 +1269,7 @@ namespace ImageEditor
                 // The language is applied at once to this dialog's texts. It is saved with the
                 // rest of the settings only if the dialog returns OK.
                 CustomSettings.Language = selectedLanguage.Key;
+                QuateTia.Screenpresso.Resources2.Lang = selectedLanguage.Key;
                 InitializeStrings();
             }
             catch (Exception ex)

@@ -170,7 +170,7 @@ namespace ImageEditor
             logger.Debug("OnInitialize", 1);
 
             Settings = global::QuateTia.Screenpresso.CustomSettings.Load("App2.OnInitialize");
-
+            Resources2.Lang = Settings.Language;
             UiFonts.Apply(Resources2.Lang);
 
             LicenseManager2.Init();

@@ -433,6 +433,15 @@ namespace QuateTia.RalreTro
         }
 
         /// <summary>
+        ///     Creates the auto-repeat timer that replays the held button's click.
+        /// </summary>
+        public XTabScrollButtonsBase()
+        {
+            timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += Timer_Tick;
+        }
+
+        /// <summary>
         ///     Performs code necessary to be executed prior to releasing the memory this class instance occupies.
         /// </summary>
         public void Dispose()
@@ -590,6 +599,8 @@ namespace QuateTia.RalreTro
             // early.
             ScrollButtonShadowPen = null;
             owner = null;
+            if (disposing)
+                timer.Dispose();
 
             disposed = true;
         }
