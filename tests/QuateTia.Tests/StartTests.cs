@@ -1,7 +1,10 @@
 using System;
+using System.IO;
+using System.IO.Pipes;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ImageEditor;
 using QuateTia.RalreTro;
@@ -147,6 +150,65 @@ namespace QuateTia.Tests
             });
 
             Assert.Equal(-1, rc);
+        }
+
+        // The log (job 1): pairs given after a step are written as name=value, and entries logged after
+        // Application_ThreadException's Flush(false, true) still reach the file.
+        [Fact]
+        public void TheLogWritesStepPairsAndKeepsWritingAfterAnError()
+        {
+            string old = XLogger.LogFilePath;
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            try
+            {
+                XLogger.LogFilePath = path;
+                var logger = new XLogger("StartTests");
+                logger.Info("KillOtherInstances", 1, new object[] { "screenpressoInstances.Count", 2 });
+                XLogger.Flush(false, true);
+                logger.Info("OnRunNextInstance", 2, new object[] { "args", "--quit" });
+
+                string text = File.ReadAllText(path);
+                Assert.Contains("StartTests.KillOtherInstances #1 screenpressoInstances.Count=2", text);
+                Assert.Contains("StartTests.OnRunNextInstance #2 args=--quit", text);
+            }
+            finally
+            {
+                XLogger.LogFilePath = old;
+                File.Delete(path);
+            }
+        }
+
+        // A client that leaves before its reply must not end the listening of the api pipe.
+        [Fact]
+        public void ThePipeServerGoesOnAfterAClientLeftBeforeItsReply()
+        {
+            string name = "start_tests_" + Guid.NewGuid().ToString("N");
+            using (var clientGone = new ManualResetEventSlim())
+            using (var server = new XNamedPipeServer(name, true))
+            {
+                server.Listen(false, (byte[] data, out byte[] response) =>
+                {
+                    clientGone.Wait(5000);
+                    response = data;
+                    return true;
+                }, null);
+                using (var first = new NamedPipeClientStream(".", name, PipeDirection.InOut))
+                {
+                    first.Connect(3000);
+                    // One request frame (kind 1, length 1, payload) as XPipeBase writes it.
+                    first.Write(new byte[] { 1, 1, 0, 0, 0, 7 }, 0, 6);
+                    first.Flush();
+                }
+                clientGone.Set();
+                using (var second = new XNamedPipeClient(name, true))
+                {
+                    second.Connect(3000);
+                    Task<byte[]> reply = Task.Run(() => second.Write(new byte[] { 8 }));
+
+                    Assert.True(reply.Wait(5000), "the server stopped listening");
+                    Assert.Equal(new byte[] { 8 }, reply.Result);
+                }
+            }
         }
     }
 }
