@@ -2287,8 +2287,16 @@ namespace ImageEditor
             {
                 FileInfo fileInfo = string.IsNullOrEmpty(CustomSettings.FilePath) ? CustomSettings.GetConfigPath() : new FileInfo(CustomSettings.FilePath);
                 // Opens Explorer with the settings file selected. When no file path is set yet,
-                // the default config location is used.
-                Process.Start("explorer", "/e,/select,\"" + fileInfo.FullName + "\"");
+                // the default config location is used. Mono on Linux has no Explorer: the folder
+                // goes to the desktop's file manager.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + fileInfo.DirectoryName + "\"");
+                }
+                else
+                {
+                    Process.Start("explorer", "/e,/select,\"" + fileInfo.FullName + "\"");
+                }
             }
             catch (Win32Exception ex)
             {

@@ -158,6 +158,12 @@ namespace QuateTia.Screenpresso
 			using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				CustomSettings settings = (CustomSettings)Serializer.Deserialize(stream);
+				// The first account can't be removed, so a file without any is a new user's (a
+				// template, or a file holding only a few settings): it gets the preset accounts.
+				if (settings.SharingAccountsXml.Count == 0)
+				{
+					settings.SharingAccountsXml = global::ImageEditor.StylePresets.SharingAccountPresets();
+				}
 				settings.SharingAccounts = new List<SharingAccount>(settings.SharingAccountsXml);
 				return settings;
 			}
