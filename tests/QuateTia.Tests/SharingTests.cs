@@ -9,6 +9,8 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using ImageEditing;
 using ImageEditor;
 using QuateTia.Screenpresso;
@@ -70,6 +72,42 @@ namespace QuateTia.Tests
             Assert.Equal(CustomSettings.ShareActionType.FileCopy, group.SharingType);
             Assert.Equal(files, group.Filepaths);
             Assert.Equal(target, group.Items.Single().Content);
+            // The history window lists the link.
+            WithApp(app, () =>
+            {
+                using (var history = new SharingHistoryForm())
+                {
+                    Assert.Contains(Descendants(history).OfType<LinkLabel>(), link => link.Text == target);
+                }
+            });
+        }
+
+        // Job 32, Amazon S3: the upload's worker sends its request through the program's proxy
+        // setting (S3 itself is not reachable here; the request is seen arriving at the proxy).
+        [Fact]
+        public void S3UploadGoesThroughProxySetting()
+        {
+            var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            var app = new StartupApplication { Settings = CustomSettings.Create(false) };
+            app.Settings.ProxySettings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            var uploader = Detached(() => new S3Uploader { AccessKey = "AKID", SecretAccessKey = "secret", Region = "eu-west-1", BucketName = "shots" });
+            string requestLine = null;
+
+            WithApp(app, () =>
+            {
+                uploader.StartUpload(new[] { Png("one.png") }, "/", null);
+                Task<TcpClient> accepted = proxy.AcceptTcpClientAsync();
+                Assert.True(accepted.Wait(20000), "no request reached the proxy");
+                using (TcpClient client = accepted.Result)
+                {
+                    requestLine = new StreamReader(client.GetStream()).ReadLine();
+                }
+                uploader.CancelOperation(5000);
+            });
+            proxy.Stop();
+
+            Assert.Equal("CONNECT shots.s3.eu-west-1.amazonaws.com:443 HTTP/1.1", requestLine);
         }
 
         // Job 32, run program: the account starts its program once per file ({file}). It does not
@@ -243,6 +281,11 @@ namespace QuateTia.Tests
                 bitmap.Save(path, ImageFormat.Png);
             }
             return path;
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
 
         // App.Main sets App.Instance, which the sharing dialogs read; it is put back after.

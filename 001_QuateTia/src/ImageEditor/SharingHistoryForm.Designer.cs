@@ -17,7 +17,8 @@ namespace ImageEditor
             SuspendLayout();
             SharingLinks.Name = "SharingLinks";
             SharingLinks.Location = new Point(12, 12);
-            SharingLinks.Size = new Size(320, 160);
+            SharingLinks.Size = new Size(446, 160);
+            SharingLinks.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             SharingLinks.TabIndex = 0;
             btnReset.Name = "btnReset";
             btnReset.Location = new Point(12, 180);

@@ -646,6 +646,81 @@ public partial class XContextForm : XPopupForm
         base.OnLoad(e);
     }
 
+    /// <summary>
+    /// Puts the controls in rows of controlsPerLine (one row when null), each with its remove
+    /// button when asked, sizes the form around them and the pointer, and places it beside its
+    /// target on the target's screen; the pointer follows the target when the screen edge moves
+    /// the form.
+    /// </summary>
+    protected override void InitControls()
+    {
+        if (controls == null)
+            return;
+
+        pnlControls.SuspendLayout();
+        pnlControls.Controls.Clear();
+        int x = 0, y = 0, rowHeight = 0;
+        for (int i = 0; i < controls.Count; i++)
+        {
+            Control control = controls[i];
+            if (i > 0 && i % (controlsPerLine ?? controls.Count) == 0)
+            {
+                x = 0;
+                y += rowHeight;
+                rowHeight = 0;
+            }
+            control.Location = new Point(pnlControls.Padding.Left + x + control.Margin.Left, pnlControls.Padding.Top + y + control.Margin.Top);
+            pnlControls.Controls.Add(control);
+            if (showRemoveBtn)
+            {
+                var removeButton = new XContextFormCloseButton { Tag = control };
+                removeButton.Location = new Point(control.Right - removeButton.Width, control.Top);
+                removeButton.Click += OnCloseButtonClicked;
+                pnlControls.Controls.Add(removeButton);
+                removeButton.BringToFront();
+            }
+            x += control.Width + control.Margin.Horizontal;
+            rowHeight = Math.Max(rowHeight, control.Height + control.Margin.Vertical);
+        }
+        pnlControls.ResumeLayout(true);
+
+        pnlControls.Location = new Point(Padding.Left + (linkStyle == XLocationStyle.Right ? PopupsHeight : 0),
+                                         Padding.Top + (linkStyle == XLocationStyle.Under ? PopupsHeight : 0));
+        bool sideways = linkStyle == XLocationStyle.Left || linkStyle == XLocationStyle.Right;
+        ClientSize = new Size(pnlControls.Width + Padding.Horizontal + (sideways ? PopupsHeight : 0),
+                              pnlControls.Height + Padding.Vertical + (sideways ? 0 : PopupsHeight));
+
+        Point wanted;
+        switch (linkStyle)
+        {
+            case XLocationStyle.Above:
+                wanted = new Point(parentBounds.Left + (parentBounds.Width - Width) / 2, parentBounds.Top - Height);
+                break;
+            case XLocationStyle.Left:
+                wanted = new Point(parentBounds.Left - Width, parentBounds.Top + (parentBounds.Height - Height) / 2);
+                break;
+            case XLocationStyle.Right:
+                wanted = new Point(parentBounds.Right, parentBounds.Top + (parentBounds.Height - Height) / 2);
+                break;
+            default:
+                wanted = new Point(parentBounds.Left + (parentBounds.Width - Width) / 2, parentBounds.Bottom);
+                break;
+        }
+        Rectangle screen = Screen.FromRectangle(parentBounds).WorkingArea;
+        Location = new Point(Math.Max(screen.Left, Math.Min(wanted.X, screen.Right - Width)),
+                             Math.Max(screen.Top, Math.Min(wanted.Y, screen.Bottom - Height)));
+        int cursorOffset = sideways ? wanted.Y - Top : wanted.X - Left;
+
+        path?.Dispose();
+        path = CreatePath(true, cursorOffset);
+        using (GraphicsPath shape = CreatePath(false, cursorOffset))
+        {
+            Region?.Dispose();
+            Region = new Region(shape);
+        }
+        Invalidate();
+    }
+
     #endregion
 
     #region Form methods: Protected

@@ -54,6 +54,9 @@ namespace QuateTia.RalreTro
             if (Disabled || form == null || !form.Modal || form.Owner == null)
                 return;
             XGrayedForm grayed = new XGrayedForm(form.Owner);
+            // The layer is shown while the form loads; where no window manager keeps a dialog
+            // over its owner's windows (X11 under Mono), the layer would stay on top of it.
+            form.Shown += delegate { form.BringToFront(); };
             form.FormClosed += delegate { grayed.Dispose(); };
         }
 
