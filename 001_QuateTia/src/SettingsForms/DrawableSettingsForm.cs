@@ -18,6 +18,15 @@ internal class DrawableSettingsForm : Form
 
 	private IContainer components;
 
+	/// <summary>
+	/// The form fades out and closes a second after the pointer has left it (ShowWithAutoClose).
+	/// </summary>
+	public DrawableSettingsForm()
+	{
+		InitializeComponent();
+		autoClose = new XAutoCloseForm(this, 1000, 0d);
+	}
+
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	public bool ShouldCreateRestorePoint
 	{

@@ -69,7 +69,9 @@ namespace QuateTia.Screenpresso
         private void SetImage(Image source)
         {
             image = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
-            image.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            // libgdiplus may report no resolution (0), which SetResolution refuses.
+            if (source.HorizontalResolution > 0)
+                image.SetResolution(source.HorizontalResolution, source.VerticalResolution);
             using (Graphics g = Graphics.FromImage(image))
             {
                 g.DrawImage(source, 0, 0, source.Width, source.Height);
