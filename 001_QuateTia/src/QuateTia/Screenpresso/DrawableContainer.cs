@@ -381,10 +381,12 @@ namespace QuateTia.Screenpresso
 
         /// <summary>
         /// Shapes that work on the picture under them (blur, magnifier) override this form; the
-        /// others are drawn without offset.
+        /// others are drawn without offset. The area they paint is noted first, so that a partial
+        /// repaint of the canvas over it draws them again (a shape may note a larger one).
         /// </summary>
         public virtual void Draw(Graphics g, RenderMode renderMode, Bitmap underlyingBitmap, Rectangle clipBounds, bool clearCache)
         {
+            LastDrawnRegion = ComputeDrawingRect();
             Draw(g, renderMode, Point.Empty);
         }
 
@@ -447,6 +449,12 @@ namespace QuateTia.Screenpresso
             if (!LastDrawnRegion.IsEmpty)
             {
                 zoomed = Rectangle.Union(zoomed, ZoomRectangle(LastDrawnRegion));
+            }
+            else
+            {
+                // A shape not drawn yet counts as drawn where it is, so that the repaint of this
+                // area draws it.
+                LastDrawnRegion = rect;
             }
 
             zoomed.Inflate(2, 2);

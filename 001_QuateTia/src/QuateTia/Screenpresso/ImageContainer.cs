@@ -198,6 +198,17 @@ namespace QuateTia.Screenpresso
             LastDrawnRegion = ComputeDrawingRect();
         }
 
+        /// <summary>
+        /// The stamp that follows the mouse shows no grips.
+        /// </summary>
+        public override void ShowGrippers()
+        {
+            if (!OverlayMode)
+            {
+                base.ShowGrippers();
+            }
+        }
+
         public override SettingsForms.DrawableSettingsForm CreateSettingsForm()
         {
             return new ImageEditor.ImageSettingsForm(this);
