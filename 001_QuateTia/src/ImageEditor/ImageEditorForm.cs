@@ -511,18 +511,17 @@ namespace ImageEditor
                 dataObject.SetData(shapeClipboardFormat, ImageEditorForm.SerializeShapes(shapes));
             }
             // The picture copy lets other programs paste the shapes as an image. A null bitmap
-            // from GetBitmap just leaves the image format out.
-            using (Bitmap bitmap = (shapes.Count == 1) ? shapes[0].GetBitmap() : this.RenderShapesToBitmap(shapes))
+            // from GetBitmap just leaves the image format out. The bitmap is left to the data
+            // object: a clipboard that reads the data only when it is asked for (X11) needs it.
+            Bitmap bitmap = (shapes.Count == 1) ? shapes[0].GetBitmap() : this.RenderShapesToBitmap(shapes);
+            if (bitmap != null)
             {
-                if (bitmap != null)
-                {
-                    dataObject.SetImage(bitmap);
-                }
-                // Copies with retry: 5 attempts 100 ms apart, and the data stays on the clipboard
-                // after the program exits. A clipboard held by another program can still throw
-                // ExternalException, which HandleClipboardError reports.
-                System.Windows.Forms.Clipboard.SetDataObject(dataObject, true, 5, 100);
+                dataObject.SetImage(bitmap);
             }
+            // Copies with retry: 5 attempts 100 ms apart, and the data stays on the clipboard
+            // after the program exits. A clipboard held by another program can still throw
+            // ExternalException, which HandleClipboardError reports.
+            System.Windows.Forms.Clipboard.SetDataObject(dataObject, true, 5, 100);
         }
 
         /// <summary>
