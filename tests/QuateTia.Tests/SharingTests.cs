@@ -82,19 +82,20 @@ namespace QuateTia.Tests
             });
         }
 
-        // Job 32, Amazon S3: the upload's worker sends its request through the program's proxy
-        // setting (S3 itself is not reachable here; the request is seen arriving at the proxy).
+        // Job 32, Amazon S3: the upload's worker sends its request through the proxy setting that
+        // the start applies (S3 itself is not reachable here; the request arrives at the proxy).
         [Fact]
         public void S3UploadGoesThroughProxySetting()
         {
             var proxy = new TcpListener(IPAddress.Loopback, 0);
             proxy.Start();
-            var app = new StartupApplication { Settings = CustomSettings.Create(false) };
-            app.Settings.ProxySettings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            var settings = new ProxySettings();
+            settings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            IWebProxy previous = WebRequest.DefaultWebProxy;
+            ProxySettings.ConfigureStaticProxy(settings);
             var uploader = Detached(() => new S3Uploader { AccessKey = "AKID", SecretAccessKey = "secret", Region = "eu-west-1", BucketName = "shots" });
             string requestLine = null;
-
-            WithApp(app, () =>
+            try
             {
                 uploader.StartUpload(new[] { Png("one.png") }, "/", null);
                 Task<TcpClient> accepted = proxy.AcceptTcpClientAsync();
@@ -104,8 +105,12 @@ namespace QuateTia.Tests
                     requestLine = new StreamReader(client.GetStream()).ReadLine();
                 }
                 uploader.CancelOperation(5000);
-            });
-            proxy.Stop();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = previous;
+                proxy.Stop();
+            }
 
             Assert.Equal("CONNECT shots.s3.eu-west-1.amazonaws.com:443 HTTP/1.1", requestLine);
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using QuateTia.RalreTro;
-using QuateTia.Screenpresso;
 using Amazon;
 using System.IO;
 using Amazon.S3;
@@ -213,11 +212,7 @@ namespace ImageEditor
                 throw new ArgumentNullException("Region");
             }
             RegionEndpoint region = RegionEndpoint.GetBySystemName(this.Region);
-            // The SDK's requests go through the program's proxy setting, as its own requests do
-            // (an automatic setting is the system proxy, which the SDK takes without one).
-            AmazonS3Config config = new AmazonS3Config { RegionEndpoint = region };
-            config.SetWebProxy(ProxySettings.CreateProxy(null) as System.Net.WebProxy);
-            return new AmazonS3Client(AccessKey, SecretAccessKey, config);
+            return new AmazonS3Client(AccessKey, SecretAccessKey, region);
         }
     }
 }

@@ -170,6 +170,8 @@ namespace ImageEditor
             logger.Debug("OnInitialize", 1);
 
             Settings = global::QuateTia.Screenpresso.CustomSettings.Load("App2.OnInitialize");
+            // The libraries' web requests (S3, Google, Cloudinary) go through the saved proxy too.
+            ProxySettings.ConfigureStaticProxy(Settings.ProxySettings);
 
             UiFonts.Apply(Resources2.Lang);
 
