@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
@@ -77,7 +78,9 @@ namespace CloudinaryDotNet
             }
             fields["api_key"] = this.account.ApiKey;
 
-            using (var client = new HttpClient())
+            // The process-wide proxy, which HttpClient takes by itself on .NET Framework and not
+            // under Mono.
+            using (var client = new HttpClient(new HttpClientHandler { Proxy = WebRequest.DefaultWebProxy }))
             using (var content = new MultipartFormDataContent())
             using (FileStream stream = File.OpenRead(parameters.File.FilePath))
             {
@@ -96,7 +99,7 @@ namespace CloudinaryDotNet
 
         private T AdminGet<T>(string path) where T : BaseResult, new()
         {
-            using (var client = new HttpClient())
+            using (var client = new HttpClient(new HttpClientHandler { Proxy = WebRequest.DefaultWebProxy }))
             {
                 string credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(this.account.ApiKey + ":" + this.account.ApiSecret));
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", credentials);

@@ -3,6 +3,7 @@
 // login.live.com (desktop redirect oauth20_desktop.srf) and the REST API of apis.live.net.
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
@@ -67,7 +68,9 @@ namespace Microsoft.Live
         {
             fields["client_id"] = this.clientId;
             fields["redirect_uri"] = DesktopRedirectUrl;
-            using (var client = new HttpClient())
+            // The process-wide proxy, which HttpClient takes by itself on .NET Framework and not
+            // under Mono.
+            using (var client = new HttpClient(new HttpClientHandler { Proxy = WebRequest.DefaultWebProxy }))
             using (var content = new FormUrlEncodedContent(fields))
             using (HttpResponseMessage response = await client.PostAsync(TokenUrl, content).ConfigureAwait(false))
             {

@@ -2,6 +2,7 @@
 // (https://apis.live.net/v5.0/) with the session's access token.
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
@@ -22,7 +23,8 @@ namespace Microsoft.Live
 
         public async Task<LiveOperationResult> GetAsync(string path)
         {
-            using (var client = new HttpClient())
+            // The process-wide proxy, as in LiveAuthClient.
+            using (var client = new HttpClient(new HttpClientHandler { Proxy = WebRequest.DefaultWebProxy }))
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", this.Session.AccessToken);
                 using (HttpResponseMessage response = await client.GetAsync(ApiUrl + path.TrimStart('/')).ConfigureAwait(false))
