@@ -333,14 +333,52 @@ namespace QuateTia.Tests
         }
 
         // A failure of Execute opens a message box; the bound keeps such a failure from blocking.
+        // The run gets its own thread's synchronization context, as a WinForms thread has on
+        // Windows: Mono sends every WinForms context to the thread that made the first one, which
+        // in a test run is an earlier test's thread, and the dialog's workers would report nowhere.
         private static void RunBounded(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } }) { IsBackground = true };
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new ThreadContext());
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(20000), "Execute did not return (a dialog opened)");
+            bool returned = thread.Join(20000);
+            WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            Assert.True(returned, "Execute did not return (a dialog opened)");
             Assert.Null(error);
+        }
+
+        private sealed class ThreadContext : SynchronizationContext
+        {
+            private readonly Control control = new Control();
+
+            public ThreadContext()
+            {
+                control.CreateControl();
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                control.BeginInvoke(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                control.Invoke(d, state);
+            }
         }
 
         // Just enough of an FTP server for passive uploads and listings, on the loopback address.
