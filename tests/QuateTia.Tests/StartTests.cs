@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.IO.Pipes;
 using System.Reflection;
 using System.Text;
@@ -209,6 +210,45 @@ namespace QuateTia.Tests
                     Assert.Equal(new byte[] { 8 }, reply.Result);
                 }
             }
+        }
+
+        // The error report (job 1): when the dialog's own loop ends in an exception, the report is shown
+        // again on a new form instead of failing on the one still counted as modal.
+        [Fact]
+        public void TheErrorReportIsShownAgainAfterItsLoopFailed()
+        {
+            int shownAfterTheFailure = 0;
+            var thread = new Thread(() =>
+            {
+                bool failed = false;
+                using (var failing = new System.Windows.Forms.Timer { Interval = 300 })
+                using (var closing = new System.Windows.Forms.Timer { Interval = 500 })
+                {
+                    failing.Tick += (s, e) =>
+                    {
+                        failing.Stop();
+                        failed = true;
+                        throw new InvalidOperationException("in the report's loop");
+                    };
+                    closing.Tick += (s, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms.OfType<ExceptionReportForm>().Where(form => form.Visible).ToArray())
+                        {
+                            if (failed)
+                                shownAfterTheFailure++;
+                            form.Close();
+                        }
+                    };
+                    failing.Start();
+                    closing.Start();
+                    ExceptionReportForm.ShowException(null, new ApplicationException("boom"), "StartTests");
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000), "a dialog stayed open");
+
+            Assert.Equal(1, shownAfterTheFailure);
         }
     }
 }

@@ -258,11 +258,12 @@ namespace ImageEditor
                     try
                     {
                         // If showing with the owner throws, the dialog is retried without one, on a
-                        // new form: the first may still count as shown.
+                        // new form: the first may still count as shown, and is hidden.
                         form.ShowDialog(owner);
                     }
                     catch
                     {
+                        form.Hide();
                         using (var retry = new ExceptionReportForm(location, ex, message))
                             retry.ShowDialog();
                     }

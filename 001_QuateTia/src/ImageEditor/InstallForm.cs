@@ -91,8 +91,9 @@ namespace ImageEditor
         else
           LicenseManager2.Tracker.TrackEvent("Install", "RunInstalled");
       }
-      catch
+      catch (Exception ex)
       {
+        InstallForm.log.Exception(nameof (DoSplash), ex);
       }
       // OK means the caller should go on running this copy; Cancel, set after a successful
       // install, or closing the dialog any other way means it should not. Any exception before or
@@ -105,7 +106,7 @@ namespace ImageEditor
     private void InitializeStrings()
     {
       this.Text = string.Format(Resources2.WelcomeTo0, (object) AppInfo.Title);
-      this.lblMessage.Text = string.Format(Resources2.Install0OnYourHardDriveAddAShortcutToStartupMenuAndAuToStartWithWindows, (object) AppInfo.Title);
+      this.lblMessage.Text = string.Format(Resources2.Install0OnYourHardDriveAddAShortcutToStartupMenuAndAuToStartWithWindows, (object) AppInfo.Title, this.forceProgramFiles ? Installer.ProgramFilesInstallFolder : Installer.DefaultInstallFolder);
       this.lblReadLicenseAgreement.Text = Resources2.ReadTheLicenseAgreementBeforeUsingTheTool;
       this.txtLicense.Text = Resources2.LicenseAgreement;
       this.chkAgree.Text = Resources2.IAgree;

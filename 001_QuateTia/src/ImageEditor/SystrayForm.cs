@@ -74,15 +74,15 @@ namespace ImageEditor
         #region form
 
         /// <summary>
-        /// The form never shows: only its handle is needed, for Invoke and the hotkeys. Mono also
-        /// needs CreateControl for Created, and to tick the timers of the message loop.
+        /// The form never stays shown: its handle is needed, for Invoke and the hotkeys. It is
+        /// made visible once (minimized, empty) so that it is created (Created); Mono also ticks
+        /// the timers of the message loop only once its main form is.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
             if (!IsHandleCreated)
             {
-                CreateHandle();
-                CreateControl();
+                base.SetVisibleCore(true);
                 OnShown();
             }
             base.SetVisibleCore(false);

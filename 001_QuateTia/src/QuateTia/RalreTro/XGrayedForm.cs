@@ -54,6 +54,9 @@ namespace QuateTia.RalreTro
             if (Disabled || form == null || !form.Modal || form.Owner == null)
                 return;
             XGrayedForm grayed = new XGrayedForm(form.Owner);
+            // The layer comes after the dialog among its owner's windows, which Mono's X11 stacks
+            // above it: the dialog is brought back above its layer once shown.
+            form.Shown += delegate { form.BringToFront(); };
             form.FormClosed += delegate { grayed.Dispose(); };
         }
 
