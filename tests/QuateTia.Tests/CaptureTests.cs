@@ -299,5 +299,38 @@ namespace QuateTia.Tests
         }
 
         #endregion
+
+        #region The browser extension's capture (api pipe)
+
+        // The PNG of an api request becomes a bitmap that libgdiplus gives no resolution (0); it is then
+        // composed with its elements (EditableImage, as after a capture and on each tool hover in the
+        // editor) and copied to another pixel format (ImageHelper.Clone, as for a JPG/BMP clipboard).
+        [Fact]
+        public void AnApiRequestImageIsComposedAndCopied()
+        {
+            byte[] png;
+            using (Bitmap page = Page(40, 30))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                page.Save(stream, ImageFormat.Png);
+                png = stream.ToArray();
+            }
+            ApiRequest request;
+            Assert.True(ApiRequest.TryDeserialize(new ApiRequest { Png = png, Url = "https://example.org/" }.Serialize(), out request));
+
+            using (Bitmap image = request.GetImage())
+            {
+                EditableImage editable = new EditableImage(image);
+                Bitmap composed = null;
+                editable.GetImageWithElements(new System.Collections.Generic.List<DrawableContainer>(), ref composed);
+                using (composed)
+                using (Bitmap copy = ImageHelper.Clone(composed, "CaptureTests", PixelFormat.Format24bppRgb))
+                {
+                    Assert.Equal(image.GetPixel(7, 5).ToArgb(), copy.GetPixel(7, 5).ToArgb());
+                }
+            }
+        }
+
+        #endregion
     }
 }

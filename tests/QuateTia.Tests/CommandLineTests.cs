@@ -1,3 +1,4 @@
+using System.Linq;
 using ImageEditor;
 using QuateTia.Screenpresso;
 using Xunit;
@@ -76,6 +77,22 @@ namespace QuateTia.Tests
 
             Assert.Equal(0, result.Execute());
             Assert.True(result.RunVerb.HideWorkspace && result.RunVerb.NewInstance && result.RunVerb.Restarted);
+        }
+
+        // capture --type PtTimer, handed on by a later launch: the running copy opens its timer, as the
+        // tray menu does.
+        [Fact]
+        public void TheCaptureVerbOpensTheTimer()
+        {
+            bool opened = false;
+
+            Assert.True(StartTests.RunTray(systray =>
+            {
+                CommandLineResult result = CommandLineResult.Parse(new[] { "capture", "--type", "PtTimer" }, out bool abort);
+                result.CaptureVerbValue.Execute();
+                opened = System.Windows.Forms.Application.OpenForms.OfType<TimerForm>().Any();
+            }));
+            Assert.True(opened);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.IO.Pipes;
@@ -249,6 +250,113 @@ namespace QuateTia.Tests
             Assert.True(thread.Join(30000), "a dialog stayed open");
 
             Assert.Equal(1, shownAfterTheFailure);
+        }
+
+        // App.Instance as App.Main sets it, with the built-in default settings, and the usage tracker as
+        // LicenseManager2.Init makes it (tracking off; the licence is not read); both are put back after.
+        internal static T WithApp<T>(Func<StartupApplication, T> code)
+        {
+            PropertyInfo instance = typeof(App).GetProperty("Instance");
+            FieldInfo tracker = typeof(LicenseManager2).GetField("internalTracker", BindingFlags.NonPublic | BindingFlags.Static);
+            StartupApplication previous = App.Instance;
+            LiveUpdateTracker previousTracker = LicenseManager2.Tracker;
+            var app = new StartupApplication { Settings = CustomSettings.Create(false), Policies = Policies.Load() };
+            instance.SetValue(null, app);
+            tracker.SetValue(null, previousTracker ?? new LiveUpdateTracker(CustomSettings.PortableMode, false, "https://stats.vendor.example", "UA-0000000-00", "https://www.vendor.example/binaries/version4.xml", AppInfo.Version, ProxySettings.CreateNewWebRequest, !Policies.NoRoaming) { TrackingEnabled = false });
+            try
+            {
+                return code(app);
+            }
+            finally
+            {
+                instance.SetValue(null, previous);
+                tracker.SetValue(null, previousTracker);
+            }
+        }
+
+        // Runs the tray form as App.OnRun does; tick runs on a WinForms timer of its message loop, then
+        // the form is closed. False when the timer never ticked.
+        internal static bool RunTray(Action<SystrayForm> tick)
+        {
+            return WithApp(app =>
+            {
+                app.Settings.QuickCaptureWindowVisible = false;
+                var thread = new Thread(() =>
+                {
+                    using (var systray = new SystrayForm(false))
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                    {
+                        typeof(StartupApplication).GetProperty("Workspace").SetValue(app, systray);
+                        timer.Tick += (s, e) =>
+                        {
+                            timer.Stop();
+                            tick(systray);
+                            systray.Close();
+                        };
+                        systray.HandleCreated += (s, e) => timer.Start();
+                        Application.Run(systray);
+                    }
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                bool ended = thread.Join(20000);
+                AppRestarter.Cancel();
+                return ended;
+            });
+        }
+
+        // The tray form (job 1) that Application.Run keeps: it must be created (a later launch's
+        // arguments are handed to it only then) and, under Mono, the timers tick only once it is. It
+        // starts the 2-hour restart timer (AppRestarter).
+        [Fact]
+        public void TheTrayFormIsCreatedAndTimersTick()
+        {
+            bool created = false;
+            System.Windows.Forms.Timer restart = null;
+
+            Assert.True(RunTray(systray =>
+            {
+                created = systray.Created;
+                restart = (System.Windows.Forms.Timer)typeof(AppRestarter).GetField("timer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            }), "the timer never ticked");
+            Assert.True(created);
+            Assert.Equal(7200000, restart?.Interval);
+        }
+
+        // The first-run splash (job 1) that InstallForm.DoSplash shows: licence, languages, install.
+        [Fact]
+        public void TheFirstRunSplashIsShown()
+        {
+            DialogResult result = WithApp(app => WithMessageBoxesClosed(() =>
+            {
+                using (var splash = new InstallForm(false))
+                    return splash.ShowDialog();
+            }));
+
+            Assert.Equal(DialogResult.Cancel, result);
+        }
+
+        // A later launch looks for the running copy among the processes (KillOtherInstances). Mono names
+        // every other Mono process after the runtime, so their program is read from their command line.
+        [Fact]
+        public void AnotherMonoProcessIsKnownByItsProgram()
+        {
+            string launcher = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuateTiaScreenpressoInstall.exe");
+            using (Process other = Process.Start(new ProcessStartInfo("mono", "\"" + launcher + "\"") { UseShellExecute = false }))
+            {
+                try
+                {
+                    Thread.Sleep(500);
+                    string name = (string)typeof(SingleInstanceHost).GetMethod("GetProgramName", BindingFlags.NonPublic | BindingFlags.Static)
+                        .Invoke(null, new object[] { Process.GetProcessById(other.Id) });
+
+                    Assert.Equal("quatetiascreenpressoinstall", name);
+                }
+                finally
+                {
+                    other.Kill();
+                }
+            }
         }
     }
 }
