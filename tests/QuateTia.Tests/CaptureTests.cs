@@ -303,8 +303,8 @@ namespace QuateTia.Tests
         #region The browser extension's capture (api pipe)
 
         // The PNG of an api request becomes a bitmap that libgdiplus gives no resolution (0); it is then
-        // composed with its elements (EditableImage, as after a capture and on each tool hover in the
-        // editor) and copied to another pixel format (ImageHelper.Clone, as for a JPG/BMP clipboard).
+        // composed with its elements (EditableImage, as after a capture), copied to another pixel format
+        // (ImageHelper.Clone, as for a JPG/BMP clipboard) and resized (as the editor's tool previews).
         [Fact]
         public void AnApiRequestImageIsComposedAndCopied()
         {
@@ -325,8 +325,10 @@ namespace QuateTia.Tests
                 editable.GetImageWithElements(new System.Collections.Generic.List<DrawableContainer>(), ref composed);
                 using (composed)
                 using (Bitmap copy = ImageHelper.Clone(composed, "CaptureTests", PixelFormat.Format24bppRgb))
+                using (Bitmap resized = ImageHelper.ResizeImage(composed, new ResizeSettings { ResizeType = ResizeType.Max, WidthMax = 20, HeightMax = 20 }))
                 {
                     Assert.Equal(image.GetPixel(7, 5).ToArgb(), copy.GetPixel(7, 5).ToArgb());
+                    Assert.Equal(20, resized.Width);
                 }
             }
         }

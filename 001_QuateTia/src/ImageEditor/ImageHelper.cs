@@ -619,7 +619,8 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  // The target is inset by the letterbox margins on both sides.
  var targetRect = new Rectangle(Math.Max(0, x), Math.Max(0, y), Math.Max(1, bmp.Width - 2 * x), Math.Max(1, bmp.Height - 2 * y));
 
- // Keep dpi 
+ // Keep dpi (libgdiplus may report none: 0, which SetResolution refuses)
+ if (img.HorizontalResolution > 0)
  bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
 
  // Draw the image

@@ -405,8 +405,13 @@ namespace ImageEditor
                     ShowForm(() => new TimerForm());
                     break;
                 case CaptureType.PtZoom:
-                    // Zooms in, or back out, on the screen under the pointer.
-                    ShowForm(() => new ZoomForm(new VideoTargetViewModel { Rect = Screen.FromPoint(Cursor.Position).Bounds.ToWindowsRect() })).PerformZoom();
+                    // Zooms in, or back out, on the screen under the pointer; the form goes once zoomed out.
+                    ShowForm(() =>
+                    {
+                        ZoomForm zoom = new ZoomForm(new VideoTargetViewModel { Rect = Screen.FromPoint(Cursor.Position).Bounds.ToWindowsRect() });
+                        zoom.Unzoomed2 += (sender, e) => zoom.BeginInvoke(new MethodInvoker(zoom.Close));
+                        return zoom;
+                    }).PerformZoom();
                     break;
                 case CaptureType.ShowQuickView:
                     if (Workspace != null && !Workspace.IsDisposed)
