@@ -1,6 +1,16 @@
 using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using ImageEditor;
+using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 using Xunit;
 
@@ -117,6 +127,298 @@ namespace QuateTia.Tests
             Assert.Equal(MediaType.Presso, new MediaFile(NewFile("edit.presso")).FileType);
             Assert.Equal(MediaType.Document, new MediaFile(NewFile("report.pdf")).FileType);
             Assert.Equal(MediaType.Unsupported, new MediaFile(NewFile("notes.txt")).FileType);
+        }
+    }
+
+    // The workspace window (jobs 27-29) as the tray opens it, on two images of its folder. Run
+    // alone: it sets App.Instance, which the whole program reads, and puts it back after.
+    [Collection(nameof(EditorTests))]
+    public class WorkspaceWindowTests : IDisposable
+    {
+        private static readonly PropertyInfo AppInstance = typeof(App).GetProperty("Instance");
+
+        private static readonly FieldInfo TrackerField = typeof(LicenseManager2).GetField("internalTracker", BindingFlags.NonPublic | BindingFlags.Static);
+
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "qt-workspace-" + Guid.NewGuid().ToString("N"));
+
+        private readonly StartupApplication previousApp = App.Instance;
+
+        private readonly LiveUpdateTracker previousTracker = LicenseManager2.Tracker;
+
+        private readonly StartupApplication app = new StartupApplication { Settings = CustomSettings.Create(false), Policies = Policies.Load() };
+
+        private readonly SystrayForm tray;
+
+        private readonly WorkspaceForm form;
+
+        public WorkspaceWindowTests()
+        {
+            string workspace = Path.Combine(dir, "Captures");
+            Directory.CreateDirectory(workspace);
+            SaveImage(Path.Combine(workspace, "beach.png"), Color.Blue);
+            SaveImage(Path.Combine(workspace, "forest.png"), Color.Green);
+            app.Settings.DefaultWorkspace = workspace;
+            app.Settings.CurrentWorkspace = workspace;
+            app.Settings.WorkspaceThumbnailSize = new Size(150, 150);
+            AppInstance.SetValue(null, app);
+            if (LicenseManager2.Tracker == null)
+                TrackerField.SetValue(null, new LiveUpdateTracker(CustomSettings.PortableMode, false, "https://stats.vendor.example", "UA-0000000-00", "https://www.vendor.example/binaries/version4.xml", AppInfo.Version, ProxySettings.CreateNewWebRequest, !Policies.NoRoaming) { TrackingEnabled = false });
+            tray = new SystrayForm(false);
+            form = new WorkspaceForm(tray);
+            form.Show();
+            Pump(() => Field<ListView>(form, "listViewThumbnail").VirtualListSize == 2);
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            tray.Dispose();
+            AppInstance.SetValue(null, previousApp);
+            TrackerField.SetValue(null, previousTracker);
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private static void SaveImage(string path, Color color)
+        {
+            using (var bitmap = new Bitmap(64, 48))
+            {
+                bitmap.SetResolution(96, 96);
+                using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(color);
+                bitmap.Save(path, ImageFormat.Png);
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        // Runs the message loop (the watcher, the timers) until the condition holds or 5 s pass.
+        private static bool Pump(Func<bool> until)
+        {
+            for (int i = 0; i < 100 && !until(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return until();
+        }
+
+        private bool Key(Keys keys)
+        {
+            return (bool)Call(form, "ProcessCmdKey", new Message(), keys);
+        }
+
+        // Answers the next dialog of type T the way a user does, from its own modal loop.
+        private static void Answer<T>(Action<T> fill) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Dispose();
+                fill(dialog);
+                dialog.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ThumbnailsAreDrawnForTheImagesInView()
+        {
+            var list = Field<ThumbnailListView>(form, "listViewThumbnail");
+
+            Assert.Equal(new[] { 0, 1 }, list.GetVisibleIndices());
+            Func<int, Image> provider = list.ThumbnailProvider;
+            var drawn = new HashSet<int>();
+            list.ThumbnailProvider = index => { Image thumbnail = provider(index); if (thumbnail != null) drawn.Add(index); return thumbnail; };
+            list.Invalidate();
+
+            // The thumbnail timer repaints each item once its thumbnail is loaded.
+            Assert.True(Pump(() => drawn.Contains(0) && drawn.Contains(1)));
+        }
+
+        [Fact]
+        public void FilesAddedWhileOpenAppear()
+        {
+            var list = Field<ListView>(form, "listViewThumbnail");
+
+            SaveImage(Path.Combine(app.Settings.CurrentWorkspace, "river.png"), Color.Aqua);
+            Assert.True(Pump(() => list.VirtualListSize == 3));
+            SaveImage(Path.Combine(app.Settings.CurrentWorkspace, "field.png"), Color.Yellow);
+            Assert.True(Pump(() => list.VirtualListSize == 4));
+            Assert.True(app.Settings.WorkspaceFileSystemWatcher);
+        }
+
+        [Fact]
+        public void TheFilterFindsByNameAndByDate()
+        {
+            var list = Field<ListView>(form, "listViewThumbnail");
+            var filter = Field<WorkspaceFilter>(form, "filterUc");
+            // The search's awaits come back on the form's thread, as under Application.Run.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+            Key(Keys.Control | Keys.F);
+            Assert.True(filter.Visible);
+            Assert.Equal(DateRange.All, filter.DateRange);
+            Field<TextBox>(filter, "txtFilter").Text = "beac";
+            Assert.Equal(1, list.VirtualListSize);
+            Field<XButton>(filter, "btnToday").PerformClick();
+            Assert.Equal(1, list.VirtualListSize);
+            Field<XButton>(filter, "btnOlder").PerformClick();
+            Assert.Equal(0, list.VirtualListSize);
+        }
+
+        [Fact]
+        public void TheSettingsButtonOpensItsMenuWhoseEntriesAct()
+        {
+            var menu = Field<ContextMenuStrip>(form, "settingsContextMenu");
+
+            Call(form, "BtnSettings_MouseClick", Field<XButton>(form, "btnSettings"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.True(menu.Visible);
+            menu.Items["tsLargerThumbnails"].PerformClick();
+            Assert.Equal(new Size(162, 162), app.Settings.WorkspaceThumbnailSize);
+        }
+
+        // The bottom bar shows below the thumbnails; Edit follows a single click.
+        [Fact]
+        public void TheBottomBarShowsAndEditFollowsTheSelection()
+        {
+            var list = Field<ListView>(form, "listViewThumbnail");
+            var edit = Field<XButton>(form, "btnEdit");
+
+            foreach (string name in new[] { "btnEdit", "btnPublish", "btnClose" })
+            {
+                Control button = Field<Control>(form, name);
+                Assert.True(button.Visible, name);
+                Assert.True(Field<Control>(form, "splitContainer").Bottom <= button.Top, name);
+            }
+            list.SelectedIndices.Clear();
+            Assert.False(edit.Enabled);
+            list.SelectedIndices.Add(1);
+            Assert.True(edit.Enabled);
+        }
+
+        private class RecordingAccount : FileCopyAccount
+        {
+            public string[] Shared { get; private set; }
+
+            public override void Execute(string[] filePaths, Form parent)
+            {
+                Shared = filePaths;
+            }
+        }
+
+        // Ctrl+n shares to the n-th account, the last one included, as the Publish popup numbers them.
+        [Fact]
+        public void CtrlDigitReachesEveryAccountAsThePopupNumbersThem()
+        {
+            var first = new RecordingAccount { Identifier = "first" };
+            var last = new RecordingAccount { Identifier = "last" };
+            app.Settings.SharingAccounts = new[] { first, last }.ToList<SharingAccount>();
+            Field<ListView>(form, "listViewThumbnail").SelectedIndices.Add(0);
+
+            Key(Keys.Control | Keys.D2);
+
+            Assert.Null(first.Shared);
+            Assert.Single(last.Shared);
+            using (var popup = new SharingUserControl(new MediaFile[0], form))
+            {
+                var buttons = Field<FlowLayoutPanel>(popup, "flowLayoutContainer").Controls.Cast<Control>();
+                Assert.Equal(new[] { "Ctrl+1", "Ctrl+2" }, buttons.Select(b => Field<ToolTip>(popup, "toolTip").GetToolTip(b)));
+            }
+        }
+
+        // A workspace the program makes is its own: renamed in its properties, its folder moves
+        // with the files.
+        [Fact]
+        public void ARenamedWorkspaceKeepsItsFiles()
+        {
+            var workspaces = Field<WorkspacesUserControl>(form, "workspacesUc");
+            Answer<WorkspacePropertiesForm>(dialog => Field<TextBox>(dialog, "txtName").Text = "Trips");
+            Assert.True(workspaces.CreateWorkspace());
+            WorkspaceSettings trips = app.Settings.WorkspaceSettings.Single(w => w.Name == "Trips");
+            Assert.True(trips.FolderIsManaged);
+            SaveImage(Path.Combine(trips.FolderPath, "harbour.png"), Color.Gray);
+
+            // A right click on the tile (WM_CONTEXTMENU) opens its menu.
+            XButton tile = workspaces.Controls.OfType<XButton>().Single(b => b.Tag == trips);
+            Point at = tile.PointToScreen(new Point(5, 5));
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { Message.Create(tile.Handle, 0x007B, tile.Handle, (IntPtr)((at.Y << 16) | at.X)) });
+            Answer<WorkspacePropertiesForm>(dialog => Field<TextBox>(dialog, "txtName").Text = "Travels");
+            Call(workspaces, "PropertiesToolStripMenuItem_Click", tile.ContextMenuStrip, EventArgs.Empty);
+
+            Assert.Equal(Path.Combine(dir, "Captures", "Travels"), trips.FolderPath);
+            Assert.True(File.Exists(Path.Combine(trips.FolderPath, "harbour.png")));
+        }
+
+        // The properties' Synchronization list offers the folder-copy account and links it.
+        [Fact]
+        public void AFolderCopyAccountCanBeLinkedToAWorkspace()
+        {
+            string copies = Path.Combine(dir, "Copies");
+            var account = new FileCopyAccount { Folder = copies, Identifier = copies };
+            app.Settings.SharingAccounts = new List<SharingAccount> { account };
+            using (var dialog = new WorkspacePropertiesForm(new WorkspaceSettings(Path.Combine(dir, "Synced"))))
+            {
+                var list = Field<ComboBox>(dialog, "cmbSynchronization");
+                Assert.Equal(2, list.Items.Count);
+                list.SelectedIndex = 1;
+
+                Assert.Equal(account.Guid, dialog.GetWorkspaceSettings().GetSharingAccountGuid());
+            }
+        }
+
+        // Recompress shows its progress, on the taskbar where the system has one.
+        [Fact]
+        public void RecompressProgressShowsWithoutATaskbar()
+        {
+            using (var progress = new ProgressForm(Resources2.Compressing, (a, b) => { }, ProgressBarStyle.Continuous))
+            {
+                progress.Show();
+                progress.SetProgressValue(50);
+
+                Assert.Equal(50, Field<ProgressBar>(progress, "progressBar").Value);
+            }
+        }
+
+        // A capture's editable companion takes the image's write time.
+        [Fact]
+        public void ACapturesPressoFileTakesTheImagesDate()
+        {
+            app.Settings.ActionAfterScreenshot = CustomSettings.ScreenshotAction.DoNothing;
+            string step = null;
+
+            var capture = new Bitmap(32, 24);
+            capture.SetResolution(96, 96);
+
+            tray.Capture.FinishCapture(capture, ref step, null, new EditableImageMetadata());
+
+            string png = Directory.GetFiles(app.Settings.CurrentWorkspace, "*.png").Single(f => !f.Contains("beach") && !f.Contains("forest"));
+            string presso = EditableImage.GetPressoFilePath(png, false);
+            Assert.Equal(File.GetLastWriteTime(png), File.GetLastWriteTime(presso));
+        }
+
+        // Without a printer the preview opens and says so instead of failing.
+        [Fact]
+        public void PrintPreviewOpensWithoutAPrinter()
+        {
+            if (PrinterSettings.InstalledPrinters.Count > 0) return;
+            using (var image = new Bitmap(32, 24))
+            {
+                image.SetResolution(96, 96);
+                using (var printer = new PrintHelper(image, "beach"))
+                using (var preview = new PrintPreviewForm(printer))
+                {
+                    Assert.Equal(string.Empty, Field<Label>(preview, "lblPrinterName").Text);
+                }
+            }
         }
     }
 }

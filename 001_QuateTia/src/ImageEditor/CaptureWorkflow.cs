@@ -1016,12 +1016,7 @@ namespace ImageEditor
 			if (toolsEditor != null)
 			{
 				// From here on, bitmap is the flattened image with all overlays drawn in.
-				// toolsEditor.Save writes its own file at imgFilepath unless CaptureNoFile is set.
 				bitmap = toolsEditor.GetImageWithElements();
-				if (!settings.CaptureNoFile)
-				{
-					toolsEditor.Save(imgFilepath);
-				}
 			}
 			errorTitle = "FinishCapture14";
 			LicenseManager2.Tracker.TrackEvent("File format", Path.GetExtension(imgFilepath));
@@ -1079,6 +1074,12 @@ namespace ImageEditor
 							imgFilepath
 						});
 						return;
+					}
+					// The editable companion (Originals/*.presso) is written once the image is on
+					// disk, whose write time it takes.
+					if (toolsEditor != null)
+					{
+						toolsEditor.Save(imgFilepath);
 					}
 					try
 					{

@@ -125,14 +125,15 @@ namespace ImageEditor
       tbSZoom.Enabled = !chkFitToPage.Checked;
 
       // Names longer than 25 characters show only their first 25, e.g. a 30-character name loses
-      // its last 5.
-      if (printHelper.PrinterName.Length <= 25)
+      // its last 5. With no printer at all Mono gives no name: the preview then reports it.
+      string printerName = printHelper.PrinterName ?? string.Empty;
+      if (printerName.Length <= 25)
       {
-        lblPrinterName.Text = printHelper.PrinterName;
+        lblPrinterName.Text = printerName;
       }
       else
       {
-        lblPrinterName.Text = printHelper.PrinterName.Substring(0, 25);
+        lblPrinterName.Text = printerName.Substring(0, 25);
       }
 
       // Set last so that only user changes made after construction reach the handlers.

@@ -121,7 +121,7 @@ namespace ImageEditor
                          */
                         columnCount = 1; // Set columns to one
                         AddToFlowLayout(account.Image32, account.ImageKey, account.ButtonText, account, false,
-                            BtnSharing_Click, false, IsSharingEnabled(account), $"{Resources2.Ctrl}+{i}", false);
+                            BtnSharing_Click, false, IsSharingEnabled(account), $"{Resources2.Ctrl}+{i + 1}", false);
                         // Restored right after, so every later button is built for two columns.
                         columnCount = 2; // Set columns back to two
 
@@ -130,7 +130,7 @@ namespace ImageEditor
 
                     position = "5";
                     AddToFlowLayout(account.Image32, account.ImageKey, account.ButtonText, account, false,
-                        BtnSharing_Click, false, IsSharingEnabled(account), $"{Resources2.Ctrl}+{i}", false);
+                        BtnSharing_Click, false, IsSharingEnabled(account), $"{Resources2.Ctrl}+{i + 1}", false);
                 }
 
                 // Runs after the buttons are built because the history button's position comes

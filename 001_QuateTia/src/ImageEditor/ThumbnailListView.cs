@@ -26,8 +26,6 @@ namespace ImageEditor
 
         public Func<int, Image> ThumbnailProvider { get; set; }
 
-        public Func<int, bool> ThumbnailAvailable { get; set; }
-
         /// <summary>
         /// Width of an item, in pixels.
         /// </summary>
@@ -86,7 +84,7 @@ namespace ImageEditor
             }
 
             Size imageSize = LargeImageList != null ? LargeImageList.ImageSize : new Size(bounds.Width, bounds.Width);
-            Image thumbnail = ThumbnailAvailable != null && ThumbnailAvailable(index) ? ThumbnailProvider?.Invoke(index) : null;
+            Image thumbnail = ThumbnailProvider?.Invoke(index);
             if (thumbnail == null)
             {
                 placeholders.Add(index);

@@ -57,6 +57,11 @@ namespace ImageEditor
                 button.Size = new Size(70, 22);
                 button.Click += BtnDateRange_Click;
             }
+            // All types and all dates are checked at start: the filter narrows nothing.
+            btnImage.Checked = true;
+            btnVideo.Checked = true;
+            btnDocument.Checked = true;
+            btnAll.Checked = true;
             btnAll.Name = "btnAll";
             btnToday.Name = "btnToday";
             btnLast7Days.Name = "btnLast7Days";

@@ -15,7 +15,6 @@ namespace ImageEditor
         {
             thumbnailCache = new ThumbnailCache();
             listViewThumbnail.ThumbnailProvider = GetThumbnail;
-            listViewThumbnail.ThumbnailAvailable = HasThumbnail;
             thumbnailTimer = new Timer { Interval = 100 };
             thumbnailTimer.Tick += ThumbnailTimer_Tick;
             VisibleChanged += UpdateThumbnailTimer;

@@ -460,8 +460,12 @@ namespace ImageEditor
                     fileSystemWatcher.Deleted += FileSystemWatcher_OnCreatedOrDeleted;
                     fileSystemWatcher.EnableRaisingEvents = true;
 
-                    settings.WorkspaceFileSystemWatcher = false;
-                    logger.Warn(nameof(RefreshList), 10, "Disabling FileSystemWatcher because it tooks too long to respond", Math.Round(timer.Elapsed.TotalSeconds));
+                    // A folder whose watcher took more than 5 seconds to start is no longer watched.
+                    if (timer.Elapsed.TotalSeconds > 5)
+                    {
+                        settings.WorkspaceFileSystemWatcher = false;
+                        logger.Warn(nameof(RefreshList), 10, "Disabling FileSystemWatcher because it tooks too long to respond", Math.Round(timer.Elapsed.TotalSeconds));
+                    }
                 }
 
                 logger.Info(nameof(RefreshList), 11);
@@ -886,14 +890,14 @@ namespace ImageEditor
                                 List<SharingAccount> accounts = App.Instance.Settings.SharingAccounts;
                                 // Ctrl plus a number key maps digit n to accounts[n - 1]. The
                                 // numeric keypad is tried first, then the top-row digits. The
-                                // index must be above zero and below the account count.
+                                // index runs from 1 to the account count.
                                 int index = (int)(keyData & ~Keys.Control) - (int)Keys.NumPad0;
-                                if (index > 0 && index < accounts.Count)
+                                if (index > 0 && index <= accounts.Count)
                                     sysTrayForm.PerformSharing(GetSelectedItemsArray(), this, accounts[index - 1], "WorkspaceForm1");
                                 else
                                 {
                                     index = (int)(keyData & ~Keys.Control) - (int)Keys.D0;
-                                    if (index > 0 && index < accounts.Count)
+                                    if (index > 0 && index <= accounts.Count)
                                         sysTrayForm.PerformSharing(GetSelectedItemsArray(), this, accounts[index - 1], "WorkspaceForm2");
                                 }
                             }
@@ -2654,7 +2658,9 @@ namespace ImageEditor
 
             try
             {
+                // A button raises MouseClick for the left button only: it opens the settings menu.
                 if (e.Button == MouseButtons.Right) TsSettings_Click(sender, e);
+                else settingsContextMenu.Show(btnSettings, new Point(0, btnSettings.Height));
             }
             catch (Exception exc)
             {

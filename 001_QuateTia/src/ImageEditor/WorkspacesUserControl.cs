@@ -98,6 +98,7 @@ namespace ImageEditor
 						if (!Directory.Exists(workspaceSettings.FolderPath))
 						{
 							Directory.CreateDirectory(workspaceSettings.FolderPath);
+							workspaceSettings.FolderIsManaged = true;
 						}
 						workspaceSettings2.Add(workspaceSettings);
 					}

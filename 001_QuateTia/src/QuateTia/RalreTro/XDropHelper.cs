@@ -47,7 +47,7 @@ namespace QuateTia.RalreTro
                 {
                     try
                     {
-                        helper = (IDropTargetHelper)Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_DragDropHelper, true));
+                        helper = (IDropTargetHelper)NativeMethods.CreateComInstance(CLSID_DragDropHelper);
                     }
                     catch (Exception)
                     {

@@ -95,7 +95,7 @@ namespace QuateTia.RalreTro
                 {
                     try
                     {
-                        ITaskbarList3 list = (ITaskbarList3)Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_TaskbarList, true));
+                        ITaskbarList3 list = (ITaskbarList3)NativeMethods.CreateComInstance(CLSID_TaskbarList);
                         list.HrInit();
                         taskbar = list;
                     }

@@ -30,7 +30,7 @@ namespace QuateTia.Screenpresso
 		public override string ImageKey => MainImageKey;
 
 		[XmlIgnore]
-		public override MediaType SupportedMedias => MediaType.Image | MediaType.Video | MediaType.Document | MediaType.AcceptsMultipleFiles;
+		public override MediaType SupportedMedias => MediaType.Image | MediaType.Video | MediaType.Document | MediaType.AcceptsMultipleFiles | MediaType.Synchronization;
 
 		public string Folder { get; set; }
 

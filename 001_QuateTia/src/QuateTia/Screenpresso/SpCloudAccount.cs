@@ -40,7 +40,7 @@ namespace QuateTia.Screenpresso
 		}
 
 		public override MediaType SupportedMedias
-		{ get { return MediaType.Image | MediaType.Video | MediaType.Document | MediaType.AcceptsMultipleFiles; } }
+		{ get { return MediaType.Image | MediaType.Video | MediaType.Document | MediaType.AcceptsMultipleFiles | MediaType.Synchronization; } }
 
 		public override bool Created => true;
 
