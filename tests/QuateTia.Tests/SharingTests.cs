@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using ImageEditing;
 using ImageEditor;
 using QuateTia.Screenpresso;
@@ -47,18 +52,62 @@ namespace QuateTia.Tests
             Assert.Equal("bbb", File.ReadAllText(Path.Combine(workspace, "b.txt")));
         }
 
-        // Job 32, folder copy: the sharing dialog's helper copies the files into the folder and
-        // answers the folder, which the dialog puts on the clipboard.
+        // Job 32, folder copy, shared automatically as after a capture (SharingAutoClose): the
+        // dialog sends once it is shown, copies both images into the account's folder, records the
+        // folder in the sharing history (job 33) and closes itself.
         [Fact]
-        public void FolderCopySendsFilesIntoFolder()
+        public void FolderCopyAutoShareCopiesFilesAndRecordsHistory()
         {
+            LicenseManager2.Init();
             string target = Dir("target");
-            string[] files = { Write("one.txt", "1"), Write("two.txt", "22") };
-            var helper = Detached(() => new FileCopyHelper { Folder = target, CreateArchive = false });
+            string[] files = { Png("one.png"), Png("two.png") };
+            var account = new FileCopyAccount { Identifier = target, Folder = target };
+            var app = new StartupApplication { Settings = CustomSettings.Create(false) };
+            app.Settings.SharingAutoClose = true;
 
-            Assert.Equal(target, helper.Upload(files));
-            Assert.Equal(new[] { "one.txt", "two.txt" }, helper.ListFiles().Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal("22", File.ReadAllText(Path.Combine(target, "two.txt")));
+            WithApp(app, () => RunBounded(() => account.Execute(files, null)));
+
+            Assert.Equal(new[] { "one.png", "two.png" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(n => n));
+            SharingWorkspaceGroup group = app.Settings.SharingHistory.Items.Single();
+            Assert.Equal(CustomSettings.ShareActionType.FileCopy, group.SharingType);
+            Assert.Equal(files, group.Filepaths);
+            Assert.Equal(target, group.Items.Single().Content);
+            // The history window lists the link.
+            WithApp(app, () =>
+            {
+                using (var history = new SharingHistoryForm())
+                {
+                    Assert.Contains(Descendants(history).OfType<LinkLabel>(), link => link.Text == target);
+                }
+            });
+        }
+
+        // Job 32, Amazon S3: the upload's worker sends its request through the program's proxy
+        // setting (S3 itself is not reachable here; the request is seen arriving at the proxy).
+        [Fact]
+        public void S3UploadGoesThroughProxySetting()
+        {
+            var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            var app = new StartupApplication { Settings = CustomSettings.Create(false) };
+            app.Settings.ProxySettings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            var uploader = Detached(() => new S3Uploader { AccessKey = "AKID", SecretAccessKey = "secret", Region = "eu-west-1", BucketName = "shots" });
+            string requestLine = null;
+
+            WithApp(app, () =>
+            {
+                uploader.StartUpload(new[] { Png("one.png") }, "/", null);
+                Task<TcpClient> accepted = proxy.AcceptTcpClientAsync();
+                Assert.True(accepted.Wait(20000), "no request reached the proxy");
+                using (TcpClient client = accepted.Result)
+                {
+                    requestLine = new StreamReader(client.GetStream()).ReadLine();
+                }
+                uploader.CancelOperation(5000);
+            });
+            proxy.Stop();
+
+            Assert.Equal("CONNECT shots.s3.eu-west-1.amazonaws.com:443 HTTP/1.1", requestLine);
         }
 
         // Job 32, run program: the account starts its program once per file ({file}). It does not
@@ -222,6 +271,37 @@ namespace QuateTia.Tests
             string path = Path.Combine(folder, name);
             File.WriteAllText(path, text);
             return path;
+        }
+
+        private string Png(string name)
+        {
+            string path = Path.Combine(folder, name);
+            using (var bitmap = new Bitmap(40, 30))
+            {
+                bitmap.Save(path, ImageFormat.Png);
+            }
+            return path;
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
+        // App.Main sets App.Instance, which the sharing dialogs read; it is put back after.
+        private static void WithApp(StartupApplication app, Action action)
+        {
+            PropertyInfo instance = typeof(App).GetProperty("Instance");
+            object previous = instance.GetValue(null);
+            instance.SetValue(null, app);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                instance.SetValue(null, previous);
+            }
         }
 
         private string Script(string name, string body)

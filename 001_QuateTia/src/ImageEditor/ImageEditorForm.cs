@@ -138,6 +138,8 @@ namespace ImageEditor
         private Panel pnlToolbar;
         private ContextMenuStrip contextMenuToolbar;
         private ToolStripMenuItem tsDisplayToTheRight;
+        private ToolStripMenuItem tsAbout;
+        private XTitleBarHelpButton btnHelp;
         private CancellationTokenSource busyCancellation;
         private ToolStripMenuItem contextRenumber;
         private bool isImageSelecting;
@@ -506,7 +508,7 @@ namespace ImageEditor
             }
             else
             {
-                dataObject.SetData("Screenpresso.DrawableContainers", ImageEditorForm.SerializeShapes(shapes));
+                dataObject.SetData(shapeClipboardFormat, ImageEditorForm.SerializeShapes(shapes));
             }
             // The picture copy lets other programs paste the shapes as an image. A null bitmap
             // from GetBitmap just leaves the image format out.
