@@ -4,7 +4,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using ImageEditor;
 using QuateTia.XLicensePulse;
 using QuateTia.Screenpresso;
@@ -13,18 +15,32 @@ using Xunit;
 namespace QuateTia.Tests
 {
     // Video (jobs 18-22): recording on a host without Windows capture, conversion rules, subtitles,
-    // sound normalisation and the licence gate of merge and clipping.
+    // sound normalisation and the licence gate of merge and clipping; the Android center (job 38).
+    // The video editor's forms read App.Instance.Settings: run with the editor tests, which set it too.
+    [Collection(nameof(EditorTests))]
     public class VideoTests : IDisposable
     {
+        private static readonly PropertyInfo AppInstance = typeof(App).GetProperty("Instance");
+
         private readonly string folder = Path.Combine(Path.GetTempPath(), "qt-video-" + Guid.NewGuid().ToString("N"));
+
+        private readonly StartupApplication previousApp = App.Instance;
 
         public VideoTests()
         {
             Directory.CreateDirectory(folder);
         }
 
+        // The running application with the built-in default settings, as on a first start (App.Main
+        // sets Instance the same way).
+        private static void UseDefaultSettings()
+        {
+            AppInstance.SetValue(null, new StartupApplication { Settings = CustomSettings.Create(false) });
+        }
+
         public void Dispose()
         {
+            AppInstance.SetValue(null, previousApp);
             Directory.Delete(folder, true);
         }
 
@@ -43,8 +59,8 @@ namespace QuateTia.Tests
             Assert.True(failure is DllNotFoundException || failure is PlatformNotSupportedException || failure is EntryPointNotFoundException, failure?.ToString());
         }
 
-        // Job 20: a sped-up conversion needs ffmpeg; when the video pack is not installed the
-        // conversion is cancelled and nothing is written.
+        // Job 20: another output format alone is a conversion that needs ffmpeg; when the video
+        // pack is not installed the conversion is cancelled, nothing is written and the input stays.
         [Fact]
         public void ConversionWithoutVideoPackIsCancelled()
         {
@@ -53,8 +69,7 @@ namespace QuateTia.Tests
             var parameters = new VideoConverterParameters
             {
                 InputFilePath = input,
-                OutputFilePath = VideoConverter.ChangeExtension(input, VideoFormatType.Webm),
-                Speed = 2f
+                OutputFilePath = VideoConverter.ChangeExtension(input, VideoFormatType.Webm)
             };
             bool asked = false;
 
@@ -80,7 +95,7 @@ namespace QuateTia.Tests
         {
             string input = Path.Combine(folder, "clip.mp4");
             File.WriteAllBytes(input, new byte[16]);
-            var parameters = new VideoConverterParameters { InputFilePath = input, OutputFilePath = Path.Combine(folder, "out.avi") };
+            var parameters = new VideoConverterParameters { InputFilePath = input, OutputFilePath = Path.Combine(folder, "out.mp4") };
             Assert.False(VideoConverter.RequiresConversion(parameters));
 
             parameters.Mute = true;
@@ -146,7 +161,8 @@ namespace QuateTia.Tests
         }
 
         // Job 20: normalise sound reads the loudness ffmpeg measured; silence is minus infinity and
-        // a report without a measurement gives none.
+        // a report without a measurement gives none. Like ffmpeg's loudnorm, the stand-in tool
+        // writes its summary only when asked for the JSON print format.
         [Fact]
         public void LoudnessIsReadFromTheMeasurementReport()
         {
@@ -170,10 +186,180 @@ namespace QuateTia.Tests
             Assert.Equal(XLicenseType.ActivationKey, LicenseValidator.GetKeyType(forged));
         }
 
+        // Job 20: Save (GIF) closes the editor as accepted, so the workspace converts the recording
+        // to a GIF instead of deleting it.
+        [Fact]
+        public void SaveAsGifClosesTheEditorWithOkAndAGif()
+        {
+            string input = Path.Combine(folder, "rec.mp4");
+            File.WriteAllBytes(input, new byte[16]);
+            UseDefaultSettings();
+            using (var editor = new MediaPlayerForm(input, false, "test"))
+            {
+                Click(Find<Button>(editor, "btnSaveToGif"));
+
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                var parameters = VideoConverterParameters.FromSettings(input);
+                editor.UpdateVideoConvertionParameters(parameters);
+                Assert.Equal(VideoFormatType.Gif, parameters.Format);
+            }
+        }
+
+        // Job 20: what is chosen in the Format dialog (OK) becomes the editor's output.
+        [Fact]
+        public void FormatDialogChoicesAreApplied()
+        {
+            string input = Path.Combine(folder, "rec.mp4");
+            File.WriteAllBytes(input, new byte[16]);
+            UseDefaultSettings();
+            using (var editor = new MediaPlayerForm(input, false, "test"))
+            {
+                Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top =>
+                {
+                    if (top is VideoConverterSettingsForm)
+                    {
+                        Find<ComboBox>(top, "cbSpeed").SelectedItem = "2";
+                        Click(Find<Button>(top, "btnOK"));
+                    }
+                    else
+                        top.Close();
+                });
+
+                var parameters = VideoConverterParameters.FromSettings(input);
+                editor.UpdateVideoConvertionParameters(parameters);
+                Assert.Equal(2f, parameters.Speed);
+            }
+        }
+
+        // Job 20: moving a trim handle meets the videoclipping licence gate; a free copy is shown the
+        // purchase dialog and, when it is closed, the selection stays whole.
+        [Fact]
+        public void FreeCopyMeetsTheClippingGateWhenTrimming()
+        {
+            string input = Path.Combine(folder, "rec.mp4");
+            File.WriteAllBytes(input, new byte[16]);
+            UseDefaultSettings();
+            using (var editor = new MediaPlayerForm(input, false, "test"))
+            {
+                TrimSlider trimBar = Find<TrimSlider>(editor, "trimBar");
+                trimBar.Load(10, null);
+                var shown = new List<string>();
+                Drive(() => Invoke(trimBar, "ProcessCmdKey", new Message(), Keys.Control | Keys.Right), top =>
+                {
+                    shown.Add(top.GetType().Name);
+                    top.Close();
+                });
+
+                Assert.Equal(new[] { "PurchaseForm" }, shown.Distinct());
+                Assert.Equal(0, trimBar.Selection.ClipStart);
+            }
+        }
+
+        // Job 20: a refused licence check on the metadata dialog keeps it open with what was typed,
+        // and saves nothing.
+        [Fact]
+        public void RefusedMetadataKeepsTheDialogOpenWithItsValues()
+        {
+            string input = Path.Combine(folder, "rec.mp4");
+            File.WriteAllBytes(input, new byte[16]);
+            UseDefaultSettings();
+            using (var dialog = new MetadataForm(input))
+            {
+                var seen = new List<string>();
+                Drive(() => dialog.ShowDialog(), top =>
+                {
+                    seen.Add(top.GetType().Name);
+                    if (top is PurchaseForm)
+                        top.Close();
+                    else if (seen.Count == 1)
+                    {
+                        Find<TextBox>(dialog, "txtTitle").Text = "My title";
+                        Click(Find<Button>(dialog, "btnOK"));
+                    }
+                    else
+                    {
+                        seen.Add(Find<TextBox>(dialog, "txtTitle").Text);
+                        Click(Find<Button>(dialog, "btnCancel"));
+                    }
+                });
+
+                Assert.Equal(new[] { "MetadataForm", "PurchaseForm", "MetadataForm", "My title" }, seen.Take(4));
+                Assert.Null(EditableVideo.Load(input)?.Metadata);
+            }
+        }
+
+        // Job 38: the Android center opens; on a host without Media Foundation it shows its own
+        // requirement message and starts no bridge.
+        [Fact]
+        public void AndroidCenterOpensAndShowsItsMessage()
+        {
+            using (var form = new AndroidCenterForm())
+            {
+                string message = null;
+                bool progress = true;
+                form.Show();
+                for (int i = 0; i < 100 && message != Resources2.Windows10OrAboveIsRequired; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                    message = Find<Label>(form, "lblInitAdb").Text;
+                    progress = Find<ProgressBar>(form, "progressBar").Visible;
+                }
+
+                Assert.Equal(Resources2.Windows10OrAboveIsRequired, message);
+                Assert.False(progress);
+            }
+        }
+
+        // Runs `open` (which shows a modal dialog) while every 100 ms `answer` gets the topmost open
+        // form, posted so that a dialog it opens runs its own loop; after 20 s the forms are closed.
+        private static void Drive(Action open, Action<Form> answer)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                bool busy = false;
+                timer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                    if (top == null || busy)
+                        return;
+                    if (watch.Elapsed > TimeSpan.FromSeconds(20))
+                    {
+                        top.Close();
+                        return;
+                    }
+                    busy = true;
+                    top.BeginInvoke(new MethodInvoker(() => { busy = false; answer(top); }));
+                };
+                timer.Start();
+                open();
+            }
+        }
+
+        private static T Find<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // A click as the user makes it: the button hands the form its DialogResult, then Click runs.
+        private static void Click(Button button)
+        {
+            Invoke(button, "OnClick", EventArgs.Empty);
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            MethodInfo info = null;
+            for (Type type = target.GetType(); info == null; type = type.BaseType)
+                info = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            info.Invoke(target, args);
+        }
+
         private double? Measure(string report)
         {
             string tool = Path.Combine(folder, "ffmpeg-" + Guid.NewGuid().ToString("N") + ".sh");
-            File.WriteAllText(tool, "#!/bin/sh\ncat >&2 <<'EOF'\n" + report + "\nEOF\n");
+            File.WriteAllText(tool, "#!/bin/sh\ncase \"$*\" in *loudnorm=*print_format=json*) cat >&2 <<'EOF'\n" + report + "\nEOF\n;; esac\n");
             Chmod(tool);
             return AudioNormalization.MeasureLoudnessAsync(tool, Path.Combine(folder, "v.mp4"), CancellationToken.None).GetAwaiter().GetResult();
         }

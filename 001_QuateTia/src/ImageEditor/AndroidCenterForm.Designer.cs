@@ -15,6 +15,8 @@ namespace ImageEditor
             btnHelp = new XButton();
             btnClose = new XButton();
             tpInit = new XTabPage();
+            lblInitAdb = new Label();
+            progressBar = new ProgressBar();
             tt_btnHelp = new ToolTip(components);
             SuspendLayout();
             tpInit.Name = "tpInit";

@@ -10,9 +10,10 @@ namespace ImageEditor;
 internal static class AudioNormalization {
     /// <summary>
     /// Built with invariant culture so the values print as "-14" and "-1", never with a comma
-    /// decimal separator.
+    /// decimal separator. The JSON print format makes loudnorm write the summary that
+    /// ReadMeasurement reads.
     /// </summary>
-    private static readonly string LoudnormFilter = string.Format(CultureInfo.InvariantCulture, "loudnorm=I={0}:TP={1}:LRA={2}", -14.0, -1.0, 11.0);
+    private static readonly string LoudnormFilter = string.Format(CultureInfo.InvariantCulture, "loudnorm=I={0}:TP={1}:LRA={2}:print_format=json", -14.0, -1.0, 11.0);
 
     internal const double IntegratedLoudnessTarget = -14.0;
 

@@ -118,6 +118,7 @@ namespace ImageEditor
             trimBar.StartChangeRequested += TrimBar_CursorStartChange;
             trimBar.PlayheadChanging += TrimBar_CursorChanging;
             trimBar.SelectionEnded += TrimBar_CursorEndChange;
+            trimBar.ClipResizing += TrimBar_MediaResize;
             // 
             // lblDuration
             // 
@@ -160,6 +161,7 @@ namespace ImageEditor
             // btnSaveToGif
             // 
             btnSaveToGif.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnSaveToGif.DialogResult = DialogResult.OK;
             btnSaveToGif.Location = new Point(500, 512);
             btnSaveToGif.Name = "btnSaveToGif";
             btnSaveToGif.Size = new Size(125, 32);
@@ -169,6 +171,7 @@ namespace ImageEditor
             // btnSaveToVideo
             // 
             btnSaveToVideo.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnSaveToVideo.DialogResult = DialogResult.OK;
             btnSaveToVideo.Location = new Point(631, 512);
             btnSaveToVideo.Name = "btnSaveToVideo";
             btnSaveToVideo.Size = new Size(132, 32);

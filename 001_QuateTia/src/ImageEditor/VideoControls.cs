@@ -471,11 +471,12 @@ namespace ImageEditor
                 // Any result other than Cancel saves. Abort is used for the remove-metadata case.
                 if (this.DialogResult != DialogResult.Cancel)
                 {
-                    // When the license check fails, nothing is saved and the base closing handler
-                    // is not called.
+                    // When the license check fails, nothing is saved, the base closing handler
+                    // is not called and the dialog stays open with the typed values.
                     if (!PurchaseForm.ValidateLicense(this, "video_metadata", FeatureTier.VideoMetadata, null))
                     {
                         this.DialogResult = DialogResult.None;
+                        e.Cancel = true;
                         return;
                     }
 

@@ -37,14 +37,15 @@ namespace ImageEditor
         /// <summary>Removes the input once the conversion succeeded.</summary>
         public bool DeleteInputFile { get; set; }
 
-        /// <summary>True when the frames must be encoded again (resize or speed change).</summary>
+        /// <summary>True when the frames must be encoded again (resize, speed change or another output format).</summary>
         public bool Modified
         {
             get
             {
                 return ResizePreset != VideoResizePreset.SameAsOrignal
                     || (ResizeType != VideoResizeType.NoChange && (TargetWidth > 0 || TargetHeight > 0))
-                    || Speed != 1f;
+                    || Speed != 1f
+                    || MediaHelper.GetExtension(OutputFilePath) != MediaHelper.GetExtension(InputFilePath);
             }
         }
 

@@ -193,6 +193,7 @@ namespace ImageEditor
             // 
             // btnOK
             // 
+            btnOK.DialogResult = DialogResult.OK;
             btnOK.Location = new Point(326, 290);
             btnOK.Name = "btnOK";
             btnOK.Size = new Size(78, 27);
