@@ -17,7 +17,8 @@ namespace ImageEditor
             SuspendLayout();
             SharingLinks.Name = "SharingLinks";
             SharingLinks.Location = new Point(12, 12);
-            SharingLinks.Size = new Size(320, 160);
+            SharingLinks.Size = new Size(446, 160);
+            SharingLinks.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             SharingLinks.TabIndex = 0;
             btnReset.Name = "btnReset";
             btnReset.Location = new Point(12, 180);
@@ -27,10 +28,12 @@ namespace ImageEditor
             btnClose.Location = new Point(344, 220);
             btnClose.Size = new Size(110, 26);
             btnClose.TabIndex = 2;
+            btnClose.DialogResult = DialogResult.Cancel;
             btnReset.Click += BtnReset_Click;
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             StartPosition = FormStartPosition.CenterParent;
+            CancelButton = btnClose;
             ClientSize = new Size(470, 258);
             Controls.Add(SharingLinks);
             Controls.Add(btnClose);

@@ -127,7 +127,7 @@ namespace QuateTia.Screenpresso
 					Logger.Exception("Load", ex, template);
 				}
 			}
-			settings = settings ?? new CustomSettings();
+			settings = settings ?? Create(false);
 			settings.FilePath = path;
 			return settings;
 		}
@@ -158,6 +158,12 @@ namespace QuateTia.Screenpresso
 			using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				CustomSettings settings = (CustomSettings)Serializer.Deserialize(stream);
+				// The first account can't be removed, so a file without any is a new user's (a
+				// template, or a file holding only a few settings): it gets the preset accounts.
+				if (settings.SharingAccountsXml.Count == 0)
+				{
+					settings.SharingAccountsXml = global::ImageEditor.StylePresets.SharingAccountPresets();
+				}
 				settings.SharingAccounts = new List<SharingAccount>(settings.SharingAccountsXml);
 				return settings;
 			}
@@ -256,12 +262,14 @@ namespace QuateTia.Screenpresso
 		}
 
 		/// <summary>
-		/// Fresh built-in defaults; with <paramref name="resetHotKeys"/> the shortcuts are set
-		/// back to their default keys as well.
+		/// Fresh built-in defaults, with the preset sharing accounts; with <paramref name="resetHotKeys"/>
+		/// the shortcuts are set back to their default keys as well.
 		/// </summary>
 		public static CustomSettings Create(bool resetHotKeys)
 		{
 			CustomSettings settings = new CustomSettings();
+			settings.SharingAccountsXml = global::ImageEditor.StylePresets.SharingAccountPresets();
+			settings.SharingAccounts = new List<SharingAccount>(settings.SharingAccountsXml);
 			if (resetHotKeys)
 			{
 				settings.ResetHotKeys();
