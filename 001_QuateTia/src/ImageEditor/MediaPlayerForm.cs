@@ -605,9 +605,9 @@ namespace ImageEditor
             if (videoSize.Width < (bounds.Width * 4) / 5 && videoSize.Height < (bounds.Height * 4) / 5 && !App.Instance.Settings.EditorAlwaysMaximize)
             {
                 // The window chrome, meaning everything around the video panel, is added to the
-                // video size.
-                this.Width = videoSize.Width + (this.Width - pnlMainVideo.Width);
-                this.Height = videoSize.Height + (this.ClientRectangle.Height - pnlMainVideo.Height);
+                // video size. The window keeps its minimum size, as Windows itself enforces.
+                this.Width = Math.Max(MinimumSize.Width, videoSize.Width + (this.Width - pnlMainVideo.Width));
+                this.Height = Math.Max(MinimumSize.Height, videoSize.Height + (this.ClientRectangle.Height - pnlMainVideo.Height));
                 CenterToScreen();
             }
             else

@@ -242,7 +242,15 @@ namespace ImageEditor
       mediaPlayer = initializedPlayer;
       // The video is drawn into the inner control's window, so its handle must exist before
       // playback starts.
-      initializedPlayer.Hwnd = innerControl.Handle;
+      // Under X11 (Mono) VLC takes an X window, and a sibling window is never see-through, so
+      // the video's window goes above the backdrop.
+      if (Environment.OSVersion.Platform == PlatformID.Unix)
+      {
+        innerControl.BringToFront();
+        initializedPlayer.XWindow = (uint)innerControl.Handle;
+      }
+      else
+        initializedPlayer.Hwnd = innerControl.Handle;
 
       initializedPlayer.Paused += MediaPlayer_Paused;
       initializedPlayer.Playing += MediaPlayer_Playing;
