@@ -205,29 +205,41 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 20: what is chosen in the Format dialog (OK) becomes the editor's output.
+        // Job 20: what is chosen in the Format dialog (OK) becomes the editor's output, and the
+        // dialog opens again on that choice. The format buttons need the video pack: a stand-in
+        // ffmpeg that tells its version stands where the program looks for it.
         [Fact]
         public void FormatDialogChoicesAreApplied()
         {
             string input = Path.Combine(folder, "rec.mp4");
             File.WriteAllBytes(input, new byte[16]);
             UseDefaultSettings();
-            using (var editor = new MediaPlayerForm(input, false, "test"))
+            string pack = Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "FFmpeg");
+            Directory.CreateDirectory(pack);
+            File.WriteAllText(Path.Combine(pack, "ffmpeg.exe"), "#!/bin/sh\necho 'ffmpeg version 8.0' >&2\n");
+            Chmod(Path.Combine(pack, "ffmpeg.exe"));
+            try
             {
-                Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top =>
+                using (var editor = new MediaPlayerForm(input, false, "test"))
                 {
-                    if (top is VideoConverterSettingsForm)
+                    var parameters = VideoConverterParameters.FromSettings(input);
+                    Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top =>
                     {
+                        Click(Find<Button>(top, "btnGif"));
                         Find<ComboBox>(top, "cbSpeed").SelectedItem = "2";
                         Click(Find<Button>(top, "btnOK"));
-                    }
-                    else
-                        top.Close();
-                });
+                    });
+                    Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top => Click(Find<Button>(top, "btnOK")));
 
-                var parameters = VideoConverterParameters.FromSettings(input);
-                editor.UpdateVideoConvertionParameters(parameters);
-                Assert.Equal(2f, parameters.Speed);
+                    editor.UpdateVideoConvertionParameters(parameters);
+                    Assert.Equal(VideoFormatType.Gif, parameters.Format);
+                    Assert.Equal(2f, parameters.Speed);
+                    Assert.Contains("GIF", Find<Button>(editor, "btnSaveToVideo").Text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(pack, true);
             }
         }
 

@@ -283,36 +283,37 @@ namespace ImageEditor
             }
             set
             {
-                // The setter goes through PerformClick, so the same install check and panel
-                // enabling run as for a user click.
+                // The setter runs the format's click handler, so the same install check and panel
+                // enabling run as for a user click. (PerformClick would do nothing here: the
+                // dialog is set before it is shown, and a hidden button cannot be clicked.)
                 switch (value)
                 {
                     case VideoFormatType.Mp4:
-                        this.btnMp4.PerformClick();
+                        this.btnMp4_Click(this.btnMp4, EventArgs.Empty);
                         return;
                     case VideoFormatType.Gif:
-                        this.btnGif.PerformClick();
+                        this.btnGif_Click(this.btnGif, EventArgs.Empty);
                         return;
                     case VideoFormatType.Wmv:
-                        this.btnWmv.PerformClick();
+                        this.btnWmv_Click(this.btnWmv, EventArgs.Empty);
                         return;
                     case VideoFormatType.Webm:
-                        this.btnWebm.PerformClick();
+                        this.btnWebm_Click(this.btnWebm, EventArgs.Empty);
                         return;
                     case VideoFormatType.Ogv:
-                        this.btnOgv.PerformClick();
+                        this.btnOgv_Click(this.btnOgv, EventArgs.Empty);
                         return;
                     case VideoFormatType.Apng:
-                        this.btnApng.PerformClick();
+                        this.btnApng_Click(this.btnApng, EventArgs.Empty);
                         return;
                     case VideoFormatType.Webp:
-                        this.btnWebp.PerformClick();
+                        this.btnWebp_Click(this.btnWebp, EventArgs.Empty);
                         return;
                     case VideoFormatType.Avi:
-                        this.btnApng.PerformClick();
+                        this.btnAvi_Click(this.btnAvi, EventArgs.Empty);
                         return;
                     case VideoFormatType.Mkv:
-                        this.btnMkv.PerformClick();
+                        this.btnMkv_Click(this.btnMkv, EventArgs.Empty);
                         return;
                     default:
                         return;
