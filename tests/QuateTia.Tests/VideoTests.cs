@@ -15,7 +15,7 @@ using Xunit;
 namespace QuateTia.Tests
 {
     // Video (jobs 18-22): recording on a host without Windows capture, conversion rules, subtitles,
-    // sound normalisation and the licence gate of merge and clipping; the Android center (job 38).
+    // sound normalisation and the licence gate of merge and clipping; the Android center (job 37).
     // The video editor's forms read App.Instance.Settings: run with the editor tests, which set it too.
     [Collection(nameof(EditorTests))]
     public class VideoTests : IDisposable
@@ -300,7 +300,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 38: the Android center opens; on a host without Media Foundation it shows its own
+        // Job 37: the Android center opens; on a host without Media Foundation it shows its own
         // requirement message and starts no bridge.
         [Fact]
         public void AndroidCenterOpensAndShowsItsMessage()
