@@ -15,7 +15,7 @@ using Xunit;
 namespace QuateTia.Tests
 {
     // Video (jobs 18-22): recording on a host without Windows capture, conversion rules, subtitles,
-    // sound normalisation and the licence gate of merge and clipping; the Android center (job 38).
+    // sound normalisation and the licence gate of merge and clipping; the Android center (job 37).
     // The video editor's forms read App.Instance.Settings: run with the editor tests, which set it too.
     [Collection(nameof(EditorTests))]
     public class VideoTests : IDisposable
@@ -205,29 +205,41 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 20: what is chosen in the Format dialog (OK) becomes the editor's output.
+        // Job 20: what is chosen in the Format dialog (OK) becomes the editor's output, and the
+        // dialog opens again on that choice. The format buttons need the video pack: a stand-in
+        // ffmpeg that tells its version stands where the program looks for it.
         [Fact]
         public void FormatDialogChoicesAreApplied()
         {
             string input = Path.Combine(folder, "rec.mp4");
             File.WriteAllBytes(input, new byte[16]);
             UseDefaultSettings();
-            using (var editor = new MediaPlayerForm(input, false, "test"))
+            string pack = Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "FFmpeg");
+            Directory.CreateDirectory(pack);
+            File.WriteAllText(Path.Combine(pack, "ffmpeg.exe"), "#!/bin/sh\necho 'ffmpeg version 8.0' >&2\n");
+            Chmod(Path.Combine(pack, "ffmpeg.exe"));
+            try
             {
-                Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top =>
+                using (var editor = new MediaPlayerForm(input, false, "test"))
                 {
-                    if (top is VideoConverterSettingsForm)
+                    var parameters = VideoConverterParameters.FromSettings(input);
+                    Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top =>
                     {
+                        Click(Find<Button>(top, "btnGif"));
                         Find<ComboBox>(top, "cbSpeed").SelectedItem = "2";
                         Click(Find<Button>(top, "btnOK"));
-                    }
-                    else
-                        top.Close();
-                });
+                    });
+                    Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top => Click(Find<Button>(top, "btnOK")));
 
-                var parameters = VideoConverterParameters.FromSettings(input);
-                editor.UpdateVideoConvertionParameters(parameters);
-                Assert.Equal(2f, parameters.Speed);
+                    editor.UpdateVideoConvertionParameters(parameters);
+                    Assert.Equal(VideoFormatType.Gif, parameters.Format);
+                    Assert.Equal(2f, parameters.Speed);
+                    Assert.Contains("GIF", Find<Button>(editor, "btnSaveToVideo").Text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(pack, true);
             }
         }
 
@@ -288,7 +300,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 38: the Android center opens; on a host without Media Foundation it shows its own
+        // Job 37: the Android center opens; on a host without Media Foundation it shows its own
         // requirement message and starts no bridge.
         [Fact]
         public void AndroidCenterOpensAndShowsItsMessage()
