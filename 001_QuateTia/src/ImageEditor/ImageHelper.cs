@@ -619,7 +619,8 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  // The target is inset by the letterbox margins on both sides.
  var targetRect = new Rectangle(Math.Max(0, x), Math.Max(0, y), Math.Max(1, bmp.Width - 2 * x), Math.Max(1, bmp.Height - 2 * y));
 
- // Keep dpi 
+ // Keep dpi (libgdiplus may report none: 0, which SetResolution refuses)
+ if (img.HorizontalResolution > 0)
  bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
 
  // Draw the image
@@ -1605,6 +1606,8 @@ pixelFormat = imageSource.PixelFormat;
  {
  body = new Bitmap(imageSource.Width, imageSource.Height, pixelFormat.Value);
  step = string.Format("2. {0}x{1}", body.Width, body.Height);
+ // libgdiplus may report no resolution (0), which SetResolution refuses.
+ if (imageSource.HorizontalResolution > 0)
  body.SetResolution(imageSource.HorizontalResolution, imageSource.VerticalResolution);
  step = string.Format("3. {0}x{1}", body.Width, body.Height);
  using (Graphics g = Graphics.FromImage(body))
