@@ -171,6 +171,9 @@ namespace ImageEditor
 
             Settings = global::QuateTia.Screenpresso.CustomSettings.Load("App2.OnInitialize");
             Resources2.Lang = Settings.Language;
+            // The libraries' web requests (S3, Google, Cloudinary) go through the saved proxy too.
+            ProxySettings.ConfigureStaticProxy(Settings.ProxySettings);
+
             UiFonts.Apply(Resources2.Lang);
 
             LicenseManager2.Init();

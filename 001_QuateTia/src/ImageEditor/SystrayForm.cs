@@ -74,15 +74,15 @@ namespace ImageEditor
         #region form
 
         /// <summary>
-        /// The form never shows: only its handle is needed, for Invoke and the hotkeys. Mono also
-        /// needs CreateControl for Created, and to tick the timers of the message loop.
+        /// The form never stays shown: its handle is needed, for Invoke and the hotkeys. It is
+        /// made visible once (minimized, empty) so that it is created (Created); Mono also ticks
+        /// the timers of the message loop only once its main form is.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
             if (!IsHandleCreated)
             {
-                CreateHandle();
-                CreateControl();
+                base.SetVisibleCore(true);
                 OnShown();
             }
             base.SetVisibleCore(false);
@@ -405,8 +405,13 @@ namespace ImageEditor
                     ShowForm(() => new TimerForm());
                     break;
                 case CaptureType.PtZoom:
-                    // Zooms in, or back out, on the screen under the pointer.
-                    ShowForm(() => new ZoomForm(new VideoTargetViewModel { Rect = Screen.FromPoint(Cursor.Position).Bounds.ToWindowsRect() })).PerformZoom();
+                    // Zooms in, or back out, on the screen under the pointer; the form goes once zoomed out.
+                    ShowForm(() =>
+                    {
+                        ZoomForm zoom = new ZoomForm(new VideoTargetViewModel { Rect = Screen.FromPoint(Cursor.Position).Bounds.ToWindowsRect() });
+                        zoom.Unzoomed2 += (sender, e) => zoom.BeginInvoke(new MethodInvoker(zoom.Close));
+                        return zoom;
+                    }).PerformZoom();
                     break;
                 case CaptureType.ShowQuickView:
                     if (Workspace != null && !Workspace.IsDisposed)
