@@ -8,16 +8,17 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Windows.Forms;
 using ImageEditor;
+using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 using Xunit;
 
 namespace QuateTia.Tests
 {
     // The image editor (jobs.md §2 D): annotate (23), image operations (24), background removal
-    // without cloud (25), document editor export (26). ImageEditorForm cannot open a picture under
-    // libgdiplus (SetNewImage copies EXIF items with SetPropertyItem, which it does not support),
-    // so the tests call the classes the form calls, the way it calls them.
+    // without cloud (25), document editor export (26). The editor's own tests open a picture in
+    // ImageEditorForm and run its handlers (private, reached by reflection) as a click would.
     [CollectionDefinition(nameof(EditorTests), DisableParallelization = true)]
     public class EditorTestsCollection
     {
@@ -43,6 +44,8 @@ namespace QuateTia.Tests
         public EditorTests()
         {
             Directory.CreateDirectory(dir);
+            // The editor reads the group policies (AI and OCR entries) when it is built.
+            if (Running.Policies == null) Running.Policies = Policies.Load();
             // The shapes and the document export read App.Instance.Settings (the tool styles,
             // DocumentMaximumImageSize). App.Main sets Instance the same way.
             AppInstance.SetValue(null, Running);
@@ -85,6 +88,36 @@ namespace QuateTia.Tests
         }
 
         private static bool IsRed(Color c) => c.R > 200 && c.G < 80 && c.B < 80;
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        // The editor as the workspace opens it, on a picture of the test folder.
+        private ImageEditorForm OpenEditor(string name, int width, int height)
+        {
+            var editor = new ImageEditorForm();
+            Assert.True(editor.OpenImageFile(SavePng(name, width, height, Color.White)));
+            return editor;
+        }
+
+        // Runs a modal dialog and clicks one of its buttons once it is shown; a dialog that the
+        // button leaves open is closed with Abort.
+        private static DialogResult ClickInDialog(Form dialog, Func<Button> button)
+        {
+            dialog.Shown += (s, e) => dialog.BeginInvoke(new Action(() =>
+            {
+                button().PerformClick();
+                dialog.BeginInvoke(new Action(() => { if (dialog.Visible && dialog.DialogResult == DialogResult.None) dialog.DialogResult = DialogResult.Abort; }));
+            }));
+            return dialog.ShowDialog();
+        }
 
         private static DrawableContainer Shape(DrawingCanvas canvas, Rectangle bounds, float filling)
         {
@@ -198,6 +231,88 @@ namespace QuateTia.Tests
                 }
                 // The crop frame is made by the crop button itself, never by the factory.
                 Assert.Throws<NotImplementedException>(() => DrawableContainerType.Crop.Create(canvas));
+            }
+        }
+
+        [Fact]
+        public void NumberingClicksLeaveMarkersOneAndTwo()
+        {
+            using (ImageEditorForm editor = OpenEditor("num.png", 200, 120))
+            {
+                Field<XButton>(editor, "btnNumbering").Checked = true;
+                // A click is a press without a drag: the editor finishes the marker at once.
+                Call(editor, "DrawableCtrl_MouseDown", editor, new MouseEventArgs(MouseButtons.Left, 1, 40, 40, 0));
+                Call(editor, "DrawableCtrl_MouseDown", editor, new MouseEventArgs(MouseButtons.Left, 1, 120, 60, 0));
+
+                NumContainer[] markers = Field<List<DrawableContainer>>(editor, "containers").OfType<NumContainer>().ToArray();
+                Assert.Equal(new[] { 1, 2 }, markers.Select(m => m.NumericValue).ToArray());
+                Assert.All(markers, m => Assert.True(m.Width > 0 && m.Height > 0));
+                Assert.True(markers[0].Rect.Contains(40, 40), markers[0].Rect.ToString());
+            }
+        }
+
+        [Fact]
+        public void CopiedShapesArePastedAsNewShapes()
+        {
+            using (ImageEditorForm editor = OpenEditor("copy.png", 200, 120))
+            {
+                var containers = Field<List<DrawableContainer>>(editor, "containers");
+                var canvas = Field<DrawingCanvas>(editor, "drawableCtrl");
+                containers.Add(Shape(canvas, new Rectangle(10, 10, 30, 20), 0.5f));
+                containers.Add(Shape(canvas, new Rectangle(60, 50, 30, 20), 0.5f));
+
+                // One shape, then both: each copy is pasted as that many new shapes.
+                Call(editor, "SetSelection", (object)new[] { containers[0] });
+                Call(editor, "CopySelectedElements");
+                Call(editor, "Paste");
+                Assert.Equal(3, containers.Count);
+
+                Call(editor, "SetSelection", (object)containers.Take(2).ToArray());
+                Call(editor, "CopySelectedElements");
+                Call(editor, "Paste");
+                Assert.Equal(5, containers.Count);
+                Assert.Equal(new Size(30, 20), containers[4].Rect.Size);
+            }
+        }
+
+        [Fact]
+        public void TheMagnifyingGlassShowsThePictureUnderIt()
+        {
+            using (Bitmap source = White(120, 80))
+            using (var canvas = new DrawingCanvas { Image = source })
+            using (var image = new EditableImage(source))
+            {
+                using (Graphics g = Graphics.FromImage(source)) g.FillRectangle(Brushes.Blue, 0, 0, 60, 80);
+                var lens = (MagnifyingGlassContainer)DrawableContainerType.MagnifyingGlass.Create(canvas);
+                lens.Left = 10; lens.Top = 20; lens.Width = 40; lens.Height = 40;
+                lens.InitContent(false);
+                image.Containers.Add(lens);
+
+                using (Bitmap result = image.GetImageWithElements())
+                {
+                    // The lens centre shows the blue it magnifies, not its white fill.
+                    Assert.Equal(Color.Blue.ToArgb(), result.GetPixel(30, 40).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void APartialRepaintDrawsTheShapesInItsArea()
+        {
+            using (Bitmap source = White(120, 80))
+            using (var canvas = new DrawingCanvas { Image = source })
+            using (var image = new EditableImage(source))
+            {
+                image.Containers.Add(Shape(canvas, new Rectangle(20, 20, 60, 40), 0.5f));
+                Bitmap shown = null;
+                image.GetImageWithElements(image.Containers, ref shown);
+                // As the canvas repaints a region uncovered by a closed dialog.
+                var region = new Rectangle(10, 10, 100, 60);
+                image.GetImageWithElements(image.Containers, ref shown, region, region, false, false);
+                using (shown)
+                {
+                    Assert.True(IsRed(shown.GetPixel(20, 40)), "left edge");
+                }
             }
         }
 
@@ -335,6 +450,76 @@ namespace QuateTia.Tests
             }
         }
 
+        [Fact]
+        public void ARotationIsUndoneAndRedone()
+        {
+            using (ImageEditorForm editor = OpenEditor("rotate.png", 80, 40))
+            {
+                Call(editor, "Rotate", false);
+                Assert.Equal(new Size(40, 80), editor.CurrentImage.Size);
+                Call(editor, "UndoLastAction");
+                Assert.Equal(new Size(80, 40), editor.CurrentImage.Size);
+                Call(editor, "RedoLastAction");
+                Assert.Equal(new Size(40, 80), editor.CurrentImage.Size);
+            }
+        }
+
+        [Fact]
+        public void AFixedCanvasSizeStaysFixed()
+        {
+            var settings = new CanvasSettings { ResizeMode = CanvasResizeType.Automatic, Anchor = CanvasAnchorType.NW };
+            using (var dialog = new CanvasDialog(640, 400, Rectangle.Empty, settings))
+            {
+                Field<RadioButton>(dialog, "rbFixedSize").Checked = true;
+                // Windows raises the unchecked button's CheckedChanged after the checked one's.
+                Call(dialog, "OnAutoSizeCheckedChanged", dialog, EventArgs.Empty);
+                Field<TextBox>(dialog, "txtWidth").Text = "300";
+                Field<TextBox>(dialog, "txtHeight").Text = "200";
+
+                Assert.Equal(CanvasResizeType.Manual, dialog.Settings.ResizeMode);
+                // Margins (left, top, right, bottom) that cut the picture to 300 x 200.
+                Assert.Equal(new Rectangle(0, 0, -340, -200), dialog.Canvas);
+
+                Field<RadioButton>(dialog, "rbAutoSize").Checked = true;
+                Assert.Equal(CanvasResizeType.Automatic, dialog.Settings.ResizeMode);
+            }
+        }
+
+        [Fact]
+        public void BorderEffectsCloseWithCancel()
+        {
+            using (Bitmap source = White(60, 40))
+            using (var dialog = new BorderEffectsForm(source, new EffectsSettings()))
+            {
+                Assert.Equal(DialogResult.Cancel, ClickInDialog(dialog, () => Field<XButton>(dialog, "btnCancel")));
+            }
+        }
+
+        [Fact]
+        public void TheToolbarStaysInsideTheEditorOnEitherSide()
+        {
+            bool toTheRight = Running.Settings.EditorToolbarToTheRight;
+            using (ImageEditorForm editor = OpenEditor("toolbar.png", 200, 120))
+            {
+                foreach (string name in new[] { "btnSaveAs", "btnPrint", "btnProperties", "btnPreviousImage", "btnNextImage", "trkZoom" })
+                {
+                    var button = Field<Control>(editor, name);
+                    Assert.Same(editor, button.Parent);
+                    Assert.True(editor.ClientRectangle.Contains(button.Bounds), name + " " + button.Bounds);
+                }
+
+                var strip = Field<Panel>(editor, "pnlToolbar");
+                var picture = Field<Panel>(editor, "panelPicture");
+                for (int i = 0; i < 2; i++)
+                {
+                    Call(editor, "TsDisplayToTheRight_Click", editor, EventArgs.Empty);
+                    Assert.False(strip.Bounds.IntersectsWith(picture.Bounds), strip.Bounds + " / " + picture.Bounds);
+                    Assert.Equal(Running.Settings.EditorToolbarToTheRight, strip.Left > picture.Left);
+                }
+            }
+            Running.Settings.EditorToolbarToTheRight = toTheRight;
+        }
+
         #endregion
 
         #region job 25: background removal without cloud or AI
@@ -356,6 +541,16 @@ namespace QuateTia.Tests
                 // A model chosen explicitly is not replaced: the removal reports it is not available.
                 var error = Assert.ThrowsAny<Exception>(() => BackgroundRemover.RemoveBackgroundWithModelAsync(source, false, true, BackgroundModel.SmallModel, null, null, CancellationToken.None).GetAwaiter().GetResult());
                 Assert.True(error is InvalidDataException || error is InvalidOperationException || error is PlatformNotSupportedException, error.ToString());
+            }
+        }
+
+        [Fact]
+        public void CopyAllCopiesTheTextAndCloses()
+        {
+            using (var dialog = new CopyTextForm("first line\nsecond line"))
+            {
+                Assert.Equal(DialogResult.OK, ClickInDialog(dialog, () => Field<XButton>(dialog, "btnCopyAll")));
+                Assert.Equal("first line\r\nsecond line", System.Windows.Forms.Clipboard.GetText());
             }
         }
 
@@ -412,6 +607,26 @@ namespace QuateTia.Tests
             EditableDocument reopened = EditableDocument.Load(html);
             Assert.Equal(files, reopened.FilesPaths);
             Assert.Equal("Editor test title", reopened.Title);
+        }
+
+        [Fact]
+        public void TheDocumentEditorTakesPlainImagesAndClosesWithOk()
+        {
+            // Images without a .presso beside them, as a new user's captures.
+            string[] files = { SavePng("a.png", 60, 40, Color.Red), SavePng("b.png", 30, 80, Color.Green) };
+            using (var editor = new DocumentEditorForm(files))
+            {
+                editor.Show();
+                Field<TextBox>(editor, "txtTitle").Text = "Two images";
+                Field<XButton>(editor, "btnPng").PerformClick();
+                Field<XButton>(editor, "btnOK").PerformClick();
+
+                Assert.False(editor.Visible);
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                Assert.Equal(CustomSettings.DocumentFileType.PNG, editor.OutputFileType);
+                Assert.Equal("Two images", editor.EditedDocument.Title);
+                Assert.Equal(files, editor.EditedDocument.FilesPaths);
+            }
         }
 
         [Fact]
