@@ -61,6 +61,9 @@ namespace QuateTia.Tests
 
         public void Dispose()
         {
+            // A shape drawn in the editor opened its drawing options, which close themselves once
+            // the pointer has left them; no pointer moves here.
+            DrawableContainer.CloseSettingsForm();
             AppInstance.SetValue(null, previousApp);
             TrackerField.SetValue(null, previousTracker);
             try { Directory.Delete(dir, true); } catch (IOException) { }
