@@ -214,7 +214,8 @@ namespace QuateTia.Tests
             return (bool)Call(form, "ProcessCmdKey", new Message(), keys);
         }
 
-        // Answers the next dialog of type T the way a user does, from its own modal loop.
+        // Answers the next dialog of type T the way a user does (its fields, then its OK button),
+        // from the dialog's own modal loop.
         private static void Answer<T>(Action<T> fill) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -224,7 +225,7 @@ namespace QuateTia.Tests
                 if (dialog == null) return;
                 timer.Dispose();
                 fill(dialog);
-                dialog.DialogResult = DialogResult.OK;
+                Field<XButton>(dialog, "btnOk").PerformClick();
             };
             timer.Start();
         }
@@ -303,6 +304,60 @@ namespace QuateTia.Tests
             Assert.False(edit.Enabled);
             list.SelectedIndices.Add(1);
             Assert.True(edit.Enabled);
+        }
+
+        // Renaming an item (F2, or a click on the selected one) moves its file; an empty name is
+        // refused. Mono begins the edit of a virtual item with index -1.
+        [Fact]
+        public void RenameMovesTheFileAndAnEmptyNameIsRefused()
+        {
+            var list = Field<ThumbnailListView>(form, "listViewThumbnail");
+            string folder = app.Settings.CurrentWorkspace;
+            string name = list.Items[0].Text;
+            list.SelectedIndices.Clear();
+            list.SelectedIndices.Add(0);
+
+            Call(list, "OnBeforeLabelEdit", new LabelEditEventArgs(-1));
+            Call(list, "OnAfterLabelEdit", new LabelEditEventArgs(0, ""));
+            Assert.True(File.Exists(Path.Combine(folder, name)));
+            Call(list, "OnBeforeLabelEdit", new LabelEditEventArgs(-1));
+            Call(list, "OnAfterLabelEdit", new LabelEditEventArgs(0, "pier.png"));
+
+            Assert.False(File.Exists(Path.Combine(folder, name)));
+            Assert.True(File.Exists(Path.Combine(folder, "pier.png")));
+        }
+
+        // Properties (F3) of an image keep its title in its editable companion.
+        [Fact]
+        public void PropertiesKeepTheImagesTitle()
+        {
+            var list = Field<ThumbnailListView>(form, "listViewThumbnail");
+            string image = Path.Combine(app.Settings.CurrentWorkspace, list.Items[1].Text);
+            list.SelectedIndices.Clear();
+            list.SelectedIndices.Add(1);
+            Answer<ImagePropertiesForm>(dialog =>
+            {
+                Field<XTextBox>(dialog, "txtTitle").Text = "Pines";
+                Field<XTextBox>(dialog, "txtTitle").Modified = true;
+            });
+
+            Key(Keys.F3);
+
+            Assert.Equal("Pines", EditableImage.Load(image, null).Metadata.Title);
+        }
+
+        // Export & Resize writes the selected images to the chosen folder and closes.
+        [Fact]
+        public void ExportWritesTheSelectedImages()
+        {
+            string output = Path.Combine(dir, "Exported");
+            Directory.CreateDirectory(output);
+            Key(Keys.Control | Keys.A);
+            Answer<ExportImageDialog>(dialog => Field<TextBox>(dialog, "txtFolder").Text = output);
+
+            Call(form, "TsResizeMenuItem_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "beach.png", "forest.png" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
         }
 
         private class RecordingAccount : FileCopyAccount

@@ -62,6 +62,7 @@ namespace ImageEditor
             // btnCancel
             // 
             this.btnCancel.BorderColor = System.Drawing.Color.Transparent;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(416, 295);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(117, 37);
@@ -237,12 +238,12 @@ namespace ImageEditor
             this.BackColor = System.Drawing.Color.FromArgb(66, 66, 66);
             this.ClientSize = new System.Drawing.Size(591, 351);
             this.Controls.Add(this.lblFolder);
+            this.Controls.Add(this.btnOk);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.txtFolder);
             this.Controls.Add(this.btnBrowseFolder);
-            this.Controls.Add(this.btnOk);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.ForeColor = System.Drawing.Color.White;
             this.MaximizeBox = false;

@@ -176,7 +176,7 @@ namespace ImageEditor
                     XMessageBox.ShowError(null, ex.Message, string.Format(Resources2.UnableToExportImage0, Path.GetFileName(filepath)));
                     // The dialog was created on the UI thread, so it is disposed through Invoke
                     // and not from this worker.
-                    toDialog.Invoke(new MethodInvoker(() => { toDialog.Dispose(); toDialog = null; }));
+                    toDialog.Invoke(new MethodInvoker(() => { toDialog.Dispose(); toDialog = null; Enabled = true; }));
                     return;
                 }
 
@@ -195,8 +195,8 @@ namespace ImageEditor
                 Process.Start(Path.Combine(windowsPath, "explorer.exe"), "\"" + App.Instance.Settings.ExportPath + "\"");
             }
 
-            //Remove wait
-            toDialog.Invoke(new MethodInvoker(() => { toDialog.Dispose(); toDialog = null; }));
+            //Remove wait, and the dialog with it
+            toDialog.Invoke(new MethodInvoker(() => { toDialog.Dispose(); toDialog = null; DialogResult = DialogResult.OK; }));
 
         }
 
@@ -208,7 +208,7 @@ namespace ImageEditor
             App.Instance.Settings.ExportEffectsEnable = rbImageEffectYes.Checked;
             App.Instance.Settings.ExportPath = txtFolder.Text;
             // The dialog is disabled while the worker runs, so settings cannot change during the
-            // export.
+            // export; it closes when the export is done, and comes back after a failure.
             this.Enabled = false;
 
             App.Instance.Settings.ExportResize = imageResizeTemp;

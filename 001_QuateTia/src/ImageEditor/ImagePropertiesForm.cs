@@ -255,8 +255,8 @@ namespace ImageEditor
                 // Commits a cell still being edited, otherwise its text would be lost.
                 dgBullets.EndEdit();
                 step = "1";
-                // Assumes Bullets is not null; a null collection fails at step 1.
-                _metadata.Bullets.Clear();
+                // A picture without numbered notes has no list yet: a new one replaces it.
+                _metadata.Bullets = new SortedList<int, string>();
                 foreach (DataGridViewRow row in dgBullets.Rows)
                 {
                     step = "2";

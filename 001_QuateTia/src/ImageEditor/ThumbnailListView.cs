@@ -73,6 +73,22 @@ namespace ImageEditor
             return indices;
         }
 
+        /// <summary>
+        /// Mono gives index -1 for an item of a virtual list whose edit begins: the edited item is
+        /// the selected one (F2, or a click on it).
+        /// </summary>
+        protected override void OnBeforeLabelEdit(LabelEditEventArgs e)
+        {
+            if (e.Item >= 0 || SelectedIndices.Count == 0)
+            {
+                base.OnBeforeLabelEdit(e);
+                return;
+            }
+            var edited = new LabelEditEventArgs(SelectedIndices[0]);
+            base.OnBeforeLabelEdit(edited);
+            e.CancelEdit = edited.CancelEdit;
+        }
+
         protected override void OnDrawItem(DrawListViewItemEventArgs e)
         {
             int index = e.ItemIndex;
@@ -99,7 +115,7 @@ namespace ImageEditor
             }
             if (thumbnail != null)
             {
-                float scale = Math.Min(1f, Math.Min((float)imageSize.Width / thumbnail.Width, (float)imageSize.Height / thumbnail.Height));
+                float scale = Math.Min(1f, Math.Min((float)Math.Min(imageSize.Width, bounds.Width) / thumbnail.Width, (float)imageSize.Height / thumbnail.Height));
                 Size drawn = new Size((int)(thumbnail.Width * scale), (int)(thumbnail.Height * scale));
                 Point location = new Point(bounds.Left + (bounds.Width - drawn.Width) / 2, bounds.Top + 2 + (imageSize.Height - drawn.Height) / 2);
                 e.Graphics.DrawImage(thumbnail, new Rectangle(location, drawn));
