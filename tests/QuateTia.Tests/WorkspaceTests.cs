@@ -307,7 +307,8 @@ namespace QuateTia.Tests
         }
 
         // Renaming an item (F2, or a click on the selected one) moves its file; an empty name is
-        // refused. Mono begins the edit of a virtual item with index -1.
+        // refused. Mono begins the edit of a virtual item with index -1, and types the Enter that
+        // ends it into the name.
         [Fact]
         public void RenameMovesTheFileAndAnEmptyNameIsRefused()
         {
@@ -321,7 +322,7 @@ namespace QuateTia.Tests
             Call(list, "OnAfterLabelEdit", new LabelEditEventArgs(0, ""));
             Assert.True(File.Exists(Path.Combine(folder, name)));
             Call(list, "OnBeforeLabelEdit", new LabelEditEventArgs(-1));
-            Call(list, "OnAfterLabelEdit", new LabelEditEventArgs(0, "pier.png"));
+            Call(list, "OnAfterLabelEdit", new LabelEditEventArgs(0, "pier\n.png"));
 
             Assert.False(File.Exists(Path.Combine(folder, name)));
             Assert.True(File.Exists(Path.Combine(folder, "pier.png")));
@@ -460,11 +461,13 @@ namespace QuateTia.Tests
             Assert.Equal(File.GetLastWriteTime(png), File.GetLastWriteTime(presso));
         }
 
-        // Without a printer the preview opens and says so instead of failing.
+        // Without a printer the preview opens (the preview itself reports the printer) and closes.
         [Fact]
         public void PrintPreviewOpensWithoutAPrinter()
         {
             if (PrinterSettings.InstalledPrinters.Count > 0) return;
+            // Without the page preview, which reports the missing printer in a message box.
+            app.Settings.PrintPreview = false;
             using (var image = new Bitmap(32, 24))
             {
                 image.SetResolution(96, 96);
@@ -472,6 +475,9 @@ namespace QuateTia.Tests
                 using (var preview = new PrintPreviewForm(printer))
                 {
                     Assert.Equal(string.Empty, Field<Label>(preview, "lblPrinterName").Text);
+                    preview.Show();
+                    Field<XButton>(preview, "btnCancel").PerformClick();
+                    Assert.Equal(DialogResult.Cancel, preview.DialogResult);
                 }
             }
         }

@@ -79,6 +79,7 @@ namespace ImageEditor
             this.btnCancel.Location = new System.Drawing.Point(12, 178);
             this.btnCancel.Size = new System.Drawing.Size(110, 28);
             this.btnCancel.TabIndex = 4;
+            this.btnCancel.DialogResult = DialogResult.Cancel;
             //
             // btnPrint
             //
@@ -86,6 +87,7 @@ namespace ImageEditor
             this.btnPrint.Location = new System.Drawing.Point(12, 212);
             this.btnPrint.Size = new System.Drawing.Size(110, 28);
             this.btnPrint.TabIndex = 5;
+            this.btnPrint.DialogResult = DialogResult.OK;
             this.btnPrint.Click += this.BtnPrint_Click;
             //
             // rbAutomatic

@@ -89,6 +89,22 @@ namespace ImageEditor
             e.CancelEdit = edited.CancelEdit;
         }
 
+        /// <summary>
+        /// Mono's edit box of the icon views is multiline: the Enter that ends the edit is also
+        /// typed into the name.
+        /// </summary>
+        protected override void OnAfterLabelEdit(LabelEditEventArgs e)
+        {
+            if (e.Label == null || e.Label.IndexOfAny(new[] { '\r', '\n' }) < 0)
+            {
+                base.OnAfterLabelEdit(e);
+                return;
+            }
+            var edited = new LabelEditEventArgs(e.Item, e.Label.Replace("\r", string.Empty).Replace("\n", string.Empty));
+            base.OnAfterLabelEdit(edited);
+            e.CancelEdit = edited.CancelEdit;
+        }
+
         protected override void OnDrawItem(DrawListViewItemEventArgs e)
         {
             int index = e.ItemIndex;
