@@ -573,7 +573,12 @@ namespace ImageEditor
 								System.Diagnostics.Process.Start(fileName, args);
 								success = true;
 								this.restartRequested = true;
-								Application.Exit();
+								// Under Mono the program's loop waits for ever when its forms close inside this dialog's loop:
+								// the dialog closes and its caller ends the program.
+								if (Type.GetType("Mono.Runtime") != null)
+									this.Close();
+								else
+									Application.Exit();
 							}
 							catch (Exception exception2)
 							{
