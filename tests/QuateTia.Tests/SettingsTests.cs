@@ -196,7 +196,8 @@ namespace QuateTia.Tests
                 {
                     timer.Tick += (sender, e) =>
                     {
-                        Form[] forms = Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.GetType() != typeof(Form)).ToArray();
+                        // This thread's windows only (another test's may still be open), less gray layers.
+                        Form[] forms = Application.OpenForms.Cast<Form>().Where(form => !form.InvokeRequired && form.Visible && form.GetType() != typeof(Form)).ToArray();
                         SettingsForm settingsForm = forms.OfType<SettingsForm>().FirstOrDefault();
                         Form other = forms.LastOrDefault(form => !(form is SettingsForm));
                         if (other != null)
