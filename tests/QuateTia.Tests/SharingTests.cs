@@ -82,19 +82,20 @@ namespace QuateTia.Tests
             });
         }
 
-        // Job 32, Amazon S3: the upload's worker sends its request through the program's proxy
-        // setting (S3 itself is not reachable here; the request is seen arriving at the proxy).
+        // Job 32, Amazon S3: the upload's worker sends its request through the proxy setting that
+        // the start applies (S3 itself is not reachable here; the request arrives at the proxy).
         [Fact]
         public void S3UploadGoesThroughProxySetting()
         {
             var proxy = new TcpListener(IPAddress.Loopback, 0);
             proxy.Start();
-            var app = new StartupApplication { Settings = CustomSettings.Create(false) };
-            app.Settings.ProxySettings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            var settings = new ProxySettings();
+            settings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            IWebProxy previous = WebRequest.DefaultWebProxy;
+            ProxySettings.ConfigureStaticProxy(settings);
             var uploader = Detached(() => new S3Uploader { AccessKey = "AKID", SecretAccessKey = "secret", Region = "eu-west-1", BucketName = "shots" });
             string requestLine = null;
-
-            WithApp(app, () =>
+            try
             {
                 uploader.StartUpload(new[] { Png("one.png") }, "/", null);
                 Task<TcpClient> accepted = proxy.AcceptTcpClientAsync();
@@ -104,8 +105,12 @@ namespace QuateTia.Tests
                     requestLine = new StreamReader(client.GetStream()).ReadLine();
                 }
                 uploader.CancelOperation(5000);
-            });
-            proxy.Stop();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = previous;
+                proxy.Stop();
+            }
 
             Assert.Equal("CONNECT shots.s3.eu-west-1.amazonaws.com:443 HTTP/1.1", requestLine);
         }
@@ -328,14 +333,52 @@ namespace QuateTia.Tests
         }
 
         // A failure of Execute opens a message box; the bound keeps such a failure from blocking.
+        // The run gets its own thread's synchronization context, as a WinForms thread has on
+        // Windows: Mono sends every WinForms context to the thread that made the first one, which
+        // in a test run is an earlier test's thread, and the dialog's workers would report nowhere.
         private static void RunBounded(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } }) { IsBackground = true };
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new ThreadContext());
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(20000), "Execute did not return (a dialog opened)");
+            bool returned = thread.Join(20000);
+            WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            Assert.True(returned, "Execute did not return (a dialog opened)");
             Assert.Null(error);
+        }
+
+        private sealed class ThreadContext : SynchronizationContext
+        {
+            private readonly Control control = new Control();
+
+            public ThreadContext()
+            {
+                control.CreateControl();
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                control.BeginInvoke(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                control.Invoke(d, state);
+            }
         }
 
         // Just enough of an FTP server for passive uploads and listings, on the loopback address.

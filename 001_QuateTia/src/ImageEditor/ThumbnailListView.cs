@@ -26,8 +26,6 @@ namespace ImageEditor
 
         public Func<int, Image> ThumbnailProvider { get; set; }
 
-        public Func<int, bool> ThumbnailAvailable { get; set; }
-
         /// <summary>
         /// Width of an item, in pixels.
         /// </summary>
@@ -75,6 +73,38 @@ namespace ImageEditor
             return indices;
         }
 
+        /// <summary>
+        /// Mono gives index -1 for an item of a virtual list whose edit begins: the edited item is
+        /// the selected one (F2, or a click on it).
+        /// </summary>
+        protected override void OnBeforeLabelEdit(LabelEditEventArgs e)
+        {
+            if (e.Item >= 0 || SelectedIndices.Count == 0)
+            {
+                base.OnBeforeLabelEdit(e);
+                return;
+            }
+            var edited = new LabelEditEventArgs(SelectedIndices[0]);
+            base.OnBeforeLabelEdit(edited);
+            e.CancelEdit = edited.CancelEdit;
+        }
+
+        /// <summary>
+        /// Mono's edit box of the icon views is multiline: the Enter that ends the edit is also
+        /// typed into the name.
+        /// </summary>
+        protected override void OnAfterLabelEdit(LabelEditEventArgs e)
+        {
+            if (e.Label == null || e.Label.IndexOfAny(new[] { '\r', '\n' }) < 0)
+            {
+                base.OnAfterLabelEdit(e);
+                return;
+            }
+            var edited = new LabelEditEventArgs(e.Item, e.Label.Replace("\r", string.Empty).Replace("\n", string.Empty));
+            base.OnAfterLabelEdit(edited);
+            e.CancelEdit = edited.CancelEdit;
+        }
+
         protected override void OnDrawItem(DrawListViewItemEventArgs e)
         {
             int index = e.ItemIndex;
@@ -86,7 +116,7 @@ namespace ImageEditor
             }
 
             Size imageSize = LargeImageList != null ? LargeImageList.ImageSize : new Size(bounds.Width, bounds.Width);
-            Image thumbnail = ThumbnailAvailable != null && ThumbnailAvailable(index) ? ThumbnailProvider?.Invoke(index) : null;
+            Image thumbnail = ThumbnailProvider?.Invoke(index);
             if (thumbnail == null)
             {
                 placeholders.Add(index);
@@ -101,7 +131,7 @@ namespace ImageEditor
             }
             if (thumbnail != null)
             {
-                float scale = Math.Min(1f, Math.Min((float)imageSize.Width / thumbnail.Width, (float)imageSize.Height / thumbnail.Height));
+                float scale = Math.Min(1f, Math.Min((float)Math.Min(imageSize.Width, bounds.Width) / thumbnail.Width, (float)imageSize.Height / thumbnail.Height));
                 Size drawn = new Size((int)(thumbnail.Width * scale), (int)(thumbnail.Height * scale));
                 Point location = new Point(bounds.Left + (bounds.Width - drawn.Width) / 2, bounds.Top + 2 + (imageSize.Height - drawn.Height) / 2);
                 e.Graphics.DrawImage(thumbnail, new Rectangle(location, drawn));

@@ -69,7 +69,9 @@ namespace QuateTia.Screenpresso
         private void SetImage(Image source)
         {
             image = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
-            image.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            // libgdiplus may report no resolution (0), which SetResolution refuses.
+            if (source.HorizontalResolution > 0)
+                image.SetResolution(source.HorizontalResolution, source.VerticalResolution);
             using (Graphics g = Graphics.FromImage(image))
             {
                 g.DrawImage(source, 0, 0, source.Width, source.Height);
@@ -194,6 +196,17 @@ namespace QuateTia.Screenpresso
             }
 
             LastDrawnRegion = ComputeDrawingRect();
+        }
+
+        /// <summary>
+        /// The stamp that follows the mouse shows no grips.
+        /// </summary>
+        public override void ShowGrippers()
+        {
+            if (!OverlayMode)
+            {
+                base.ShowGrippers();
+            }
         }
 
         public override SettingsForms.DrawableSettingsForm CreateSettingsForm()
