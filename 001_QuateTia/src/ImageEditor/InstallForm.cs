@@ -147,6 +147,7 @@ namespace ImageEditor
           xbtnLanguage.ShowBorders = XBorderVisibility.Always;
           Languages tag = (Languages) xbtnLanguage.Tag;
           App.Instance.Settings.Language = tag;
+          Resources2.Lang = tag;
           // Saved at once so the chosen language is kept even if the dialog is cancelled; the
           // strings are then reloaded in place.
           CustomSettings.Save(App.Instance.Settings, true);
