@@ -380,7 +380,8 @@ namespace QuateTia.Tests
             app.Settings.SharingAccounts = new[] { first, last }.ToList<SharingAccount>();
             Field<ListView>(form, "listViewThumbnail").SelectedIndices.Add(0);
 
-            Key(Keys.Control | Keys.D2);
+            // Handled, so that under Mono the digit does not go on into the filter.
+            Assert.True(Key(Keys.Control | Keys.D2));
 
             Assert.Null(first.Shared);
             Assert.Single(last.Shared);

@@ -900,6 +900,9 @@ namespace ImageEditor
                                     if (index > 0 && index <= accounts.Count)
                                         sysTrayForm.PerformSharing(GetSelectedItemsArray(), this, accounts[index - 1], "WorkspaceForm2");
                                 }
+                                // A shortcut that shared is handled: under Mono its digit would
+                                // otherwise reach the list as a key press and type into the filter.
+                                if (index > 0 && index <= accounts.Count) return true;
                             }
                         }
                         catch (Exception exc)
@@ -933,7 +936,7 @@ namespace ImageEditor
                 ExceptionReportForm.ShowException(this, exc, "WorkspaceForm.ProcessCmdKey");
             }
 
-            // Unhandled keys, and the quick shortcuts above, also go on to the default processing.
+            // Unhandled keys, and the Ctrl+Alt+0 shortcut above, also go on to the default processing.
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
