@@ -392,6 +392,23 @@ namespace QuateTia.Tests
             }
         }
 
+        // A plain click on one of several selected thumbnails keeps that one selected, without error.
+        [Fact]
+        public void AClickOnOneOfSeveralSelectedThumbnailsKeepsIt()
+        {
+            ListView list = Field<ListView>(form, "listViewThumbnail");
+            list.SelectedIndices.Add(0);
+            list.SelectedIndices.Add(1);
+            Point at = Point.Add(list.GetItemRect(0).Location, new Size(10, 10));
+
+            // Mono's list takes its clicks in an inner control that covers it, and reads the pointer.
+            Cursor.Position = list.PointToScreen(at);
+            var target = (Control)typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(list) ?? list;
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { Message.Create(target.Handle, 0x0201, (IntPtr)1, (IntPtr)((at.Y << 16) | at.X)) });
+
+            Assert.Equal(new[] { 0 }, list.SelectedIndices.Cast<int>());
+        }
+
         // A workspace the program makes is its own: renamed in its properties, its folder moves
         // with the files.
         [Fact]

@@ -105,6 +105,26 @@ namespace ImageEditor
             e.CancelEdit = edited.CancelEdit;
         }
 
+        /// <summary>
+        /// Mono's list, left-clicked without Shift or Ctrl on one of several selected items, keeps
+        /// that item and unselects the others while it enumerates the selection (and throws): they
+        /// are unselected here first, as Mono raises this event before it selects.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && ModifierKeys == Keys.None && SelectedIndices.Count > 1 && Type.GetType("Mono.Runtime") != null)
+            {
+                foreach (int index in GetVisibleIndices())
+                {
+                    if (!GetItemRect(index).Contains(e.Location) || !SelectedIndices.Contains(index)) continue;
+                    SelectedIndices.Clear();
+                    SelectedIndices.Add(index);
+                    break;
+                }
+            }
+            base.OnMouseDown(e);
+        }
+
         protected override void OnDrawItem(DrawListViewItemEventArgs e)
         {
             int index = e.ItemIndex;
