@@ -479,6 +479,24 @@ namespace QuateTia.Tests
             Assert.Equal(File.GetLastWriteTime(png), File.GetLastWriteTime(presso));
         }
 
+        // A capture taken while no workspace is open opens one that lists it.
+        [Fact]
+        public void ACaptureOpensANewWorkspace()
+        {
+            app.Settings.ActionAfterScreenshot = CustomSettings.ScreenshotAction.OpenWorkspace;
+            string step = null;
+            var capture = new Bitmap(32, 24);
+            capture.SetResolution(96, 96);
+
+            tray.Capture.FinishCapture(capture, ref step, null, new EditableImageMetadata());
+
+            using (WorkspaceForm opened = tray.Workspace)
+            {
+                Assert.True(opened.Visible);
+                Assert.Equal(3, Field<ListView>(opened, "listViewThumbnail").VirtualListSize);
+            }
+        }
+
         // Without a printer the preview opens (the preview itself reports the printer) and closes.
         [Fact]
         public void PrintPreviewOpensWithoutAPrinter()

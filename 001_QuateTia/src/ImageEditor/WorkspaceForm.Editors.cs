@@ -32,7 +32,9 @@ namespace ImageEditor
             if (index >= medias.Count) index = medias.Count - 1;
             listViewThumbnail.SelectedIndices.Add(index);
             listViewThumbnail.FocusedItem = listViewThumbnail.Items[index];
-            listViewThumbnail.EnsureVisible(index);
+            // Scrolls as Windows does, only once the list has its window: Mono's list, not laid
+            // out yet (a workspace made for a capture), divides by zero columns.
+            if (listViewThumbnail.IsHandleCreated) listViewThumbnail.EnsureVisible(index);
         }
 
         /// <summary>
