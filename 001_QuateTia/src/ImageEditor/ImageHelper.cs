@@ -795,11 +795,10 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  g.SmoothingMode = SmoothingMode.AntiAlias;
  g.InterpolationMode = InterpolationMode.HighQualityBilinear;
  g.Clear(backColor);
- //Apply some translation on the new bitmap to position it correctly
- Matrix mTranslate = new Matrix();
- // Moves the centred drawing back into the middle of the new bounding-box bitmap.
- mTranslate.Translate(bmpRet.Width / 2, bmpRet.Height / 2, MatrixOrder.Append);
- g.Transform = mTranslate;
+ // Moves the centred drawing back into the middle of the new bounding-box bitmap. The points
+ // move themselves: libgdiplus (Mono) ignores the Graphics transform when drawing to points.
+ for (int i = 0; i < destPts.Length; i++)
+ destPts[i] = new PointF(destPts[i].X + bmpRet.Width / 2, destPts[i].Y + bmpRet.Height / 2);
  //Draw the final image
  g.DrawImage(bmpSrc, destPts);
  //Return the result bitmap
