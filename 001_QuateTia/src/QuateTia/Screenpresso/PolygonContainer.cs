@@ -74,6 +74,10 @@ namespace QuateTia.Screenpresso
             {
                 points[points.Count - 1] = point;
             }
+            else
+            {
+                points.Add(point);
+            }
 
             points.Add(point);
             hasFloatingPoint = true;
