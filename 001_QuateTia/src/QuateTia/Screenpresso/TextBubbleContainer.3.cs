@@ -1205,11 +1205,7 @@ namespace QuateTia.Screenpresso
 
         private void UpdateTextBoxBounds()
         {
-            txtText.Bounds = new Rectangle(
-                ChildLabel.Bounds.Left * ZoomFactor / 100,
-                ChildLabel.Bounds.Top  * ZoomFactor / 100, 
-                ChildLabel.Bounds.Width  * ZoomFactor / 100, 
-                ChildLabel.Bounds.Height * ZoomFactor / 100);
+            txtText.Bounds = ZoomRectangle(NormalizeRectangle(Left, Top, Width, Height));
         }
     }
 }
