@@ -508,8 +508,6 @@ namespace ImageEditor
                 }
                 else
                 {
-                    text = "9";
-                    this.CreateRestorePoint(true);
                     text = "10";
                     // This offset centres the element on the cursor in unzoomed canvas units. For
                     // example, with the cursor at 100 after unzooming and an element 40 wide whose
@@ -529,6 +527,8 @@ namespace ImageEditor
                     drawableContainer.OptimizedInvalidate();
                     this.SetSelectedElement(drawableContainer);
                     this.UpdateCanvas();
+                    // As after every other action, the restore point holds the pasted element.
+                    this.CreateRestorePoint(true);
                 }
             }
             catch (Exception exception)
