@@ -640,7 +640,9 @@ namespace ImageEditor
             // in the same direction.
             if (propertiesTopUserControl.Visible == visible) return;
 
-            if (visible) UpdateMetadata();
+            // The texts typed in the panels go to the metadata before the panels hide (UpdateMetadata
+            // reads only visible panels), so the file saved next keeps them.
+            if (!visible) UpdateMetadata();
 
             propertiesTopUserControl.Visible = visible;
             propertiesBottomUserControl.Visible = visible;
