@@ -269,12 +269,66 @@ namespace QuateTia.Tests
                 Call(editor, "CopySelectedElements");
                 Call(editor, "Paste");
                 Assert.Equal(3, containers.Count);
+                // The restore point holds the pasted shape: undo takes it away, redo brings it back.
+                Call(editor, "UndoLastAction");
+                Call(editor, "RedoLastAction");
+                Assert.Equal(3, containers.Count);
 
                 Call(editor, "SetSelection", (object)containers.Take(2).ToArray());
                 Call(editor, "CopySelectedElements");
                 Call(editor, "Paste");
                 Assert.Equal(5, containers.Count);
                 Assert.Equal(new Size(30, 20), containers[4].Rect.Size);
+            }
+        }
+
+        [Fact]
+        public void APolygonStartsAtItsFirstClick()
+        {
+            using (var canvas = new DrawingCanvas { Image = new Bitmap(100, 100) })
+            {
+                // As the editor runs it: a click, the mouse moving on, a second click, a right click.
+                var polygon = (PolygonContainer)DrawableContainerType.Polygon.Create(canvas);
+                polygon.AddPoint(new Point(10, 10));
+                polygon.MovePoint(new Point(50, 20));
+                polygon.AddPoint(new Point(60, 60));
+                polygon.StopPoint(false);
+                Assert.Equal(new Rectangle(10, 10, 50, 50), polygon.Rect);
+            }
+        }
+
+        [Fact]
+        public void TheBubbleTextIsTypedOverTheBubble()
+        {
+            using (var canvas = new DrawingCanvas { Image = new Bitmap(200, 200) })
+            {
+                DrawableContainer bubble = DrawableContainerType.Bubble.Create(canvas);
+                bubble.Left = 100; bubble.Top = 50; bubble.Width = 60; bubble.Height = 30;
+                // A double click (or the end of its drawing) opens the text box.
+                bubble.OnDoubleClick();
+                var box = (TextBox)typeof(TextBubbleContainer).GetField("txtText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bubble);
+                Assert.Equal(new Rectangle(100, 50, 60, 30), box.Bounds);
+            }
+        }
+
+        [Fact]
+        public void TheTitleTypedInThePropertiesIsSaved()
+        {
+            bool shown = Running.Settings.EditorShowProperties;
+            using (ImageEditorForm editor = OpenEditor("title.png", 80, 40))
+            {
+                editor.Show();
+                Call(editor, "SetPropertiesVisible", true);
+                var panel = Field<TopPropertiesPanel>(editor, "propertiesTopUserControl");
+                panel.GetType().GetProperty("Title", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(panel, "A title");
+                // Copy & Exit hides the panels, then saves.
+                Call(editor, "SetPropertiesVisible", false);
+                Call(editor, "SaveEditableImage", true);
+            }
+            Running.Settings.EditorShowProperties = shown;
+            using (EditableImage saved = EditableImage.Load(Path.Combine(dir, "title.png"), null))
+            {
+                Assert.Equal("A title", saved.Metadata.Title);
             }
         }
 
@@ -354,13 +408,16 @@ namespace QuateTia.Tests
         {
             using (Bitmap source = White(80, 40))
             {
-                // The editor's rotations: +90 (right) and -90 (left) degrees, transparent fill.
-                // (libgdiplus draws nothing through a rotated DrawImage, so only the size is checked.)
+                // The editor's rotations: +90 (right) and -90 (left) degrees, transparent fill. The
+                // left half of the picture turns to the top (right) or to the bottom (left).
+                using (Graphics g = Graphics.FromImage(source)) g.FillRectangle(Brushes.Red, 0, 0, 40, 40);
                 using (Bitmap right = ImageHelper.RotateCenter(source, 90, Color.Transparent))
                 using (Bitmap left = ImageHelper.RotateCenter(source, -90, Color.Transparent))
                 {
                     Assert.Equal(new Size(40, 80), right.Size);
                     Assert.Equal(new Size(40, 80), left.Size);
+                    Assert.True(IsRed(right.GetPixel(20, 10)) && IsRed(left.GetPixel(20, 70)), "left half turned");
+                    Assert.Equal(Color.White.ToArgb(), right.GetPixel(20, 70).ToArgb());
                 }
             }
         }
