@@ -575,7 +575,7 @@ namespace ImageEditor
 								this.restartRequested = true;
 								// Under Mono the program's loop waits for ever when its forms close inside this dialog's loop:
 								// the dialog closes and its caller ends the program.
-								if (Type.GetType("Mono.Runtime") != null)
+								if (OsInfo.IsMono)
 									this.Close();
 								else
 									Application.Exit();

@@ -314,7 +314,7 @@ namespace ImageEditor
         private static string GetProgramName(Process p)
         {
             string name = p.ProcessName.ToLower();
-            if (Type.GetType("Mono.Runtime") != null && name.StartsWith("mono"))
+            if (OsInfo.IsMono && name.StartsWith("mono"))
                 try
                 {
                     string exe = File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').FirstOrDefault(a => a.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));

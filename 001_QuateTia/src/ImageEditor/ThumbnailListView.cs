@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using QuateTia.Screenpresso;
 
 namespace ImageEditor
 {
@@ -112,7 +113,7 @@ namespace ImageEditor
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && ModifierKeys == Keys.None && SelectedIndices.Count > 1 && Type.GetType("Mono.Runtime") != null)
+            if (e.Button == MouseButtons.Left && ModifierKeys == Keys.None && SelectedIndices.Count > 1 && OsInfo.IsMono)
             {
                 foreach (int index in GetVisibleIndices())
                 {

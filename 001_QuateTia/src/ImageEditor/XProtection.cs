@@ -270,7 +270,7 @@ namespace ImageEditor
 				newVersionForm = new NewVersionForm(e.NewVersion);
 				newVersionForm.ShowDialog(SystrayForm.FindOpenAppForm());
 				// Under Mono the dialog of an update that has started only closes: the program ends here (see UnzipAndInstall).
-				if (newVersionForm.RestartRequested && Type.GetType("Mono.Runtime") != null)
+				if (newVersionForm.RestartRequested && OsInfo.IsMono)
 					Application.Exit();
 			}
 			finally

@@ -17,6 +17,11 @@ namespace QuateTia.Screenpresso
 		private const string NdpKeyPath = @"SOFTWARE\Microsoft\NET Framework Setup\NDP";
 
 		/// <summary>
+		/// True when the program runs on Mono (Linux and macOS) rather than the .NET Framework.
+		/// </summary>
+		public static bool IsMono { get; } = Type.GetType("Mono.Runtime") != null;
+
+		/// <summary>
 		/// Product name of the system, e.g. "Windows 10 Pro"; the runtime's description of the
 		/// system where the registry does not name it.
 		/// </summary>
