@@ -13,6 +13,7 @@ using ImageEditor;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 using Xunit;
+using static QuateTia.Tests.NonPublic;
 
 namespace QuateTia.Tests
 {
@@ -91,16 +92,6 @@ namespace QuateTia.Tests
         }
 
         private static bool IsRed(Color c) => c.R > 200 && c.G < 80 && c.B < 80;
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
 
         // The editor as the workspace opens it, on a picture of the test folder.
         private ImageEditorForm OpenEditor(string name, int width, int height)

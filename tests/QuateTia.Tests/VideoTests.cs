@@ -11,6 +11,7 @@ using ImageEditor;
 using QuateTia.XLicensePulse;
 using QuateTia.Screenpresso;
 using Xunit;
+using static QuateTia.Tests.NonPublic;
 
 namespace QuateTia.Tests
 {
@@ -196,7 +197,7 @@ namespace QuateTia.Tests
             UseDefaultSettings();
             using (var editor = new MediaPlayerForm(input, false, "test"))
             {
-                Click(Find<Button>(editor, "btnSaveToGif"));
+                Click(Field<Button>(editor, "btnSaveToGif"));
 
                 Assert.Equal(DialogResult.OK, editor.DialogResult);
                 var parameters = VideoConverterParameters.FromSettings(input);
@@ -225,16 +226,16 @@ namespace QuateTia.Tests
                     var parameters = VideoConverterParameters.FromSettings(input);
                     Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top =>
                     {
-                        Click(Find<Button>(top, "btnGif"));
-                        Find<ComboBox>(top, "cbSpeed").SelectedItem = "2";
-                        Click(Find<Button>(top, "btnOK"));
+                        Click(Field<Button>(top, "btnGif"));
+                        Field<ComboBox>(top, "cbSpeed").SelectedItem = "2";
+                        Click(Field<Button>(top, "btnOK"));
                     });
-                    Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top => Click(Find<Button>(top, "btnOK")));
+                    Drive(() => Invoke(editor, "BtnFormat_Click", editor, EventArgs.Empty), top => Click(Field<Button>(top, "btnOK")));
 
                     editor.UpdateVideoConvertionParameters(parameters);
                     Assert.Equal(VideoFormatType.Gif, parameters.Format);
                     Assert.Equal(2f, parameters.Speed);
-                    Assert.Contains("GIF", Find<Button>(editor, "btnSaveToVideo").Text);
+                    Assert.Contains("GIF", Field<Button>(editor, "btnSaveToVideo").Text);
                 }
             }
             finally
@@ -253,7 +254,7 @@ namespace QuateTia.Tests
             UseDefaultSettings();
             using (var editor = new MediaPlayerForm(input, false, "test"))
             {
-                TrimSlider trimBar = Find<TrimSlider>(editor, "trimBar");
+                TrimSlider trimBar = Field<TrimSlider>(editor, "trimBar");
                 trimBar.Load(10, null);
                 var shown = new List<string>();
                 Drive(() => Invoke(trimBar, "ProcessCmdKey", new Message(), Keys.Control | Keys.Right), top =>
@@ -285,13 +286,13 @@ namespace QuateTia.Tests
                         top.Close();
                     else if (seen.Count == 1)
                     {
-                        Find<TextBox>(dialog, "txtTitle").Text = "My title";
-                        Click(Find<Button>(dialog, "btnOK"));
+                        Field<TextBox>(dialog, "txtTitle").Text = "My title";
+                        Click(Field<Button>(dialog, "btnOK"));
                     }
                     else
                     {
-                        seen.Add(Find<TextBox>(dialog, "txtTitle").Text);
-                        Click(Find<Button>(dialog, "btnCancel"));
+                        seen.Add(Field<TextBox>(dialog, "txtTitle").Text);
+                        Click(Field<Button>(dialog, "btnCancel"));
                     }
                 });
 
@@ -314,8 +315,8 @@ namespace QuateTia.Tests
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
-                    message = Find<Label>(form, "lblInitAdb").Text;
-                    progress = Find<ProgressBar>(form, "progressBar").Visible;
+                    message = Field<Label>(form, "lblInitAdb").Text;
+                    progress = Field<ProgressBar>(form, "progressBar").Visible;
                 }
 
                 Assert.Equal(Resources2.Windows10OrAboveIsRequired, message);
@@ -347,11 +348,6 @@ namespace QuateTia.Tests
                 timer.Start();
                 open();
             }
-        }
-
-        private static T Find<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // A click as the user makes it: the button hands the form its DialogResult, then Click runs.

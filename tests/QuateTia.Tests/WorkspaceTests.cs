@@ -13,6 +13,7 @@ using ImageEditor;
 using QuateTia.RalreTro;
 using QuateTia.Screenpresso;
 using Xunit;
+using static QuateTia.Tests.NonPublic;
 
 namespace QuateTia.Tests
 {
@@ -186,16 +187,6 @@ namespace QuateTia.Tests
                 using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(color);
                 bitmap.Save(path, ImageFormat.Png);
             }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
         }
 
         // Runs the message loop (the watcher, the timers) until the condition holds or 5 s pass.
