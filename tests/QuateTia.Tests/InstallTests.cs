@@ -91,6 +91,13 @@ namespace QuateTia.Tests
         }
 
         [Fact]
+        public void AShortcutTheShellCannotMakeIsReportedAndTheInstallGoesOn()
+        {
+            // Install's shortcut step, where no ShellLink class is registered (the ole32 stand-in).
+            Assert.False((bool)NonPublic.Call(new Installer(null, true, false), "CreateShortCut", true, 0));
+        }
+
+        [Fact]
         public void UninstallRemovesTheSettingsFolderOnlyWhenItIsNotTheInstallFolder()
         {
             string target = Path.Combine(Path.GetTempPath(), "App");

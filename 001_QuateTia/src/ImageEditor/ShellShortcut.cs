@@ -17,7 +17,7 @@ namespace ImageEditor
 		public ShellShortcut(string path)
 		{
 			this.path = path;
-			link = (IShellLinkW)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00021401-0000-0000-C000-000000000046"), true));
+			link = (IShellLinkW)QuateTia.RalreTro.NativeMethods.CreateComInstance(new Guid("00021401-0000-0000-C000-000000000046"));
 			if (System.IO.File.Exists(path))
 				((IPersistFile)link).Load(path, 0);
 		}
