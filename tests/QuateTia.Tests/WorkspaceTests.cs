@@ -352,6 +352,47 @@ namespace QuateTia.Tests
             Assert.Equal(new[] { "beach.png", "forest.png" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
         }
 
+        // New doc… (Ctrl+S) on both images, or the editor already open, then its OK with that
+        // output name; a box the OK opens is closed as the user closes it.
+        private DocumentEditorForm NewDocumentOk(DocumentEditorForm editor, string name)
+        {
+            if (editor == null)
+            {
+                app.Settings.DocumentOpenAfterGeneration = false;
+                Key(Keys.Control | Keys.A);
+                Key(Keys.Control | Keys.S);
+                editor = Application.OpenForms.OfType<DocumentEditorForm>().Last();
+            }
+            Field<TextBox>(editor, "txtOutputFileName").Text = name;
+            using (var closer = new System.Windows.Forms.Timer { Interval = 200, Enabled = true })
+            {
+                closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(box => box.Modal).ToList().ForEach(box => box.Close());
+                Field<XButton>(editor, "btnOK").PerformClick();
+            }
+            return editor;
+        }
+
+        [Fact]
+        public void ADocumentWithoutANameGetsTheDefaultName()
+        {
+            NewDocumentOk(null, "");
+
+            Assert.Single(Directory.GetFiles(app.Settings.CurrentWorkspace, "Document_*.pdf"));
+        }
+
+        // A failed save (here a missing folder) keeps the editor open, and its next OK saves.
+        [Fact]
+        public void TheDocumentEditorStaysUsableAfterAFailedSave()
+        {
+            DocumentEditorForm editor = NewDocumentOk(null, Path.Combine("missing", "doc"));
+            Assert.True(editor.Visible);
+
+            NewDocumentOk(editor, "doc");
+
+            Assert.False(editor.Visible);
+            Assert.True(File.Exists(Path.Combine(app.Settings.CurrentWorkspace, "doc.pdf")));
+        }
+
         private class RecordingAccount : FileCopyAccount
         {
             public string[] Shared { get; private set; }

@@ -1981,12 +1981,14 @@ namespace ImageEditor
             {
                 XMessageBox.ShowError(null, exc.Message, "WorkspaceForm.DocumentEditorForm_FormClosed");
                 e.Cancel = true;
+                ((Form)sender).FormClosing += DocumentEditorForm_FormClosing;
             }
             catch (Exception exc)
             {
                 logger.Exception(nameof(DocumentEditorForm_FormClosing), exc);
                 ExceptionReportForm.ShowException(null, exc, "WorkspaceForm.DocumentEditorForm_FormClosed");
                 e.Cancel = true;
+                ((Form)sender).FormClosing += DocumentEditorForm_FormClosing;
             }
         }
 

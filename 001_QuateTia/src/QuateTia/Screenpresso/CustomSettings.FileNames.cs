@@ -65,6 +65,7 @@ namespace QuateTia.Screenpresso
 
 		private static string CreateMediaFilePath(CustomSettings settings, ScreenshotFilenameType type, string pattern, string prefix, string ext, string windowTitle, string customValue, DateTime date)
 		{
+			if (!string.IsNullOrEmpty(ext) && ext[0] != '.') ext = "." + ext;
 			string folder = settings.ScreenShotsFolder;
 			if (type == ScreenshotFilenameType.UserDefined && !string.IsNullOrEmpty(pattern))
 			{
