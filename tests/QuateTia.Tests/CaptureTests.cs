@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ImageEditor;
@@ -334,5 +335,24 @@ namespace QuateTia.Tests
         }
 
         #endregion
+
+        // The presentation zoom (capture --type PtZoom, handed on by a later launch): the zoom box
+        // draws only its border, so its back colour is its transparency key and the inside shows
+        // what lies under it.
+        [Fact]
+        public void TheZoomBoxIsSeeThroughInside()
+        {
+            Color back = Color.Empty, key = Color.Red;
+
+            Assert.True(StartTests.RunTray(systray =>
+            {
+                CommandLineResult.Parse(new[] { "capture", "--type", "PtZoom" }, out bool abort).CaptureVerbValue.Execute();
+                ZoomForm zoom = Application.OpenForms.OfType<ZoomForm>().Single();
+                back = zoom.BackColor;
+                key = zoom.TransparencyKey;
+                zoom.Close();
+            }));
+            Assert.Equal(back, key);
+        }
     }
 }

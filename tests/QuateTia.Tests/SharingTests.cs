@@ -115,6 +115,67 @@ namespace QuateTia.Tests
             Assert.Equal("CONNECT shots.s3.eu-west-1.amazonaws.com:443 HTTP/1.1", requestLine);
         }
 
+        // Job 32, adding an Amazon S3 account: the dialog opens with Connect in place of the bucket
+        // list and OK off; a Connect that fails (here the proxy answers 502, as with no network)
+        // marks Connect and leaves OK off, so no untested account can be saved.
+        [Fact]
+        public void S3AccountDialogKeepsOkOffUntilConnected()
+        {
+            var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            Task.Run(() =>
+            {
+                using (TcpClient client = proxy.AcceptTcpClient())
+                {
+                    new StreamReader(client.GetStream()).ReadLine();
+                    byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 502 Bad Gateway\r\nContent-Length: 0\r\n\r\n");
+                    client.GetStream().Write(answer, 0, answer.Length);
+                }
+            });
+            var settings = new ProxySettings();
+            settings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            IWebProxy previous = WebRequest.DefaultWebProxy;
+            ProxySettings.ConfigureStaticProxy(settings);
+            var states = new List<string>();
+            string error = null;
+            AmazonAccount account = null;
+            var thread = new Thread(() =>
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        AmazonAccountForm form = Application.OpenForms.OfType<AmazonAccountForm>().FirstOrDefault();
+                        if (form == null)
+                            return;
+                        timer.Stop();
+                        Func<string> state = () => NonPublic.Field<ComboBox>(form, "cmbBucketName").Visible + " "
+                            + NonPublic.Field<Control>(form, "btnConnect").Visible + " " + NonPublic.Field<Control>(form, "btnOK").Enabled;
+                        states.Add(state());
+                        form.AccessKey = "AKID";
+                        form.SecretAccessKey = "secret";
+                        form.Region = "eu-west-1";
+                        NonPublic.Call(form, "BtnConnect_Click", form, EventArgs.Empty);
+                        error = NonPublic.Field<ErrorProvider>(form, "erpError").GetError(NonPublic.Field<Control>(form, "btnConnect"));
+                        states.Add(state());
+                        form.Close();
+                    };
+                    timer.Start();
+                    account = AmazonAccount.CreateAccount(null);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            bool ended = thread.Join(60000);
+            WebRequest.DefaultWebProxy = previous;
+            proxy.Stop();
+
+            Assert.True(ended, "the dialog stayed open");
+            Assert.Equal(new[] { "False True False", "False True False" }, states);
+            Assert.NotEmpty(error);
+            Assert.Null(account);
+        }
+
         // Job 32, run program: the account starts its program once per file ({file}). It does not
         // wait here: a run longer than half a second opens a progress dialog, and the waiting runs
         // are covered through ProgramRunner below.

@@ -43,6 +43,7 @@ namespace ImageEditor
             chkAutoRun.AutoSize = true;
             chkAutoRun.Location = new Point(12, 64);
             chkAutoRun.TabIndex = 2;
+            chkAutoRun.Visible = false;
             pbAccount.Name = "pbAccount";
             pbAccount.Location = new Point(12, 90);
             pbAccount.Size = new Size(32, 32);
@@ -68,10 +69,12 @@ namespace ImageEditor
             lblBucketName.AutoSize = true;
             lblBucketName.Location = new Point(12, 238);
             lblBucketName.TabIndex = 8;
+            lblBucketName.Visible = false;
             cmbBucketName.Name = "cmbBucketName";
             cmbBucketName.Location = new Point(12, 264);
             cmbBucketName.Size = new Size(320, 20);
             cmbBucketName.TabIndex = 9;
+            cmbBucketName.Visible = false;
             btnConnect.Name = "btnConnect";
             btnConnect.Location = new Point(12, 292);
             btnConnect.Size = new Size(160, 26);
@@ -89,6 +92,7 @@ namespace ImageEditor
             btnOK.Size = new Size(110, 26);
             btnOK.TabIndex = 13;
             btnOK.DialogResult = DialogResult.OK;
+            btnOK.Enabled = false;
             btnCancel.Name = "btnCancel";
             btnCancel.Location = new Point(344, 386);
             btnCancel.Size = new Size(110, 26);

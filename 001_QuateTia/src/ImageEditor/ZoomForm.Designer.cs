@@ -24,6 +24,7 @@ namespace ImageEditor
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
             TopMost = true;
+            TransparencyKey = SystemColors.Control;
             ResumeLayout(false);
         }
     }
