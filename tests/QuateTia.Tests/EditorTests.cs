@@ -274,6 +274,43 @@ namespace QuateTia.Tests
         }
 
         [Fact]
+        public void AStampIsItsOwnUndoStep()
+        {
+            using (ImageEditorForm editor = OpenEditor("stamp.png", 200, 120))
+            {
+                var containers = Field<List<DrawableContainer>>(editor, "containers");
+                editor.SetOrReplaceStamp(White(20, 20));
+                Field<XButton>(editor, "btnImage").Checked = true;
+                // A click places the stamp; the live overlay moves on to a copy of it.
+                Call(editor, "DrawableCtrl_MouseDown", editor, new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0));
+                Assert.Equal(2, containers.Count);
+
+                Call(editor, "SetSelection", (object)new[] { containers[0] });
+                Call(editor, "CopySelectedElements");
+                Call(editor, "Paste");
+                // Undo of the paste keeps the stamp; the next undo takes it away.
+                Call(editor, "UndoLastAction");
+                Assert.Equal(2, containers.Count);
+                Call(editor, "UndoLastAction");
+                Assert.Empty(containers);
+            }
+        }
+
+        [Fact]
+        public void TheDrawingOptionsOpenBesideTheEditor()
+        {
+            using (ImageEditorForm editor = OpenEditor("options.png", 200, 120))
+            {
+                editor.Show();
+                editor.Bounds = new Rectangle(100, 50, 600, 500);
+                DrawableContainer rect = Shape(Field<DrawingCanvas>(editor, "drawableCtrl"), new Rectangle(10, 10, 30, 20), 0.5f);
+                rect.ShowSettingsForm(false);
+                var options = (Form)typeof(DrawableContainer).GetField("openSettingsForm", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.Equal(new Point(700, 50 + (500 - options.Height) / 2), options.Location);
+            }
+        }
+
+        [Fact]
         public void APolygonStartsAtItsFirstClick()
         {
             using (var canvas = new DrawingCanvas { Image = new Bitmap(100, 100) })
@@ -533,6 +570,65 @@ namespace QuateTia.Tests
 
                 Field<RadioButton>(dialog, "rbAutoSize").Checked = true;
                 Assert.Equal(CanvasResizeType.Automatic, dialog.Settings.ResizeMode);
+            }
+        }
+
+        [Fact]
+        public void AFixedCanvasSizeAfterAGrowIsTheSizeAsked()
+        {
+            CanvasSettings previous = Running.Settings.CanvasSettings;
+            Running.Settings.CanvasSettings = new CanvasSettings { ResizeMode = CanvasResizeType.Manual, ManualSizeType = CanvasManualSizeType.WidthAndHeight, Anchor = CanvasAnchorType.NW };
+            Running.Settings.FilePath = Path.Combine(dir, "settings.xml");
+            using (ImageEditorForm editor = OpenEditor("grown.png", 400, 300))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // A shape drawn past the bottom edge grew the canvas to 400 x 369.
+                editor.UpdateCanvas(0, 0, 0, 69, false, false);
+                timer.Tick += (s, e) =>
+                {
+                    CanvasDialog dialog = Application.OpenForms.OfType<CanvasDialog>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    Field<TextBox>(dialog, "txtHeight").Text = "250";
+                    Field<XButton>(dialog, "btnOk").PerformClick();
+                };
+                timer.Start();
+                Call(editor, "BtnCanvas_Click", editor, EventArgs.Empty);
+                Assert.Equal(new Size(400, 250), editor.CurrentImage.Size);
+            }
+            Running.Settings.CanvasSettings = previous;
+            Running.Settings.FilePath = null;
+        }
+
+        [Fact]
+        public void ACanvasMarginMovesTheBubbleWithTheOtherShapes()
+        {
+            using (ImageEditorForm editor = OpenEditor("bubble.png", 200, 120))
+            {
+                var containers = Field<List<DrawableContainer>>(editor, "containers");
+                var canvas = Field<DrawingCanvas>(editor, "drawableCtrl");
+                var bubble = (TextBubbleContainer)DrawableContainerType.Bubble.Create(canvas);
+                bubble.Left = 100; bubble.Top = 20; bubble.Width = 60; bubble.Height = 30; bubble.Pic = new Point(90, 80);
+                containers.Add(Shape(canvas, new Rectangle(10, 10, 30, 20), 0.5f));
+                containers.Add(bubble);
+                // A margin of 20 px on the left and 10 on top, as the canvas dialog gives it.
+                editor.UpdateCanvas(20, 10, 0, 0, false, false);
+                Assert.Equal(new Point(30, 20), containers[0].Rect.Location);
+                Assert.Equal(new Point(120, 30), bubble.Rect.Location);
+                Assert.Equal(new Point(110, 90), bubble.Pic);
+            }
+        }
+
+        [Fact]
+        public void TheAiPromptLabelsReadInFull()
+        {
+            using (var prompt = new GeminiPromptForm(new string[0], new List<string>(), r => { }, CancellationToken.None, null, Running.Settings))
+            {
+                foreach (string name in new[] { "lblModels", "lblApiKey", "lnkApiKeyRequest" })
+                {
+                    var label = Field<Label>(prompt, name);
+                    Assert.True(label.Left >= 0 && label.PreferredWidth <= label.Width, name + " " + label.Bounds + " " + label.PreferredWidth);
+                }
             }
         }
 

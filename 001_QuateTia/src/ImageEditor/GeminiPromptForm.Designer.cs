@@ -96,7 +96,7 @@ namespace ImageEditor
             //
             this.lblModels.Name = "lblModels";
             this.lblModels.Location = new System.Drawing.Point(12, 296);
-            this.lblModels.AutoSize = true;
+            this.lblModels.Size = new System.Drawing.Size(220, 20);
             this.lblModels.TabIndex = 8;
             //
             // cmbModels
@@ -118,7 +118,7 @@ namespace ImageEditor
             //
             this.lblApiKey.Name = "lblApiKey";
             this.lblApiKey.Location = new System.Drawing.Point(12, 373);
-            this.lblApiKey.AutoSize = true;
+            this.lblApiKey.Size = new System.Drawing.Size(220, 20);
             this.lblApiKey.TabIndex = 11;
             //
             // txtApiKey
@@ -140,7 +140,7 @@ namespace ImageEditor
             //
             this.lnkApiKeyRequest.Name = "lnkApiKeyRequest";
             this.lnkApiKeyRequest.Location = new System.Drawing.Point(12, 460);
-            this.lnkApiKeyRequest.AutoSize = true;
+            this.lnkApiKeyRequest.Size = new System.Drawing.Size(220, 20);
             this.lnkApiKeyRequest.TabIndex = 14;
             this.lnkApiKeyRequest.LinkClicked += this.LnkApiKeyRequest_LinkClicked;
             //

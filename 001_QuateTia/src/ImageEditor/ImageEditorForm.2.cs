@@ -547,6 +547,7 @@ namespace ImageEditor {
                         Invalidate();
                         step = "24";
                         UpdateCanvas();
+                        CreateRestorePoint(true);
                     }
                     else
                         BtnCheckExclusive_Click(this.btnImage, EventArgs.Empty);

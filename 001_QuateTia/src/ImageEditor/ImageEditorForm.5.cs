@@ -638,13 +638,15 @@ namespace ImageEditor
                             // gives the requested canvas.
                             System.Drawing.Rectangle rectangle1 = new System.Drawing.Rectangle(canvasForm.Canvas.Left + this.canvas.Left, canvasForm.Canvas.Top + this.canvas.Top, canvasForm.Canvas.Width + this.canvas.Width, canvasForm.Canvas.Height + this.canvas.Height);
                             // Negative parts of the requested canvas mean image pixels are cut
-                            // away. rectangle2 is the part of originalImage that remains. Example:
-                            // X = -10 on a 100-wide image gives the crop (10, 0, 90, …).
-                            System.Drawing.Rectangle rectangle2 = new System.Drawing.Rectangle(-System.Math.Min(0, rectangle1.X), -System.Math.Min(0, rectangle1.Y), this.originalImage.Width + System.Math.Min(0, rectangle1.Width) + System.Math.Min(0, rectangle1.X), this.originalImage.Height + System.Math.Min(0, rectangle1.Height) + System.Math.Min(0, rectangle1.Y));
-                            // A crop runs only when some side actually cuts into the image. After
+                            // away. rectangle2 is the part of the picture (originalImage less the
+                            // current canvas margins) that remains. Example: X = -10 on a 100-wide
+                            // picture without margins gives the crop (10, 0, 90, …).
+                            System.Drawing.Rectangle picture = new System.Drawing.Rectangle(this.canvas.X, this.canvas.Y, this.originalImage.Width - this.canvas.X - this.canvas.Width, this.originalImage.Height - this.canvas.Y - this.canvas.Height);
+                            System.Drawing.Rectangle rectangle2 = new System.Drawing.Rectangle(picture.X - System.Math.Min(0, rectangle1.X), picture.Y - System.Math.Min(0, rectangle1.Y), picture.Width + System.Math.Min(0, rectangle1.Width) + System.Math.Min(0, rectangle1.X), picture.Height + System.Math.Min(0, rectangle1.Height) + System.Math.Min(0, rectangle1.Y));
+                            // A crop runs only when some side actually cuts into the picture. After
                             // the crop, the negative canvas values are set to zero, because they
                             // are now taken up by the crop.
-                            if (rectangle2 != new System.Drawing.Rectangle(0, 0, this.originalImage.Width, this.originalImage.Height))
+                            if (rectangle2 != picture)
                             {
                                 if (rectangle1.X < 0)
                                     rectangle1.X = 0;

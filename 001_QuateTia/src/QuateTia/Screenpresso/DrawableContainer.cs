@@ -822,7 +822,12 @@ namespace QuateTia.Screenpresso
                     openSettingsOwner = null;
                 }
             };
-            form.ShowWithAutoClose(parent.FindForm());
+            // On the editor's right, centred on its height, kept on the editor's screen.
+            Form editor = parent.FindForm();
+            Rectangle screen = Screen.FromControl(editor).WorkingArea;
+            form.Location = new Point(Math.Max(screen.Left, Math.Min(editor.Right, screen.Right - form.Width)),
+                                      Math.Max(screen.Top, Math.Min(editor.Top + (editor.Height - form.Height) / 2, screen.Bottom - form.Height)));
+            form.ShowWithAutoClose(editor);
             if (activate)
             {
                 form.Activate();

@@ -529,16 +529,17 @@ namespace QuateTia.Screenpresso
 
         public override void ResizeAll(int offsetX, int offsetY, double factorX, double factorY)
         {
-            // A unit scale returns early so the font is not rebuilt. The font scales by the larger
-            // factor with a 2 pt floor, so 12 pt with factors 0.5 and 0.25 gives 6 pt. The tip is
-            // scaled with the same offset and factors as the box.
+            // The tip is moved and scaled with the same offset and factors as the box. A unit
+            // scale (a canvas change) then returns early so the font is not rebuilt. The font
+            // scales by the larger factor with a 2 pt floor, so 12 pt with factors 0.5 and 0.25
+            // gives 6 pt.
+            base.ResizeAll(offsetX, offsetY, factorX, factorY);
+            pic.X = offsetX + (int)(pic.X * factorX);
+            pic.Y = offsetY + (int)(pic.Y * factorY);
             if (factorX == 1.0 && factorY == 1.0)
                 return;
             TextBubbleSettings textBubbleSettings = (TextBubbleSettings)DrawSettings;
             float textSize = (float)(textBubbleSettings.TextFont.Size * Math.Max(factorX, factorY));
-            base.ResizeAll(offsetX, offsetY, factorX, factorY);
-            pic.X = offsetX + (int)(pic.X * factorX);
-            pic.Y = offsetY + (int)(pic.Y * factorY);
             if (textSize < 2f)
                 textSize = 2f;
             var textFont = new Font(textBubbleSettings.TextFont.FontFamily.Name, textSize, textBubbleSettings.TextFont.Style);
