@@ -98,6 +98,17 @@ namespace QuateTia.Tests
         }
 
         [Fact]
+        public void InstallTakesTheProgramsConfigBesideTheInstalledExe()
+        {
+            // The program's own .exe.config (under Mono, its dllmaps to the Win32 stand-ins) goes along.
+            string config = Path.Combine(Path.GetDirectoryName(Installer.DefaultExePath), AppInfo.Title + ".exe.config");
+            File.Delete(config);
+            NonPublic.Call(new Installer(null, true, false), "TransferSettings");
+            Assert.True(File.Exists(config));
+            File.Delete(config);
+        }
+
+        [Fact]
         public void UninstallRemovesTheSettingsFolderOnlyWhenItIsNotTheInstallFolder()
         {
             string target = Path.Combine(Path.GetTempPath(), "App");

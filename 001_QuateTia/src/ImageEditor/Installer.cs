@@ -1645,7 +1645,7 @@ namespace ImageEditor
 			try
 			{
 				string file = AppInfo.Title + ".exe.config";
-				string sourceFile = Path.Combine(sourceFolder, file);
+				string sourceFile = AppInfo.AssemblyLocation + ".config";
 				if (File.Exists(sourceFile))
 				{
 					string destFile = Path.Combine(installFolder, file);
