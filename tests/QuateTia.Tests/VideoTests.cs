@@ -172,6 +172,40 @@ namespace QuateTia.Tests
             Assert.Null(Measure("no loudnorm summary"));
         }
 
+        // Job 20: a sound normalized in the editor is a conversion: Save keeps the original in
+        // Originals and writes it again with the sound through loudnorm (re-encoded), the video
+        // copied. The stand-in ffmpeg tells its version, notes its arguments and writes its output.
+        [Fact]
+        public void NormalizedSoundIsSavedThroughLoudnorm()
+        {
+            string input = Path.Combine(folder, "rec.mp4");
+            File.WriteAllBytes(input, new byte[16]);
+            UseDefaultSettings();
+            string pack = Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "FFmpeg");
+            Directory.CreateDirectory(pack);
+            File.WriteAllText(Path.Combine(pack, "ffmpeg.exe"), "#!/bin/sh\n[ $# -eq 0 ] && { echo 'ffmpeg version 8.0' >&2; exit; }\necho \"$*\" >> '" + folder + "/args'\nfor a; do o=$a; done\n[ \"$o\" = - ] || echo x > \"$o\"\n");
+            Chmod(Path.Combine(pack, "ffmpeg.exe"));
+            var parameters = new VideoConverterParameters
+            {
+                InputFilePath = input,
+                OutputFilePath = input,
+                EditableVideo = new EditableVideo((VideoClip)null, null) { NormalizeSound = true }
+            };
+            try
+            {
+                // Off xunit's context, which would wait for the converter's AsyncOperation to end.
+                Assert.True(System.Threading.Tasks.Task.Run(() => VideoConverter.ConvertVideo(null, parameters, true, () => pack)).Result);
+
+                string original = EditableVideo.GetVideoFile(input, true);
+                Assert.True(File.Exists(original));
+                Assert.Contains($"-i {original} -codec copy -filter:a {AudioNormalization.LoudnormFilter} -codec:a aac", File.ReadAllText(Path.Combine(folder, "args")));
+            }
+            finally
+            {
+                Directory.Delete(pack, true);
+            }
+        }
+
         // Job 22 and the clipping of job 20: both pass PurchaseForm.ValidateLicense, which opens
         // the purchase dialog unless the program holds a valid licence. A free copy has none, and
         // a key that is not signed is refused.

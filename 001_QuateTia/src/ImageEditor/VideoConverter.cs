@@ -402,7 +402,7 @@ namespace ImageEditor
 
 		/// <summary>
 		/// Must give the same answer as the branches in ConvertVideo. Unmodified non-AVI sources
-		/// need ffmpeg only for a clip or mute. Otherwise ffmpeg is needed for any non-AVI output.
+		/// need ffmpeg only for a clip, mute or normalized sound. Otherwise ffmpeg is needed for any non-AVI output.
 		/// An mp4 output also needs it when a sibling .srt file exists, so subtitles can be
 		/// embedded.
 		/// </summary>
@@ -416,7 +416,7 @@ namespace ImageEditor
 			// The non-short-circuit "&" evaluates both operands. Both are plain booleans here, so
 			// the result is the same as with "&&".
 			if (!parameters.Modified & srcFileAllowsDirectEditing)
-				requiresFFmpeg = parameters.EditableVideo?.Clip != null || parameters.Mute;
+				requiresFFmpeg = parameters.EditableVideo?.Clip != null || parameters.Mute || (parameters.EditableVideo?.NormalizeSound ?? false);
 			else
 				requiresFFmpeg = MediaHelper.GetExtension(parameters.OutputFilePath) != "avi";
 
@@ -481,7 +481,7 @@ namespace ImageEditor
 				// Concern cases: only change metadata
 				if (!parameters.Modified & srcFileAllowsDirectEditing)
 				{
-					if ((parameters.EditableVideo != null && parameters.EditableVideo.Clip != null) || parameters.Mute)
+					if ((parameters.EditableVideo != null && (parameters.EditableVideo.Clip != null || parameters.EditableVideo.NormalizeSound)) || parameters.Mute)
 					{
 						step = "3";
 						if (copyToOriginalsFolder)
@@ -622,13 +622,13 @@ namespace ImageEditor
 
 				if (ignoreEditableVideoSeconds)
 				{
-					// Loudness is only measured, for mp4 output that still has sound. The result
-					// is logged here and not applied.
+					// The sound went through loudnorm in the conversion above; for mp4 output that
+					// still has sound, the loudness it was brought from (the original's) is logged.
 					if ((parameters.EditableVideo?.NormalizeSound ?? false) && !parameters.Mute &&
 						String.Equals(Path.GetExtension(parameters.OutputFilePath), ".mp4", StringComparison.OrdinalIgnoreCase))
 					{
 						step = "17b";
-						Double? normalizedFromLufs = AudioNormalization.MeasureLoudnessAsync(InstallVideoPack(), parameters.OutputFilePath, CancellationToken.None).GetAwaiter().GetResult();
+						Double? normalizedFromLufs = AudioNormalization.MeasureLoudnessAsync(InstallVideoPack(), parameters.InputFilePath, CancellationToken.None).GetAwaiter().GetResult();
 						Logger.Info("ConvertVideo", 013, "normalizedFromLufs", normalizedFromLufs);
 					}
 				}
@@ -1050,6 +1050,9 @@ namespace ImageEditor
 				String disabledAudio = String.Empty;
 				if (parameters.Mute)
 					disabledAudio = "-an";
+				// A sound normalized in the editor is re-encoded through loudnorm; the video is still copied.
+				else if (parameters.EditableVideo?.NormalizeSound ?? false)
+					disabledAudio = $@"-filter:a ""{AudioNormalization.LoudnormFilter}"" -codec:a aac";
 				String cmdLine = $@"{filter} -i ""{parameters.InputFilePath}"" -codec ""copy"" {disabledAudio} ""{finalOutputFilePath}""";
 
 				ProcessStartInfo processInfo = new ProcessStartInfo(ffmpegExePath, cmdLine)
@@ -1458,6 +1461,10 @@ namespace ImageEditor
 						else
 							parameters.Mute = true;
 					}
+
+					// A sound normalized in the editor also goes through loudnorm, after the tempo filter if any.
+					if (parameters.EditableVideo?.NormalizeSound ?? false)
+						audioBaseFilters = audioBaseFilters.Length == 0 ? $@"-filter:a ""{AudioNormalization.LoudnormFilter}""" : audioBaseFilters.Insert(audioBaseFilters.Length - 1, "," + AudioNormalization.LoudnormFilter);
 
 					if (parameters.Mute)
 						audioBaseFilters = "-an";
