@@ -198,7 +198,7 @@ namespace QuateTia.Tests
 
                 string original = EditableVideo.GetVideoFile(input, true);
                 Assert.True(File.Exists(original));
-                Assert.Contains($"-i {original} -codec copy -filter:a {AudioNormalization.LoudnormFilter} -codec:a aac", File.ReadAllText(Path.Combine(folder, "args")));
+                Assert.Contains($"-i {original} -codec copy -filter:a {AudioNormalization.LoudnormFilter} -ar 48000 -codec:a aac", File.ReadAllText(Path.Combine(folder, "args")));
             }
             finally
             {

@@ -11,10 +11,10 @@ internal static class AudioNormalization {
     /// <summary>
     /// Built with invariant culture so the values print as "-14" and "-1", never with a comma
     /// decimal separator. The JSON print format makes loudnorm write the summary that
-    /// ReadMeasurement reads. loudnorm puts out 192 kHz; aformat brings the sound back to 48 kHz,
-    /// which every encoder of a conversion takes.
+    /// ReadMeasurement reads. loudnorm puts out 192 kHz; a conversion brings the sound back to
+    /// 48 kHz with "-ar 48000" (an aformat filter after loudnorm failed on an input trimmed with -ss/-t).
     /// </summary>
-    internal static readonly string LoudnormFilter = string.Format(CultureInfo.InvariantCulture, "loudnorm=I={0}:TP={1}:LRA={2}:print_format=json,aformat=sample_rates=48000", -14.0, -1.0, 11.0);
+    internal static readonly string LoudnormFilter = string.Format(CultureInfo.InvariantCulture, "loudnorm=I={0}:TP={1}:LRA={2}:print_format=json", -14.0, -1.0, 11.0);
 
     internal const double IntegratedLoudnessTarget = -14.0;
 

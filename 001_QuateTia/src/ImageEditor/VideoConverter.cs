@@ -1052,7 +1052,7 @@ namespace ImageEditor
 					disabledAudio = "-an";
 				// A sound normalized in the editor is re-encoded through loudnorm; the video is still copied.
 				else if (parameters.EditableVideo?.NormalizeSound ?? false)
-					disabledAudio = $@"-filter:a ""{AudioNormalization.LoudnormFilter}"" -codec:a aac";
+					disabledAudio = $@"-filter:a ""{AudioNormalization.LoudnormFilter}"" -ar 48000 -codec:a aac";
 				String cmdLine = $@"{filter} -i ""{parameters.InputFilePath}"" -codec ""copy"" {disabledAudio} ""{finalOutputFilePath}""";
 
 				ProcessStartInfo processInfo = new ProcessStartInfo(ffmpegExePath, cmdLine)
@@ -1464,7 +1464,7 @@ namespace ImageEditor
 
 					// A sound normalized in the editor also goes through loudnorm, after the tempo filter if any.
 					if (parameters.EditableVideo?.NormalizeSound ?? false)
-						audioBaseFilters = audioBaseFilters.Length == 0 ? $@"-filter:a ""{AudioNormalization.LoudnormFilter}""" : audioBaseFilters.Insert(audioBaseFilters.Length - 1, "," + AudioNormalization.LoudnormFilter);
+						audioBaseFilters = (audioBaseFilters.Length == 0 ? $@"-filter:a ""{AudioNormalization.LoudnormFilter}""" : audioBaseFilters.Insert(audioBaseFilters.Length - 1, "," + AudioNormalization.LoudnormFilter)) + " -ar 48000";
 
 					if (parameters.Mute)
 						audioBaseFilters = "-an";
