@@ -89,10 +89,7 @@ namespace QuateTia.Tests
         {
             var proxy = new TcpListener(IPAddress.Loopback, 0);
             proxy.Start();
-            var settings = new ProxySettings();
-            settings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
-            IWebProxy previous = WebRequest.DefaultWebProxy;
-            ProxySettings.ConfigureStaticProxy(settings);
+            IWebProxy previous = UseProxy(proxy);
             var uploader = Detached(() => new S3Uploader { AccessKey = "AKID", SecretAccessKey = "secret", Region = "eu-west-1", BucketName = "shots" });
             string requestLine = null;
             try
@@ -132,45 +129,44 @@ namespace QuateTia.Tests
                     client.GetStream().Write(answer, 0, answer.Length);
                 }
             });
-            var settings = new ProxySettings();
-            settings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
-            IWebProxy previous = WebRequest.DefaultWebProxy;
-            ProxySettings.ConfigureStaticProxy(settings);
+            IWebProxy previous = UseProxy(proxy);
             var states = new List<string>();
             string error = null;
             AmazonAccount account = null;
-            var thread = new Thread(() =>
+            try
             {
-                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                RunBounded(() =>
                 {
-                    timer.Tick += (sender, e) =>
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
                     {
-                        AmazonAccountForm form = Application.OpenForms.OfType<AmazonAccountForm>().FirstOrDefault();
-                        if (form == null)
-                            return;
-                        timer.Stop();
-                        Func<string> state = () => NonPublic.Field<ComboBox>(form, "cmbBucketName").Visible + " "
-                            + NonPublic.Field<Control>(form, "btnConnect").Visible + " " + NonPublic.Field<Control>(form, "btnOK").Enabled;
-                        states.Add(state());
-                        form.AccessKey = "AKID";
-                        form.SecretAccessKey = "secret";
-                        form.Region = "eu-west-1";
-                        NonPublic.Call(form, "BtnConnect_Click", form, EventArgs.Empty);
-                        error = NonPublic.Field<ErrorProvider>(form, "erpError").GetError(NonPublic.Field<Control>(form, "btnConnect"));
-                        states.Add(state());
-                        form.Close();
-                    };
-                    timer.Start();
-                    account = AmazonAccount.CreateAccount(null);
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            bool ended = thread.Join(60000);
-            WebRequest.DefaultWebProxy = previous;
-            proxy.Stop();
+                        timer.Tick += (sender, e) =>
+                        {
+                            AmazonAccountForm form = Application.OpenForms.OfType<AmazonAccountForm>().FirstOrDefault();
+                            if (form == null)
+                                return;
+                            timer.Stop();
+                            Func<string> state = () => NonPublic.Field<ComboBox>(form, "cmbBucketName").Visible + " "
+                                + NonPublic.Field<Control>(form, "btnConnect").Visible + " " + NonPublic.Field<Control>(form, "btnOK").Enabled;
+                            states.Add(state());
+                            form.AccessKey = "AKID";
+                            form.SecretAccessKey = "secret";
+                            form.Region = "eu-west-1";
+                            NonPublic.Call(form, "BtnConnect_Click", form, EventArgs.Empty);
+                            error = NonPublic.Field<ErrorProvider>(form, "erpError").GetError(NonPublic.Field<Control>(form, "btnConnect"));
+                            states.Add(state());
+                            form.Close();
+                        };
+                        timer.Start();
+                        account = AmazonAccount.CreateAccount(null);
+                    }
+                });
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = previous;
+                proxy.Stop();
+            }
 
-            Assert.True(ended, "the dialog stayed open");
             Assert.Equal(new[] { "False True False", "False True False" }, states);
             Assert.NotEmpty(error);
             Assert.Null(account);
@@ -379,6 +375,16 @@ namespace QuateTia.Tests
 
         // XAsync registers an operation with the creating thread's context and never ends it; the
         // test runner waits for such operations, so the workers are made outside its context.
+        // The start's proxy setting, pointed at the listener; returns the proxy it replaces.
+        private static IWebProxy UseProxy(TcpListener proxy)
+        {
+            var settings = new ProxySettings();
+            settings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            IWebProxy previous = WebRequest.DefaultWebProxy;
+            ProxySettings.ConfigureStaticProxy(settings);
+            return previous;
+        }
+
         private static T Detached<T>(Func<T> create)
         {
             SynchronizationContext context = SynchronizationContext.Current;
