@@ -334,7 +334,7 @@ namespace QuateTia.Tests
                 bubble.Left = 100; bubble.Top = 50; bubble.Width = 60; bubble.Height = 30;
                 // A double click (or the end of its drawing) opens the text box.
                 bubble.OnDoubleClick();
-                var box = (TextBox)typeof(TextBubbleContainer).GetField("txtText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bubble);
+                var box = Field<TextBox>(bubble, "txtText");
                 Assert.Equal(new Rectangle(100, 50, 60, 30), box.Bounds);
             }
         }
