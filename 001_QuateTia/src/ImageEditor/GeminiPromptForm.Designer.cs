@@ -50,14 +50,14 @@ namespace ImageEditor
             // lblSuggestedPrompts
             //
             this.lblSuggestedPrompts.Name = "lblSuggestedPrompts";
-            this.lblSuggestedPrompts.Location = new System.Drawing.Point(12, 122);
+            this.lblSuggestedPrompts.Location = new System.Drawing.Point(12, 138);
             this.lblSuggestedPrompts.AutoSize = true;
             this.lblSuggestedPrompts.TabIndex = 2;
             //
             // cmdSuggestedPrompts
             //
             this.cmdSuggestedPrompts.Name = "cmdSuggestedPrompts";
-            this.cmdSuggestedPrompts.Location = new System.Drawing.Point(12, 146);
+            this.cmdSuggestedPrompts.Location = new System.Drawing.Point(12, 162);
             this.cmdSuggestedPrompts.Size = new System.Drawing.Size(220, 23);
             this.cmdSuggestedPrompts.TabIndex = 3;
             this.cmdSuggestedPrompts.SelectedIndexChanged += this.CmdSuggestedPrompts_SelectedIndexChanged;
@@ -65,21 +65,21 @@ namespace ImageEditor
             // lblPrompt
             //
             this.lblPrompt.Name = "lblPrompt";
-            this.lblPrompt.Location = new System.Drawing.Point(12, 175);
+            this.lblPrompt.Location = new System.Drawing.Point(12, 191);
             this.lblPrompt.AutoSize = true;
             this.lblPrompt.TabIndex = 4;
             //
             // txtPrompt
             //
             this.txtPrompt.Name = "txtPrompt";
-            this.txtPrompt.Location = new System.Drawing.Point(12, 199);
+            this.txtPrompt.Location = new System.Drawing.Point(12, 215);
             this.txtPrompt.Size = new System.Drawing.Size(220, 23);
             this.txtPrompt.TabIndex = 5;
             //
             // btnSend
             //
             this.btnSend.Name = "btnSend";
-            this.btnSend.Location = new System.Drawing.Point(12, 228);
+            this.btnSend.Location = new System.Drawing.Point(12, 244);
             this.btnSend.Size = new System.Drawing.Size(110, 28);
             this.btnSend.TabIndex = 6;
             this.btnSend.Click += this.BtnSend_Click;
@@ -87,7 +87,7 @@ namespace ImageEditor
             // btnCancel
             //
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Location = new System.Drawing.Point(12, 262);
+            this.btnCancel.Location = new System.Drawing.Point(12, 278);
             this.btnCancel.Size = new System.Drawing.Size(110, 28);
             this.btnCancel.TabIndex = 7;
             this.btnCancel.Click += this.BtnCancel_Click;
@@ -95,14 +95,14 @@ namespace ImageEditor
             // lblModels
             //
             this.lblModels.Name = "lblModels";
-            this.lblModels.Location = new System.Drawing.Point(12, 296);
+            this.lblModels.Location = new System.Drawing.Point(12, 312);
             this.lblModels.Size = new System.Drawing.Size(220, 20);
             this.lblModels.TabIndex = 8;
             //
             // cmbModels
             //
             this.cmbModels.Name = "cmbModels";
-            this.cmbModels.Location = new System.Drawing.Point(12, 320);
+            this.cmbModels.Location = new System.Drawing.Point(12, 336);
             this.cmbModels.Size = new System.Drawing.Size(220, 23);
             this.cmbModels.TabIndex = 9;
             this.cmbModels.SelectedIndexChanged += this.CmbModels_SelectedIndexChanged;
@@ -110,28 +110,28 @@ namespace ImageEditor
             // lblModelDescription
             //
             this.lblModelDescription.Name = "lblModelDescription";
-            this.lblModelDescription.Location = new System.Drawing.Point(12, 349);
+            this.lblModelDescription.Location = new System.Drawing.Point(12, 365);
             this.lblModelDescription.AutoSize = true;
             this.lblModelDescription.TabIndex = 10;
             //
             // lblApiKey
             //
             this.lblApiKey.Name = "lblApiKey";
-            this.lblApiKey.Location = new System.Drawing.Point(12, 373);
+            this.lblApiKey.Location = new System.Drawing.Point(12, 389);
             this.lblApiKey.Size = new System.Drawing.Size(220, 20);
             this.lblApiKey.TabIndex = 11;
             //
             // txtApiKey
             //
             this.txtApiKey.Name = "txtApiKey";
-            this.txtApiKey.Location = new System.Drawing.Point(12, 397);
+            this.txtApiKey.Location = new System.Drawing.Point(12, 413);
             this.txtApiKey.Size = new System.Drawing.Size(220, 23);
             this.txtApiKey.TabIndex = 12;
             //
             // btnApiKeyValidate
             //
             this.btnApiKeyValidate.Name = "btnApiKeyValidate";
-            this.btnApiKeyValidate.Location = new System.Drawing.Point(12, 426);
+            this.btnApiKeyValidate.Location = new System.Drawing.Point(12, 442);
             this.btnApiKeyValidate.Size = new System.Drawing.Size(110, 28);
             this.btnApiKeyValidate.TabIndex = 13;
             this.btnApiKeyValidate.Click += this.BtnApiKeyValidate_Click;
@@ -139,7 +139,7 @@ namespace ImageEditor
             // lnkApiKeyRequest
             //
             this.lnkApiKeyRequest.Name = "lnkApiKeyRequest";
-            this.lnkApiKeyRequest.Location = new System.Drawing.Point(12, 460);
+            this.lnkApiKeyRequest.Location = new System.Drawing.Point(12, 476);
             this.lnkApiKeyRequest.Size = new System.Drawing.Size(220, 20);
             this.lnkApiKeyRequest.TabIndex = 14;
             this.lnkApiKeyRequest.LinkClicked += this.LnkApiKeyRequest_LinkClicked;
@@ -148,7 +148,7 @@ namespace ImageEditor
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(260, 490);
+            this.ClientSize = new System.Drawing.Size(260, 506);
             this.Controls.Add(this.lnkApiKeyRequest);
             this.Controls.Add(this.btnApiKeyValidate);
             this.Controls.Add(this.txtApiKey);
