@@ -9,7 +9,7 @@ namespace ImageEditor
 {
     partial class AmazonAccountForm
     {
-        /// <summary>Creates the controls the code uses, laid out plainly top to bottom.</summary>
+        /// <summary>Creates the controls the code uses: a column of labels right-aligned on the access key label's right edge, each field beside its label.</summary>
         private void InitializeComponent()
         {
             components = new Container();
@@ -50,51 +50,55 @@ namespace ImageEditor
             pbAccount.TabStop = false;
             pbAccount.TabIndex = 3;
             txtAccessKey.Name = "txtAccessKey";
-            txtAccessKey.Location = new Point(12, 130);
-            txtAccessKey.Size = new Size(320, 20);
+            txtAccessKey.Location = new Point(148, 130);
+            txtAccessKey.Size = new Size(310, 20);
             txtAccessKey.TabIndex = 4;
             lblAccessKey.Name = "lblAccessKey";
-            lblAccessKey.AutoSize = true;
-            lblAccessKey.Location = new Point(12, 158);
+            lblAccessKey.Location = new Point(12, 130);
+            lblAccessKey.Size = new Size(130, 20);
+            lblAccessKey.Text = "Access key :";
+            lblAccessKey.TextAlign = ContentAlignment.MiddleRight;
             lblAccessKey.TabIndex = 5;
             txtSecretAccessKey.Name = "txtSecretAccessKey";
-            txtSecretAccessKey.Location = new Point(12, 184);
-            txtSecretAccessKey.Size = new Size(320, 20);
+            txtSecretAccessKey.Location = new Point(148, 158);
+            txtSecretAccessKey.Size = new Size(310, 20);
             txtSecretAccessKey.TabIndex = 6;
             lblSecretAccessKey.Name = "lblSecretAccessKey";
             lblSecretAccessKey.AutoSize = true;
-            lblSecretAccessKey.Location = new Point(12, 212);
+            lblSecretAccessKey.Location = new Point(12, 161);
+            lblSecretAccessKey.Text = "Secret access key :";
             lblSecretAccessKey.TabIndex = 7;
             lblBucketName.Name = "lblBucketName";
             lblBucketName.AutoSize = true;
-            lblBucketName.Location = new Point(12, 238);
-            lblBucketName.TabIndex = 8;
+            lblBucketName.Location = new Point(12, 217);
+            lblBucketName.TabIndex = 10;
+            lblBucketName.Text = "Bucket :";
             lblBucketName.Visible = false;
             cmbBucketName.Name = "cmbBucketName";
-            cmbBucketName.Location = new Point(12, 264);
-            cmbBucketName.Size = new Size(320, 20);
-            cmbBucketName.TabIndex = 9;
+            cmbBucketName.Location = new Point(148, 214);
+            cmbBucketName.Size = new Size(310, 20);
+            cmbBucketName.TabIndex = 11;
             cmbBucketName.Visible = false;
             btnConnect.Name = "btnConnect";
-            btnConnect.Location = new Point(12, 292);
+            btnConnect.Location = new Point(148, 214);
             btnConnect.Size = new Size(160, 26);
-            btnConnect.TabIndex = 10;
+            btnConnect.TabIndex = 12;
             cmbRegions.Name = "cmbRegions";
-            cmbRegions.Location = new Point(12, 324);
-            cmbRegions.Size = new Size(320, 20);
-            cmbRegions.TabIndex = 11;
+            cmbRegions.Location = new Point(148, 186);
+            cmbRegions.Size = new Size(310, 20);
+            cmbRegions.TabIndex = 9;
             lblRegion.Name = "lblRegion";
             lblRegion.AutoSize = true;
-            lblRegion.Location = new Point(12, 352);
-            lblRegion.TabIndex = 12;
+            lblRegion.Location = new Point(12, 189);
+            lblRegion.TabIndex = 8;
             btnOK.Name = "btnOK";
-            btnOK.Location = new Point(228, 386);
+            btnOK.Location = new Point(228, 254);
             btnOK.Size = new Size(110, 26);
             btnOK.TabIndex = 13;
             btnOK.DialogResult = DialogResult.OK;
             btnOK.Enabled = false;
             btnCancel.Name = "btnCancel";
-            btnCancel.Location = new Point(344, 386);
+            btnCancel.Location = new Point(344, 254);
             btnCancel.Size = new Size(110, 26);
             btnCancel.TabIndex = 14;
             btnCancel.DialogResult = DialogResult.Cancel;
@@ -105,7 +109,7 @@ namespace ImageEditor
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(470, 424);
+            ClientSize = new Size(470, 292);
             Controls.Add(btnOK);
             Controls.Add(btnCancel);
             Controls.Add(lblAccountExplanation);
