@@ -373,8 +373,6 @@ namespace QuateTia.Tests
             return path;
         }
 
-        // XAsync registers an operation with the creating thread's context and never ends it; the
-        // test runner waits for such operations, so the workers are made outside its context.
         // The start's proxy setting, pointed at the listener; returns the proxy it replaces.
         private static IWebProxy UseProxy(TcpListener proxy)
         {
@@ -385,6 +383,8 @@ namespace QuateTia.Tests
             return previous;
         }
 
+        // XAsync registers an operation with the creating thread's context and never ends it; the
+        // test runner waits for such operations, so the workers are made outside its context.
         private static T Detached<T>(Func<T> create)
         {
             SynchronizationContext context = SynchronizationContext.Current;
