@@ -59,6 +59,8 @@ namespace AppParts.Clipboard
 			// The ruler always spans the full client width, so it must be rebuilt when the control
 			// is resized.
 			int operativeWidth = TimelineControl.ClientSize.Width;
+			if ( operativeWidth <= 0 )
+				return;
 			var bmp = new Bitmap( operativeWidth, this.RulerHeight );
 
 			using ( var g = Graphics.FromImage( bmp ) )
