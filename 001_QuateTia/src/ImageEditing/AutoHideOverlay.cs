@@ -48,7 +48,7 @@ namespace ImageEditing
 
         private void Control_MouseLeave(object sender, EventArgs e)
         {
-            closeTimer.Enabled = true;
+            if (autoClose) closeTimer.Enabled = true;
         }
 
         private void TimerClose_Tick(object sender, EventArgs e)
@@ -72,7 +72,7 @@ namespace ImageEditing
         {
             // Keeps the auto-close timer from firing while the animation runs.
             closeTimer.Stop();
-            if (visible)
+            if (!visible)
             {
                 // Hiding
                 sharingControl.Height -= 2;
