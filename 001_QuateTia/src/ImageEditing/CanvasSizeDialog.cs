@@ -93,6 +93,7 @@ namespace ImageEditing
             this.imageSize = new System.Drawing.Size(imageWidth, imageHeight);
             this.canvas = currentCanvas;
             this.settings = cs;
+            CanvasManualSizeType manualSizeType = settings.ManualSizeType;
             // Shows the current full canvas size, image plus margins. For example, a 400 x 300
             // image with margins 10, 10, 10, 10 shows "420 x 320".
             this.lbCurrentSize.Text = string.Format("{0} x {1}", imageSize.Width + canvas.Left + canvas.Width,
@@ -103,8 +104,8 @@ namespace ImageEditing
             // "100 %".
             this.UpdatePercentage("100 %%");
 
-            this.rbPercentage.Checked = settings.ManualSizeType == CanvasManualSizeType.Percentage;
-            this.rbWidthAndHeight.Checked = settings.ManualSizeType == CanvasManualSizeType.WidthAndHeight;
+            this.rbPercentage.Checked = manualSizeType == CanvasManualSizeType.Percentage;
+            this.rbWidthAndHeight.Checked = manualSizeType == CanvasManualSizeType.WidthAndHeight;
 
             this.btnNW.Checked = (settings.Anchor == CanvasAnchorType.NW);
             this.btnN.Checked = (settings.Anchor == CanvasAnchorType.N);
@@ -464,7 +465,7 @@ namespace ImageEditing
         {
             if (this.rbTransparentBkg.Checked)
             {
-                settings.BackColor = Color.Empty;
+                settings.BackColor = Color.Transparent;
             }
         }
 
