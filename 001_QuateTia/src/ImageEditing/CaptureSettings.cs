@@ -48,7 +48,7 @@ namespace ImageEditing
             set { this.disableMagnifier = value; }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool DisableMagnifierGrid
         {
             get { return this.disableMagnifierGrid; }
