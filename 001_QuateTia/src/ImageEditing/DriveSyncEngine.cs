@@ -81,8 +81,17 @@ internal class DriveSyncEngine : SyncEngineBase
                 }
                 if (processedFiles.Count > 0)
                 {
+                    string firstPageToken = pageToken;
                     entries = GetDelta(ref pageToken);
+                    if (pageToken == null)
+                    {
+                        pageToken = firstPageToken;
+                    }
                     ApplyRemoteChanges(entries);
+                    if (base.CancellationPending)
+                    {
+                        return;
+                    }
                 }
                 Commit(pageToken);
             }
@@ -220,7 +229,7 @@ internal class DriveSyncEngine : SyncEngineBase
             string text = entry.File.Name;
             // Only the first parent is checked. Files from the originals folder go to a local
             // "Originals" subfolder.
-            if (originalsFolderId != null && entry.File.Parents[0] == originalsFolderId)
+            if (originalsFolderId != null && entry.File.Parents?.FirstOrDefault() == originalsFolderId)
             {
                 text = Path.Combine("Originals", text);
             }
@@ -234,9 +243,9 @@ internal class DriveSyncEngine : SyncEngineBase
             try
             {
                 byte[] array = driveClient.Download(entry.FileId);
-                Helper_ProgressChanged(array.Length, totalBytes);
                 if (array != null)
                 {
+                    Helper_ProgressChanged(array.Length, totalBytes);
                     Directory.CreateDirectory(Path.GetDirectoryName(text2));
                     File.WriteAllBytes(text2, array);
                 }
@@ -507,7 +516,7 @@ internal class DriveSyncEngine : SyncEngineBase
                 case MediaType.Image:
                     {
                         string fullFilePath3 = EditableImageFile.hlh(GetFullPath(item4), false);
-                        if (!originalsFiles.TryGetValue(Path.GetFileName(fullFilePath3).ToLower(), out var value))
+                        if (fullFilePath3 == null || !originalsFiles.TryGetValue(Path.GetFileName(fullFilePath3).ToLower(), out var value))
                         {
                             break;
                         }
