@@ -249,6 +249,7 @@ namespace ImageEditing
                 // are placed before this page's entries.
                 var moreContents = ListFolderContinue(contents.Cursor);
                 contents.aiqi.InsertRange(0, moreContents.aiqi);
+                contents.Cursor = moreContents.Cursor;
             }
 
             return contents;
@@ -277,6 +278,7 @@ namespace ImageEditing
             {
                 var moreContents = ListFolderContinue(contents.Cursor);
                 contents.aiqi.InsertRange(0, moreContents.aiqi);
+                contents.Cursor = moreContents.Cursor;
             }
 
             return contents;
@@ -434,7 +436,6 @@ namespace ImageEditing
 
             if (progress == null)
             {
-                totalSize = new FileInfo(filePath).Length;
                 result = UploadForm(request, new[] { file }, UpdateFormStatus);
             }
             else
