@@ -143,22 +143,27 @@ namespace ImageEditing
 		private void UpdatePreview()
 		{
 			Color backgroundColor;
-			// The transparent radio is checked before auto here. The colour comes from
+			// Auto is checked before the transparent radio here. The colour comes from
 			// Settings.BackColor, which the picker updates only while the colour radio is checked.
-			if (this.rbBkgTransparent.Checked)
-			{
-				backgroundColor = Color.Transparent;
-			}
-			else if (this.cbBkgAuto.Checked)
+			if (this.cbBkgAuto.Checked)
 			{
 				backgroundColor = Color.Empty;
+			}
+			else if (this.rbBkgTransparent.Checked)
+			{
+				backgroundColor = Color.Transparent;
 			}
 			else
 			{
 				backgroundColor = this.Settings.BackColor;
 			}
 			Bitmap obj = BorderEffectRenderer.EffectAddBorder(this.image, backgroundColor, this.Settings.BorderColor, this.Settings.BorderRadius, this.Settings.BorderWidth, this.Settings.ShadowLevel, this.Settings.ShadowOnlyOnTheTightAndBottomSides, this.Settings.Reflection, this.Settings.ReflectionOffset, this.Settings.RotationAngle, this.Settings.LeftTornEdge, this.Settings.TopTornEdge, this.Settings.RightTornEdge, this.Settings.BottomTornEdge, this.Settings.TornRatio, this.Settings.GrayScale);
+			Image oldPreview = this.preview.Image;
 			this.preview.Image = obj;
+			if (oldPreview != null && oldPreview != this.image)
+			{
+				oldPreview.Dispose();
+			}
 			// The ratio only matters when at least one edge is torn.
 			this.tbTornRatio.Enabled = (this.Settings.TopTornEdge || this.Settings.RightTornEdge || this.Settings.BottomTornEdge || this.Settings.LeftTornEdge);
 			this.lblTornRatio.Enabled = this.tbTornRatio.Enabled;
