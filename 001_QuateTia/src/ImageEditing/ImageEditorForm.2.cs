@@ -63,8 +63,11 @@ namespace ImageEditing
 				}
 			}
 
-			// The path, canvas and history are replaced before loading, so they stay reset even if
-			// loading fails below.
+			// The path, canvas and history are replaced before loading, and restored if loading
+			// fails below.
+			var previousFilePath = currentFilePath;
+			var previousCanvas = canvas;
+			var previousHistory = history;
 			currentFilePath = filepath;
 			canvas = Rectangle.Empty;
 			history = new UndoHistory();
@@ -82,6 +85,9 @@ namespace ImageEditing
 					SetNewImage(value, true, false);
 				} else {
 					XMessageBox.Show(this, string.Format(Resources2.InvalidImageFilePath0, currentFilePath), Resources2.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					currentFilePath = previousFilePath;
+					canvas = previousCanvas;
+					history = previousHistory;
 					Text2 = string.Empty;
 					return false;
 				}
@@ -226,7 +232,7 @@ namespace ImageEditing
 					canvas.Height -= y2 - y1;
 				} else if (y2 > baseImage.Height - canvas.Height)
 				{
-					canvas.Y = baseImage.Height - y2;
+					canvas.Height = baseImage.Height - y2;
 				}
 
 				text = "2";
@@ -397,7 +403,7 @@ namespace ImageEditing
 					canvas.Width -= x2 - x1;
 				} else if (x2 > baseImage.Width - canvas.Width)
 				{
-					canvas.X = baseImage.Width - x2;
+					canvas.Width = baseImage.Width - x2;
 				}
 
 				text = "1";
