@@ -863,6 +863,8 @@ namespace ImageEditing
                             if (fi.Exists && fi.IsReadOnly)
                             {
                                 XMessageBox.Show(this, Resources2.FileIsReadOnly, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                e.Cancel = true;
+                                CustomSettings.Save(App.Instance.Settings, false);
                                 return;
                             }
 
