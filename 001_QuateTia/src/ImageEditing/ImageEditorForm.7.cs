@@ -326,6 +326,7 @@ internal partial class ImageEditorForm : BaseForm, IEditorHost, System.Windows.I
       backgroundTaskCancellation?.Cancel();
       // Cancel must run before Dispose, so the task still sees the cancellation request.
       backgroundTaskCancellation?.Dispose();
+      backgroundTaskCancellation = null;
    }
 
    /// <summary>
