@@ -1001,12 +1001,17 @@ namespace ImageEditing
 
             // Background removal runs on a thread pool thread. The continuation returns to the UI
             // thread, where the form is disposed.
-            await Task.Run(() => {
-                this.mainImageElement.RemoveBackground();
-            });
-
-            this.fom.Dispose();
-            this.fom = null;
+            try
+            {
+                await Task.Run(() => {
+                    this.mainImageElement.RemoveBackground();
+                });
+            }
+            finally
+            {
+                this.fom.Dispose();
+                this.fom = null;
+            }
         }
 
         //*******************************************************************************
@@ -1198,6 +1203,8 @@ namespace ImageEditing
                     // separately.
                     if (metadata != null && metadata.Bullets != null)
                         this.metadata.Bullets.Clear();
+                    this.UpdateElementsList();
+                    this.isModified = true;
 
                     position = "8";
                     this.UpdateCanvas();
