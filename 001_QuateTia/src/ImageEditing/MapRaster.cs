@@ -130,6 +130,7 @@ namespace ImageEditing
         WriteRow(origin.Y + y, origin.X, row, 0, width);
         Rectangle area = new Rectangle(origin.X, origin.Y + y, width, 1);
         dirtyArea = dirtyArea.IsEmpty ? area : Rectangle.Union(dirtyArea, area);
+        UpdateCells(area);
       }
     }
 
