@@ -864,11 +864,11 @@ namespace ImageEditing {
 			var videoInfo = VideoDocument.Load(filePath);
 			if (videoInfo != null) {
 				clipInfo = new TcClip();
-				if (videoInfo.aifw.ClipStart != null) {
+				if (videoInfo.aifw?.ClipStart != null) {
 					clipInfo.ClipStart = videoInfo.aifw.ClipStart.Value;
 				}
 
-				if (videoInfo.aifw.Duration == null) {
+				if (videoInfo.aifw?.Duration == null) {
 					clipInfo.ClipEnd = duration;
 				} else if (videoInfo.aifw.ClipStart != null) {
 					// For example, a stored start of 5 and duration of 20 give ClipEnd 25.
