@@ -87,6 +87,8 @@ namespace ImageEditing
 			// An empty or whitespace body turns this into a GET. The method signed must be the
 			// method sent, or the signature fails.
 			bool isGetRequest = string.IsNullOrWhiteSpace(postData);
+			if (!isGetRequest)
+				parameters.Add(HttpUtility.ParseQueryString(postData));
 			NameValueCollection oAuthParameters = OAuthClient.BuildOAuthParameters(parameters, url, isGetRequest ? "GET" : "POST", consumerKey, consumerSecret);
 			HttpWebRequest httpWebRequest = OAuthClient.CreateAuthorizedWebRequest(url, oAuthParameters, null, false);
 			if (isGetRequest)
@@ -203,7 +205,7 @@ namespace ImageEditing
 			// Existing percent escapes are upper-cased before encoding.
 			value = Regex.Replace(value, "(%[0-9a-f][0-9a-f])", (Match c) => c.Value.ToUpper());
 			// UrlEncode writes spaces as '+', but RFC 3986 needs %20.
-			value = HttpUtility.UrlEncode(value).Replace("+", "%20");
+			value = Regex.Replace(HttpUtility.UrlEncode(value).Replace("+", "%20"), "%[0-9a-f]{2}", (Match c) => c.Value.ToUpper());
 			// UrlEncode leaves these characters unescaped, and RFC 3986 requires them escaped.
 			// Example: "a b(c)" becomes "a%20b%28c%29".
 			value = value.Replace("(", "%28").Replace(")", "%29").Replace("$", "%24").Replace("!", "%21").Replace("*", "%2A").Replace("'", "%27");
@@ -398,9 +400,9 @@ namespace ImageEditing
 			{
 				if (!left.Name.Equals(right.Name))
 				{
-					return left.Name.CompareTo(right.Name);
+					return string.CompareOrdinal(left.Name, right.Name);
 				}
-				return left.Value.CompareTo(right.Value);
+				return string.CompareOrdinal(left.Value, right.Value);
 			});
 			foreach (OAuthClient.NameValuePair pair in list)
 			{
