@@ -12,6 +12,7 @@ using WebRequestHelper = global::ImageEditor.HttpHelper;
 using System;
 using System.Text;
 using System.IO;
+using System.Net;
 using Newtonsoft.Json;
 using static QuateTia.RalreTro.XAsync;
 using QuateTia.Screenpresso;
@@ -63,13 +64,13 @@ namespace ImageEditing
 				{
 					// The name: prefix refers to the form part added above under the same file
 					// name, so the page and the file parts are tied only by that name.
-					slides.AppendFormat("<img src=\"name:{0}\" alt=\"{0}\" />", fileName);
+					slides.AppendFormat("<img src=\"name:{0}\" alt=\"{0}\" />", WebUtility.HtmlEncode(fileName));
 				}
 				else // video
 				{
 					slides.AppendFormat(@"
 	<object data-attachment=""{0}"" data=""name:{0}"" type=""{1}"" />
-", fileName, WebRequestHelper.GetMimeType(filePath));
+", WebUtility.HtmlEncode(fileName), WebRequestHelper.GetMimeType(filePath));
 				}
 				if (metadata != null)
 				{
@@ -94,7 +95,7 @@ namespace ImageEditing
   <body>
 {1}  </body>
 </html>",
-			                            title, slides);
+			                            WebUtility.HtmlEncode(title), slides);
 			
 			// A second form is built so that the Presentation part comes before every file part
 			// gathered in the loop; each part is copied over in its original order.
@@ -116,12 +117,12 @@ namespace ImageEditing
 		}
 		
 		/// <summary>
-		/// Keeps line breaks visible in HTML by adding a br after each carriage return, e.g.
+		/// HTML-encodes the text and keeps line breaks visible by adding a br after each carriage return, e.g.
 		/// "a\r\nb" becomes "a\r&lt;br /&gt;\nb"; null passes through unchanged.
 		/// </summary>
 		private static string GetTextWithBr(string message)
 		{
-			return (message == null) ? message : message.Replace("\r", "\r<br />");
+			return (message == null) ? message : WebUtility.HtmlEncode(message).Replace("\r", "\r<br />");
 		}
 
 		/// <summary>
