@@ -130,6 +130,7 @@ namespace ImageEditing
                 default:
                     btnSolid.Checked = true;
                     btnDash.Checked = false;
+                    btnDashDot.Checked = false;
                     break;
             }
         }
