@@ -746,6 +746,11 @@ internal partial class SettingsForm : BaseForm
 						CustomSettings.CaptureShortcutKey2 = Keys.None;
 					}
 				}
+				else if (currentHotKey2 != null)
+				{
+					CustomSettings.CaptureShortcutKey2 = Keys.None;
+					CustomSettings.CaptureShortcutKey2WinModifier = currentHotKey2.Win;
+				}
 			}
 			text = "6a";
 			CustomSettings.HotKeyScreenshotActiveWindow = hkHotKeyScreenshotActiveWindow.CurrentHotKey.KeyData;
@@ -1281,7 +1286,7 @@ internal partial class SettingsForm : BaseForm
 					{
 						try
 						{
-							cbScreenShotFileFormat.SelectedIndex = i;
+							cbScreenShotFileFormat.SelectedIndex = cbScreenShotFileFormat.Items.Count - 1;
 						}
 						catch
 						{
@@ -2163,9 +2168,9 @@ internal partial class SettingsForm : BaseForm
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			int num = lvSharing.SelectedIndices[0];
-			if (num >= 0 && num < CustomSettings.SharingAccounts.Count)
+			if (num >= 0 && num < lvSharing.Items.Count && lvSharing.Items[num].Tag is SharingAccount sharingAccount)
 			{
-				CustomSettings.SharingAccounts.RemoveAt(num + 1);
+				CustomSettings.SharingAccounts.Remove(sharingAccount);
 				UpdateSharingList();
 			}
 			Cursor.Current = Cursors.Default;
@@ -2201,9 +2206,9 @@ internal partial class SettingsForm : BaseForm
 			{
 				int num = lvSharing.SelectedIndices[0];
 				List<SharingAccount> sharingAccounts = CustomSettings.SharingAccounts;
-				if (num >= 0 && num < sharingAccounts.Count)
+				if (num >= 0 && num < lvSharing.Items.Count && lvSharing.Items[num].Tag is SharingAccount account && sharingAccounts.Contains(account))
 				{
-					sharingAccounts[num + 1].ModifyAccount(this);
+					account.ModifyAccount(this);
 					UpdateSharingList();
 				}
 			}
@@ -2251,7 +2256,7 @@ internal partial class SettingsForm : BaseForm
 			{
 				// The image index is the numeric ShareActionType, so this relies on the order of
 				// InitializeSharingImages.
-				lvSharing.Items.Add(sharingAccount.MenuText, (int)sharingAccount.SharingType);
+				lvSharing.Items.Add(sharingAccount.MenuText, (int)sharingAccount.SharingType).Tag = sharingAccount;
 			}
 		}
 	}
