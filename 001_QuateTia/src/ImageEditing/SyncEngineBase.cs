@@ -33,7 +33,7 @@ internal abstract class SyncEngineBase : XAsync
         }
         if (workspaceSettings.SyncSettings == null)
         {
-            return;
+            throw new ArgumentException("SyncSettings must not be null.", "workspaceSettings");
         }
         this.workspaceSettings = workspaceSettings;
     }
