@@ -106,7 +106,12 @@ namespace ImageEditing
             byte[] array;
             try
             {
-                array = File.ReadAllBytes(timelinePath);
+                using (FileStream stream = new FileStream(timelinePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (MemoryStream memory = new MemoryStream())
+                {
+                    stream.CopyTo(memory);
+                    array = memory.ToArray();
+                }
             }
             catch (IOException)
             {
