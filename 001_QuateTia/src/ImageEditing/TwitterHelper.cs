@@ -67,7 +67,8 @@ namespace ImageEditing
             if (string.IsNullOrEmpty(requestToken) || string.IsNullOrEmpty(requestTokenSecret))
                 throw new Exception("requestToken or requestTokenSecret are empty");
 
-            OAuthClient.TryGetAccessToken(AccessTokenUrl, ConsumerKey, ConsumerSecret, requestToken, requestTokenSecret, pin, out accessToken, out accessTokenSecret);
+            if (!OAuthClient.TryGetAccessToken(AccessTokenUrl, ConsumerKey, ConsumerSecret, requestToken, requestTokenSecret, pin, out accessToken, out accessTokenSecret))
+                throw new Exception("Unable to get the access token");
         }
 
         public string GetScreenName()
