@@ -181,7 +181,7 @@ namespace ImageEditing
 		{
 			// The glow, grips and toolbar are only dealt with when the region overlaps the
 			// toolbar's screen bounds. Otherwise the toolbar just switches to recording mode.
-			if (vm.Rect.IntersectsWith(DesktopCoordinates.ToScreen(new Rect(toolbar.Left, toolbar.Top, toolbar.Width, toolbar.Height), toolbar)))
+			if (toolbar != null && vm.Rect.IntersectsWith(DesktopCoordinates.ToScreen(new Rect(toolbar.Left, toolbar.Top, toolbar.Width, toolbar.Height), toolbar)))
 			{
 				glow?.Stop();
 				vm.ToSettings();
