@@ -150,7 +150,7 @@ namespace ImageEditor
                     }
                     else
                     {
-                        result.MakeTransparent();
+                        result.MakeTransparent(result.GetPixel(0, 0));
                     }
                 }
                 else if (whiteBackground)
