@@ -203,15 +203,15 @@ namespace ImageEditor
         private void CreatePreview()
         {
             Color backColor;
-            // The transparent option is checked first, so it wins over the auto checkbox when both
+            // The auto checkbox is checked first, so it wins over the transparent option when both
             // are set.
-            if (rbBkgTransparent.Checked)
-            {
-                backColor = Color.Transparent;
-            }
-            else if (cbBkgAuto.Checked)
+            if (cbBkgAuto.Checked)
             {
                 backColor = Color.Empty;
+            }
+            else if (rbBkgTransparent.Checked)
+            {
+                backColor = Color.Transparent;
             }
             else
             {
@@ -235,7 +235,12 @@ namespace ImageEditor
                 Settings.BottomTornEdge,
                 Settings.TornRatio,
                 Settings.GrayScale);
+            var oldImage = preview.Image;
             preview.Image = newImage;
+            if (oldImage != null && !ReferenceEquals(oldImage, this.image) && !ReferenceEquals(oldImage, newImage))
+            {
+                oldImage.Dispose();
+            }
 
             // The ratio slider only matters while at least one edge is torn.
             tbTornRatio.Enabled = Settings.TopTornEdge || Settings.RightTornEdge || Settings.BottomTornEdge || Settings.LeftTornEdge;
