@@ -373,6 +373,7 @@ namespace ImageEditor
                             var hdcDest = graphics.GetHdc();
                             var hdcSrc = NativeMethods.GetWindowDC(IntPtr.Zero);
                             NativeMethods.BitBlt(hdcDest, 0, 0, background.Width, background.Height, hdcSrc, (int)this.Location.X, (int)this.Location.Y, NativeMethods.BitBltRop.SRCCOPY | NativeMethods.BitBltRop.CAPTUREBLT);
+                            NativeMethods.ReleaseDC(IntPtr.Zero, hdcSrc);
                             Draw(hdcDest);
                             graphics.ReleaseHdc();
                         }
