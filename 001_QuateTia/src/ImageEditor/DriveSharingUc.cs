@@ -36,7 +36,7 @@ namespace ImageEditor
 				TreeNode selectedNode = this.treeViewFolder.SelectedNode;
 				if (selectedNode != null && selectedNode.Tag != null)
 				{
-					return (string)selectedNode.Tag;
+					return selectedNode.Tag as string;
 				}
 				return null;
 			}
@@ -225,6 +225,7 @@ namespace ImageEditor
 									treeNode2.Tag = true;
 									treeNode.Expand();
 								}
+								this.pendingPath = null;
 							}
 							else
 							{
@@ -257,6 +258,7 @@ namespace ImageEditor
 									// A folder with no subfolders ends the walk on that folder.
 									if (treeNode.Nodes.Count == 0)
 									{
+										this.pendingPath = null;
 										this.SelectNode(treeNode);
 									}
 									else
@@ -287,6 +289,7 @@ namespace ImageEditor
 										// the deepest folder found.
 										if (treeNode2 == null)
 										{
+											this.pendingPath = null;
 											this.SelectNode(treeNode);
 										}
 										else if (string.IsNullOrEmpty(this.pendingPath))
