@@ -168,7 +168,8 @@ namespace ImageEditor
                         tn.Expand();
                     }
 
-                    // On failure the restore walk stops here and pendingPath stays unchanged.
+                    // On failure the restore walk stops here.
+                    pendingPath = null;
                     return;
                 }
 
@@ -203,6 +204,7 @@ namespace ImageEditor
                     // A folder with no subfolders ends the walk by selecting it.
                     if (tn.Nodes.Count == 0)
                     {
+                        pendingPath = null;
                         this.SelectAndShowNode(tn);
                     }
                     else
@@ -237,6 +239,7 @@ namespace ImageEditor
                         // selected instead.
                         if (newTn == null)
                         {
+                            pendingPath = null;
                             this.SelectAndShowNode(tn);
                         }
                         else if (String.IsNullOrEmpty(this.pendingPath))
