@@ -539,6 +539,9 @@ namespace ImageEditor
 							binaryWriter.Write(Canvas.Width);
 							binaryWriter.Write(Canvas.Height);
 							binaryWriter.Write(ContainerCounter);
+							binaryWriter.Flush();
+							long countPosition = binaryWriter.BaseStream.Position;
+							int writtenCount = 0;
 							binaryWriter.Write(list.Count);
 							foreach (DrawableContainer item in list)
 							{
@@ -553,11 +556,18 @@ namespace ImageEditor
 									memoryStream.Seek(0L, SeekOrigin.Begin);
 									binaryWriter.Write((int)memoryStream.Length);
 									binaryWriter.Write(memoryStream.GetBuffer(), 0, (int)memoryStream.Length);
+									writtenCount++;
 								}
 								catch (Exception)
 								{
 								}
 							}
+							binaryWriter.Flush();
+							long endPosition = binaryWriter.BaseStream.Position;
+							binaryWriter.BaseStream.Position = countPosition;
+							binaryWriter.Write(writtenCount);
+							binaryWriter.Flush();
+							binaryWriter.BaseStream.Position = endPosition;
 							memoryStream.SetLength(0L);
 							ImageWithoutElement.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
 							memoryStream.Flush();
