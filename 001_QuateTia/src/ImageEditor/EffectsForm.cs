@@ -82,7 +82,8 @@ namespace ImageEditor
         public void UpdatePreview()
         {
             // preview.BackColor also serves as the chosen background. The background panel clicks
-            // only change it, so they reach the result on the next call here.
+            // change it and then call this method, so the result picks it up at once.
+            Bitmap oldResult = result;
             result = ApplyEffects(image, preview.BackColor);
             if (result != null)
             {
@@ -96,6 +97,8 @@ namespace ImageEditor
 
                 preview.Image = result;
             }
+            if (oldResult != null && oldResult != result && oldResult != image && preview.Image != oldResult)
+                oldResult.Dispose();
         }
 
         void HandyEffectsForm_Load(object sender, EventArgs e)
@@ -119,11 +122,13 @@ namespace ImageEditor
         private void PanelTransparentBckg_MouseClick(object sender, MouseEventArgs e)
         {
             preview.BackColor = Color.Transparent;
+            UpdatePreview();
         }
 
         private void PanelWhiteBckg_MouseClick(object sender, MouseEventArgs e)
         {
             preview.BackColor = Color.White;
+            UpdatePreview();
         }
 
         void BtnShadow_Click(object sender, EventArgs e)
