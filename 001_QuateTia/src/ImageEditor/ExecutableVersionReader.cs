@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using QuateTia;
 
 namespace ImageEditor
@@ -153,17 +154,21 @@ namespace ImageEditor
 				using (Process process = newProcess)
 				{
 					process.Start();
-					// Output is read only after exit; a tool that fills the redirected pipe before
-					// exiting would block here.
-					process.WaitForExit();
+					// Both redirected streams are drained before waiting for exit, so a tool that
+					// fills a pipe does not block.
 					StreamReader standardOutput = process.StandardOutput;
+					StreamReader otherOutput = process.StandardError;
 					// FFmpeg prints its banner to standard error, the other tools to standard
 					// output.
 					if (app == App.FFmpeg)
 					{
 						standardOutput = process.StandardError;
+						otherOutput = process.StandardOutput;
 					}
+					Task<string> otherTask = otherOutput.ReadToEndAsync();
 					string output = standardOutput.ReadToEnd();
+					process.WaitForExit();
+					otherTask.Wait();
 					Match match = regex.Match(output);
 					if (match.Success)
 					{
