@@ -52,9 +52,11 @@ namespace ImageEditor
             int insetX = Math.Min(margin, Math.Max(0, (area.Width - outer.Width) / 2));
             int insetY = Math.Min(margin, Math.Max(0, (area.Height - outer.Height) / 2));
             int x = alignment == ContentAlignment.TopLeft ||
+                alignment == ContentAlignment.MiddleLeft ||
                 alignment == ContentAlignment.BottomLeft
                 ? area.Left + insetX
                 : alignment == ContentAlignment.TopRight ||
+                    alignment == ContentAlignment.MiddleRight ||
                     alignment == ContentAlignment.BottomRight
                     ? area.Right - outer.Width - insetX
                     : area.Left + (area.Width - outer.Width) / 2;
@@ -63,6 +65,7 @@ namespace ImageEditor
                 alignment == ContentAlignment.TopRight
                 ? area.Top + insetY
                 : alignment == ContentAlignment.BottomLeft ||
+                    alignment == ContentAlignment.BottomCenter ||
                     alignment == ContentAlignment.BottomRight
                     ? area.Bottom - outer.Height - insetY
                     : area.Top + (area.Height - outer.Height) / 2;
