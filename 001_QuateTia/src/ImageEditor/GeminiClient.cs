@@ -133,7 +133,7 @@ sealed class GeminiClient : IDisposable
             // finishReason, which may itself be null.
             throw new ApplicationException((string)jToken["finishReason"]);
         }
-        JToken jToken3 = jToken2["parts"]?.FirstOrDefault();
+        JToken jToken3 = jToken2["parts"]?.FirstOrDefault(part => part is JObject partObject && (partObject["inlineData"] ?? partObject["inline_data"]) != null);
         if (jToken3 == null)
         {
             throw new ApplicationException("No response part");
