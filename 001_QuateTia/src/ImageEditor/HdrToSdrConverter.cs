@@ -65,7 +65,7 @@ float encode(float x) { return x <= 0.0031308 ? 12.92*x : 1.055*pow(x,1.0/2.4)-0
             }
             catch { Dispose(); throw; }
         }
-        public bool IsCompatible(SharpDX.Direct3D11.Texture2D source) => source.Device.NativePointer == device.NativePointer && source.Description.Width == input.Description.Width && source.Description.Height == input.Description.Height;
+        public bool IsCompatible(SharpDX.Direct3D11.Texture2D source) => source.Device.NativePointer == device.NativePointer && source.Description.Width == input.Description.Width && source.Description.Height == input.Description.Height && source.Description.Format == input.Description.Format;
         public SharpDX.Direct3D11.Texture2D Convert(SharpDX.Direct3D11.Texture2D source, float sdrWhiteNits, bool hdr)
         {
             // WhiteScale maps scRGB (1.0 = 80 nits) so SDR white lands at 1.0, e.g. 240 nits gives
