@@ -79,8 +79,9 @@ namespace ImageEditor
 
         private void Control_MouseLeave(object sender, EventArgs e)
         {
-            // Leaving the control restarts the hide countdown.
-            hideTimer.Enabled = true;
+            // Leaving the control restarts the hide countdown when autoClose is set.
+            if (autoClose)
+                hideTimer.Enabled = true;
         }
 
         private void HideTimer_Tick(object sender, EventArgs e)
