@@ -75,7 +75,13 @@ namespace ImageEditor {
 				// instead of re-downloads.
 				if (processedPaths.Count > 0) {
 					delta = GetDelta(ref cursor);
+					if (CancellationPending || cursor == null) {
+						return;
+					}
 					ProcessDelta(delta);
+					if (CancellationPending) {
+						return;
+					}
 				}
 
 
