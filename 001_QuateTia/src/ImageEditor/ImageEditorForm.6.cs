@@ -403,6 +403,8 @@ namespace ImageEditor
                     {
                         this.imageMetadata.Bullets.Clear();
                     }
+                    this.UpdateNextNumber();
+                    this.isModified = true;
                     text = "8";
                     this.UpdateCanvas();
                     text = "9";
