@@ -78,6 +78,7 @@ namespace ImageEditor
             {
                 cancellationTokenSource2.Dispose();
             }
+            this.busyCancellation = null;
         }
 
         private async void ContextRemoveBackground_Click(object sender, EventArgs e)
