@@ -460,9 +460,9 @@ namespace ImageEditor
                                     list.Add(drawableContainer);
                                     // The shape is added to the list before this check so that the
                                     // catch below disposes it too. Crop shapes and image shapes
-                                    // that are hidden or not in overlay mode are refused, so a
-                                    // paste can only add overlay drawings, never a crop area or a
-                                    // replacement main image.
+                                    // that are hidden or in overlay mode (the stamp that follows
+                                    // the mouse) are refused, so a paste can only add placed
+                                    // drawings, never a crop area or a live stamp.
                                     if (drawableContainer is CropContainer || drawableContainer is ImageContainer && !((drawableContainer as ImageContainer).Visible && !(drawableContainer as ImageContainer).OverlayMode))
                                     {
                                         throw new InvalidDataException("Unsupported shape in clipboard selection.");
