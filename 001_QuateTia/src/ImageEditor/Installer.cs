@@ -2038,7 +2038,7 @@ namespace ImageEditor
 					{
 						writer.WriteLine("timeout 1");
 						if (useProgramFilesFolder)
-							writer.WriteLine("rmdir /S \"" + DefaultInstallFolder + "\"");
+							writer.WriteLine("rmdir /S /Q \"" + DefaultInstallFolder + "\"");
 
 						foreach (string command in GetCleanupCommands(installFolder, settingsFolder))
 							writer.WriteLine(command);
