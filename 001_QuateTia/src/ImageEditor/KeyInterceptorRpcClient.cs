@@ -147,8 +147,8 @@ namespace ImageEditor
                 KeyInterceptorRequest request = new KeyInterceptorRequest();
                 request.Command = KeyInterceptorRequest.MessageType.Dispose;
                 byte[] requestBytes = request.Serialize();
-                commandsPipe.WriteOneWay(requestBytes);
-                StartStopRpc(false);
+                try { commandsPipe.WriteOneWay(requestBytes); }
+                finally { StartStopRpc(false); }
             }
             catch (Exception ex) { log.Exception("Dispose", ex); }
         }
