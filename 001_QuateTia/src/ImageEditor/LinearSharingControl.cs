@@ -128,9 +128,9 @@ namespace ImageEditor
                 foreach (var team in client.GetTeams())
                 {
                     Int32 index = cmbTeam.Items.Add(team);
-                    // Preselects the team whose Name equals the account's TeamId. If none matches,
+                    // Preselects the team whose Id equals the account's TeamId. If none matches,
                     // index 0 stays selected.
-                    if (team.Name == account.TeamId)
+                    if (team.Id == account.TeamId)
                     {
                         selectedIndex = index;
                     }
