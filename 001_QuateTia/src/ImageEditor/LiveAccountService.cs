@@ -134,9 +134,13 @@ namespace ImageEditor
             {
                 if (string.IsNullOrEmpty(RefreshToken))
                 {
-                    // Runs with no owner window, and its result is not checked before Session is
-                    // read.
-                    Authorize(null);
+                    // Runs with no owner window; a failed sign-in clears the client so a later call
+                    // tries again.
+                    if (!Authorize(null))
+                    {
+                        authClient = null;
+                        throw new InvalidOperationException("Sign-in did not complete.");
+                    }
                     session = authClient.Session;
                 }
                 else
