@@ -104,8 +104,8 @@ namespace ImageEditor
         {
             try
             {
-                // The first completed page only sets the zoom and shows the browser; the redirect
-                // check runs on later pages. A scale width of 1.25 gives zoom (int)(100 * 1.25 *
+                // The first completed page also sets the zoom and shows the browser; the redirect
+                // check runs on every page. A scale width of 1.25 gives zoom (int)(100 * 1.25 *
                 // 1.5) = 187, a width of 0.8 gives 80, and exactly 1.0 leaves the zoom alone.
                 if (!this.webBrowser.Visible)
                 {
@@ -121,7 +121,8 @@ namespace ImageEditor
 
                     this.webBrowser.Visible = true;
                 }
-                else if (this.webBrowser.Url.AbsoluteUri.StartsWith(endUrl))
+
+                if (this.webBrowser.Url.AbsoluteUri.StartsWith(endUrl))
                 {
                     // On a modal form, setting DialogResult closes it, and Authorize then reads
                     // Result.
