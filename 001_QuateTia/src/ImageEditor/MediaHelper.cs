@@ -292,7 +292,7 @@ namespace ImageEditor
                         if( !onlyDocument ) continue;
                     }
                     if( it == defaultFilepathExt )
-                        filterIndex = i;
+                        filterIndex = ( onlyDocument ? 0 : SaveImageExtensions.Length ) + i;
                     filterList += string.Format( "{0} (*.{1})|*.{1}|", _supportedDocFormat_Display_Label[i], it );
                 }
                 if( File.Exists( EditableDocument.GetPressoDocFile( defaultFilepath, false ) ) )
@@ -386,7 +386,7 @@ namespace ImageEditor
                             break;
 
                         case MediaType.PressoDoc:
-                            FileUtilities.Copy( EditableImage.GetPressoFilePath( filesPaths[0], true ), destFilePath );
+                            FileUtilities.Copy( EditableDocument.GetPressoDocFile( filesPaths[0], false ), destFilePath );
                             App.Instance.Settings.DefaultSaveAsPath = Path.GetDirectoryName( destFilePath );
                             break;
 
