@@ -62,7 +62,7 @@ namespace ImageEditor
         /// </summary>
         public async System.Threading.Tasks.Task<bool> VerifyConnectionAsync()
         {
-            await client.VerifyAsync(cancellation.Token).ConfigureAwait(false);
+            await client.VerifyAsync(CurrentToken()).ConfigureAwait(false);
             return true;
         }
 
@@ -143,7 +143,21 @@ namespace ImageEditor
         /// </summary>
         private JObject Request(HttpMethod method, string path, JObject body = null)
         {
-            return client.SendJson(method, path, body, cancellation.Token);
+            return client.SendJson(method, path, body, CurrentToken());
+        }
+
+        /// <summary>
+        /// Outside a background run, a token left cancelled by an earlier run is swapped for a
+        /// fresh one before it is handed out.
+        /// </summary>
+        private CancellationToken CurrentToken()
+        {
+            if (!Running && cancellation.IsCancellationRequested)
+            {
+                cancellation.Dispose();
+                cancellation = new CancellationTokenSource();
+            }
+            return cancellation.Token;
         }
 
         public OneDriveResource GetAccountInfo()
@@ -245,7 +259,7 @@ namespace ImageEditor
         /// </summary>
         public byte[] Download(string path, FileUtilities.ProgressDelegate progress = null)
         {
-            using (HttpResponseMessage httpResponseMessage = client.SendAsync(HttpMethod.Get, ToItemUrl(path) + "/content", null, null, cancellation.Token).GetAwaiter().GetResult())
+            using (HttpResponseMessage httpResponseMessage = client.SendAsync(HttpMethod.Get, ToItemUrl(path) + "/content", null, null, CurrentToken()).GetAwaiter().GetResult())
             {
                 if (httpResponseMessage.StatusCode == HttpStatusCode.Found)
                 {
@@ -343,7 +357,7 @@ namespace ImageEditor
         {
             // Checked before any network call, so a cancel that is already pending creates no
             // folder and no session.
-            cancellation.Token.ThrowIfCancellationRequested();
+            CurrentToken().ThrowIfCancellationRequested();
             EnsureFolder(folder);
             // The remote path is the folder plus the local file name, with any trailing slash or
             // backslash trimmed. With a null or empty folder it becomes "/name", which ToItemUrl
