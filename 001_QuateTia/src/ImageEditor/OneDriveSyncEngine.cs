@@ -97,7 +97,15 @@ namespace ImageEditor
 				{
 					Thread.Sleep(2 * 1000); // 2 seconds pause
 					remoteEntries = GetDelta(ref cursor);
+					if (this.CancellationPending || cursor == null)
+					{
+						return;
+					}
 					SynchronizeRemoteFiles(remoteEntries);
+					if (this.CancellationPending)
+					{
+						return;
+					}
 				}
 
 				//step 5: save the synchronization state
@@ -236,7 +244,9 @@ namespace ImageEditor
 		private void DeleteRemote(List<OneDriveService.OneDriveItem> entries)
 		{
 			// Paths already handled in this run are skipped, and each deleted path is then marked
-			// handled; Dictionary.Add would throw on a path already present.
+			// handled, unless the same delta holds a live file there; Dictionary.Add would throw on
+			// a path already present.
+			var livePaths = new HashSet<string>(entries.Where(e => e.Deleted == null && e.Path != null).Select(e => e.Path.ToLower()));
 			entries = entries.Where(e => e.Deleted != null && !folders.ContainsKey(e.Path.ToLower())).ToList();
 			foreach (var item in entries)
 			{
@@ -252,7 +262,10 @@ namespace ImageEditor
 					FileUtilities.DeleteFile(localFile);
 				}
 				
-				folders.Add(item.Path.ToLower(), null);
+				if (!livePaths.Contains(item.Path.ToLower()))
+				{
+					folders.Add(item.Path.ToLower(), null);
+				}
 				// A null relative path, from a remote path outside the synced folder, would make
 				// this Remove throw.
 				files.Remove(file);
