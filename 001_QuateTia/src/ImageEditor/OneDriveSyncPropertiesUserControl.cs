@@ -225,6 +225,7 @@ namespace ImageEditor
                     // passes one, starting with the root.
                     if (parentNode.Nodes.Count == 0)
                     {
+                        this.pendingFolderPath = null;
                         this.SelectNode(parentNode);
                     }
                     else
@@ -257,11 +258,13 @@ namespace ImageEditor
                         // is selected instead.
                         if (newNode == null)
                         {
+                            this.pendingFolderPath = null;
                             this.SelectNode(parentNode);
                         }
                         else
-                        if (string.IsNullOrEmpty(this.pendingFolderPath))
+                        if (string.IsNullOrEmpty(this.pendingFolderPath) || newNode.Nodes.Count == 0)
                         {
+                            this.pendingFolderPath = null;
                             this.SelectNode(newNode);
                         }
                         else
