@@ -86,14 +86,14 @@ namespace ImageEditor
                 }
                 if (MediaHelper.GetMediaType(filePath, false) == MediaType.Image)
                 {
-                    html.AppendFormat("<img src=\"name:{0}\" alt=\"{0}\" />", name);
+                    html.AppendFormat("<img src=\"name:{0}\" alt=\"{0}\" />", WebUtility.HtmlEncode(name));
                 }
                 else
                 {
                     html.AppendFormat(
 @"
 	<object data-attachment=""{0}"" data=""name:{0}"" type=""{1}"" />
-", name, HttpHelper.GetMimeType(filePath));
+", WebUtility.HtmlEncode(name), HttpHelper.GetMimeType(filePath));
                 }
                 if (metadata != null)
                 {
@@ -127,7 +127,7 @@ namespace ImageEditor
   </head>
   <body>
 {1}  </body>
-</html>", title, html);
+</html>", WebUtility.HtmlEncode(title), html);
             var options = new HttpHelper.WebFormParams();
             // The Presentation part holds the page HTML and is added before the file parts.
             options.AddValue("Presentation", json);
@@ -158,7 +158,7 @@ namespace ImageEditor
         {
             // Only carriage returns get a break, so "a\r\nb" becomes "a\r<br />\nb"; bare line
             // feeds get none, and null gives null.
-            return message?.Replace("\r", "\r<br />");
+            return WebUtility.HtmlEncode(message)?.Replace("\r", "\r<br />");
         }
 
         private void OnUploadUpdateStatus(int percentage, long size, out bool cancel)
