@@ -214,6 +214,7 @@ internal partial class RectangleSettingsForm : DrawableSettingsForm {
             case DashStyle.Solid:
                 this.btnSolid.Checked = true;
                 this.btnDash.Checked = false;
+                this.btnDashDot.Checked = false;
                 break;
             case DashStyle.DashDot:
                 this.btnSolid.Checked = false;
@@ -228,6 +229,7 @@ internal partial class RectangleSettingsForm : DrawableSettingsForm {
             default:
                 this.btnSolid.Checked = true;
                 this.btnDash.Checked = false;
+                this.btnDashDot.Checked = false;
                 break;
         }
     }
