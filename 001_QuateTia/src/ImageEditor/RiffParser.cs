@@ -312,6 +312,11 @@ namespace ImageEditor {
                     changedOne = true;
                 }
 
+                if (streamHeader.FccType == QuateTia.RalreTro.Avi.MmioStringToFourCc("auds"))
+                    this.parseType = ChunkKind.StreamFormat;
+                else if (this.parseType == ChunkKind.StreamFormat)
+                    this.parseType = ChunkKind.MainHeader;
+
                 streamHeader.Flags = (QuateTia.RalreTro.Avi.AviStreamHeaderFlags)ReadInt();
                 streamHeader.Priority = ReadShort();
                 streamHeader.Language = ReadShort();
@@ -332,9 +337,9 @@ namespace ImageEditor {
             }
             else if (fourCc == StreamFormatFourCc)
             {
-                // parseType is only ever set to MainHeader or Data in this class, so the
-                // StreamFormat case is never reached from the shown code; a 'strf' chunk in a list
-                // containing 'avih' is read as a bitmap format. An unmatched 'strf' chunk is
+                // An audio 'strh' chunk sets parseType to StreamFormat, so the 'strf' chunk after
+                // it is read as a wave format; otherwise a 'strf' chunk in a list containing
+                // 'avih' is read as a bitmap format. An unmatched 'strf' chunk is
                 // skipped by the seek at the end.
                 switch (parseType)
                 {
