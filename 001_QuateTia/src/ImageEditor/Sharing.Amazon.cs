@@ -137,6 +137,7 @@ namespace ImageEditor
                     {
                         request.FilePath = filePath;
                         fileTransferUtility.Upload(request);
+                        this.partialTotal += new FileInfo(filePath).Length;
                         // Cancellation is checked only between files; a file already uploading
                         // runs to completion.
                         if (CancellationPending)
@@ -184,13 +185,12 @@ namespace ImageEditor
         }
         
         /// <summary>
-        /// Adds each event's TransferredBytes to a running total. If totalSize is zero, the integer
-        /// division throws.
+        /// Adds the current file's TransferredBytes to the files already sent. If totalSize is zero,
+        /// the integer division throws.
         /// </summary>
         void request_UploadProgressEvent(object sender, UploadProgressArgs e)
         {
-            this.partialTotal += e.TransferredBytes;
-            this.FireProgressChanged((int)((this.partialTotal * 100L) / this.totalSize));
+            this.FireProgressChanged((int)(((this.partialTotal + e.TransferredBytes) * 100L) / this.totalSize));
         }
 
         /// <summary>
