@@ -90,13 +90,13 @@ namespace ImageEditor
                 int space_between = (int)(5 * XForm.ScaleFactor.Height);
                 // If one column of buttons would run past the owner form below the top margin, two
                 // columns are used.
-                if (ownerForm.Height - space_from_top - accountCount * (buttonHeight + space_between) < 0)
+                if (ownerForm != null && ownerForm.Height - space_from_top - accountCount * (buttonHeight + space_between) < 0)
                 {
                     columnCount = 2;
                 }
                 // Dividing the per-button height by the column count estimates whether even two
                 // columns still overflow.
-                if (ownerForm.Height - space_from_top - accountCount * ((buttonHeight + space_between) / columnCount) < 0)
+                if (ownerForm != null && ownerForm.Height - space_from_top - accountCount * ((buttonHeight + space_between) / columnCount) < 0)
                 {
                     isOverflowing = true;
                 }
