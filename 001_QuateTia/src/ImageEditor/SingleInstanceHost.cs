@@ -269,19 +269,16 @@ namespace ImageEditor
                         SingleInstanceHost.Logger.Info(nameof(KillOtherInstances), 6, new object[] { nameof(RemoteRunCommand), true });
                         // The quit request goes to the session's pipe, not to p itself. Every loop
                         // pass sends "--quit" to whichever copy currently owns the pipe. A process
-                        // is killed only after that request succeeded and it then failed to exit
-                        // within 2 seconds.
-                        var e = RemoteRunCommand(new string[] { "--quit" }, true);
-                        if (e == null)
+                        // is killed if it fails to exit within 2 seconds, whatever the request's
+                        // outcome, so a hung copy does not keep the pipe.
+                        RemoteRunCommand(new string[] { "--quit" }, true);
+                        step = "7";
+                        SingleInstanceHost.Logger.Info(nameof(KillOtherInstances), 7, new object[] { nameof(p.WaitForExit), true });
+                        if (!p.WaitForExit(2000))
                         {
-                            step = "7";
-                            SingleInstanceHost.Logger.Info(nameof(KillOtherInstances), 7, new object[] { nameof(p.WaitForExit), true });
-                            if (!p.WaitForExit(2000))
-                            {
-                                step = "8";
-                                SingleInstanceHost.Logger.Warn(nameof(KillOtherInstances), 8, new object[] { "Kill", true });
-                                p.Kill();
-                            }
+                            step = "8";
+                            SingleInstanceHost.Logger.Warn(nameof(KillOtherInstances), 8, new object[] { "Kill", true });
+                            p.Kill();
                         }
                     }
                     catch (Exception ex)
