@@ -168,9 +168,9 @@ namespace ImageEditor
 		void EndEdit()
 		{
 			if (!Visible) return;
-			// Edit mode is detected from the title box only, so both boxes are closed together
-			// when it is open.
-			if (!lblTitle.TextBox.Visible) return;
+			// Edit mode is detected from either box, and both boxes are closed together
+			// when one is open.
+			if (!HasTextFocus()) return;
 			lblTitle.ShowTextBox(false); lblDescriptionAbove.ShowTextBox(false); }
 
 
