@@ -56,7 +56,7 @@ namespace ImageEditor
             // At the oldest entry undo returns null and stays at index 0.
             if (currentIndex < 0)
             {
-                currentIndex = 0;
+                currentIndex = Count > 0 ? 0 : -1;
                 return null;
             }
 
