@@ -121,7 +121,7 @@ namespace ImageEditor
 			string text = "1";
 			try
 			{
-				if (progressDialog.IsDisposed || !progressDialog.Created)
+				if (progressDialog.IsDisposed || (e.Running && !progressDialog.Created))
 				{
 					return;
 				}
@@ -152,6 +152,18 @@ namespace ImageEditor
 			// The delay keeps the dialog in view briefly before it is closed on its own thread
 			// through BeginInvoke.
 			Thread.Sleep(500);
+			if (!progressDialog.Created)
+			{
+				// A dialog not yet shown is closed as soon as it appears.
+				progressDialog.Shown += delegate
+				{
+					progressDialog.Close();
+				};
+				if (!progressDialog.Created)
+				{
+					return;
+				}
+			}
 			progressDialog.BeginInvoke(new MethodInvoker(delegate
 			{
 				progressDialog.Close();
