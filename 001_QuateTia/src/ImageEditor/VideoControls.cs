@@ -118,7 +118,7 @@ namespace ImageEditor
             {
                 // The input is checked before every step, so a file removed between outputs stops
                 // the chain. The exception is logged and rethrown.
-                if (string.IsNullOrEmpty(this.parameters.InputFilePath) || !File.Exists(this.parameters.InputFilePath))
+                if (this.outputFilePathsToConvert.Count > 0 && (string.IsNullOrEmpty(this.parameters.InputFilePath) || !File.Exists(this.parameters.InputFilePath)))
                     throw new FileNotFoundException("File not found", this.parameters.InputFilePath);
 
                 // An empty queue means every output is done. Converted is raised once, then false
@@ -391,9 +391,9 @@ namespace ImageEditor
 				sw.WriteLine("[CHAPTER]");
 				// TIMEBASE=1/1000 makes chapter start and end values milliseconds.
 				sw.WriteLine("TIMEBASE=1/1000");
-				sw.WriteLine(this.Start);
-				sw.WriteLine(this.End);
-				sw.WriteLine(this.Title);
+				sw.WriteLine("START=" + this.Start);
+				sw.WriteLine("END=" + this.End);
+				sw.WriteLine("TITLE=" + this.Title);
 			}
 		}
 
