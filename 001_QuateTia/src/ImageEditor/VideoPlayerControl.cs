@@ -375,7 +375,7 @@ namespace ImageEditor
         {
           // stopDone makes FireStateChanged drop the next state change, so restarting a file does
           // not report a Stopped in between.
-          stopDone = true;
+          stopDone = this.mediaPlayer.State != VLCState.Stopped;
           this.mediaPlayer.Stop();
           WaitForState(VLCState.Stopped);
         }
