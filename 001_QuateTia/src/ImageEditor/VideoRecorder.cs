@@ -137,19 +137,23 @@ namespace ImageEditor
                 snapshot = firstTexture;
                 phase = "encoder-selection";
                 abandoned = 0;
+                var snapshotGate = new object();
                 device = snapshot?.Device;
                 Func<byte[]> readSnapshot = () =>
                 {
                     // When the wait is abandoned, selection keeps running in the background, and
                     // from then on any later snapshot read fails instead of touching a texture
                     // that Record will release.
-                    if (Volatile.Read(ref abandoned) != 0)
+                    lock (snapshotGate)
                     {
-                        throw new OperationCanceledException("The encoder selection was abandoned.");
-                    }
-                    using (var reader = new VideoTextureReader())
-                    {
-                        return reader.Read(snapshot, null);
+                        if (Volatile.Read(ref abandoned) != 0)
+                        {
+                            throw new OperationCanceledException("The encoder selection was abandoned.");
+                        }
+                        using (var reader = new VideoTextureReader())
+                        {
+                            return reader.Read(snapshot, null);
+                        }
                     }
                 };
                 selectionTask = ChooseEncoding(device,
@@ -160,7 +164,10 @@ namespace ImageEditor
                 {
                     // Set before the cancellation check so the abandoned selection stops reading
                     // the snapshot even when Record returns early.
-                    Interlocked.Exchange(ref abandoned, 1);
+                    lock (snapshotGate)
+                    {
+                        Interlocked.Exchange(ref abandoned, 1);
+                    }
                 }
                 if (stop.IsCancellationRequested)
                 {
