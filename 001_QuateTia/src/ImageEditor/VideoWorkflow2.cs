@@ -61,9 +61,9 @@ internal class VideoWorkflow2
 
     /// <summary>
     /// elapsedTime is still null while the recorder warms up or the countdown is shown. Once
-    /// RecorderReady has started the stopwatch, this turns false.
+    /// RecorderReady has started the stopwatch, this turns true.
     /// </summary>
-    internal bool IsRecordingActive => state == VideoStep.Recording && elapsedTime == null && videoRecorder != null;
+    internal bool IsRecordingActive => state == VideoStep.Recording && elapsedTime != null && videoRecorder != null;
 
     public void StartStop()
     {
