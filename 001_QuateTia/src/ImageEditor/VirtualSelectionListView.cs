@@ -42,12 +42,12 @@ namespace ImageEditor
                 {
                     VirtualItemsSelectionRange range = (VirtualItemsSelectionRange)m.GetLParam(typeof(VirtualItemsSelectionRange));
                     // The event fires only when the selected bit actually flips and the range is
-                    // not reversed. Its third argument is true when the range was selected before
+                    // not reversed. Its third argument is true when the range is selected after
                     // the change.
                     if ((range.OldState & LVIS_SELECTED) != (range.NewState & LVIS_SELECTED) && range.FirstIndex <= range.LastIndex)
                     {
                         ListViewVirtualItemsSelectionRangeChangedEventArgs args = new ListViewVirtualItemsSelectionRangeChangedEventArgs(
-                            range.FirstIndex, range.LastIndex, ((range.OldState & LVIS_SELECTED) != 0));
+                            range.FirstIndex, range.LastIndex, ((range.NewState & LVIS_SELECTED) != 0));
                         OnVirtualItemsSelectionRangeChanged(args);
                         return true;
                     }
