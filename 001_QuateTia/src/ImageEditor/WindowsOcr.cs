@@ -33,7 +33,7 @@ namespace ImageEditor
             // word.
             if (new EmailAddressAttribute().IsValid(text))
                 return true;
-            if (new CreditCardAttribute().IsValid(text))
+            if (text.Count(char.IsDigit) >= 12 && new CreditCardAttribute().IsValid(text))
                 return true;
             // Checks only the dotted four-group shape; group values above 255 also match.
             if (Regex.IsMatch(text, @"^([0-9]{1,3}\.){3}[0-9]{1,3}$"))
