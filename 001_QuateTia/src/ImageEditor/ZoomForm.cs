@@ -381,9 +381,11 @@ namespace ImageEditor
                 step = "2";
                 var delta = new Point(targetLocation.X - originLocation.X, targetLocation.Y - originLocation.Y);
                 // Each tick moves the subregion one eighth of the distance from originLocation to
-                // the target. Integer division makes steps below 8 pixels zero, which the stop
-                // test of 5 pixels below allows for.
-                subRegion.Location = new Point(subRegion.Location.X + delta.X / 8, subRegion.Location.Y + delta.Y / 8);
+                // the target. Where integer division makes a step zero, the subregion moves one
+                // pixel towards the target instead, so the stop test of 5 pixels below is reached.
+                var stepX = delta.X / 8 != 0 ? delta.X / 8 : Math.Sign(targetLocation.X - subRegion.Location.X);
+                var stepY = delta.Y / 8 != 0 ? delta.Y / 8 : Math.Sign(targetLocation.Y - subRegion.Location.Y);
+                subRegion.Location = new Point(subRegion.Location.X + stepX, subRegion.Location.Y + stepY);
 
                 // Limit subregion to zoom area
                 step = "3";
