@@ -56,8 +56,11 @@ namespace ImageEditor
                     isModified = false;
                 }
             }
-            // State is reset before loading. If the load then fails, the path and history are
-            // already replaced.
+            // State is reset before loading. If the load then fails, the previous path, canvas and
+            // history are put back.
+            string previousFilePath = currentFilePath;
+            System.Drawing.Rectangle previousCanvas = canvas;
+            UndoHistory previousHistory = history;
             currentFilePath = filepath;
             canvas = System.Drawing.Rectangle.Empty;
             history = new UndoHistory();
@@ -70,6 +73,9 @@ namespace ImageEditor
                 if (bitmap == null)
                 {
                     QuateTia.RalreTro.XMessageBox.Show(this, string.Format(Resources2.InvalidImageFilePath0, currentFilePath), Resources2.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    currentFilePath = previousFilePath;
+                    canvas = previousCanvas;
+                    history = previousHistory;
                     Text2 = string.Empty;
                     return false;
                 }
@@ -205,15 +211,15 @@ namespace ImageEditor
                     canvas.Y = y1;
                 }
                 // Bottom padding: a strip that starts inside the bottom padding shrinks it by the
-                // strip height. A strip that ends inside it moves the top padding instead, which
-                // mirrors the horizontal branch.
+                // strip height. A strip that ends inside it cuts the bottom padding down to the
+                // rows below y2.
                 if (y1 > originalImage.Height - canvas.Height)
                 {
                     canvas.Height -= y2 - y1;
                 }
                 else if (y2 > originalImage.Height - canvas.Height)
                 {
-                    canvas.Y = originalImage.Height - y2;
+                    canvas.Height = originalImage.Height - y2;
                 }
                 a = "2";
                 System.Drawing.Bitmap bitmap = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, originalImage.Width, y1), "CutOutImageVertical1");
@@ -361,7 +367,7 @@ namespace ImageEditor
                 }
                 else if (x2 > originalImage.Width - canvas.Width)
                 {
-                    canvas.X = originalImage.Width - x2;
+                    canvas.Width = originalImage.Width - x2;
                 }
                 a = "1";
                 System.Drawing.Bitmap bitmap = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, x1, originalImage.Height), "CutOutImageHorizontal1");
