@@ -25,10 +25,8 @@ namespace ImageEditor {
                 throw new ArgumentNullException("workspaceSettings");
             }
 
-            // Without sync settings the workspace is not stored, so WorkspaceSettings stays null
-            // and any later sync fails when it reads the folder path.
             if(workspaceSettings.SyncSettings == null) {
-                return;
+                throw new ArgumentException("SyncSettings must not be null.", "workspaceSettings");
             }
 
             this.workspaceSettings = workspaceSettings;
@@ -189,9 +187,15 @@ namespace ImageEditor {
                     if (processedFiles.Count > 0) {
                         // Get new list files from Google Drive.
                         entries = GetDelta(ref pageToken);
+                        if (CancellationPending || pageToken == null) {
+                            return;
+                        }
 
                         // Download all changes from Google Drive in local.
                         DownloadDelta(entries);
+                        if (CancellationPending) {
+                            return;
+                        }
                     }
 
                     // Save information files on user settings.
@@ -344,10 +348,9 @@ namespace ImageEditor {
                 // Download new file.
                 try {
                     byte[] fileData = driveHelper.Download(entry.FileId);
-                    // Progress is reported before the null check; a null download would throw here
-                    // instead of being skipped.
-                    Helper_ProgressChanged((long)fileData.Length, totalBytesToProcess);
+                    // Progress is reported only for downloads that returned data.
                     if (fileData != null) {
+                        Helper_ProgressChanged((long)fileData.Length, totalBytesToProcess);
                         Directory.CreateDirectory(Path.GetDirectoryName(finalFilePath));
                         File.WriteAllBytes(finalFilePath, fileData);
                     }
