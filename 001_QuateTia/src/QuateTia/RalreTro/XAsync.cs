@@ -239,12 +239,31 @@ namespace QuateTia.RalreTro
 		{
 			// Cancelled is read at post time, so work that returns early after seeing
 			// CancellationPending reports both its result and Cancelled true.
-			asyncOperation.Post(fireStatusChangedCompleted, new XStatusChangedEventArgs(false, cancellationPending, result, tag));
+			postCompleted(new XStatusChangedEventArgs(false, cancellationPending, result, tag));
 		}
 
 		private void fireStatusChanged(Exception ex)
 		{
-			asyncOperation.Post(fireStatusChangedCompleted, new XStatusChangedEventArgs(ex, cancellationPending, tag));
+			postCompleted(new XStatusChangedEventArgs(ex, cancellationPending, tag));
+		}
+
+		/// <summary>
+		/// Posts a completion that only clears state if the posting worker is still the current one.
+		/// </summary>
+		private void postCompleted(XStatusChangedEventArgs args)
+		{
+			Thread worker = Thread.CurrentThread;
+			asyncOperation.Post((state) =>
+			{
+				if (thread == worker)
+				{
+					fireStatusChangedCompleted(state);
+				}
+				else
+				{
+					StatusChanged?.Invoke(this, (XStatusChangedEventArgs)state);
+				}
+			}, args);
 		}
 
 		/// <summary>
