@@ -110,9 +110,17 @@ namespace QuateTia.RalreTro
                 _wavTrackTimer.Enabled = false;
                 if (_actWnd == null)
                     return;
-                // Position and size are truncated to whole units before the 20 px margin is added
-                // on each side, e.g. 300x200 becomes 340x240.
-                var rect = new Rectangle((int)_actWnd.Left, (int)_actWnd.Top, (int)_actWnd.Width, (int)_actWnd.Height);
+                // Position and size are scaled to device pixels and truncated to whole pixels before
+                // the 20 px margin is added on each side, e.g. 300x200 at 100% becomes 340x240.
+                double scaleX = 1, scaleY = 1;
+                var source = PresentationSource.FromVisual(_actWnd);
+                if (source != null && source.CompositionTarget != null)
+                {
+                    var toDevice = source.CompositionTarget.TransformToDevice;
+                    scaleX = toDevice.M11;
+                    scaleY = toDevice.M22;
+                }
+                var rect = new Rectangle((int)(_actWnd.Left * scaleX), (int)(_actWnd.Top * scaleY), (int)(_actWnd.Width * scaleX), (int)(_actWnd.Height * scaleY));
                 rect.Inflate(20, 20);
 
                 // A held left button, for example while dragging, never starts a leave.
