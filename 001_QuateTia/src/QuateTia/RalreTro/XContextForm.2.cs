@@ -532,9 +532,9 @@ public partial class XContextForm : XPopupForm
                         Point[] pointsA =
                         [
                             new(offsetX, offsetY), // 1P
-                            new(width / 2 + offsetW + cursorOffset, offsetY), // 2P              
+                            new(width / 2 - offsetW + cursorOffset, offsetY), // 2P              
                             new(width / 2 + cursorOffset, (offsetY - PopupsHeight)), // 3P
-                            new(width / 2 - offsetW + cursorOffset, offsetY), // 2P
+                            new(width / 2 + offsetW + cursorOffset, offsetY), // 2P
                             new(width, offsetY), // 5P
                             new(width, height), // 6P
                             new(offsetX, height), // 4P
@@ -544,7 +544,39 @@ public partial class XContextForm : XPopupForm
                         p.AddPolygon(pointsA);
                         break;
 
-                    // Every style other than Under takes this branch, so the pointer is placed on
+                    case XLocationStyle.Left:
+                        Point[] pointsC =
+                        [
+                            new(offsetX, offsetY), // 1P
+                            new(width, offsetY), // 5P
+                            new(width, height / 2 - offsetW + cursorOffset), // 5P
+                            new(width + PopupsHeight, height / 2 + cursorOffset), // 3P
+                            new(width, height / 2 + offsetW + cursorOffset), // 6P
+                            new(width, height), // 6P
+                            new(offsetX, height), // 4P
+                            new(offsetX, offsetY) // 1P
+                        ];
+
+                        p.AddPolygon(pointsC);
+                        break;
+
+                    case XLocationStyle.Right:
+                        Point[] pointsD =
+                        [
+                            new(offsetX, offsetY), // 1P
+                            new(width, offsetY), // 5P
+                            new(width, height), // 6P
+                            new(offsetX, height), // 4P
+                            new(offsetX, height / 2 + offsetW + cursorOffset), // 4P
+                            new(offsetX - PopupsHeight, height / 2 + cursorOffset), // 3P
+                            new(offsetX, height / 2 - offsetW + cursorOffset), // 1P
+                            new(offsetX, offsetY) // 1P
+                        ];
+
+                        p.AddPolygon(pointsD);
+                        break;
+
+                    // Every other style (Above) takes this branch, so the pointer is placed on
                     // the bottom edge.
                     default:
                         Point[] pointsB =
