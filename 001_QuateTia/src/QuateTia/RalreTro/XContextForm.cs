@@ -368,9 +368,9 @@ namespace QuateTia.RalreTro
                     var triangle = new Point[]
                     {
                         new Point(triangleLeft, triangleTop),
-                        new Point(width / 2 + corner + cursorOffset, triangleTop),
-                        new Point(width / 2 + cursorOffset, triangleTop - headerHeight),
                         new Point(width / 2 - corner + cursorOffset, triangleTop),
+                        new Point(width / 2 + cursorOffset, triangleTop - headerHeight),
+                        new Point(width / 2 + corner + cursorOffset, triangleTop),
                         new Point(width, triangleTop),
                         new Point(width, height),
                         new Point(triangleLeft, height),
@@ -378,6 +378,38 @@ namespace QuateTia.RalreTro
                     };
                     // The top edge runs left to right with a detour up to the tip at triangleTop -
                     // headerHeight, which is 0 for Under.
+                    graphicsPath.AddPolygon(triangle);
+                }
+                else if (locationStyle == XLocationStyle.Left)
+                {
+                    // Triangle on the right
+                    var triangle = new Point[]
+                    {
+                        new Point(triangleLeft, triangleTop),
+                        new Point(width, triangleTop),
+                        new Point(width, height / 2 - corner + cursorOffset),
+                        new Point(width + headerHeight, height / 2 + cursorOffset),
+                        new Point(width, height / 2 + corner + cursorOffset),
+                        new Point(width, height),
+                        new Point(triangleLeft, height),
+                        new Point(triangleLeft, triangleTop),
+                    };
+                    graphicsPath.AddPolygon(triangle);
+                }
+                else if (locationStyle == XLocationStyle.Right)
+                {
+                    // Triangle on the left
+                    var triangle = new Point[]
+                    {
+                        new Point(triangleLeft, triangleTop),
+                        new Point(width, triangleTop),
+                        new Point(width, height),
+                        new Point(triangleLeft, height),
+                        new Point(triangleLeft, height / 2 + corner + cursorOffset),
+                        new Point(triangleLeft - headerHeight, height / 2 + cursorOffset),
+                        new Point(triangleLeft, height / 2 - corner + cursorOffset),
+                        new Point(triangleLeft, triangleTop),
+                    };
                     graphicsPath.AddPolygon(triangle);
                 }
                 else
