@@ -53,7 +53,8 @@ namespace QuateTia.RalreTro
 				AqkBORXmLKIC1QLJ/SCNIAPwApDT0BWBAke1pqaacf7mY/woutnZOTKxOAlkK8i2OkYmpkhCNg4SeQA9
 				hxXanNUP+wAAAABJRU5ErkJggg=="))) 
 			{
-				normalCloseImage = System.Drawing.Image.FromStream(normalImageBuffer);
+				using(System.Drawing.Image decodedImage = System.Drawing.Image.FromStream(normalImageBuffer))
+					normalCloseImage = new System.Drawing.Bitmap(decodedImage);
 			}
 			// Same decoding for the image returned by DefaultCloseButtonHotImage.
 			using(System.IO.MemoryStream hotImageBuffer = new System.IO.MemoryStream(System.Convert.FromBase64String(@"
@@ -63,7 +64,8 @@ namespace QuateTia.RalreTro
 				8iBnSUIDgSh9INNhzgJpBgUE3FnzNx/D6sRsNKNBQQ6yFSsAhRoonkAY5hcQDYoCECbJf0T5iaAiAOv3
 				EsJjUJBNAAAAAElFTkSuQmCC"))) 
 			{
-				hotCloseImage = System.Drawing.Image.FromStream(hotImageBuffer);
+				using(System.Drawing.Image decodedImage = System.Drawing.Image.FromStream(hotImageBuffer))
+					hotCloseImage = new System.Drawing.Bitmap(decodedImage);
 			}
 			// Same decoding for the image returned by DefaultCloseButtonPressedImage.
 			using(System.IO.MemoryStream pressedImageBuffer = new System.IO.MemoryStream(System.Convert.FromBase64String(@"
@@ -73,7 +75,8 @@ namespace QuateTia.RalreTro
 				BgUCQQAyGTkgQAaAAoIRpHP+5mNgGh1kYxED2QayGQOAQg0UTyCM7A8QGxQgIEy0/wj6hygFAGjmEeLZ
 				ygdNAAAAAElFTkSuQmCC"))) 
 			{
-				pressedCloseImage = System.Drawing.Image.FromStream(pressedImageBuffer);
+				using(System.Drawing.Image decodedImage = System.Drawing.Image.FromStream(pressedImageBuffer))
+					pressedCloseImage = new System.Drawing.Bitmap(decodedImage);
 			}
 		}
 
