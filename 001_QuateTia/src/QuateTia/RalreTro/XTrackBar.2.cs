@@ -112,8 +112,8 @@ namespace QuateTia.RalreTro
             get { return this.XSlidder.SliderColor; }
             set
             {
-                // Writes made before the handle exists, or after disposal, are dropped.
-                if (!this.Created || this.IsDisposed)
+                // Writes made after disposal are dropped.
+                if (this.IsDisposed)
                     return;
 
                 this.XSlidder.SliderColor = value;
@@ -187,8 +187,8 @@ namespace QuateTia.RalreTro
             get { return this.backColorGradientPrivate; }
             set
             {
-                // Same rule as SliderColor: ignored until the control is created.
-                if (!this.Created || this.IsDisposed)
+                // Same rule as SliderColor: ignored after disposal.
+                if (this.IsDisposed)
                     return;
 
                 this.backColorGradientPrivate = value;
