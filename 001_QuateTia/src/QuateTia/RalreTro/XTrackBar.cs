@@ -418,6 +418,7 @@ namespace QuateTia.RalreTro
           {
             this.Minimum = int.MinValue;
             this.Maximum = 150;
+            this.Minimum = minimum;
           }
 
           // The default range 0..100 becomes 50..150, which puts 100 at the midpoint.
