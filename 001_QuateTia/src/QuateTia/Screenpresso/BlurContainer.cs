@@ -162,7 +162,7 @@ namespace QuateTia.Screenpresso
 
         public override bool Selectable(Point mousePos)
         {
-            mousePos.X = mousePos.X * 100 / Parent.Opacity;
+            mousePos.X = mousePos.X * 100 / ZoomFactor;
             mousePos.Y = mousePos.Y * 100 / ZoomFactor;
             Rectangle rect = Rect;
             return rect.Contains(mousePos);
