@@ -349,7 +349,7 @@ namespace QuateTia.Screenpresso
                 return ScreenExtensions.DeviceToLogicalSize(selectedAreaRect.Size, owner);
             }
         }
-        public bool MagnifierGridVisible => settings?.ShowGrid != true;
+        public bool MagnifierGridVisible => settings?.ShowGrid == true;
         public bool HelpPanelVisible
         {
             // With null settings the help panel is always shown.
