@@ -91,10 +91,10 @@ namespace QuateTia.Screenpresso
             positionYAnimation.From = translateTransform.Y;
             positionYAnimation.To = bounds.Y;
 
-            // Only a change of width starts the size storyboard. When Bounds goes from (100, 50,
+            // Only a change of width or height starts the size storyboard. When Bounds goes from (100, 50,
             // 200, 150) to (120, 60, 200, 150), only the position glides, from (100, 50) to (120,
             // 60).
-            if (bounds.Width != Width)
+            if (bounds.Width != Width || bounds.Height != Height)
             {
                 widthAnimation.From = Width;
                 widthAnimation.To = bounds.Width;
