@@ -112,14 +112,14 @@ public class MediaFoundationPlayerHelper : MediaFoundation.IMFAsyncCallback, IDi
       CreatePlaybackTopology(mediaSource, sourcePD, videoWindowHandle, out topology);
       logger.Debug("OpenURL", 5);
 
+      // OpenPending is set before SetTopology, so an early ready event that sets Paused is not
+      // overwritten afterwards.
+      SetStatus(PlayerStatus.OpenPending);
+      logger.Debug("OpenURL", 7);
+
       // SetTopology only queues resolution. The topology-ready event arrives later through Invoke.
       mediaSession.SetTopology(MediaFoundation.MFSessionSetTopologyFlags.None, topology);
       logger.Debug("OpenURL", 6);
-
-      // OpenPending is set after SetTopology, so an early ready event may set Paused before this
-      // line. SetStatus then overwrites it with OpenPending.
-      SetStatus(PlayerStatus.OpenPending);
-      logger.Debug("OpenURL", 7);
 
       // The wait ends when the topology turns ready or the session closes, since both set the same
       // reset event. Waits run for i = 0 to 5 and the throw comes on the sixth miss, so about six
@@ -383,9 +383,11 @@ public class MediaFoundationPlayerHelper : MediaFoundation.IMFAsyncCallback, IDi
       long fileTime = (long)(position * 10000000.0);
 
       // Starting at the target time and pausing at once moves the session to the new position and
-      // leaves it paused. This method does not change Status.
+      // leaves it paused. A Started status becomes Paused.
       MediaFoundation.Misc.MFError.ThrowExceptionForHR(mediaSession.Start(Guid.Empty, new MediaFoundation.Misc.PropVariant(fileTime)));
       MediaFoundation.Misc.MFError.ThrowExceptionForHR(mediaSession.Pause());
+      if (Status == PlayerStatus.Started)
+        SetStatus(PlayerStatus.Paused);
     }
   }
 
@@ -625,11 +627,11 @@ public class MediaFoundationPlayerHelper : MediaFoundation.IMFAsyncCallback, IDi
     MediaFoundation.IMFPresentationDescriptor sourcePresentation = (MediaFoundation.IMFPresentationDescriptor)o;
 
     // A new presentation is resolved against the existing media source with its new descriptor.
-    // Status then returns to OpenPending until the topology is ready.
+    // Status returns to OpenPending before SetTopology, until the topology is ready.
     CreatePlaybackTopology(mediaSource, sourcePresentation, videoWindowHandle, out MediaFoundation.IMFTopology topology);
 
-    MediaFoundation.Misc.MFError.ThrowExceptionForHR(mediaSession.SetTopology(MediaFoundation.MFSessionSetTopologyFlags.None, topology));
     SetStatus(PlayerStatus.OpenPending);
+    MediaFoundation.Misc.MFError.ThrowExceptionForHR(mediaSession.SetTopology(MediaFoundation.MFSessionSetTopologyFlags.None, topology));
 
     Marshal.ReleaseComObject(topology);
     Marshal.ReleaseComObject(sourcePresentation);
@@ -674,8 +676,6 @@ public class MediaFoundationPlayerHelper : MediaFoundation.IMFAsyncCallback, IDi
         OnSessionEvent(mediaEvent, eventType);
         break;
     }
-    
-    Marshal.ReleaseComObject(mediaEvent);
   }
 
   ////*****************************************************************************************************
@@ -865,6 +865,13 @@ public class MediaFoundationPlayerHelper : MediaFoundation.IMFAsyncCallback, IDi
         break;
 
       CreateMediaSinkActivate(streamDescriptor, videoWnd, out MediaFoundation.IMFActivate activate);
+
+      // Streams without a renderer are deselected and get no nodes.
+      if (activate == null)
+      {
+        presentationDescriptor.DeselectStream(stream);
+        break;
+      }
 
       AddSourceNode(topology, source, presentationDescriptor, streamDescriptor, out MediaFoundation.IMFTopologyNode sourceNode);
       AddOutputNode(topology, activate, 0, out MediaFoundation.IMFTopologyNode outputNode);
