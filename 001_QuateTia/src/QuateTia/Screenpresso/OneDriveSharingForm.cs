@@ -49,13 +49,13 @@ namespace QuateTia.Screenpresso
 			{
 				Buffer = this.dAccount.Token
 			};
-			if (App.Instance.Settings.SharingAutoClose)
-			{
-				this.btnSend.PerformClick();
-				return;
-			}
 			this.sharingUc.BindAccount(this.dAccount);
 			this.sharingUc.Init(filesPaths, this.dDropboxHelper);
+			if (App.Instance.Settings.SharingAutoClose)
+			{
+				// A button of a form not shown yet takes no click.
+				this.Shown += (sender, e) => this.btnSend.PerformClick();
+			}
 		}
 
 		protected override void OnClosing(CancelEventArgs e)
