@@ -262,7 +262,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Hungarian:
                         // Hungarian word order places the error text {2} at the end of the
                         // sentence, following the same indexed binding as the other entries.
-                        return "A(z) {0} mappához nem sikerült hozzáférni, hibaüzenetet küldve: \"{2}\".";
+                        return "A(z) {0} nem tudott hozzáférni a(z) {1} mappához. Hibaüzenet: \"{2}\".";
                     case Languages.Vietnamese:
                         return "{0} không thể truy cập thư mục {1} với thông báo lỗi \"{2}\".";
                     case Languages.Korean:
