@@ -422,7 +422,7 @@ namespace QuateTia.Screenpresso
 					case Languages.Ukrainian:
 						return "Вставити";
 					case Languages.Portuguese:
-						return "Copiar";
+						return "Colar";
 					case Languages.Brazilian:
 						return "Colar";
 					case Languages.Japanese:
