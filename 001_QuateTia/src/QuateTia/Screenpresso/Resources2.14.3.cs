@@ -433,7 +433,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Russian:
                         return "Вставить";
                     case Languages.Portuguese:
-                        return "Copiar";
+                        return "Colar";
                     case Languages.Brazilian:
                         return "Colar";
                     case Languages.Japanese:
