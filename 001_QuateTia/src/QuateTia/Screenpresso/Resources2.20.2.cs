@@ -620,9 +620,9 @@ namespace QuateTia.Screenpresso
                 case Languages.Spanish: //Spanish
                     return "¿Quiere eliminar el elemento seleccionado?";
                 case Languages.Chinese: //Chinesse
-                    return "你要移动选定的对象吗？";
+                    return "你要移除选定的对象吗？";
                 case Languages.ChineseTrad: //Chinesse traditional
-                    return "你要移動選定的對象嗎？";
+                    return "你要移除選定的對象嗎？";
                 case Languages.German: //German
                     return "Möchten Sie das ausgewählte Element entfernen?";
                 case Languages.Turkish: //Turkish
