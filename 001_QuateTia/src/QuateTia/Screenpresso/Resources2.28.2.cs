@@ -147,9 +147,9 @@ namespace QuateTia.Screenpresso
                     case Languages.ChineseTrad:
                         return "十六进制颜色";
                     case Languages.German:
-                        return "十六进制颜色";
+                        return "Hex-Farbe";
                     case Languages.Turkish:
-                        return "十六进制颜色";
+                        return "Onaltılık renk";
                     case Languages.Georgian:
                         return "Hex ფერი";
                     case Languages.Russian:
