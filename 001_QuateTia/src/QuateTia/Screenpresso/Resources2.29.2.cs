@@ -217,7 +217,7 @@ namespace QuateTia.Screenpresso
                         return "{0} framgångsrikt installerad.";
 
                     case Languages.Czech:
-                        return "{0} úspěšně odinstalováno.";
+                        return "{0} úspěšně nainstalováno.";
 
                     case Languages.Polish:
                         return "{0} poprawnie zainstalowano.";
