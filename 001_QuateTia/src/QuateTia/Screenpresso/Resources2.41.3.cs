@@ -162,7 +162,7 @@ public static class Resources2
     	3 when lang == Languages.Portuguese => "Enviado por {0}",
     	3 when lang == Languages.Brazilian => "Enviado por {0}",
     	3 when lang == Languages.Japanese => "{0}より送信されました",
-    	3 when lang == Languages.Arabic => "{ارسل من قبل {0",
+    	3 when lang == Languages.Arabic => "ارسل من قبل {0}",
     	3 when lang == Languages.Italian => "Inviato da {0}",
     	3 when lang == Languages.Ukrainian => "Надіслано через {0}",
     	3 when lang == Languages.Polish => "Wyślij przez {0}",
