@@ -97,7 +97,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Russian:
                         return "Установите текущие настройки как значения по умолчанию, нажав кнопку 'По умолчанию'";
                     case Languages.Portuguese:
-                        return "Установите текущие настройки как значения по умолчанию, нажав  кнопку 'По умолчанию'";
+                        return "Definir as propriedades atuais para o botão por omissão";
                     case Languages.Brazilian:
                         return "Definir as propriedades atuais para o botão padrão";
                     case Languages.Japanese:
