@@ -117,8 +117,8 @@ namespace QuateTia.Screenpresso
                     case Languages.Danish: return "Bredde og højde må højst være {0}";
                     case Languages.Hungarian: return "A szélességnek és magasságnak kisebbnek kell lennie, mint {0}.";
                     case Languages.Dutch: return "Breedte en hoogte moet kleiner zijn dan {0}.";
-                    case Languages.Swedish: return "Bredd och höjd måste vara lägre än";
-                    case Languages.Czech: return "Šířka a výška musí být větší než {0}.";
+                    case Languages.Swedish: return "Bredd och höjd måste vara lägre än {0}.";
+                    case Languages.Czech: return "Šířka a výška musí být menší než {0}.";
                     case Languages.Norwegian: return "Bredde og høyde må være lavere enn {0}.";
                     case Languages.Vietnamese: return "Chiều rộng và chiều cao phải nhỏ hơn {0}.";
                     case Languages.Korean: return "너비와 높이는 {0}보다 작아야 합니다.";
