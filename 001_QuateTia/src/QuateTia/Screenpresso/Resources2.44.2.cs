@@ -240,7 +240,7 @@ namespace QuateTia.Screenpresso
             Languages.Portuguese == lang ? "Ficheiros XML|*.xml|Todos os ficheiros|*.*" :
             Languages.Brazilian == lang ? "Arquivos XML|*.xml|Todos os arquivos|*.*" :
             Languages.Japanese == lang ? "XML ファイル|*.xml|すべてのファイル|*.*" :
-            Languages.Arabic == lang ? "*. *| كل الملفات |*.xml|Xml ملفات" :
+            Languages.Arabic == lang ? "ملفات Xml|*.xml|كل الملفات|*.*" :
             Languages.Italian == lang ? "Files Xml|*.xml|Tutti i file|*.*" :
             Languages.Spanish == lang ? "Archivos Xml|*.xml|Todos los archivos|*.*" :
             Languages.Chinese == lang ? "Xml 文件|*.xml|所有文件|*.*" :
