@@ -361,7 +361,7 @@ namespace QuateTia.Screenpresso {
 					case Languages.Ukrainian:
 						return "Цей сервіс дозволяє отримувати медіа з мобільного телефону. Програму для iPhone треба встановити з AppStore.\r\n\r\nЦя послуга безкоштовна, проте додаткові витрати можуть виникнути через Вашого провайдера. Також варто зазначити, що використовується незахищений транспорт.\r\n\r\nЯкщо Ви натиснете кнопку „Я згоден“, то підтверджуєте, що Ваші дані не є секретними.";
 					case Languages.Polish:
-						return "Ten serwis pozwala na otrzymywanie mediów z telefonu. Oprgramowanie do iPhona musi zostać zainstalowane z AppStore.\r\n\r\nTen serwis jest darmowy lecz dodatkowe koszty mogą być nalicozne przez twojego operatora. Ważne jest też zauważenie";
+						return "Ten serwis pozwala na otrzymywanie mediów z telefonu. Oprgramowanie do iPhona musi zostać zainstalowane z AppStore.\r\n\r\nTen serwis jest darmowy lecz dodatkowe koszty mogą być nalicozne przez twojego operatora. Ważne jest też zauważenie, że używana jest niezabezpieczona warstwa transportowa.\r\n\r\nJeśli klikniesz przycisk 'Zgadzam się' powyżej, potwierdzasz, że twoje dane nie są poufne.";
 					case Languages.Danish:
 						return "Denne tjeneste muliggør modtagelse af medier fra en mobil. iPhone software skal installeres fra AppStore .\r\n\r\nTjenesten er gratis, men ekstra omkostninger kan forekomme i henhold til din udbyder. Bemærk også, at der bruges usikker transport.\r\n\r\nHvis du accepterer, vedgår du at dine data er uklassificerede.";
 					case Languages.Hungarian:
