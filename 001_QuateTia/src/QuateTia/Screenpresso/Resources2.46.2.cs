@@ -47,7 +47,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Italian:
                         return "Modifica";
                     case Languages.Ukrainian:
-                        return "Видалити";
+                        return "Редагувати";
                     case Languages.French:
                         return "Modifier";
                     case Languages.Polish:
@@ -607,7 +607,7 @@ namespace QuateTia.Screenpresso
 					case Languages.Japanese:
 						return "{0}より送信されました";
 					case Languages.Arabic:
-						return "{ارسل من قبل {0";
+						return "ارسل من قبل {0}";
                     case Languages.Italian:
                         return "Inviato da {0}";
                     case Languages.Ukrainian:
