@@ -567,9 +567,9 @@ namespace QuateTia.Screenpresso
                     case QuateTia.Screenpresso.Languages.Dutch:
                         return "Breedte en hoogte moet kleiner zijn dan {0}.";
                     case QuateTia.Screenpresso.Languages.Swedish:
-                        return "Bredd och höjd måste vara lägre än";
+                        return "Bredd och höjd måste vara lägre än {0}.";
                     case QuateTia.Screenpresso.Languages.Czech:
-                        return "Šířka a výška musí být větší než {0}.";
+                        return "Šířka a výška musí být menší než {0}.";
                     case QuateTia.Screenpresso.Languages.Norwegian:
                         return "Bredde og høyde må være lavere enn {0}.";
                     case QuateTia.Screenpresso.Languages.Vietnamese:
