@@ -81,7 +81,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Portuguese: return "Não foi possível instalar o codec de vídeo {0}.\nMensagem de erro: {1}";
                     case Languages.Brazilian: return "Não foi possível instalar o codec de vídeo {0}.\nMensagem de erro: {1}";
                     case Languages.Japanese: return "ビデオコーデック {0} をインストールできませんでした。\nエラーメッセージ: {1}";
-                    case Languages.Arabic: return "{رسالة خطا: {1} \n فشل في تثبيت {0} ترميز الفيديو";
+                    case Languages.Arabic: return "فشل في تثبيت ترميز الفيديو {0}.\nرسالة خطا: {1}";
                     case Languages.Italian: return "L'installazione di del codec video {0} è fallita.\nMessaggio di errore: {1}";
                     case Languages.Ukrainian: return "Помилка встановлення відео-кодека {0}.\nПовідомлення про помилку: {1}";
                     case Languages.Polish: return "Błąd instalacji kodeka wideo {0}.\nKomunikat błędu: {1}";
