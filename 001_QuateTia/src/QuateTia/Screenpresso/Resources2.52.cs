@@ -161,7 +161,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Russian:
                         return "Узнать &больше";
                     case Languages.Brazilian:
-                        return "Dowiedz się &więcej";
+                        return "Saiba &mais";
                     case Languages.Japanese:
                         return "もっと詳しく";
                     case Languages.Arabic:
@@ -208,7 +208,7 @@ namespace QuateTia.Screenpresso
                     case Languages.French:
                         return "{tnum}               nombre incrémental\r\n{date}               date et heure actuelle\r\n{workspace}     nom de l'espace de travail\r\n{title}                 nom de la fenêtre capturée\r\n{user}                nom de l'utilisateur\r\n{domain}           nom de domaine de la machine\r\n{hostname}       nom de la machine";
                     case Languages.Spanish:
-                        return "{tnum}               número de secuencia\r\n{fecha}              fecha y hora actuales\r\n{espacio de trabajo} nombre del espacio de trabajo actual\r\n{título}             nombre de la ventana capturada\r\n{usuario}            nombre del usuario actual\r\n{dominio}            nombre del dominio de la máquina\r\n{hostname}           nombre de la máquina";
+                        return "{tnum}               número de secuencia\r\n{date}               fecha y hora actuales\r\n{workspace}     nombre del espacio de trabajo actual\r\n{title}                 nombre de la ventana capturada\r\n{user}                nombre del usuario actual\r\n{domain}           nombre del dominio de la máquina\r\n{hostname}           nombre de la máquina";
                     case Languages.ChineseTrad:
                         return "{tnum}               增量數\r\n{date}               當前日期和時間\r\n{workspace}     工作區名稱\r\n{title}                 擷取窗口的名稱\r\n{user}                用戶名稱\r\n{domain}           域名\r\n{hostname}       名稱";
                     case Languages.German:
@@ -233,7 +233,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Hungarian:
                         return "{tnum}               sorszám\r\n{date}               aktuális dátum és idő\r\n{workspace}     aktuális munkaterület neve\r\n{title}                 a rögzített ablak neve\r\n{user}                aktuális felhasználónév\r\n{domain}           gép domainneve\r\n{hostname}       gép neve";
                     case Languages.Dutch:
-                        return "{tnum}               volgnummer\r\n{date}               huidige datum en tijd\r\n{workspace}     naam van de huidige werkruimte\r\n{title}                 naam van het vastgelegde venster\r\n{user}                huidige gebruikersnaam\r\n{domein}           De domeinnaam van de machine\r\n{hostname}       machine's naam";
+                        return "{tnum}               volgnummer\r\n{date}               huidige datum en tijd\r\n{workspace}     naam van de huidige werkruimte\r\n{title}                 naam van het vastgelegde venster\r\n{user}                huidige gebruikersnaam\r\n{domain}           De domeinnaam van de machine\r\n{hostname}       machine's naam";
                     case Languages.Swedish:
                         return "{tnum}               sekvensnummer\r\n{date}               aktuellt datum och tid\r\n{workspace}     namnet på den aktuella arbetsytan\r\n{title}                namnet på det tagna fönstret\r\n{user}                nuvarande användarnamn\r\n{domain}           maskinens domännamn\r\n{hostname}       maskinens namn";
                     case Languages.Norwegian:
