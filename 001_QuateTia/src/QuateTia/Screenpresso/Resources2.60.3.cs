@@ -111,7 +111,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Arabic:
                         // The match is on the enum value alone, so whatever this case returns is
                         // shown to Arabic users in place of the English steps.
-                        return "تتيح لك هذه الخاصية تحويل الصور من الايفون الى مساحة العمل هذه:";
+                        return "تتيح لك هذه الخاصية تحويل الصور من الايفون الى مساحة العمل هذه:\r\n1- قم بتحميل {0} على الايفون الخاص بك من AppStore\r\n2- قم بتشغيل البرنامج على الايفون ثم امسح الرمز الموجود في الأعلى\r\n3- اختر الصور على الايفون ثم اضغط على زر 'Execute' للبدء في الرفع إلى ScreenpressoCloud\r\n4- عد إلى Screenpresso، ثم اضغط على السحابة الزرقاء الصغيرة (في الجانب الايسر من نافذة مساحة العمل) للبدء في التحميل من ScreenpressoCloud\r\n5- تظهر الصور في مساحة العمل\r\n";
                     case Languages.Italian:
                         return "Questa funzione permette di trasferire immagini da iPhone a questo spazio di lavoro:\r\n1- Scarica {0} sul tuo iPhone da AppStore\r\n2- Avvia il software sul tuo iPhone e quindi riprendi il codice qui sotto\r\n3- Selezione le immagini sul tuo iPhone quindi clicca sul bottone 'Esegui' per avviare il caricamento su ScreenpressoCloud\r\n4- Torna in Screenpresso, clicca sulla piccola nuvola blu (a sinistra della finestra dello spazio di lavoro) per iniziare il download da ScreenpressoCloud\r\n5- Le immagini appariranno nello spazio di lavoro\r\n";
                     case Languages.Polish:
