@@ -92,7 +92,7 @@ namespace QuateTia.Screenpresso
                                      lang == Languages.Portuguese ? "Copiar para {0}" :
                                      lang == Languages.Brazilian ? "Copiar para {0}" :
                                      lang == Languages.Japanese ? "{0}にコピー" :
-                                     lang == Languages.Arabic ? "{نسخ الى{0" :
+                                     lang == Languages.Arabic ? "نسخ الى {0}" :
                                      lang == Languages.Italian ? "Copia a {0}" :
                                      lang == Languages.Ukrainian ? "Копіювати до {0}" :
                                      lang == Languages.Polish ? "Kopiuj do {0}" :
@@ -187,7 +187,7 @@ namespace QuateTia.Screenpresso
                                      lang == Languages.Portuguese ? "Copiar ficheiros para {0}" :
                                      lang == Languages.Brazilian ? "Copiando arquivos para {0}" :
                                      lang == Languages.Japanese ? "{0}にファイルをコピー中" :
-                                     lang == Languages.Arabic ? "{جار نسخ الملفات الى {0" :
+                                     lang == Languages.Arabic ? "جار نسخ الملفات الى {0}" :
                                      lang == Languages.Italian ? "Copia dei files in {0}" :
                                      lang == Languages.Ukrainian ? "Копіювання файлів до {0}" :
                                      lang == Languages.Polish ? "Kopiowanie plików do {0}" :
