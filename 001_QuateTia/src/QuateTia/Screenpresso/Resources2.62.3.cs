@@ -451,7 +451,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Danish:
                         return "Hent filen fra : {0} \nUdpak til : {1}{2}{2}Klik OK når det er gjort.{2}";
                     case Languages.Hungarian:
-                        return "Kérjük, töltse le a fájlt innen: {0}\nés csomagolja ki a fájlokat ide: {1}{2}{3}Kattintson az OK gombra, ha kész.{2}";
+                        return "Kérjük, töltse le a fájlt innen: {0}\nés csomagolja ki a fájlokat ide: {1}{2}{2}Kattintson az OK gombra, ha kész.{2}";
                     case Languages.Dutch:
                         return "Download het bestand vanaf: {0}\nen pak het uit: {1}{2}{2}Klik op OK als dit is gedaan.{2}";
                     case Languages.Swedish:
