@@ -172,7 +172,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Japanese:
                         return "ディスク上の画像サイズは{0}％削減されました。";
                     case Languages.Arabic:
-                        return "{تم تخفيض حجم الصور على القرص بنسبه %{0 ";
+                        return "تم تخفيض حجم الصور على القرص بنسبه {0}% ";
                     case Languages.Italian:
                         return "La dimensione dell immagine su disco è stata ridotta del {0}%";
                     case Languages.Ukrainian:
