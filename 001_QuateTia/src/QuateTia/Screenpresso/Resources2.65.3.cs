@@ -40,9 +40,9 @@ namespace QuateTia.Screenpresso
                         return "3) Abra as 'Opções de desenvolvedor' e marque a opção 'Depuração USB'." +
                                "\r\n\r\n4) Abra o centro de notificações certifique-se que sua conexão USB está marcada como Câmera (PTP) e não como Dispositivo de Mídia (MTP)." +
                                "\r\n\r\n5) Por fim, autorize a conexão do seu computador: marque 'Sempre permitir deste computador'";
-                    case Languages.Japanese: return "1) お使いのコンピュータにあなたのアンドロイドデバイスを接続します。" +
-                            "\r\n\r\n2) お使いのデバイス上で「USBデバッグモード」を有効にします:" +
-                            "\r\n\r\n設定>ほどフォン>下にスクロールして、'ビルド番号を'7回タップ「あなたは今、開発者」まで表示されます。";
+                    case Languages.Japanese: return "3) 「開発者向けオプション」を開き、「USBデバッグ」オプションにチェックを入れます。" +
+                            "\r\n\r\n4) 通知センターを開き、USB接続がメディアデバイス(MTP)ではなくカメラ(PTP)に設定されていることを確認します。" +
+                            "\r\n\r\n5) 最後に、コンピュータの接続を許可します:「このコンピュータから常に許可する」にチェックを入れます。";
                     case Languages.Arabic: return "3)  فتح ' خيارات المطور ' والتحقق من خيارات تصحيح اخطاء 'USB"+
                             "\r\n\r\n4) افتح مركز الاعلام وتاكد من تعيين اتصال USB  ككاميرا (PTP) ، وليس كجهاز وسائط (MTP)." +
                             "\r\n\r\n5) واخيرا ، اذن الاتصال بالحاسوب: التحقق من ' السماح دائما من هذا الحاسوب'";
