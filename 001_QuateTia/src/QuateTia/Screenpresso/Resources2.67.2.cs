@@ -115,7 +115,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Japanese:
                         return "{0}にコピー";
                     case Languages.Arabic:
-                        return "{نسخ الى{0";
+                        return "نسخ الى {0}";
                     case Languages.Italian:
                         return "Copia a {0}";
 
@@ -355,7 +355,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Japanese:
                         return "{0}にファイルをコピー中";
                     case Languages.Arabic:
-                        return "{جار نسخ الملفات الى {0";
+                        return "جار نسخ الملفات الى {0}";
                     case Languages.Italian:
                         return "Copia dei files in {0}";
 
