@@ -112,7 +112,7 @@ namespace QuateTia.Screenpresso
                 else if (lang == Languages.Portuguese) return "Tamanho das imagens no disco foram reduzidas em {0}%.";
                 else if (lang == Languages.Brazilian) return "O tamanho das imagens no disco foram reduzidas em {0}%.";
                 else if (lang == Languages.Japanese) return "ディスク上の画像サイズは{0}％削減されました。";
-                else if (lang == Languages.Arabic) return "{تم تخفيض حجم الصور على القرص بنسبه %{0 ";
+                else if (lang == Languages.Arabic) return "تم تخفيض حجم الصور على القرص بنسبه {0}%";
                 else if (lang == Languages.Italian) return "La dimensione dell immagine su disco è stata ridotta del {0}%";
                 else if (lang == Languages.Ukrainian) return "Розмір зображень на диску було зменшено на {0}%.";
                 else if (lang == Languages.Polish) return "Rozmiary plików na dysku zostały zmniejszone o {0}%.";
