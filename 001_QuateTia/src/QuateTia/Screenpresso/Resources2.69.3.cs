@@ -547,7 +547,7 @@ namespace QuateTia.Screenpresso
 					case Languages.Ukrainian:
 						return "Об’єднати відео";
 					case Languages.Polish:
-						return "Podziel pliki wideo";
+						return "Połącz pliki wideo";
 					case Languages.Vietnamese:
 						return "Ghép video";
 					case Languages.Korean:
