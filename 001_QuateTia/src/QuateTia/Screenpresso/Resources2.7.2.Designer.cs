@@ -189,7 +189,7 @@ To generate a new script easily, simply click on the button below.";
                        (lang == Languages.Russian) ? "Команда {0} также может разработать пользовательские сценарии (скомпилированные DLL) в профессиональных целях.{1}Пожалуйста, свяжитесь с нами по электронной почте: {2}" :
                        (lang == Languages.Portuguese) ? "A equipa do {0} pode também desenvolver scripts à medida (DLLs compiladas) para contextos profissionais.{1}Por favor, contacte-nos pelo e-mail: {2}" :
                        (lang == Languages.Brazilian) ? "A equipe do {0} pode também desenvolver scripts sob medida (DLLs compiladas) para contextos profissionais.{1}Por favor, contate-nos pelo e-mail: {2}" :
-                       (lang == Languages.Arabic) ? "{لاغراض مهنية {1} يرجى الاتصال بنا عن طريق البريد الالكتروني: {2} (compiled DLLs) {0} يمكن للفريق ايضا تطوير البرامج النصية المخصصة " :
+                       (lang == Languages.Arabic) ? "يمكن لفريق {0} ايضا تطوير البرامج النصية المخصصة (compiled DLLs) لاغراض مهنية.{1}يرجى الاتصال بنا عن طريق البريد الالكتروني: {2}" :
                        (lang == Languages.Italian) ? "Il team di {0} sviluppa anche scripts personalizzati (DLL compilate) per scopi professionali. {1}Per favore contattaci via e-mail: {2}" :
                        (lang == Languages.Spanish) ? "El equipo de {0} puede desarrollar tambien scripts personalizados (DLLs compiladas) para propósitos profesionales.{1}Por favor contacte con nosotros por e-mail: {2}" :
                        (lang == Languages.Chinese) ? "{0}组还能开发专业的自定义脚本(DLLS编绎).请通过e-mail联系我们: {2}" :
