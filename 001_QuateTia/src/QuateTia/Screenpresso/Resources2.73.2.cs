@@ -189,11 +189,11 @@ namespace QuateTia.Screenpresso
 {hostname}       nom de la machine";
                     case Languages.Spanish:
                         return @"{tnum}               número de secuencia
-{fecha}              fecha y hora actuales
-{espacio de trabajo} nombre del espacio de trabajo actual
-{título}             nombre de la ventana capturada
-{usuario}            nombre del usuario actual
-{dominio}            nombre del dominio de la máquina
+{date}               fecha y hora actuales
+{workspace}          nombre del espacio de trabajo actual
+{title}              nombre de la ventana capturada
+{user}               nombre del usuario actual
+{domain}             nombre del dominio de la máquina
 {hostname}           nombre de la máquina";
                     case Languages.ChineseTrad:
                         return @"{tnum}               增量數
@@ -273,7 +273,7 @@ namespace QuateTia.Screenpresso
 {workspace}     naam van de huidige werkruimte
 {title}                 naam van het vastgelegde venster
 {user}                huidige gebruikersnaam
-{domein}           De domeinnaam van de machine
+{domain}           De domeinnaam van de machine
 {hostname}       machine's naam";
                     case Languages.Swedish:
                         return @"{tnum}               sekvensnummer
