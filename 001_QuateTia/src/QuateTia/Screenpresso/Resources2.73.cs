@@ -564,7 +564,7 @@ namespace QuateTia.Screenpresso
 					case Languages.Norwegian:
 						return "Slå sammen videoer";
 					case Languages.Polish:
-						return "Podziel pliki wideo";
+						return "Połącz pliki wideo";
 					case Languages.Brazilian:
 						return "Juntar vídeos";
 					case Languages.Russian:
