@@ -138,7 +138,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Russian:
                         return "Узнать &больше";
                     case Languages.Brazilian:
-                        return "Dowiedz się &więcej";
+                        return "Saiba &mais";
                     case Languages.Japanese:
                         return "もっと詳しく";
                     case Languages.Arabic:
