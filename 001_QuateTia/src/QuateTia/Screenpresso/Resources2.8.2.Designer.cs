@@ -5,7 +5,7 @@ namespace QuateTia.Screenpresso {
             get {
                 switch (lang) {
                     case Languages.Arabic:
-                        return "تسمح هذه الخدمة باستقبال الوسائط من الهاتف. ينبغي تحميل تطبيق الايفون من متجر ابل.\\r\\n\\r\\nهذه الخدمة مجانية ولكن قد تطبق مصاريف اضافية وفقا لمزود خدمتك. من المهم ايضا ملاحظة استخدام طبقة غير امنة للنقل.\\r\\n\\r\\ا قمت بضغط ’اوافق’ في الاعلى فانت بهذا تؤكد عدم تصنيف تاريخك";
+                        return "تسمح هذه الخدمة باستقبال الوسائط من الهاتف. ينبغي تحميل تطبيق الايفون من متجر ابل.\r\n\r\nهذه الخدمة مجانية ولكن قد تطبق مصاريف اضافية وفقا لمزود خدمتك. من المهم ايضا ملاحظة استخدام طبقة غير امنة للنقل.\r\n\r\nإذا قمت بضغط ’اوافق’ في الاعلى فانت بهذا تؤكد عدم تصنيف بياناتك.";
                     case Languages.ChineseTrad:
                         return "此項服務允許接收手機媒體. iPhone 軟件必須從應用商店裏下載安裝.\r\n\r\n此為免費服務，不過你的供應商可能會額外收費.還要務必註意有沒有使用未加密傳送層.\r\n\r\n如果你點擊以上'我接受'按鈕,代表你明白你的資料將不保密.";
                     case Languages.Chinese:
@@ -35,7 +35,7 @@ namespace QuateTia.Screenpresso {
                     case Languages.Ukrainian:
                         return "Цей сервіс дозволяє отримувати медіа з мобільного телефону. Програму для iPhone треба встановити з AppStore.\r\n\r\nЦя послуга безкоштовна, проте додаткові витрати можуть виникнути через Вашого провайдера. Також варто зазначити, що використовується незахищений транспорт.\r\n\r\nЯкщо Ви натиснете кнопку „Я згоден“, то підтверджуєте, що Ваші дані не є секретними.";
                     case Languages.Polish:
-                        return "Ten serwis pozwala na otrzymywanie mediów z telefonu. Oprgramowanie do iPhona musi zostać zainstalowane z AppStore.\r\n\r\nTen serwis jest darmowy lecz dodatkowe koszty mogą być nalicozne przez twojego operatora. Ważne jest też zauważenie";
+                        return "Ten serwis pozwala na otrzymywanie mediów z telefonu. Oprgramowanie do iPhona musi zostać zainstalowane z AppStore.\r\n\r\nTen serwis jest darmowy lecz dodatkowe koszty mogą być nalicozne przez twojego operatora. Ważne jest też zauważenie, że używana jest niezabezpieczona warstwa transportowa.\r\n\r\nJeśli klikniesz przycisk 'Zgadzam się' powyżej, potwierdzasz, że twoje dane nie są poufne.";
                     case Languages.Danish:
                         return "Denne tjeneste muliggør modtagelse af medier fra en mobil. iPhone software skal installeres fra AppStore .\r\n\r\nTjenesten er gratis, men ekstra omkostninger kan forekomme i henhold til din udbyder. Bemærk også, at der bruges usikker transport.\r\n\r\nHvis du accepterer, vedgår du at dine data er uklassificerede.";
                     case Languages.Hungarian:
