@@ -199,7 +199,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Japanese:
                         return "{0}は最小化で実行されています";
                     case Languages.Arabic:
-                        return "{قيد التشغيل مصغرا{0";
+                        return "{0} قيد التشغيل مصغرا";
                     case Languages.Italian:
                         return "{0} è in esecuzione minimizzata";
                     case Languages.Ukrainian:
