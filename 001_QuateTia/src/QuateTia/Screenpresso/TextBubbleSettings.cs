@@ -46,7 +46,6 @@ namespace QuateTia.Screenpresso
 			}
 		}
 
-		[DefaultValue(typeof(TextAlignmentType), "Center")]
 		public TextAlignmentType TextAlignment { get; set; }
 
 		[DefaultValue(typeof(TextDisplayType), "Bubble2")]
