@@ -44,7 +44,6 @@ namespace QuateTia.Screenpresso
 			}
 		}
 
-		[DefaultValue(typeof(TextAlignmentType), "Left")]
 		public TextAlignmentType TextAlignment { get; set; }
 
 		public override int CompareTo(object obj)
