@@ -56,7 +56,8 @@ namespace QuateTia.Screenpresso
                 }
                 // The window handle exists only from this point on, so the native style and
                 // position calls have to run here and not in the constructor.
-                NativeMethods.SetWindowLong(((HwndSource)PresentationSource.FromVisual(this)).Handle, -20, 128);
+                IntPtr handle = ((HwndSource)PresentationSource.FromVisual(this)).Handle;
+                NativeMethods.SetWindowLong(handle, -20, NativeMethods.GetWindowLong(handle, -20) | 128);
                 Int32Rect totalVirtualScreen = GeometryExtensions.ToInt32Rect(ScreenInfo.UnionBounds);
                 // Stretches the window over the union of all screens through the native handle, on
                 // top of the Left/Top/Width/Height already set in the constructor.
@@ -376,7 +377,7 @@ namespace QuateTia.Screenpresso
             // so only the right and bottom edges snap to preset sizes.
             foreach (VideoSizePreset preset in vm.Presets.Where(p => !p.IsSpecial))
             {
-                xRight.Add(this.vm.Rect.X + preset.Width);
+                xRight.Add(rect.X + preset.Width);
                 yBottom.Add(rect.Y + preset.Height);
             }
 
