@@ -68,9 +68,9 @@ namespace QuateTia.Screenpresso
 				const int WS_EX_TOOLWINDOW = 0x80;
 				var wih = new System.Windows.Interop.WindowInteropHelper(this);
 				IntPtr windowHandle = wih.Handle;
-				// The extended style is replaced as a whole by WS_EX_TOOLWINDOW, which keeps the
-				// window out of the Alt+Tab list.
-				NativeMethods.SetWindowLong(windowHandle, GWL_EXSTYLE, WS_EX_TOOLWINDOW);
+				// WS_EX_TOOLWINDOW is added to the extended style, which keeps the window out of
+				// the Alt+Tab list.
+				NativeMethods.SetWindowLong(windowHandle, GWL_EXSTYLE, NativeMethods.GetWindowLong(windowHandle, GWL_EXSTYLE) | WS_EX_TOOLWINDOW);
 				// Position and size are applied again in physical pixels, because the DIP-based
 				// Left and Width may not line up with the monitors. A null insert-after handle
 				// with no flags also brings the window to the top of the Z-order.
@@ -376,7 +376,7 @@ namespace QuateTia.Screenpresso
 			// Add predefined rect sizes.
 			foreach( VideoSizePreset preset in vm.Presets.Where( p => !p.IsSpecial ) )
 			{
-				wLefts.Add( vm.Rect.X + preset.Width );
+				wLefts.Add( rect.X + preset.Width );
 				wCTops.Add( rect.Y + preset.Height );
 			}
 
