@@ -103,18 +103,23 @@ namespace QuateTia.Screenpresso
                 || mediaType.formatPtr == IntPtr.Zero
                 || mediaType.formatSize < Marshal.SizeOf(typeof(VideoInfoHeader))) throw new ArgumentException("Webcam mirroring requires RGB32 or NV12 video.", "mediaType");
             VideoInfoHeader format = (VideoInfoHeader)Marshal.PtrToStructure(mediaType.formatPtr, typeof(VideoInfoHeader));
-            this.nv12 = nv12;
             // For RGB, a positive biHeight means rows are stored bottom-up. Stride assumes packed
             // rows: width × 4 bytes for RGB32, or width bytes for the NV12 luma plane.
-            bottomUp = !nv12 && format.BmiHeader.Height > 0;
-            stride = checked(format.BmiHeader.Width * (nv12 ? 1 : 4));
-            height = Math.Abs(format.BmiHeader.Height);
-            left = format.SrcRect.left;
+            bool bottomUp = !nv12 && format.BmiHeader.Height > 0;
+            int stride = checked(format.BmiHeader.Width * (nv12 ? 1 : 4));
+            int height = Math.Abs(format.BmiHeader.Height);
+            int left = format.SrcRect.left;
             // An empty or inverted source rectangle falls back to the full frame width.
-            width = format.SrcRect.right > left ? format.SrcRect.right - left : format.BmiHeader.Width;
+            int width = format.SrcRect.right > left ? format.SrcRect.right - left : format.BmiHeader.Width;
             if (stride <= 0 || height == 0 || left < 0 || width <= 0 || left + (long)width > format.BmiHeader.Width
                 || format.BmiHeader.BitCount != (nv12 ? 12 : 32))
                 throw new ArgumentException("Invalid webcam frame dimensions.", "mediaType");
+            this.nv12 = nv12;
+            this.bottomUp = bottomUp;
+            this.stride = stride;
+            this.height = height;
+            this.left = left;
+            this.width = width;
         }
 
         /// <summary>
@@ -206,8 +211,8 @@ namespace SettingsForms
             return new RectangleF((size.Width - visibleHeight) / 2f, 0f, visibleHeight, size.Height);
         }
         /// <summary>
-        /// Rounds visible outward to whole pixels and centres it by default. The Top alignments,
-        /// BottomLeft and BottomRight move it to an edge. Each margin is capped at half the spare
+        /// Rounds visible outward to whole pixels and centres it by default. Every other alignment
+        /// moves it to the edges it names. Each margin is capped at half the spare
         /// room, or zero when visible is larger than area.
         /// </summary>
         internal static Point Position(Rectangle area, RectangleF visible, ContentAlignment alignment, int margin)
@@ -218,13 +223,13 @@ namespace SettingsForms
             int left = area.Left + (area.Width - bounds.Width) / 2, top = area.Top + (area.Height - bounds.Height) / 2;
             switch (alignment)
             {
-                case ContentAlignment.TopLeft: case ContentAlignment.BottomLeft: left = area.Left + horizontalMargin; break;
-                case ContentAlignment.TopRight: case ContentAlignment.BottomRight: left = area.Right - bounds.Width - horizontalMargin; break;
+                case ContentAlignment.TopLeft: case ContentAlignment.MiddleLeft: case ContentAlignment.BottomLeft: left = area.Left + horizontalMargin; break;
+                case ContentAlignment.TopRight: case ContentAlignment.MiddleRight: case ContentAlignment.BottomRight: left = area.Right - bounds.Width - horizontalMargin; break;
             }
             switch (alignment)
             {
                 case ContentAlignment.TopLeft: case ContentAlignment.TopCenter: case ContentAlignment.TopRight: top = area.Top + verticalMargin; break;
-                case ContentAlignment.BottomLeft: case ContentAlignment.BottomRight: top = area.Bottom - bounds.Height - verticalMargin; break;
+                case ContentAlignment.BottomLeft: case ContentAlignment.BottomCenter: case ContentAlignment.BottomRight: top = area.Bottom - bounds.Height - verticalMargin; break;
             }
             // This is the surface origin that puts the visible part at left, top. Example: area
             // 1920×1080 at the origin, visible (75, 0, 250, 300), TopLeft and margin 10 give (−65,
