@@ -242,7 +242,7 @@ public partial class WebcamWindow {
 					videoInfoHeader.BmiHeader.Width = bestSupportedQuality.Value.Width;
 					videoInfoHeader.BmiHeader.Height = bestSupportedQuality.Value.Height;
 					videoInfoHeader.BmiHeader.BitCount = bestSupportedQuality.Value.BitCount;
-					videoInfoHeader.AvgTimePerFrame = 10000000 / bestSupportedQuality.Value.Fps;
+					videoInfoHeader.AvgTimePerFrame = bestSupportedQuality.Value.Fps;
 					Marshal.StructureToPtr(videoInfoHeader, mt.formatPtr, false);
 					DsError.ThrowExceptionForHR(videoStreamConfig.SetFormat(mt));
 				} finally {
