@@ -13,7 +13,9 @@ namespace QuateTia.Screenpresso
         public ZoomFormWpf(System.Drawing.Bitmap bitmap)
         {
             //用WPF的image缩放冲印图片
-            BitmapSource source = Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+            IntPtr hBitmap = bitmap.GetHbitmap();
+            BitmapSource source = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+            QuateTia.RalreTro.NativeMethods.DeleteObject(hBitmap);
             System.Windows.Controls.Image img = new System.Windows.Controls.Image()
             {
                 Source = source,
