@@ -77,11 +77,11 @@ namespace QuateTia.Screenpresso
                 //  Make window Transparent for clicks from behind
                 //====================================================
                 var hwndSource = (HwndSource)PresentationSource.FromVisual(this);
-                // Replaces the extended style with just these two flags: WS_EX_TRANSPARENT lets
+                // Adds these two flags to the existing extended style: WS_EX_TRANSPARENT lets
                 // mouse input fall through to the windows beneath, and WS_EX_TOOLWINDOW keeps the
                 // overlay out of the taskbar and Alt+Tab.
                 NativeMethods.SetWindowLong(hwndSource.Handle, GWL_EXSTYLE,
-                    WS_EX_TRANSPARENT | WS_EX_TOOLWINDOW);
+                    NativeMethods.GetWindowLong(hwndSource.Handle, GWL_EXSTYLE) | WS_EX_TRANSPARENT | WS_EX_TOOLWINDOW);
 
                 //====================================================
                 //  Coherence for WPF bounds with Win32 method
