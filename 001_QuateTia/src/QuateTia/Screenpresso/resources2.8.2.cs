@@ -126,7 +126,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Portuguese: return "{0} está minimizado.";
                     case Languages.Brazilian: return "O {0} está sendo executado minimizado.";
                     case Languages.Japanese: return "{0}は最小化で実行されています";
-                    case Languages.Arabic: return "{قيد التشغيل مصغرا{0";
+                    case Languages.Arabic: return "{0} قيد التشغيل مصغرا";
                     case Languages.Italian: return "{0} è in esecuzione minimizzata";
                     case Languages.Ukrainian: return "{0} запущено мінімізованим.";
                     case Languages.Polish: return "{0} działa w zasobniku";
