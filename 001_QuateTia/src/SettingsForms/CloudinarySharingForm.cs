@@ -44,15 +44,15 @@ namespace SettingsForms
             sharingUc.ApplyAccount(this.account);
 
             // With SharingAutoClose the folder tree is never loaded and the control never gets the
-            // helper. A send is requested at once, and the destination is the saved folder that
-            // ApplyAccount put in the label above.
+            // helper. A send is requested as soon as the form is shown, and the destination is the
+            // saved folder that ApplyAccount put in the label above.
             if (!App.Instance.Settings.SharingAutoClose)
             {
                 sharingUc.Init(filesPaths, helper);
             }
             else
             {
-                btnSend.PerformClick();
+                Shown += (s, ev) => btnSend.PerformClick();
             }
         }
 
