@@ -295,7 +295,7 @@ namespace SettingsForms
         {
             // limit is the widest allowed border in blocks, at most a quarter of the frame. The
             // scan looks up to 3 columns past it to reject borders that run wider.
-            int limit = Math.Min(_blocksWidth / 4, maxWidth >> Shift), scanWidth = Math.Min(_blocksWidth / 4, limit + 3);
+            int limit = Math.Min(_blocksWidth / 4, maxWidth >> Shift), scanWidth = Math.Min(_blocksWidth, limit + 3);
             bool[] rowIsFixed = new bool[_blocksHeight];
             int openRows = 0;
             for (int y = 0; y < _blocksHeight; y++)
