@@ -250,7 +250,7 @@ namespace SettingsForms
 			do
 			{
 				Logger.Info("ScanDirectory", 1, "call", ++num);
-				listRequest.Fields = "files(id,name)";
+				listRequest.Fields = "nextPageToken,files(id,name)";
 				FileList fileList = listRequest.Execute();
 				foreach (File file in fileList.Files)
 				{
@@ -291,7 +291,7 @@ namespace SettingsForms
 				// The same request is reused, now listing the non-folder files inside the folder
 				// that was found.
 				listRequest.Q = string.Format("mimeType != 'application/vnd.google-apps.folder' and '{0}' in parents and not trashed", file.Id);
-				listRequest.Fields = "files(id,name)";
+				listRequest.Fields = "nextPageToken,files(id,name)";
 				fileList = listRequest.Execute();
 				if (fileList == null || fileList.Files == null || fileList.Files.Count == 0)
 				{
@@ -299,8 +299,8 @@ namespace SettingsForms
 				}
 				foreach (File file2 in fileList.Files)
 				{
-					// Keys are lower-cased, so two names differing only in case make Add throw.
-					dictionary.Add(file2.Name.ToLower(), file2.Id);
+					// Keys are lower-cased, so two names differing only in case share one entry.
+					dictionary[file2.Name.ToLower()] = file2.Id;
 				}
 				listRequest.PageToken = fileList.NextPageToken;
 			}
@@ -335,8 +335,10 @@ namespace SettingsForms
 				}
 				listRequest.Q = "'" + folderId + "' in parents";
 				listRequest.Fields = "*";
+				do
 				{
-					foreach (File file in listRequest.Execute().Files)
+					FileList fileList = listRequest.Execute();
+					foreach (File file in fileList.Files)
 					{
 						driveDelta.Entries.Add(new DriveDeltaEntry
 						{
@@ -349,8 +351,10 @@ namespace SettingsForms
 							ModificationDateRaw = file.ModifiedTimeRaw
 						});
 					}
-					return driveDelta;
+					listRequest.PageToken = fileList.NextPageToken;
 				}
+				while (!string.IsNullOrEmpty(listRequest.PageToken));
+				return driveDelta;
 			}
 			DriveDelta driveDelta2 = new DriveDelta
 			{
@@ -398,7 +402,11 @@ namespace SettingsForms
 			global::Google.Apis.Drive.v3.FilesResource.GetRequest getRequest = driveService.Files.Get(fileId);
 			using MemoryStream memoryStream = new MemoryStream();
 			// The whole file is buffered in memory.
-			getRequest.Download(memoryStream);
+			global::Google.Apis.Download.IDownloadProgress downloadProgress = getRequest.DownloadWithStatus(memoryStream);
+			if (downloadProgress.Exception != null)
+			{
+				throw downloadProgress.Exception;
+			}
 			return memoryStream.ToArray();
 		}
 
@@ -493,6 +501,7 @@ namespace SettingsForms
 							// The lookup does not exclude trashed files, so a matching file in the
 							// trash is restored while being overwritten.
 							file2.Trashed = false;
+							file2.Parents = null;
 							global::Google.Apis.Drive.v3.FilesResource.UpdateMediaUpload updateMediaUpload = files.Update(file2, file.Id, fileStream, file.MimeType);
 							updateMediaUpload.Fields = "id,webViewLink";
 							resumableUpload = updateMediaUpload;
@@ -578,6 +587,7 @@ namespace SettingsForms
 			{
 				// Unlike the batch upload, the MIME type here comes from the local name, not from
 				// the existing file.
+				file.Parents = null;
 				global::Google.Apis.Drive.v3.FilesResource.UpdateMediaUpload updateMediaUpload = driveService.Files.Update(file, fileId, fileStream, text);
 				updateMediaUpload.Fields = "id,webViewLink";
 				resumableUpload = updateMediaUpload;
