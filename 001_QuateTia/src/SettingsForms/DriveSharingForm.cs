@@ -66,7 +66,7 @@ namespace SettingsForms
             }
             else
             {
-                btnSend.PerformClick();
+                Shown += (sender, e) => btnSend.PerformClick();
             }
         }
 
