@@ -252,15 +252,16 @@ namespace SettingsForms
                     if (e.Exception != null)
                     {
                         log.Exception("ListFolder", e.Exception);
+                        this.pendingFolderPath = null;
                         if (clickedNode == null)
                         {
                             node = treeViewFolder.Nodes.Add(e.Exception.Message);
-                            node.Tag = true;
+                            node.Tag = null;
                         }
                         else
                         {
                             node = clickedNode.Nodes.Add(e.Exception.Message);
-                            node.Tag = true;
+                            node.Tag = null;
                             clickedNode.Expand();
                         }
                     }
@@ -288,6 +289,7 @@ namespace SettingsForms
                         {
                             if (clickedNode.Nodes.Count == 0)
                             {
+                                this.pendingFolderPath = null;
                                 this.SelectNode(clickedNode);
                             }
                             else
@@ -315,6 +317,7 @@ namespace SettingsForms
                                 }
                                 if (node == null)
                                 {
+                                    this.pendingFolderPath = null;
                                     this.SelectNode(clickedNode);
                                 }
                                 else
