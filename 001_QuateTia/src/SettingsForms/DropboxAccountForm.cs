@@ -203,8 +203,8 @@ namespace SettingsForms
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                // If either call throws, no control changes and accountEmail keeps its old value;
-                // the error goes to a message box instead of the error provider.
+                // If either call throws, only the pin button is made visible and accountEmail keeps
+                // its old value; the error goes to a message box instead of the error provider.
                 var account = dropboxLoader.GetAccount();
                 var shortcutQuota = dropboxLoader.ihf();
                 accountEmail = account.EMail;
@@ -228,6 +228,7 @@ namespace SettingsForms
             catch (Exception ex)
             {
                 logger.Error(nameof(FillFromAccount), 1, "error", ex.GetType().Name, "message", ex.Message);
+                btnPinCode.Visible = true;
                 XMessageBox.ShowError(this, ex.Message, nameof(DropboxAccountForm) + '.' + nameof(FillFromAccount));
             }
             finally
