@@ -35,7 +35,7 @@ sharingUc.Init(filesPaths,dropboxClient);
 }
 else
 {
-btnSend.PerformClick();
+Shown+=(s,e)=>btnSend.PerformClick();
 }
 }
 
