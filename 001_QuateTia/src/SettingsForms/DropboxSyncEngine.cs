@@ -78,7 +78,16 @@ namespace SettingsForms
 				if (processedPaths.Count > 0)
 				{
 					entries = GetDelta(ref cursor);
+					if (CancellationPending || cursor == null)
+					{
+						return;
+					}
+
 					ApplyDelta(entries);
+					if (CancellationPending)
+					{
+						return;
+					}
 				}
 
 				Commit(cursor);
