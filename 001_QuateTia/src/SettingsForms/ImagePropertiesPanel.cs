@@ -308,8 +308,8 @@ namespace SettingsForms
 				return;
 			}
 
-			// Editing ends only when the title box is shown, and then both boxes are hidden.
-			if (!lblTitle.TextBox.Visible)
+			// Editing ends when either box is shown, and then both boxes are hidden.
+			if (!HasActiveTextBox ())
 			{
 				return;
 			}
