@@ -50,7 +50,7 @@ namespace SettingsForms
         /// </summary>
         public string AlbumId
         {
-            get { return (string)lblAlbumTitle.Tag; }
+            get { return lblAlbumTitle.Tag as string; }
         }
 
         #endregion
