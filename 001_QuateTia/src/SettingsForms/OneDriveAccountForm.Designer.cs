@@ -61,6 +61,7 @@ namespace SettingsForms
             this.btnOK.Size = new System.Drawing.Size(125, 38);
             this.btnOK.TabIndex = 13;
             this.btnOK.Text = "OK";
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.UseVisualStyleBackColor = true;
             // 
             // btnCancel
