@@ -47,7 +47,7 @@ namespace SettingsForms
                 return;
             }
 
-            btnSend.PerformClick();
+            Shown += (s, e) => btnSend.PerformClick();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
