@@ -68,8 +68,11 @@ namespace SettingsForms
 				if (_doneWithFile.Count > 0)
 				{
 					Thread.Sleep(2000);
+					string previousCursor = cursor;
 					changes = GetDelta(ref cursor);
+					if (cursor == null) cursor = previousCursor;
 					CleanupLocalChanges(changes);
+					if (CancellationPending) return;
 				}
 
 				Commit(cursor : cursor);
@@ -171,7 +174,7 @@ namespace SettingsForms
 			if (entries.Count == 0) return;
 
 			// Deletions run first and mark their paths done, so a path recycled here is not
-			// downloaded again in the same run.
+			// downloaded again in the same run, unless the same delta holds a live file there.
 			HandleRemoteDeletions(entries);
 
 			if (CancellationPending) return;
@@ -184,6 +187,7 @@ namespace SettingsForms
 		{
 			// Keys in _doneWithFile are lower-cased remote paths, so every check against them
 			// ignores case.
+			var livePaths = new HashSet<string>(entries.Where(e => e.Deleted == null && e.Path != null).Select(e => e.Path.ToLower()));
 			entries = entries.Where(e => e.Deleted != null && !_doneWithFile.ContainsKey(e.Path.ToLower())).ToList();
 
 			foreach (OneDriveClient.OneDriveItem entry in entries)
@@ -197,7 +201,8 @@ namespace SettingsForms
 				if (File.Exists(localFilePath))
 					FileHelper.Recycle(localFilePath);
 
-				_doneWithFile.Add(entry.Path.ToLower(), null);
+				if (!livePaths.Contains(entry.Path.ToLower()))
+					_doneWithFile.Add(entry.Path.ToLower(), null);
 				_files.Remove(relativeFilePath);
 			}
 		}
@@ -369,6 +374,7 @@ namespace SettingsForms
 				{
 					case MediaType.Image:
 						string imagePath = ImageFile.GetLocal(filePath, false);
+						if (imagePath == null) break;
 						imagePath = GetLocalRelativePath(imagePath);
 						imagePath = GetRemoteFilePath(imagePath);
 						filesToDelete.Add(imagePath);
