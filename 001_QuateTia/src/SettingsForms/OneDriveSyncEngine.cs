@@ -147,11 +147,15 @@ namespace SettingsForms
 
                     // get changes again
                     entries = GetDelta(ref cursor);
+                    if (CancellationPending || cursor == null)
+                        return;
                     // Any delete, download or upload in this run leaves entries in deletedFiles,
                     // so the remote side is read again. Changes the run made itself are already in
                     // deletedFiles and are filtered out, and the cursor moves past them before
                     // Commit stores it.
                     SyncDownDeletes(entries);
+                    if (CancellationPending)
+                        return;
                 }
 
                 // store state
@@ -322,6 +326,7 @@ namespace SettingsForms
         void SyncRemoteDeletedFiles(List<OneDriveClient.OneDriveItem> entries)
         {
             // Only delete entries whose path has not already been handled in this run are applied.
+            var livePaths = new HashSet<string>(entries.Where(e => e.Deleted == null && e.Path != null).Select(e => e.Path.ToLower()));
             entries = entries
                 .Where(e => e.Deleted != null && !deletedFiles.ContainsKey(e.Path.ToLower()))
                 .ToList();
@@ -339,8 +344,9 @@ namespace SettingsForms
                     FileUtilities.SafeDelete(fullPath);
 
                 // Recording the path stops the second delta pass from applying the same delete
-                // again.
-                deletedFiles.Add(entry.Path.ToLower(), null);
+                // again. A live file of the same delta at that path is left to be downloaded.
+                if (!livePaths.Contains(entry.Path.ToLower()))
+                    deletedFiles.Add(entry.Path.ToLower(), null);
 
                 // remove from files
                 files.Remove(localPath);
