@@ -189,6 +189,7 @@ namespace SettingsForms
                         // A folder with no subfolders ends the walk on itself.
                         if (current.Nodes.Count == 0)
                         {
+                            pathToSelect = null;
                             SelectNode(current);
                         }
                         else
@@ -219,12 +220,14 @@ namespace SettingsForms
                             // selected instead.
                             if (node == null)
                             {
+                                pathToSelect = null;
                                 SelectNode(current);
                             }
                             else
                             {
-                                if (string.IsNullOrEmpty(pathToSelect))
+                                if (string.IsNullOrEmpty(pathToSelect) || node.Nodes.Count == 0)
                                 {
+                                    pathToSelect = null;
                                     SelectNode(node);
                                 }
                                 else
