@@ -125,7 +125,7 @@ namespace SettingsForms
                             continue;
                         }
 
-                        this.cbScreenShotFileFormat.Items.Add(strFormatExt);
+                        int itemIndex = this.cbScreenShotFileFormat.Items.Add(strFormatExt);
                         // The stored default extension includes a leading dot and is compared
                         // ignoring case, so ".PNG" or ".png" both match the entry "png".
                         if (!string.IsNullOrEmpty(CustomSettings.ScreenshotDefaultExt) &&
@@ -139,7 +139,7 @@ namespace SettingsForms
                             // assignment is discarded so the remaining formats are still added.
                             try
                             {
-                                this.cbScreenShotFileFormat.SelectedIndex = i;
+                                this.cbScreenShotFileFormat.SelectedIndex = itemIndex;
                             }
                             catch
                             {
