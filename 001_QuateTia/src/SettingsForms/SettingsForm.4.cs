@@ -356,10 +356,10 @@ namespace SettingsForms
                 // The wait cursor is set for the removal and the list rebuild, then set back to
                 // the default when they finish.
                 Cursor.Current = Cursors.WaitCursor;
-                int index = lvSharing.SelectedIndices[0];
+                int index = (int)lvSharing.Items[lvSharing.SelectedIndices[0]].Tag;
                 if (0 <= index && index < CustomSettings.SharingAccounts.Count)
                 {
-                    CustomSettings.SharingAccounts.RemoveAt(index + 1);
+                    CustomSettings.SharingAccounts.RemoveAt(index);
                     UpdateSharingList();
                 }
                 Cursor.Current = Cursors.Default;
@@ -406,11 +406,11 @@ namespace SettingsForms
             {
                 if (lvSharing.SelectedIndices.Count > 0)
                 {
-                    int index = lvSharing.SelectedIndices[0];
+                    int index = (int)lvSharing.Items[lvSharing.SelectedIndices[0]].Tag;
                     var sa = CustomSettings.SharingAccounts;
                     if (0 <= index && index < sa.Count)
                     {
-                        sa[index + 1].ModifyAccount(this);
+                        sa[index].ModifyAccount(this);
                         UpdateSharingList();
                     }
                 }
@@ -469,7 +469,7 @@ namespace SettingsForms
                     {
                         // The sharing type's numeric value is used as the image index, so the list
                         // view's image list must be ordered by that enum.
-                        lvSharing.Items.Add(account.MenuText, (int)account.SharingType);
+                        lvSharing.Items.Add(account.MenuText, (int)account.SharingType).Tag = i;
                     }
                 }
             }
