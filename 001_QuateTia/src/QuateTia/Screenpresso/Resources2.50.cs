@@ -29,11 +29,11 @@ namespace QuateTia.Screenpresso
                     case Languages.Spanish:
                         return "Decodificar un código QR";
                     case Languages.Chinese:
-                        return "不能解码QR代码。";
+                        return "解码QR代码";
                     // Traditional Chinese is its own enum member with its own strings, separate
                     // from the Simplified Chinese case above. Editing one never updates the other.
                     case Languages.ChineseTrad:
-                        return "不能解碼QR代碼";
+                        return "解碼QR代碼";
                     case Languages.German:
                         return "QR-Code dekodieren";
                     case Languages.Turkish:
@@ -400,7 +400,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Italian:
                         return "{0} usa Google Traduttore per tradurre testo.\r\nAccertati che il contenuto non sia confidenziale e che il dispositivo sia connesso a Internet.";
                     case Languages.Ukrainian:
-                        return "{0} використовує Google Translate для перекладу Вашого тексту.\r\nБудь-ласка, переконайтесь, що вміст не конфіденційний і що Ваш пристрій не під’єднаний до Інтернету.";
+                        return "{0} використовує Google Translate для перекладу Вашого тексту.\r\nБудь-ласка, переконайтесь, що вміст не конфіденційний і що Ваш пристрій під’єднаний до Інтернету.";
                     case Languages.Polish:
                         return "{0} korzysta z Google Translate, aby przetłumaczyć twój tekst.\r\nProsimy upewnić się, że treść nie jest poufna oraz że twoje urządzenie jest połączone z internetem.";
                     case Languages.Danish:
@@ -542,7 +542,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Japanese:
                         return "Snagit®は{0}を妨害する可能性があります。\r\nそのため、続行する前に終了することをおすすめします。\n\nSnagItのは、米国および/またはその他の国におけるのTechSmith Corporationの登録商標です。";
                     case Languages.Arabic:
-                        return "في الولايات المتحدة و/ او بلدان اخرى.TechSmith سجّل علامة تجارية من شركة Snagit \\n\\n هو يوصي لغلقه قبل الاستمرار.\\r\\n قد يتدخل فيه {0}.Snagit®";
+                        return "قد يتدخل Snagit® في عمل {0}.\r\nيوصى بإغلاقه قبل الاستمرار.\n\nSnagit علامة تجارية مسجلة لشركة TechSmith في الولايات المتحدة و/ او بلدان اخرى.";
                     case Languages.Italian:
                         return "Snagit® potrebbe interferire con {0}.\r\nChiudi prima di continuare.\n\nSnagit è un marchio registrato di TechSmith Corporation Stati Uniti e/o altri Paesi.";
                     case Languages.Ukrainian:
