@@ -658,9 +658,9 @@ namespace QuateTia.Screenpresso
                     case Languages.Brazilian:
                         return "Deseja remover o item selecionado?";
                     case Languages.Chinese:
-                        return "你要移动选定的对象吗？";
+                        return "你要移除选定的对象吗？";
                     case Languages.ChineseTrad:
-                        return "你要移動選定的對象嗎？";
+                        return "你要移除選定的對象嗎？";
                     case Languages.Czech:
                         return "Chcete vybranou položku odstranit?";
                     case Languages.Danish:
