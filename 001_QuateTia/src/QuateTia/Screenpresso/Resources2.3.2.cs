@@ -46,8 +46,10 @@ namespace QuateTia.Screenpresso
 				case "nl":
 					return Languages.Dutch;
 				case "sw":
+				case "sv":
 					return Languages.Swedish;
 				case "cz":
+				case "cs":
 					return Languages.Czech;
 				case "no":
 					return Languages.Norwegian;
