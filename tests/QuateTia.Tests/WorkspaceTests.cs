@@ -494,6 +494,25 @@ namespace QuateTia.Tests
             }
         }
 
+        // Recompress ends by telling, in the user's language, how much smaller the images got.
+        [Fact]
+        public void RecompressResultReadsInEveryLanguage()
+        {
+            Languages previous = Resources2.Lang;
+            try
+            {
+                foreach (Languages language in Enum.GetValues(typeof(Languages)))
+                {
+                    Resources2.Lang = language;
+                    Assert.Contains("25", string.Format(Resources2.ImagesSizeOnDiskHasBeenReducedBy0, 25L));
+                }
+            }
+            finally
+            {
+                Resources2.Lang = previous;
+            }
+        }
+
         // A capture's editable companion takes the image's write time.
         [Fact]
         public void ACapturesPressoFileTakesTheImagesDate()
