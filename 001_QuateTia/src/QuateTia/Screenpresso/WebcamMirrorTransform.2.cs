@@ -70,8 +70,8 @@ namespace QuateTia.Screenpresso
         }
 
         /// <summary>
-        /// Accepts only RGB32 or NV12 with a VideoInfo header. It throws otherwise, leaving earlier
-        /// fields unchanged only if the check fails before assignment.
+        /// Accepts only RGB32 or NV12 with a VideoInfo header. It throws otherwise, leaving the
+        /// earlier fields unchanged.
         /// </summary>
         private void Configure(AMMediaType mediaType)
         {
@@ -85,20 +85,24 @@ namespace QuateTia.Screenpresso
             VideoInfoHeader v = (VideoInfoHeader)Marshal.PtrToStructure(
                 mediaType.formatPtr, typeof(VideoInfoHeader));
 
-            this.nv12 = nv12;
-            bottomUp = !nv12 && v.BmiHeader.Height > 0;
             // RGB32 rows use four bytes per pixel, NV12 luma rows one byte;
             // a positive RGB32 height means a bottom-up frame.
-            stride = checked(v.BmiHeader.Width * (nv12 ? 1 : 4));
+            int stride = checked(v.BmiHeader.Width * (nv12 ? 1 : 4));
             // Rows are assumed to be packed with no padding beyond the image width.
-            height = Math.Abs(v.BmiHeader.Height);
-            left = v.SrcRect.left;
+            int height = Math.Abs(v.BmiHeader.Height);
+            int left = v.SrcRect.left;
             // An empty source rectangle means the whole frame width.
-            width = v.SrcRect.right > left ? v.SrcRect.right - left : v.BmiHeader.Width;
+            int width = v.SrcRect.right > left ? v.SrcRect.right - left : v.BmiHeader.Width;
             if (stride <= 0 || height == 0 || left < 0 || width <= 0 ||
                 (long)left + width > v.BmiHeader.Width ||
                 v.BmiHeader.BitCount != (nv12 ? 12 : 32)) throw new ArgumentException(
                     "Invalid webcam frame dimensions.", "mediaType");
+            this.nv12 = nv12;
+            bottomUp = !nv12 && v.BmiHeader.Height > 0;
+            this.stride = stride;
+            this.height = height;
+            this.left = left;
+            this.width = width;
         }
 
         /// <summary>
