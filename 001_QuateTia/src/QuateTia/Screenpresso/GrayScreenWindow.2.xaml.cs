@@ -59,11 +59,11 @@ namespace QuateTia.Screenpresso
             {
                 var hwnd = ((HwndSource)PresentationSource.FromVisual(this)).Handle;
 
-                // Replaces the extended style: transparent lets mouse clicks pass through to the
+                // Adds to the extended style: transparent lets mouse clicks pass through to the
                 // windows underneath, and tool window keeps the overlay off the taskbar.
                 NativeMethods.SetWindowLong(hwnd,
                     GWL_EXSTYLE,
-                    WS_EX_TOOLWINDOW | WS_EX_TRANSPARENT);
+                    NativeMethods.GetWindowLong(hwnd, GWL_EXSTYLE) | WS_EX_TOOLWINDOW | WS_EX_TRANSPARENT);
 
                 System.Windows.Rect r = ScreenInfo.UnionBounds;
                 var i = GeometryExtensions.ToInt32Rect(r);
