@@ -354,5 +354,30 @@ namespace QuateTia.Tests
             }));
             Assert.Equal(back, key);
         }
+
+        // The zoomed part glides to a mouse that moved only a few pixels sideways, and stops there.
+        [Fact]
+        public void TheZoomedPartStopsAtTheMouse()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            Tuple<bool, Point> end = StartTests.WithApp(app =>
+            {
+                using (ZoomForm zoom = new ZoomForm(new VideoTargetViewModel { Rect = new System.Windows.Rect(0, 0, 800, 600) }))
+                {
+                    typeof(ZoomForm).GetField("zoomLevel", Private).SetValue(zoom, 2.0);
+                    typeof(ZoomForm).GetField("subRegion", Private).SetValue(zoom, new Rectangle(100, 100, 200, 150));
+                    typeof(ZoomForm).GetField("originLocation", Private).SetValue(zoom, new Point(100, 100));
+                    typeof(ZoomForm).GetField("targetLocation", Private).SetValue(zoom, new Point(106, 300));
+                    Timer timer = (Timer)typeof(ZoomForm).GetField("subRegionMoveTimer", Private).GetValue(zoom);
+                    for (int i = 0; i < 50 && (i == 0 || timer.Enabled); i++)
+                    {
+                        typeof(ZoomForm).GetMethod("SubRegionMoveTimer_Tick", Private).Invoke(zoom, new object[] { timer, EventArgs.Empty });
+                    }
+                    return Tuple.Create(timer.Enabled, ((Rectangle)typeof(ZoomForm).GetField("subRegion", Private).GetValue(zoom)).Location);
+                }
+            });
+            Assert.False(end.Item1);
+            Assert.Equal(new Point(106, 300), end.Item2);
+        }
     }
 }
