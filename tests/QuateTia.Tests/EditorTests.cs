@@ -463,6 +463,19 @@ namespace QuateTia.Tests
         }
 
         [Fact]
+        public void ABlurIsPickedWhereItShowsOnAZoomedCanvas()
+        {
+            using (var canvas = new DrawingCanvas { Image = new Bitmap(40, 40), Zoom = 200 })
+            {
+                DrawableContainer blur = DrawableContainerType.Blur.Create(canvas);
+                blur.Left = 10; blur.Top = 10; blur.Width = 20; blur.Height = 20;
+                // At 200 % the click at (50, 50) falls on the picture's (25, 25), (70, 50) on (35, 25).
+                Assert.True(blur.Selectable(new Point(50, 50)));
+                Assert.False(blur.Selectable(new Point(70, 50)));
+            }
+        }
+
+        [Fact]
         public void TheBorderAndShadowEffectsFrameThePicture()
         {
             using (Bitmap source = White(100, 60))
