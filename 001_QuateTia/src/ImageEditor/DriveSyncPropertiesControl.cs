@@ -181,7 +181,8 @@ namespace ImageEditor
                         tn.Expand();
                     }
 
-                    // On failure the restore walk stops here and pendingPath stays unchanged.
+                    // On failure the restore walk stops here.
+                    pendingPath = null;
                     return;
                 }
 
@@ -213,6 +214,7 @@ namespace ImageEditor
                     // A folder with no subfolders ends the walk by selecting it.
                     if (tn.Nodes.Count == 0)
                     {
+                        pendingPath = null;
                         this.SelectAndShowNode(tn);
                     }
                     else
@@ -247,6 +249,7 @@ namespace ImageEditor
                         // selected instead.
                         if (newTn == null)
                         {
+                            pendingPath = null;
                             this.SelectAndShowNode(tn);
                         }
                         else if (String.IsNullOrEmpty(this.pendingPath))
