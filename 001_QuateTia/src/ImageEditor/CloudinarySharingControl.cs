@@ -243,6 +243,7 @@ namespace ImageEditor {
 
                             ((TreeNode)e.Tag).Expand();
                         }
+                        this.pendingPath = null;
 
                     } else {
 
@@ -283,6 +284,7 @@ namespace ImageEditor {
                             var tn = (TreeNode)e.Tag;
                             // A folder with no subfolders ends the walk by selecting it.
                             if (tn.Nodes.Count == 0) {
+                                this.pendingPath = null;
                                 this.SelectNode(tn);
                             } else {
 
@@ -307,6 +309,7 @@ namespace ImageEditor {
                                 // When a segment is missing, the deepest folder found is selected
                                 // and the rest of the path is dropped.
                                 if (found == null) {
+                                    this.pendingPath = null;
                                     this.SelectNode(tn);
                                 } else {
                                     if (string.IsNullOrEmpty(this.pendingPath)) {
