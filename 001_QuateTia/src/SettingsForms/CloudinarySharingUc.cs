@@ -234,6 +234,7 @@ namespace SettingsForms
                                 tn.Tag = true;
                                 parent.Expand();
                             }
+                            pendingPath = null;
                         }
                         else
                         {
@@ -267,6 +268,7 @@ namespace SettingsForms
                             {
                                 if (parent.Nodes.Count == 0)
                                 {
+                                    pendingPath = null;
                                     SelectNode(parent);
                                 }
                                 else
@@ -298,6 +300,7 @@ namespace SettingsForms
                                     // A missing segment stops the walk at the parent.
                                     if (tn == null)
                                     {
+                                        pendingPath = null;
                                         SelectNode(parent);
                                     }
                                     else if (string.IsNullOrEmpty(pendingPath))
