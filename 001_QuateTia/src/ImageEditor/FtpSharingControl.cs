@@ -200,6 +200,7 @@ namespace ImageEditor
 									treeNode2.Tag = true;
 									treeNode.Expand();
 								}
+								this.pendingPath = null;
 							}
 							else
 							{
@@ -228,6 +229,7 @@ namespace ImageEditor
 								}
 								else if (treeNode.Nodes.Count == 0)
 								{
+									this.pendingPath = null;
 									this.SelectNode(treeNode);
 								}
 								else
@@ -261,6 +263,7 @@ namespace ImageEditor
 									// deepest folder reached is selected instead.
 									if (treeNode2 == null)
 									{
+										this.pendingPath = null;
 										this.SelectNode(treeNode);
 									}
 									else if (string.IsNullOrEmpty(this.pendingPath))
