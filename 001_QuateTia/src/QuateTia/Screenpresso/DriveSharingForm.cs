@@ -44,12 +44,12 @@ namespace QuateTia.Screenpresso
 			this.dFileToUpload = filesPaths;
 			this.dAccount = account;
 			this.dDriveHelper = new DriveHelper(this.dAccount.UserId);
-			// With auto-close on, the upload starts straight from the constructor and the folder
-			// picker is never started, so the send step sees whatever CurrentPath the control has
+			// With auto-close on, the upload starts once the form is shown and the folder picker
+			// is never started, so the send step sees whatever CurrentPath the control has
 			// without it.
 			if (App.Instance.Settings.SharingAutoClose)
 			{
-				this.btnSend.PerformClick();
+				this.Shown += (sender, e) => this.btnSend.PerformClick();
 				return;
 			}
 			// The control gets the same helper instance that does the upload, so browsing and
