@@ -172,6 +172,27 @@ namespace QuateTia.Tests
             Assert.Null(account);
         }
 
+        // Job 32, Google Drive: when the folder listing fails, the picker shows the error as a
+        // line the user can pick; the picker then gives no folder id, so sending uses the
+        // account's saved folder instead of failing.
+        [Fact]
+        public void DrivePickerErrorLineGivesNoFolderId()
+        {
+            using (var picker = new DriveSharingUc())
+            {
+                picker.CreateControl();
+                typeof(DriveSharingUc).GetField("helper", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(picker, Detached(() => new SettingsForms.DriveHelper("user")));
+                NonPublic.Call(picker, "DriveHelper_StatusChanged", null, new RalreTro.XAsync.XStatusChangedEventArgs(new WebException("offline"), false, null));
+                TreeView tree = NonPublic.Field<TreeView>(picker, "treeViewFolder");
+
+                tree.SelectedNode = tree.Nodes[0];
+
+                Assert.Equal("offline", tree.SelectedNode.Text);
+                Assert.Null(picker.SelectedFolderId);
+            }
+        }
+
         // Job 32, run program: the account starts its program once per file ({file}). It does not
         // wait here: a run longer than half a second opens a progress dialog, and the waiting runs
         // are covered through ProgramRunner below.
