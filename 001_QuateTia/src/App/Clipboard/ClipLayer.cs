@@ -257,6 +257,8 @@ namespace AppParts.Clipboard
 
 		protected override void RebuildBitmap()
 		{
+			if ( this.ClipWidth <= 0 )
+				return;
 			var bmp = new Bitmap( this.ClipWidth, this.TimelineControl.TrackHeight );
 			using ( var g = Graphics.FromImage( bmp ) )
 			{
