@@ -482,7 +482,12 @@ namespace ImageEditor
 			byte[] data;
 			try
 			{
-				data = File.ReadAllBytes(timelinePath);
+				using (FileStream stream = new FileStream(timelinePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				using (MemoryStream memory = new MemoryStream())
+				{
+					stream.CopyTo(memory);
+					data = memory.ToArray();
+				}
 			}
 			catch (IOException)
 			{
