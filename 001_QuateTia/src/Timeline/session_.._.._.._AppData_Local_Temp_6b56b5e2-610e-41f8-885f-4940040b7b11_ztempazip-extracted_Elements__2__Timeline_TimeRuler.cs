@@ -42,6 +42,8 @@ namespace Timeline
 
 		protected override void RebuildImage()
 		{
+			if (TimelineControl.ClientSize.Width <= 0)
+				return;
 			var bitmap = new Bitmap(TimelineControl.ClientSize.Width, RulerHeight);
 			using (var g = Graphics.FromImage(bitmap))
 			{
