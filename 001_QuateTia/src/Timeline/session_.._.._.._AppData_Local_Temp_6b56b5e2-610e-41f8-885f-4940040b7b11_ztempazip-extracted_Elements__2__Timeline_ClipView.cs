@@ -188,6 +188,8 @@ namespace Timeline
 
 		protected override void RebuildImage()
 		{
+			if (ClipWidth <= 0)
+				return;
 			var bitmap = new Bitmap(ClipWidth, TimelineControl.TrackHeight);
 			// draw bitmap
 			using (var g = Graphics.FromImage(bitmap))
