@@ -90,6 +90,23 @@ namespace QuateTia.Tests
             Assert.Equal(Path.Combine("d", "a.mp4"), VideoConverter.ChangeExtension(Path.Combine("d", "a.webm"), (VideoFormatType)999));
         }
 
+        // Job 20: the size and codec of an AVI recording come from its headers; the format of its
+        // sound stream is not taken for a video format.
+        [Fact]
+        public void AviWithSoundReportsTheCodecOfItsVideoStream()
+        {
+            string avi = Path.Combine(folder, "rec.avi");
+            File.WriteAllBytes(avi, Chunk("RIFF", "AVI ",
+                Chunk("LIST", "hdrl",
+                    Chunk("avih", 100000, 0, 0, 0, 20, 0, 2, 0, 64, 48, new byte[16]),
+                    Chunk("LIST", "strl", Chunk("strh", "vids", "CSCD", new byte[48]), Chunk("strf", 40, 64, 48, 0x180001, "CSCD", new byte[20])),
+                    Chunk("LIST", "strl", Chunk("strh", "auds", 0, new byte[48]), Chunk("strf", 0x20001, 44100, 176400, 0x100004))),
+                Chunk("LIST", "movi", Chunk("00dc", new byte[8]))));
+
+            Assert.True(VideoConverter.ExtractSizeAndCodec(avi, out string codec, out int width, out int height, out int duration, false));
+            Assert.Equal(("CSCD", 64, 48, 2000), (codec, width, height, duration));
+        }
+
         // Job 20: only a conversion that changes the frames or drops the sound needs ffmpeg.
         [Fact]
         public void PlainCopyNeedsNoConversionButMuteOrResizeDoes()
@@ -131,6 +148,22 @@ namespace QuateTia.Tests
             Assert.Equal(new[] { "first", "second" }, cues.Select(c => c.Text));
             Assert.Equal(new[] { 0.0, 2.0, 9.0, 10.0 }, cues.SelectMany(c => new[] { c.Start, c.End }));
             Assert.True(File.Exists(Path.ChangeExtension(original, ".srt")));
+        }
+
+        // Job 20: a sped-up export keeps its speed in the sidecar (its Volume field), from which the
+        // editor later times the subtitles of the exported video.
+        [Fact]
+        public void ExportSpeedIsKeptInTheSidecar()
+        {
+            string input = Path.Combine(folder, "rec.mp4");
+            File.WriteAllBytes(input, new byte[16]);
+            Directory.CreateDirectory(Path.Combine(folder, EditableVideo.Folder));
+            File.WriteAllBytes(EditableVideo.GetVideoFile(input, true), new byte[16]);
+            UseDefaultSettings();
+            var parameters = new VideoConverterParameters { InputFilePath = input, OutputFilePath = Path.Combine(folder, "rec.avi"), Speed = 2f };
+
+            Assert.True(VideoConverter.ConvertVideo(null, parameters, true, () => null));
+            Assert.Equal(2d, EditableVideo.Load(parameters.OutputFilePath).Volume);
         }
 
         // Job 21: the subtitle editor reads SRT with a byte order mark, CRLF lines, blank lines
@@ -396,6 +429,15 @@ namespace QuateTia.Tests
             for (Type type = target.GetType(); info == null; type = type.BaseType)
                 info = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             info.Invoke(target, args);
+        }
+
+        // A RIFF chunk: its id, the length of its data, then the data, made of four-letter codes,
+        // 32-bit numbers and bytes.
+        private static byte[] Chunk(string id, params object[] parts)
+        {
+            byte[] data = parts.SelectMany(part => part is string code ? Encoding.ASCII.GetBytes(code)
+                : part is int number ? BitConverter.GetBytes(number) : (byte[])part).ToArray();
+            return Encoding.ASCII.GetBytes(id).Concat(BitConverter.GetBytes(data.Length)).Concat(data).ToArray();
         }
 
         private double? Measure(string report)
