@@ -22,7 +22,8 @@ namespace QuateTia.RalreTro
 				KQvXsIHowQ2cgc7rg2I9qFNBdB0QFwIxTAzDFxxAkflArAqVAfEjQOz+4/8Y8fkZpAGkUQimARxYJ/Fr
 				AqkBORXmLKIC1QLJ/SCNIAPwApDT0BWBAke1pqaacf7mY/woutnZOTKxOAlkK8i2OkYmpkhCNg4SeQA9
 				hxXanNUP+wAAAABJRU5ErkJggg=="))) {
-				closeButtonImage = Image.FromStream(ms);
+				using (Image decodedImage = Image.FromStream(ms))
+					closeButtonImage = new Bitmap(decodedImage);
 			}
 
 			using (var ms = new System.IO.MemoryStream(Convert.FromBase64String(
@@ -32,7 +33,8 @@ namespace QuateTia.RalreTro
 				0A20+DAQV0Ed4ACk1wHxHCDmwecokAKQYhiAGYDXIyATQbaBQAwpXvaDOgnZRoaJJ/4xEjIEZJsaIUXI
 				8iBnSUIDgSh9INNhzgJpBgUE3FnzNx/D6sRsNKNBQQ6yFSsAhRoonkAY5hcQDYoCECbJf0T5iaAiAOv3
 				EsJjUJBNAAAAAElFTkSuQmCC"))) {
-				closeButtonHotImage = Image.FromStream(ms);
+				using (Image decodedImage = Image.FromStream(ms))
+					closeButtonHotImage = new Bitmap(decodedImage);
 			}
 
 			using (var ms = new System.IO.MemoryStream(Convert.FromBase64String(
@@ -42,7 +44,8 @@ namespace QuateTia.RalreTro
 				0A20+DAQVyE5wAHIXgfEc4CYB5fDQJIghcgA2RCs+kCmgWyDgRhive0HdQ42W/GaAbINhNWItQnkJEko
 				BgUCQQAyGTkgQAaAAoIRpHP+5mNgGh1kYxED2QayGQOAQg0UTyCM7A8QGxQgIEy0/wj6hygFAGjmEeLZ
 				ygdNAAAAAElFTkSuQmCC"))) {
-				closeButtonPressedImage = Image.FromStream(ms);
+				using (Image decodedImage = Image.FromStream(ms))
+					closeButtonPressedImage = new Bitmap(decodedImage);
 			}
 		}
 
