@@ -121,6 +121,29 @@ namespace QuateTia.Tests
         }
 
         [Fact]
+        public void TheVideoPackVersionIsReadFromAToolThatWritesMoreThanAPipeHolds()
+        {
+            // The pack check reads FFmpeg's banner from standard error; the tool also fills
+            // standard output before it exits.
+            string folder = Loopback.NewTempFolder();
+            try
+            {
+                string ffmpeg = Path.Combine(folder, "ffmpeg.exe");
+                File.WriteAllText(ffmpeg, "#!/bin/sh\nhead -c 200000 /dev/zero\necho 'ffmpeg version 8.0 Copyright' >&2\n");
+                using (var chmod = Process.Start(new ProcessStartInfo("chmod", "+x \"" + ffmpeg + "\"") { UseShellExecute = false }))
+                    Assert.True(chmod.WaitForExit(10000) && chmod.ExitCode == 0);
+
+                var read = System.Threading.Tasks.Task.Run(() => ExecutableVersionReader.GetVersion(ExecutableVersionReader.App.FFmpeg, ffmpeg, true));
+                Assert.True(read.Wait(20000), "GetVersion did not return");
+                Assert.Equal("8.0", read.Result);
+            }
+            finally
+            {
+                SafeFileSystem.TryDeleteFolder(folder);
+            }
+        }
+
+        [Fact]
         public void APackZipIsUnpackedWithItsFolders()
         {
             string folder = Loopback.NewTempFolder();
