@@ -35,6 +35,7 @@ namespace ImageEditor
 			this.imageSize = new Size(imageWidth, imageHeight);
 			this.canvas = currentCanvas;
 			this.settings = cs;
+			CanvasManualSizeType manualSizeType = this.settings.ManualSizeType;
 			this.lbCurrentSize.Text = string.Format("{0} x {1}", this.imageSize.Width + this.canvas.Left + this.canvas.Width, this.imageSize.Height + this.canvas.Top + this.canvas.Height);
 			this.txtWidth.Text = string.Format("{0}", this.imageSize.Width + this.canvas.Left + this.canvas.Width);
 			this.txtHeight.Text = string.Format("{0}", this.imageSize.Height + this.canvas.Top + this.canvas.Height);
@@ -42,8 +43,8 @@ namespace ImageEditor
 			// It rewrites the combo text as "100 %" and shows the current total size in the
 			// preview label.
 			this.ParsePercentage("100 %%");
-			this.rbPercentage.Checked = (this.settings.ManualSizeType == CanvasManualSizeType.Percentage);
-			this.rbWidthAndHeight.Checked = (this.settings.ManualSizeType == CanvasManualSizeType.WidthAndHeight);
+			this.rbPercentage.Checked = (manualSizeType == CanvasManualSizeType.Percentage);
+			this.rbWidthAndHeight.Checked = (manualSizeType == CanvasManualSizeType.WidthAndHeight);
 			this.btnNW.Checked = (this.settings.Anchor == CanvasAnchorType.NW);
 			this.btnN.Checked = (this.settings.Anchor == CanvasAnchorType.N);
 			this.btnNE.Checked = (this.settings.Anchor == CanvasAnchorType.NE);
