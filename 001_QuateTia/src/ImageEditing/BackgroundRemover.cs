@@ -194,7 +194,7 @@ namespace ImageEditing
                     transparent = CopyToArgbBitmap(source);
                     // The white variant replaces every pixel matching the top-left pixel's colour.
                     if (whiteBackground) BitmapHelper.hok(transparent, transparent.GetPixel(0, 0), Color.White);
-                    else transparent.MakeTransparent();
+                    else transparent.MakeTransparent(transparent.GetPixel(0, 0));
                 }
                 else if (whiteBackground)
                 {
