@@ -552,6 +552,16 @@ namespace QuateTia.Tests
         }
 
         [Fact]
+        public void AnUndoBeforeTheFirstStepKeepsTheHistoryInStep()
+        {
+            var history = new UndoHistory();
+            Assert.Null(history.Cancel());
+            history.Push(White(10, 10), new List<DrawableContainer>(), System.Drawing.Rectangle.Empty);
+            history.Push(White(20, 20), new List<DrawableContainer>(), System.Drawing.Rectangle.Empty);
+            Assert.Equal(new Size(10, 10), history.Cancel().Image.Size);
+        }
+
+        [Fact]
         public void ARotationIsUndoneAndRedone()
         {
             using (ImageEditorForm editor = OpenEditor("rotate.png", 80, 40))
@@ -583,6 +593,17 @@ namespace QuateTia.Tests
 
                 Field<RadioButton>(dialog, "rbAutoSize").Checked = true;
                 Assert.Equal(CanvasResizeType.Automatic, dialog.Settings.ResizeMode);
+            }
+        }
+
+        [Fact]
+        public void TheCanvasDialogOpensInTheSavedSizeMode()
+        {
+            var settings = new CanvasSettings { ResizeMode = CanvasResizeType.Manual, ManualSizeType = CanvasManualSizeType.WidthAndHeight };
+            using (var dialog = new CanvasDialog(640, 400, Rectangle.Empty, settings))
+            {
+                Assert.True(Field<RadioButton>(dialog, "rbWidthAndHeight").Checked);
+                Assert.Equal(CanvasManualSizeType.WidthAndHeight, dialog.Settings.ManualSizeType);
             }
         }
 
@@ -652,6 +673,20 @@ namespace QuateTia.Tests
             using (var dialog = new BorderEffectsForm(source, new EffectsSettings()))
             {
                 Assert.Equal(DialogResult.Cancel, ClickInDialog(dialog, () => Field<XButton>(dialog, "btnCancel")));
+            }
+        }
+
+        [Fact]
+        public void TheBorderEffectsPreviewExtendsTheBackgroundAsOkSavesIt()
+        {
+            var settings = new EffectsSettings { BackColor = Color.Empty, BorderWidth = 0, BorderRadius = 0, ShadowLevel = 1, ShadowOnlyOnTheTightAndBottomSides = true, Reflection = 0, RotationAngle = 0 };
+            using (Bitmap source = White(100, 60))
+            using (var dialog = new BorderEffectsForm(source, settings))
+            {
+                Call(dialog, "EffectsForm_Load", dialog, EventArgs.Empty);
+                // The shadow's corner beyond the picture takes the picture's own white background.
+                var preview = (Bitmap)Field<XPictureBox>(dialog, "preview").Image;
+                Assert.Equal(Color.White.ToArgb(), preview.GetPixel(preview.Width - 1, 0).ToArgb());
             }
         }
 
