@@ -500,8 +500,8 @@ namespace ImageEditor
                     step = "5d";
                     KeyEventArgs3 hotKey2 = hkHotKeyScreenshot2.CurrentHotKey;
                     step = "5e";
-                    // The second region shortcut needs a license. An empty hotkey is left alone
-                    // and keeps the stored value, so no license prompt appears.
+                    // The second region shortcut needs a license. An empty hotkey clears the
+                    // stored one without a license prompt.
                     if (hotKey2!=null && hotKey2.KeyData != Keys.None)
                     {
                         step = "5f";
@@ -519,6 +519,11 @@ namespace ImageEditor
                             step = "5h";
                             CustomSettings.CaptureShortcutKey2 = Keys.None;
                         }
+                    }
+                    else if (hotKey2 != null)
+                    {
+                        CustomSettings.CaptureShortcutKey2 = Keys.None;
+                        CustomSettings.CaptureShortcutKey2WinModifier = hotKey2.Win;
                     }
                 }
 
@@ -1068,7 +1073,7 @@ namespace ImageEditor
                         {
                             // Errors from the selection are swallowed. The list then simply stays
                             // without a selection and the saved extension is kept.
-                            try { cbScreenShotFileFormat.SelectedIndex = i; }
+                            try { cbScreenShotFileFormat.SelectedIndex = cbScreenShotFileFormat.Items.Count - 1; }
                             catch { }
                         }
                     }
@@ -1997,12 +2002,12 @@ namespace ImageEditor
                 int accountIndex = lvSharing.SelectedIndices[0];
                 if (accountIndex >= 0 && accountIndex < CustomSettings.SharingAccounts.Count)
                 {
-                    if (CustomSettings.SharingAccounts[accountIndex + 1] is ScriptAccount sharingAccount)
+                    if (lvSharing.Items[accountIndex].Tag is ScriptAccount sharingAccount)
                     {
                         FileUtilities.DeleteFile(sharingAccount.FilePath);
                     }
 
-                    CustomSettings.SharingAccounts.RemoveAt(accountIndex + 1);
+                    CustomSettings.SharingAccounts.Remove((SharingAccount)lvSharing.Items[accountIndex].Tag);
                     UpdateSharingList();
                 }
 
@@ -2042,7 +2047,7 @@ namespace ImageEditor
                     List<SharingAccount> sharingAccounts = CustomSettings.SharingAccounts;
                     if (accountIndex >= 0 && accountIndex < sharingAccounts.Count)
                     {
-                        sharingAccounts[accountIndex + 1].ModifyAccount(this);
+                        ((SharingAccount)lvSharing.Items[accountIndex].Tag).ModifyAccount(this);
                         UpdateSharingList();
                     }
                 }
@@ -2094,7 +2099,7 @@ namespace ImageEditor
                         // images in InitializeSharingImages must therefore stay in the declared
                         // enum order, with one entry for each value, including repeated
                         // placeholder images.
-                        lvSharing.Items.Add(sharingAccount.MenuText, (int)sharingAccount.SharingType);
+                        lvSharing.Items.Add(sharingAccount.MenuText, (int)sharingAccount.SharingType).Tag = sharingAccount;
                     }
                 }
             }
