@@ -141,8 +141,7 @@ namespace SettingsForms
                     num = "5d";
                     var hotkey2 = hkHotKeyScreenshot2.CurrentHotKey;
                     num = "5e";
-                    // An empty second shortcut writes neither key nor modifier, so the second
-                    // shortcut already stored stays in place.
+                    // An empty second shortcut clears the stored one without a licence check.
                     if (null != hotkey2 && hotkey2.KeyData != System.Windows.Forms.Keys.None)
                     {
                         num = "5f";
@@ -168,6 +167,11 @@ namespace SettingsForms
                             // modifier flag is not written.
                             CustomSettings.CaptureShortcutKey2 = Keys.None;
                         }
+                    }
+                    else if (null != hotkey2)
+                    {
+                        CustomSettings.CaptureShortcutKey2 = Keys.None;
+                        CustomSettings.CaptureShortcutKey2WinModifier = hotkey2.Win;
                     }
                 }
 
