@@ -360,6 +360,27 @@ namespace QuateTia.Tests
             }
         }
 
+        // A save while the description box is still open takes the typed text.
+        [Fact]
+        public void TheDescriptionStillBeingTypedIsSaved()
+        {
+            bool shown = Running.Settings.EditorShowProperties;
+            using (ImageEditorForm editor = OpenEditor("description.png", 80, 40))
+            {
+                editor.Show();
+                Call(editor, "SetPropertiesVisible", true);
+                var description = Field<XLabelText>(Field<TopPropertiesPanel>(editor, "propertiesTopUserControl"), "lblDescriptionAbove");
+                description.ShowTextBox(true);
+                description.TextBox.Text = "A description";
+                Call(editor, "SaveEditableImage", true);
+            }
+            Running.Settings.EditorShowProperties = shown;
+            using (EditableImage saved = EditableImage.Load(Path.Combine(dir, "description.png"), null))
+            {
+                Assert.Equal("A description", saved.Metadata.DescriptionAbove);
+            }
+        }
+
         [Fact]
         public void TheMagnifyingGlassShowsThePictureUnderIt()
         {
@@ -428,6 +449,20 @@ namespace QuateTia.Tests
                     Assert.Equal(new Size(50, 50), edge.Size);
                 }
                 Assert.Null(ImageHelper.Clone(source, new Rectangle(300, 300, 10, 10), "CropImage"));
+            }
+        }
+
+        // A strip cut out from the picture into the canvas margin below it leaves the rest of the
+        // margin under the picture.
+        [Fact]
+        public void ACutOutIntoTheBottomMarginKeepsTheRestOfIt()
+        {
+            using (ImageEditorForm editor = OpenEditor("cut.png", 100, 100))
+            {
+                editor.UpdateCanvas(0, 0, 0, 20, true, false);
+                editor.CutOutImageVertical(90, 110);
+                Assert.Equal(new Size(100, 100), editor.CurrentImage.Size);
+                Assert.Equal(new Rectangle(0, 0, 0, 10), Field<Rectangle>(editor, "canvas"));
             }
         }
 
@@ -572,6 +607,32 @@ namespace QuateTia.Tests
                 Assert.Equal(new Size(80, 40), editor.CurrentImage.Size);
                 Call(editor, "RedoLastAction");
                 Assert.Equal(new Size(40, 80), editor.CurrentImage.Size);
+            }
+        }
+
+        // A file that fails to open leaves the editor on its picture, path and canvas, so a save
+        // still goes to the picture's own file.
+        [Fact]
+        public void AFileThatFailsToOpenKeepsTheOpenPicture()
+        {
+            string broken = Path.Combine(dir, "broken.png");
+            File.WriteAllText(broken, "not a picture");
+            using (ImageEditorForm editor = OpenEditor("kept.png", 80, 40))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                editor.UpdateCanvas(0, 0, 0, 10, true, false);
+                // The error message is closed as the user would.
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == Resources2.Error);
+                    if (box == null) return;
+                    timer.Stop();
+                    box.Close();
+                };
+                timer.Start();
+                Assert.False(editor.OpenImageFile(broken));
+                Assert.Equal(Path.Combine(dir, "kept.png"), Field<string>(editor, "currentFilePath"));
+                Assert.Equal(new Rectangle(0, 0, 0, 10), Field<Rectangle>(editor, "canvas"));
             }
         }
 

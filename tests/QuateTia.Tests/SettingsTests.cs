@@ -286,6 +286,21 @@ namespace QuateTia.Tests
             Assert.IsType<SpCloudAccount>(saved.SharingAccounts[0]);
         }
 
+        // Hot keys tab: a second region shortcut cleared in its box is no longer stored.
+        [Fact]
+        public void AClearedSecondShortcutIsNoLongerStored()
+        {
+            running.Settings.CaptureShortcutKey2 = Keys.Control | Keys.F9;
+            List<string> unexpected = Drive(() => SystrayForm.DisplaySettingsForm(null), form =>
+            {
+                Find<HotKeyControl>(form, "hkHotKeyScreenshot2").CurrentHotKey = new KeyEventArgs3(Keys.None, false);
+                Find<Button>(form, "btnOk").PerformClick();
+            }, other => null);
+
+            Assert.Empty(unexpected);
+            Assert.Equal(Keys.None, CustomSettings.Load(Path.Combine(dir, "settings.xml"), "test").CaptureShortcutKey2);
+        }
+
         // Advanced tab: export, change, import brings the value back; restore defaults sets them
         // back and keeps the settings file; Cancel keeps the language the program speaks.
         [Fact]
