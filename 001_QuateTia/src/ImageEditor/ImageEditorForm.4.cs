@@ -298,6 +298,7 @@ namespace ImageEditor
                             {
                                 XMessageBox.Show(this, Resources2.FileIsReadOnly, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 e.Cancel = true;
+                                CustomSettings.Save(App.Instance.Settings,false);
                                 return;
                             }
                             step = "10";
