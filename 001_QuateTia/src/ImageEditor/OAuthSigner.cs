@@ -41,6 +41,10 @@ namespace ImageEditor
             queryString = HttpUtility.ParseQueryString(requestUri.Query);
             // Null, empty or whitespace-only postData means a GET.
             bool flag = string.IsNullOrWhiteSpace(postData);
+            if (!flag)
+            {
+                queryString.Add(HttpUtility.ParseQueryString(postData));
+            }
             parameters = BuildOAuthParameters(queryString, url, (flag) ? "GET" : "POST", consumerKey, consumerSecret);
             request = BuildWebRequest(url, parameters, null, false);
             if (flag)
@@ -363,7 +367,7 @@ namespace ImageEditor
             // Sorted by name, then value, so the signed string does not depend on insertion order.
             items.Sort(delegate (SignatureParameter left, SignatureParameter right)
             {
-                return (!left.Name.Equals(right.Name)) ? left.Name.CompareTo(right.Name) : left.Value.CompareTo(right.Value);
+                return (!left.Name.Equals(right.Name)) ? string.CompareOrdinal(left.Name, right.Name) : string.CompareOrdinal(left.Value, right.Value);
             });
             foreach (SignatureParameter p in items)
             {
