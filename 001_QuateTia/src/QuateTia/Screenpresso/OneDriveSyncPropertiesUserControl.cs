@@ -204,6 +204,7 @@ namespace QuateTia.Screenpresso
                                 // deepest reachable one and is selected.
                                 if (tnRoot.Nodes.Count == 0)
                                 {
+                                    remoteFolderPath = null;
                                     SelectNode(tnRoot);
                                 }
                                 else
@@ -239,12 +240,16 @@ namespace QuateTia.Screenpresso
                                     // selecting its parent folder.
                                     if (tn == null)
                                     {
+                                        remoteFolderPath = null;
                                         SelectNode(tnRoot);
                                     }
                                     else
                                     {
-                                        if (string.IsNullOrEmpty(remoteFolderPath))
+                                        if (string.IsNullOrEmpty(remoteFolderPath) || tn.Nodes.Count == 0)
+                                        {
+                                            remoteFolderPath = null;
                                             SelectNode(tn);
+                                        }
                                         else
                                             tn.Expand();
                                     }
