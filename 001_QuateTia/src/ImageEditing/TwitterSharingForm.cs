@@ -46,7 +46,8 @@ namespace ImageEditing
 
             if (App.Instance.Settings.SharingAutoClose)
             {
-                btnSend.PerformClick();
+                // A button of a form not shown yet takes no click.
+                Shown += (sender, e) => btnSend.PerformClick();
             }
         }
 
