@@ -64,8 +64,8 @@ namespace ImageEditing
 			
 			helper = new OneNoteUploadOperation { RefreshToken = account.RefreshToken };
 			
-			// Comes after helper is created, so a send started here finds the operation ready.
-			if (App.Instance.Settings.SharingAutoClose) btnSend.PerformClick();
+			// The send starts once the form is shown: a button of a form not shown yet takes no click.
+			if (App.Instance.Settings.SharingAutoClose) Shown += (sender, e) => btnSend.PerformClick();
 		}
 
 		
