@@ -14,8 +14,8 @@ namespace QuateTia.Screenpresso
 		private readonly FileCopyAccount account;
 		private readonly FileCopyHelper helper;
 		/// <summary>
-		/// Dialog that copies captures to the account folder. With auto close on, it sends from the
-		/// constructor, before the form is shown.
+		/// Dialog that copies captures to the account folder. With auto close on, it sends as soon
+		/// as it is shown (a button of a form not shown yet takes no click).
 		/// </summary>
 		public FileCopySharingForm(string[] filesPaths, FileCopyAccount account)
 		{
@@ -34,7 +34,7 @@ namespace QuateTia.Screenpresso
                 CreateArchive = this.account.CreateArchive
             };
 			if (App.Instance.Settings.SharingAutoClose)
-				this.btnSend.PerformClick();
+				this.Shown += (sender, e) => this.btnSend.PerformClick();
 		}
 		/// <summary>
 		/// Handlers are attached here and detached when the run ends. This pairing stops repeated
