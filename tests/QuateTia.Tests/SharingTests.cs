@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
@@ -286,6 +287,30 @@ namespace QuateTia.Tests
             Assert.Throws<NotSupportedException>(() => Detached(() => new FtpClient(true, "host", "u", "p")));
         }
 
+        // Job 32, OneDrive: a folder listing cancelled in the sharing dialog (Cancel, or Send while
+        // the tree loads) leaves the service able to make its next request.
+        [Fact]
+        public void OneDriveRequestsWorkAfterCancelledListing()
+        {
+            var service = Detached(() => new OneDriveService(new GraphStandIn(), token => Task.FromResult("token")));
+            service.BeginScanDirectory("/", null);
+            service.CancelOperation(5000);
+            for (int i = 0; i < 100 && service.Running; i++)
+            {
+                Thread.Sleep(50);
+            }
+
+            Assert.False(service.Running);
+            Assert.Equal("drive-1", service.GetAccountInfo().Id);
+        }
+
+        // Job 32, Twitter: OAuth 1.0 signs RFC 3986 escapes, with upper-case hex and '~' left bare.
+        [Fact]
+        public void OAuthEscapesAsRfc3986()
+        {
+            Assert.Equal("a%2Fb%20c%3D~%28%29", OAuthClient.EscapeRfc3986("a/b c=~()"));
+        }
+
         // Job 33: the history keeps the 40 newest shares, newest first, and is kept with the settings.
         [Fact]
         public void SharingHistoryKeepsNewestAndSurvivesSettingsFile()
@@ -466,6 +491,21 @@ namespace QuateTia.Tests
             public override void Send(SendOrPostCallback d, object state)
             {
                 control.Invoke(d, state);
+            }
+        }
+
+        // Microsoft Graph as the OneDrive service sees it: a folder listing that waits until it is
+        // cancelled, and the drive.
+        private sealed class GraphStandIn : HttpMessageHandler
+        {
+            protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+            {
+                cancellationToken.ThrowIfCancellationRequested();
+                if (request.RequestUri.AbsolutePath.EndsWith("/children"))
+                {
+                    await Task.Delay(Timeout.Infinite, cancellationToken);
+                }
+                return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("{\"id\":\"drive-1\"}") };
             }
         }
 
