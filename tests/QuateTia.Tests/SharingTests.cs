@@ -304,6 +304,37 @@ namespace QuateTia.Tests
             Assert.Equal("drive-1", service.GetAccountInfo().Id);
         }
 
+        // Job 30, OneDrive sync folder: the saved folder "/Old/B" is gone, so the walk ends on the
+        // root; expanding another folder later must not pick up the walk and change the setting.
+        [Fact]
+        public void OneDriveSyncFolderWalkEndsWhenSavedFolderIsGone()
+        {
+            var settings = new SyncSettingsOneDrive { RemoteFolderPath = "/Old/B" };
+            var chosen = new List<string>();
+            RunBounded(() =>
+            {
+                using (var control = new ImageEditor.OneDriveSyncPropertiesUserControl(new OneDriveAccount(), settings))
+                {
+                    control.CreateControl();
+                    TreeNode root = NonPublic.Field<TreeView>(control, "treeViewFolder").Nodes[0];
+                    // The listing the root started fails at once (no sign-in here) and is let end.
+                    var service = NonPublic.Field<OneDriveService>(control, "oneDriveService");
+                    for (int i = 0; i < 100 && service.Running; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+
+                    Listed(control, root, "New");
+                    chosen.Add(settings.RemoteFolderPath);
+                    Listed(control, root.Nodes.Cast<TreeNode>().Single(n => n.Text == "New"), "B");
+                    chosen.Add(settings.RemoteFolderPath);
+                }
+            });
+
+            Assert.Equal(new[] { "/", "/" }, chosen);
+        }
+
         // Job 32, Twitter: OAuth 1.0 signs RFC 3986 escapes, with upper-case hex and '~' left bare.
         [Fact]
         public void OAuthEscapesAsRfc3986()
@@ -394,6 +425,13 @@ namespace QuateTia.Tests
         private static IEnumerable<Control> Descendants(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
+        // A folder listing of the OneDrive service ends with these subfolders of the node.
+        private static void Listed(Control control, TreeNode node, params string[] folders)
+        {
+            var items = folders.Select(name => new OneDriveService.OneDriveItem { Name = name, Folder = new OneDriveService.OneDriveFolderFacet { ChildCount = 1 } }).ToList();
+            NonPublic.Call(control, "OneDriveService_StatusChanged", null, new QuateTia.RalreTro.XAsync.XStatusChangedEventArgs(false, false, items, node));
         }
 
         // App.Main sets App.Instance, which the sharing dialogs read; it is put back after.
