@@ -71,7 +71,10 @@ namespace SettingsForms
             {
                 throw new Exception("requestToken or requestTokenSecret are empty");
             }
-            global::ImageEditor.OAuthSigner.TryGetAccessToken("https://api.twitter.com/oauth/access_token", ConsumerKey, ConsumerSecret, this.requestToken, this.requestTokenSecret, pin, out this.accessToken, out this.accessTokenSecret);
+            if (!global::ImageEditor.OAuthSigner.TryGetAccessToken("https://api.twitter.com/oauth/access_token", ConsumerKey, ConsumerSecret, this.requestToken, this.requestTokenSecret, pin, out this.accessToken, out this.accessTokenSecret))
+            {
+                throw new Exception("Unable to get the access token");
+            }
         }
 
         public string GetScreenName()
