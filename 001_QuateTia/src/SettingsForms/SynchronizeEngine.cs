@@ -60,11 +60,9 @@ namespace SettingsForms
             {
                 throw new ArgumentNullException("workspaceSettings");
             }
-            // When SyncSettings is null the constructor returns before storing the settings, so
-            // WorkspaceSettings stays null for that instance.
             if (workspaceSettings.SyncSettings == null)
             {
-                return;
+                throw new ArgumentException("SyncSettings must not be null.", "workspaceSettings");
             }
 
             this.workspaceSettings = workspaceSettings;
