@@ -180,6 +180,7 @@ namespace SettingsForms
                         tn.Expand();
                     }
 
+                    pendingPath = null;
                     return;
                 }
 
@@ -222,6 +223,7 @@ namespace SettingsForms
                     if (tn.Nodes.Count == 0)
                     {
                         // No more child
+                        pendingPath = null;
                         SelectNode(tn);
                     }
                     else
@@ -257,6 +259,7 @@ namespace SettingsForms
                         if (newTN == null)
                         {
                             // Not found
+                            pendingPath = null;
                             SelectNode(tn);
                         }
                         else
