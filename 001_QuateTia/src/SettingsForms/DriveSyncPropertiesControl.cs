@@ -194,6 +194,7 @@ namespace SettingsForms
                         tn.Expand();
                     }
 
+                    pendingPath = null;
                     return;
                 }
 
@@ -233,6 +234,7 @@ namespace SettingsForms
                     if (tn.Nodes.Count == 0)
                     {
                         // No more child
+                        pendingPath = null;
                         SelectNode(tn);
                     }
                     else
@@ -268,6 +270,7 @@ namespace SettingsForms
                         if (newTN == null)
                         {
                             // Not found
+                            pendingPath = null;
                             SelectNode(tn);
                         }
                         else
