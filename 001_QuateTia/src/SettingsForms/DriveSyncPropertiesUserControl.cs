@@ -184,6 +184,7 @@ namespace SettingsForms
                 // refuses to select.
                 if (e.Exception != null)
                 {
+                    pendingPath = null;
                     if (treeNode == null)
                     {
                         treeNode2 = treeViewFolder.Nodes.Add(e.Exception.Message);
@@ -226,6 +227,7 @@ namespace SettingsForms
                     {
                         if (treeNode.Nodes.Count == 0)
                         {
+                            pendingPath = null;
                             SelectNode(treeNode);
                         }
                         else
@@ -258,6 +260,7 @@ namespace SettingsForms
                             // returns here with the shorter pendingPath.
                             if (treeNode2 == null)
                             {
+                                pendingPath = null;
                                 SelectNode(treeNode);
                             }
                             else if (string.IsNullOrEmpty(pendingPath))
