@@ -171,6 +171,7 @@ namespace SettingsForms
                 // not let the user select.
                 if (e.Exception != null)
                 {
+                    pendingPath = null;
                     if (treeNode == null)
                     {
                         treeNode2 = treeViewFolder.Nodes.Add(e.Exception.Message);
@@ -217,6 +218,7 @@ namespace SettingsForms
                     {
                         if (treeNode.Nodes.Count == 0)
                         {
+                            pendingPath = null;
                             SelectNode(treeNode);
                         }
                         else
@@ -249,6 +251,7 @@ namespace SettingsForms
                             // which returns here with the shorter pendingPath.
                             if (treeNode2 == null)
                             {
+                                pendingPath = null;
                                 SelectNode(treeNode);
                             }
                             else if (string.IsNullOrEmpty(pendingPath))
