@@ -218,6 +218,7 @@ namespace SettingsForms
                         parent.Expand();
                     }
 
+                    pendingPath = null;
                     return;
                 }
 
@@ -256,6 +257,7 @@ namespace SettingsForms
                     if (parent.Nodes.Count == 0)
                     {
                         // this parent doesn't have any children, the folder part of pendingPath doesn't exist
+                        pendingPath = null;
                         ExpandTreeToCurrentNode(parent);
                         return;
                     }
@@ -286,12 +288,14 @@ namespace SettingsForms
 
                     if (child == null)
                     {
+                        pendingPath = null;
                         ExpandTreeToCurrentNode(parent);
                         return;
                     }
 
-                    if (string.IsNullOrEmpty(pendingPath))
+                    if (string.IsNullOrEmpty(pendingPath) || child.Nodes.Count == 0)
                     {
+                        pendingPath = null;
                         ExpandTreeToCurrentNode(child);
                         return;
                     }
