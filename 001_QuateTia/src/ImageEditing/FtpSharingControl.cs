@@ -192,6 +192,7 @@ internal partial class FtpSharingControl : UserControl
 					treeNode2.Tag = true;
 					treeNode.Expand();
 				}
+				pendingPath = null;
 				return;
 			}
 			List<FtpHelper.FtpFileInfo> list = (List<FtpHelper.FtpFileInfo>)e.Result;
@@ -219,6 +220,7 @@ internal partial class FtpSharingControl : UserControl
 			}
 			if (treeNode.Nodes.Count == 0)
 			{
+				pendingPath = null;
 				SelectNode(treeNode);
 				return;
 			}
@@ -247,6 +249,7 @@ internal partial class FtpSharingControl : UserControl
 			}
 			if (treeNode2 == null)
 			{
+				pendingPath = null;
 				SelectNode(treeNode);
 			}
 			else if (string.IsNullOrEmpty(pendingPath))
