@@ -133,6 +133,7 @@ namespace QuateTia.Screenpresso
             TreeNode treeNode1 = (TreeNode) null;
             if (e.Exception != null)
             {
+              this.m_initFolderPath = (string) null;
               if (parentNode == null)
               {
                 treeNode1 = this.treeViewFolder.Nodes.Add(e.Exception.Message);
@@ -177,6 +178,7 @@ namespace QuateTia.Screenpresso
                 // parentNode is read here without a null check, unlike the code above.
                 if (parentNode.Nodes.Count == 0)
                 {
+                  this.m_initFolderPath = (string) null;
                   this.SelectNode(parentNode);
                 }
                 else
@@ -204,6 +206,7 @@ namespace QuateTia.Screenpresso
                   }
                   if (treeNode2 == null)
                   {
+                    this.m_initFolderPath = (string) null;
                     this.SelectNode(parentNode);
                   }
                   else if (string.IsNullOrEmpty(this.m_initFolderPath))
