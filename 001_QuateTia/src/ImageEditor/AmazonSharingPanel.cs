@@ -247,6 +247,7 @@ namespace ImageEditor
                         node.Expand();
                     }
 
+                    remainingPath = null;
                     return;
                 }
 
@@ -281,6 +282,7 @@ namespace ImageEditor
                 {
                     if (node.Nodes.Count == 0)
                     {
+                        remainingPath = null;
                         SelectNode(node);
                     }
                     else
@@ -310,6 +312,7 @@ namespace ImageEditor
 
                         if (node2 == null)
                         {
+                            remainingPath = null;
                             SelectNode(node);
                         }
                         else if (string.IsNullOrEmpty(remainingPath))
