@@ -227,6 +227,7 @@ namespace SettingsForms
                         childNode.Tag = true; //true means that there is no child
                         parentNode.Expand();
                     }
+                    this.folderPathToLoad = null;
                     return;
                 }
                 else
@@ -261,6 +262,7 @@ namespace SettingsForms
                     // If the listing added nothing, the walk ends here with this folder.
                     if (parentNode.Nodes.Count == 0)
                     {
+                        this.folderPathToLoad = null;
                         this.SelectNode(parentNode);
                     }
                     else
@@ -295,6 +297,7 @@ namespace SettingsForms
                         if (childNode == null)
                         {
                             //selected node is parent node
+                            this.folderPathToLoad = null;
                             this.SelectNode(parentNode);
                         }
                         else
