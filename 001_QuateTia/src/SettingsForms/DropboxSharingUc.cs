@@ -178,6 +178,7 @@ tn=parentNode.Nodes.Add(e.Exception.Message);
 tn.Tag=true;
 parentNode.Expand();
 }
+folderToSelect=null;
 return;
 }
 var fl=(DeltaPage)e.Result;
@@ -206,6 +207,7 @@ if(string.IsNullOrEmpty(folderToSelect)==false)
 // A folder with no subfolders ends the walk on itself.
 if(parentNode.Nodes.Count==0)
 {
+folderToSelect=null;
 SelectNode(parentNode);
 }
 else
@@ -233,6 +235,7 @@ break;
 // If the next segment no longer exists, the walk stops at the deepest folder found.
 if(tn==null)
 {
+folderToSelect=null;
 SelectNode(parentNode);
 }
 else if(string.IsNullOrEmpty(folderToSelect))
