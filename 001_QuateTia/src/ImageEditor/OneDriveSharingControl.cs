@@ -238,6 +238,7 @@ namespace ImageEditor
 
                 if (e.Exception != null)
                 {
+                    m_path = null;
                     if (parentNode == null)
                     {
                         admittedParentNode = treeViewFolder.Nodes.Add(e.Exception.Message);
@@ -289,6 +290,7 @@ namespace ImageEditor
                     {
                         if (parentNode.Nodes.Count == 0)
                         {
+                            m_path = null;
                             SelectNode(parentNode);
                         }
                         else
@@ -320,10 +322,12 @@ namespace ImageEditor
                             {
                                 // When the saved folder no longer exists, the deepest folder found
                                 // is selected instead.
+                                m_path = null;
                                 SelectNode(parentNode);
                             }
-                            else if (string.IsNullOrEmpty(m_path))
+                            else if (string.IsNullOrEmpty(m_path) || admittedParentNode.Nodes.Count == 0)
                             {
+                                m_path = null;
                                 SelectNode(admittedParentNode);
                             }
                             else
