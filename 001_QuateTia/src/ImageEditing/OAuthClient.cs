@@ -205,7 +205,9 @@ namespace ImageEditing
 			// Existing percent escapes are upper-cased before encoding.
 			value = Regex.Replace(value, "(%[0-9a-f][0-9a-f])", (Match c) => c.Value.ToUpper());
 			// UrlEncode writes spaces as '+', but RFC 3986 needs %20.
-			value = Regex.Replace(HttpUtility.UrlEncode(value).Replace("+", "%20"), "%[0-9a-f]{2}", (Match c) => c.Value.ToUpper());
+			value = HttpUtility.UrlEncode(value).Replace("+", "%20");
+			// UrlEncode emits lowercase hex; signing needs uppercase.
+			value = Regex.Replace(value, "(%[0-9a-f][0-9a-f])", (Match c) => c.Value.ToUpper());
 			// UrlEncode leaves these characters unescaped, and RFC 3986 requires them escaped.
 			// Example: "a b(c)" becomes "a%20b%28c%29".
 			value = value.Replace("(", "%28").Replace(")", "%29").Replace("$", "%24").Replace("!", "%21").Replace("*", "%2A").Replace("'", "%27");
