@@ -299,7 +299,7 @@ namespace SettingsForms
                 // so the label and link below can be updated directly.
                 int num = await ImageArchiveService.CountArchivedImagesAsync(folder);
                 // A negative count is shown as the Unknown text instead of a number.
-                lblFreeDiskSpace.Text = (num >= 0) ? ImageArchiveService.FormatArchiveCount(num) : Resources2.Unknown;
+                lblArchiveStatus.Text = string.Concat(lblArchiveStatus.Text, " ", (num >= 0) ? ImageArchiveService.FormatArchiveCount(num) : Resources2.Unknown);
                 lnkOpenArchive.Text = ImageArchiveService.GetArchiveLinkText(folder);
                 lnkOpenArchive.Enabled = true;
             }
@@ -536,6 +536,7 @@ namespace SettingsForms
         }
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
             // The folder is checked only for an OK close, only when the General page has been set
             // up (its Tag is set), and only when the folder box is editable. Cancel and read-only
             // cases close without a check.
