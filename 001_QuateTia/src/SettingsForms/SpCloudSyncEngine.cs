@@ -126,7 +126,8 @@ namespace SettingsForms
                     {
                         // A 404 is ignored, and the entry is still deleted from the cloud so it is
                         // not requested again.
-                        if (((HttpWebResponse)ex.Response).StatusCode != HttpStatusCode.NotFound)
+                        var response = ex.Response as HttpWebResponse;
+                        if (response == null || response.StatusCode != HttpStatusCode.NotFound)
                             throw;
                     }
 
