@@ -126,6 +126,10 @@ namespace SettingsForms
                     {
                         entries = this.GetDelta(ref pageToken);
                         this.ApplyRemoteChanges(entries);
+                        if (CancellationPending || pageToken == null)
+                        {
+                            return;
+                        }
                     }
 
                     this.Commit(pageToken);
@@ -366,9 +370,9 @@ namespace SettingsForms
                 try
                 {
                     var bytes = this.driveApi.Download(entry.FileId);
-                    this.Helper_ProgressChanged(bytes.Length, this.totalBytes);
                     if (bytes != null)
                     {
+                        this.Helper_ProgressChanged(bytes.Length, this.totalBytes);
                         Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                         File.WriteAllBytes(filePath, bytes);
                     }
