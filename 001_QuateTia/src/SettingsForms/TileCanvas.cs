@@ -685,10 +685,6 @@ namespace SettingsForms
             var reds = new int[cells.Width];
             var greens = new int[cells.Width];
             var blues = new int[cells.Width];
-            // Smallest shift with 1 << shift at least the factor: factor 4 gives 2, so pixel
-            // column j of the span lies in cell j >> 2.
-            int shift = 0;
-            while (1 << shift < factor) shift++;
             for (int cellY = cells.Top; cellY < cells.Bottom; cellY++) {
                 Array.Clear(reds, 0, reds.Length);
                 Array.Clear(greens, 0, greens.Length);
@@ -702,7 +698,7 @@ namespace SettingsForms
                         if ((pixel & AlphaMask) == 0) {
                             continue;
                         }
-                        var cellX = j >> shift;
+                        var cellX = j / factor;
                         reds[cellX] += (pixel >> 16) & 0xFF;
                         greens[cellX] += (pixel >> 8) & 0xFF;
                         blues[cellX] += pixel & 0xFF;
