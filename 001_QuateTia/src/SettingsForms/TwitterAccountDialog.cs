@@ -245,7 +245,14 @@ namespace SettingsForms
 
 		private void TxtPinCode_TextChanged(object sender, EventArgs e)
 		{
-			this.ValidateForm();
+			try
+			{
+				this.ValidateForm();
+			}
+			catch (Exception ex)
+			{
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "TwitterAccountForm.TxtPinCode_TextChanged");
+			}
 		}
 
 		private void LnkCreateAnAccount_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
