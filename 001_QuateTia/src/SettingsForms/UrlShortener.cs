@@ -12,7 +12,7 @@ namespace SettingsForms
 
 		public static string ShortenUrlsInText(string text)
 		{
-			Regex regex = new Regex(@"(?:^| )(?<url>(?:http://|www.)[^ \s]+)(?:\s|$)", RegexOptions.Compiled);
+			Regex regex = new Regex(@"(?:^| )(?<url>(?:http://|www.)[^ \s]+)(?=\s|$)", RegexOptions.Compiled);
 			System.Text.RegularExpressions.MatchCollection matches = regex.Matches(text);
 			int offset = 0;
 			foreach (System.Text.RegularExpressions.Match match in matches)
