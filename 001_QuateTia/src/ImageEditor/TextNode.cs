@@ -24,11 +24,9 @@ namespace ImageEditor
             {
                 return text;
             }
-            // Line breaks become a literal backslash-n, so "a" + newline + "b" is stored as a\nb;
-            // a null value throws.
             set
             {
-                text = value.Replace(Environment.NewLine, "\\n");
+                text = value;
             }
         }
     }

@@ -225,9 +225,9 @@ namespace SettingsForms
 
       var wrapper = new DocumentContent { Content = list.ToArray() };
       var result = JsonConvert.SerializeObject(wrapper);
-      // The serialized document goes in as a JSON string value, not an object, so its quotes are
-      // escaped to sit inside the variables text.
-      return result.Replace("\"", "\\\"");
+      // The serialized document goes in as a JSON string value, not an object, so its backslashes
+      // and quotes are escaped to sit inside the variables text.
+      return result.Replace(@"\", @"\\").Replace("\"", "\\\"");
     }
 
     private static List<ContentBlock> Replace(List<ContentBlock> contents, UploadedAsset asset)
@@ -277,11 +277,9 @@ namespace SettingsForms
             break;
         }
 
-        // Remove the escaped line break that may follow the file name
+        // Remove the line break that may follow the file name
         text = text.Substring(index + codeFileName.Length);
-        // The verbatim string @"\n" is two characters, a backslash and an n, not a newline, so
-        // Substring(2) drops exactly that escaped line break after the file name.
-        if (text.StartsWith(@"\n")) text = text.Substring(2);
+        if (text.StartsWith(Environment.NewLine)) text = text.Substring(Environment.NewLine.Length);
         index = text.IndexOf(codeFileName);
       }
       if (!string.IsNullOrEmpty(text)) contents.Add(new TextBlock { Text = text });
