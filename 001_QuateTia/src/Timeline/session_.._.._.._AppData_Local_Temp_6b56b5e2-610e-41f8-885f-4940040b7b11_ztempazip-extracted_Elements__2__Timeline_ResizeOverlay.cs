@@ -152,7 +152,7 @@ namespace Timeline
 
 				case TcResizeType.Right:
 					media.EndPixel = Bounds.Right;
-					tc.aiuu = media.StartPixel;
+					tc.aiuu = media.EndPixel;
 					break;
 
 				default:
