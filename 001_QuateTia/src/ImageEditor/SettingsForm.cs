@@ -353,6 +353,7 @@ namespace ImageEditor
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
             // The working folder is only validated when the dialog closes with OK, the General tab
             // was actually loaded, and the path is editable. Portable mode makes the box read-only
             // and shows a message instead of a path.
