@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ImageEditing;
 using ImageEditor;
+using Newtonsoft.Json.Linq;
 using QuateTia.Screenpresso;
 using Xunit;
 
@@ -340,6 +341,21 @@ namespace QuateTia.Tests
         public void OAuthEscapesAsRfc3986()
         {
             Assert.Equal("a%2Fb%20c%3D~%28%29", OAuthClient.EscapeRfc3986("a/b c=~()"));
+        }
+
+        // Job 32, Linear: the description goes into the issue request as a JSON string holding the
+        // document; a typed quote, backslash and line break under the file's line keep the request
+        // readable and reach the issue as typed.
+        [Fact]
+        public void LinearIssueDescriptionKeepsTypedText()
+        {
+            string typed = "Click \"Save\" in C:\\Work" + Environment.NewLine + "then close";
+            string data = (string)typeof(SettingsForms.LinearHelper).GetMethod("FormatDescription", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { "notes.txt" + Environment.NewLine + typed, new[] { new UploadAsset(Write("notes.txt", "x")) } });
+
+            JToken document = JToken.Parse((string)JToken.Parse("\"" + data + "\""));
+            Assert.Equal(new[] { "file", "text" }, document["content"].Select(node => (string)node["type"]));
+            Assert.Equal(typed, (string)document["content"][1]["text"]);
         }
 
         // Job 33: the history keeps the 40 newest shares, newest first, and is kept with the settings.
