@@ -94,7 +94,8 @@ namespace ImageEditor
 					{
 						// A 404 is treated as already gone, so the entry is still deleted from the
 						// cloud below.
-						if (((HttpWebResponse)ex.Response).StatusCode != HttpStatusCode.NotFound)
+						var response = ex.Response as HttpWebResponse;
+						if (response == null || response.StatusCode != HttpStatusCode.NotFound)
 						{
 							throw;
 						}
