@@ -84,7 +84,10 @@ namespace SettingsForms
             // blocking in CancelOperation itself.
             await Task.Factory.StartNew(delegate ()
             {
-                Thread.CurrentThread.Name = "Await";
+                if (Thread.CurrentThread.Name == null)
+                {
+                    Thread.CurrentThread.Name = "Await";
+                }
                 this.CancelOperation(timeout);
             });
         }
