@@ -40,7 +40,9 @@ namespace ImageEditor {
 
         public async Task CancelOperationAsync(int timeout) {
             await Task.Factory.StartNew(() => {
-                Thread.CurrentThread.Name = "Await";
+                if (Thread.CurrentThread.Name == null) {
+                    Thread.CurrentThread.Name = "Await";
+                }
                 CancelOperation(timeout);
             });
             return;
