@@ -42,7 +42,10 @@ internal abstract class SyncEngineBase : XAsync
     {
         await Task.Factory.StartNew(delegate
         {
-            Thread.CurrentThread.Name = "Await";
+            if (Thread.CurrentThread.Name == null)
+            {
+                Thread.CurrentThread.Name = "Await";
+            }
             this.CancelOperation(timeout);
         });
     }
