@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -52,6 +55,57 @@ namespace QuateTia.Tests
             Assert.True(engine.Join(10000));
             Assert.Equal("aa", File.ReadAllText(Path.Combine(workspace, "a.png")));
             Assert.Equal("bbb", File.ReadAllText(Path.Combine(workspace, "b.txt")));
+        }
+
+        // Job 30, cloud sync: the list names one file, whose download finds no server (no
+        // answer); the run ends with that network error. The list comes through the proxy setting's
+        // tunnel under a certificate made here with openssl.
+        [Fact]
+        public void CloudSyncEndsWithTheNetworkErrorOfAFailedDownload()
+        {
+            Process.Start(new ProcessStartInfo("sh", "-c \"openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=api.sharecloud.example -days 1 -keyout k.pem -out c.pem && openssl pkcs12 -export -legacy -inkey k.pem -in c.pem -passout pass: -out site.pfx\"") { UseShellExecute = false, WorkingDirectory = folder }).WaitForExit();
+            var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            var app = new StartupApplication { Settings = CustomSettings.Create(false) };
+            app.Settings.ProxySettings.SetProxySettings(false, "http://" + proxy.LocalEndpoint, true, null, null);
+            RemoteCertificateValidationCallback validation = ServicePointManager.ServerCertificateValidationCallback;
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
+            var engine = Detached(() => new SpCloudSyncEngine(new WorkspaceSettings(Dir("workspace")) { SyncSettings = new SyncSettings() }, new SpCloudAccount { SyncLicenseAgreed = true }));
+            var ended = new TaskCompletionSource<Exception>();
+            engine.StatusChanged += (sender, e) => { if (!e.Running) ended.TrySetResult(e.Exception); };
+            try
+            {
+                WithApp(app, () =>
+                {
+                    engine.SynchronizeFolder(null);
+                    Task<TcpClient> accepted = proxy.AcceptTcpClientAsync();
+                    Assert.True(accepted.Wait(20000), "no request reached the proxy");
+                    using (TcpClient client = accepted.Result)
+                    {
+                        var reader = new StreamReader(client.GetStream());
+                        while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                        byte[] connected = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                        client.GetStream().Write(connected, 0, connected.Length);
+                        using (var tls = new SslStream(client.GetStream()))
+                        {
+                            tls.AuthenticateAsServer(new X509Certificate2(Path.Combine(folder, "site.pfx"), ""));
+                            var request = new StreamReader(tls);
+                            while (!string.IsNullOrEmpty(request.ReadLine())) { }
+                            string list = "{\"status\":0,\"entries\":[{\"length\":1,\"url\":\"http://127.0.0.1:1/a.png\"}]}";
+                            byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + list.Length + "\r\nConnection: close\r\n\r\n" + list);
+                            tls.Write(answer, 0, answer.Length);
+                        }
+                    }
+                    Assert.True(ended.Task.Wait(20000));
+                });
+            }
+            finally
+            {
+                ServicePointManager.ServerCertificateValidationCallback = validation;
+                proxy.Stop();
+            }
+
+            Assert.IsType<WebException>(ended.Task.Result);
         }
 
         // Job 32, folder copy, shared automatically as after a capture (SharingAutoClose): the
