@@ -187,7 +187,7 @@ namespace AppParts.Clipboard
 
 			case TcResizeType.Right:
 				this.media.EndX = this.Bounds.Right;
-                timelineControl.CursorPixelPosition = this.media.StartX;
+                timelineControl.CursorPixelPosition = this.media.EndX;
 				break;
 
 			case TcResizeType.None:
