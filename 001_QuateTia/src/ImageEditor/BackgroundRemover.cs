@@ -214,7 +214,7 @@ namespace ImageEditor
         {
             // The mask must hold exactly maskWidth*maskHeight bytes, one per mask pixel. The
             // product is computed in long so large dimensions cannot overflow the comparison.
-            if (maskWidth <= 0 || maskHeight <= 0 || mask == null || mask.Length != (long)maskWidth * (long)maskHeight)
+            if (maskWidth <= 0 || maskHeight <= 0 || mask == null || mask.Length != maskWidth * (long)maskHeight)
             {
                 throw new InvalidDataException("Invalid foreground mask dimensions.");
             }
@@ -237,27 +237,27 @@ namespace ImageEditor
                         // Maps the row centre into mask space (half-pixel centres) and clamps it
                         // to the mask. With a 4-row mask on an 8-row image, row 0 gives
                         // 0.5*4/8-0.5 = -0.25, clamped to 0, and row 3 gives 3.5*4/8-0.5 = 1.25.
-                        double num = Math.Max(0.0, Math.Min((double)(maskHeight - 1), (((double)i + 0.5) * (double)maskHeight / (double)bitmap.Height) - 0.5));
+                        double num = Math.Max(0.0, Math.Min(maskHeight - 1, ((i + 0.5) * maskHeight / bitmap.Height) - 0.5));
                         int num2 = (int)num;
                         // The lower neighbour is clamped so the last mask row reuses itself rather
                         // than reading past the mask.
                         int num3 = Math.Min(num2 + 1, maskHeight - 1);
                         for (int j = 0; j < bitmap.Width; j++)
                         {
-                            double num4 = Math.Max(0.0, Math.Min((double)(maskWidth - 1), (((double)j + 0.5) * (double)maskWidth / (double)bitmap.Width) - 0.5));
+                            double num4 = Math.Max(0.0, Math.Min(maskWidth - 1, ((j + 0.5) * maskWidth / bitmap.Width) - 0.5));
                             int num5 = (int)num4;
                             int num6 = Math.Min(num5 + 1, maskWidth - 1);
                             // Bilinear blend along x on the upper mask row, weighted by the
                             // fractional part of num4.
-                            double num7 = mask[num2 * maskWidth + num5] * (1.0 - (num4 - (double)num5)) + mask[num2 * maskWidth + num6] * (num4 - (double)num5);
-                            double num8 = mask[num3 * maskWidth + num5] * (1.0 - (num4 - (double)num5)) + mask[num3 * maskWidth + num6] * (num4 - (double)num5);
+                            double num7 = mask[num2 * maskWidth + num5] * (1.0 - (num4 - num5)) + mask[num2 * maskWidth + num6] * (num4 - num5);
+                            double num8 = mask[num3 * maskWidth + num5] * (1.0 - (num4 - num5)) + mask[num3 * maskWidth + num6] * (num4 - num5);
                             // Blends the two rows by the fractional y offset, giving a mask value
                             // in 0..255.
-                            double num9 = num7 * (1.0 - (num - (double)num2)) + num8 * (num - (double)num2);
+                            double num9 = num7 * (1.0 - (num - num2)) + num8 * (num - num2);
                             // Scales the existing alpha by the mask value, so pixels that were
                             // already transparent stay transparent. Alpha 200 with mask 128 gives
                             // round(200*128/255) = 100.
-                            array[j * 4 + 3] = (byte)Math.Round((double)array[j * 4 + 3] * num9 / 255.0);
+                            array[j * 4 + 3] = (byte)Math.Round(array[j * 4 + 3] * num9 / 255.0);
                         }
 
                         Marshal.Copy(array, 0, intPtr, array.Length);

@@ -352,7 +352,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				((BraceSettings)braceContainer.DrawSettings).Transparency = (float)tbOpacity.Value / 100f;
+				((BraceSettings)braceContainer.DrawSettings).Transparency = tbOpacity.Value / 100f;
 				braceContainer.OptimizedInvalidate();
 				XTrackBar val = (XTrackBar)sender;
 				val.Text = string.Format("{0} %", val.Value);
@@ -382,7 +382,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				((BraceSettings)braceContainer.DrawSettings).Filling = (float)tbFilling.Value / 100f;
+				((BraceSettings)braceContainer.DrawSettings).Filling = tbFilling.Value / 100f;
 				braceContainer.OptimizedInvalidate();
 				XTrackBar val = (XTrackBar)sender;
 				val.Text = string.Format("{0} %", val.Value);
@@ -397,7 +397,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				((BraceSettings)braceContainer.DrawSettings).ShadowLevel = (float)tbShadow.Value / 100f;
+				((BraceSettings)braceContainer.DrawSettings).ShadowLevel = tbShadow.Value / 100f;
 				braceContainer.OptimizedInvalidate();
 				XTrackBar val = (XTrackBar)sender;
 				val.Text = string.Format("{0} %", val.Value);

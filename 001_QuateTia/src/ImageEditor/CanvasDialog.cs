@@ -100,8 +100,8 @@ namespace ImageEditor
 					// The delta is measured against the bare image, not the current total, so the
 					// result replaces the existing margins rather than adding to them. E.g. an 800
 					// image with margins 10 + 20 at 150% gives 1245 - 800 = 445.
-					deltaWidth = (int)(ratio * (double)(this.imageSize.Width + this.canvas.Left + this.canvas.Width)) - this.imageSize.Width;
-					deltaHeight = (int)(ratio * (double)(this.imageSize.Height + this.canvas.Top + this.canvas.Height)) - this.imageSize.Height;
+					deltaWidth = (int)(ratio * (this.imageSize.Width + this.canvas.Left + this.canvas.Width)) - this.imageSize.Width;
+					deltaHeight = (int)(ratio * (this.imageSize.Height + this.canvas.Top + this.canvas.Height)) - this.imageSize.Height;
 					// At 100%, and for any text ParsePercentage rejects (it returns 1.0), the
 					// existing margins are kept as they are instead of being redistributed by the
 					// anchor.
@@ -308,10 +308,10 @@ namespace ImageEditor
 				this.lbPourcentage.Text = Resources2.InvalidValue;
 				return 1.0;
 			}
-			double ratio = (double)percentage / 100.0;
+			double ratio = percentage / 100.0;
 			// Previews the resulting total, truncated, e.g. 830 x 600 at 150% gives 1245 x 900.
-			int newWidth = (int)(ratio * (double)(this.imageSize.Width + this.canvas.Left + this.canvas.Width));
-			int newHeight = (int)(ratio * (double)(this.imageSize.Height + this.canvas.Top + this.canvas.Height));
+			int newWidth = (int)(ratio * (this.imageSize.Width + this.canvas.Left + this.canvas.Width));
+			int newHeight = (int)(ratio * (this.imageSize.Height + this.canvas.Top + this.canvas.Height));
 			this.lbPourcentage.Text = string.Format("{0} x {1}", newWidth, newHeight);
 			// Rewriting Text moves the caret, so the saved start is restored to keep the typing
 			// position.
@@ -404,8 +404,8 @@ namespace ImageEditor
 				}
 				// The multiplication is done in double so a large percentage cannot overflow int.
 				// Truncation can reach 0, e.g. 1% of 50, which is rejected below.
-				int newWidth = (int)((double)percentage * (double)(this.imageSize.Width + this.canvas.Left + this.canvas.Width) / 100.0);
-				int newHeight = (int)((double)percentage * (double)(this.imageSize.Height + this.canvas.Top + this.canvas.Height) / 100.0);
+				int newWidth = (int)(percentage * (double)(this.imageSize.Width + this.canvas.Left + this.canvas.Width) / 100.0);
+				int newHeight = (int)(percentage * (double)(this.imageSize.Height + this.canvas.Top + this.canvas.Height) / 100.0);
 				if (newWidth < 1 || newHeight < 1)
 				{
 					this.errorProvider.SetError(this.cbPourcentage, Resources2.InvalidValue);

@@ -141,7 +141,7 @@ namespace ImageEditor
 						{
 							// BgraSupport is required for interop with the BGRA surfaces that
 							// capture produces.
-							var result = PrepareDevice(new Device((Adapter)adapter, DeviceCreationFlags.BgraSupport));
+							var result = PrepareDevice(new Device(adapter, DeviceCreationFlags.BgraSupport));
 							Logger.Info("CreateForAdapter", 1, new object[]
 							{
 								"luid", adapterLuid,

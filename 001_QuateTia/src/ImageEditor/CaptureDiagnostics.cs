@@ -137,7 +137,7 @@ namespace ImageEditor
             long lastDisposed = Interlocked.Read(ref lastDisposedTicks);
             // Null for the first capture of the session. Example: disposed 12.34 s earlier gives
             // 12.3.
-            idleSeconds = lastDisposed != 0L ? Math.Round(TimeSpan.FromTicks(DateTime.UtcNow.Ticks - lastDisposed).TotalSeconds, 1) : (double?)null;
+            idleSeconds = lastDisposed != 0L ? Math.Round(TimeSpan.FromTicks(DateTime.UtcNow.Ticks - lastDisposed).TotalSeconds, 1) : null;
             long timestamp = Interlocked.Exchange(ref triggerTimestamp, 0L);
             string source = Interlocked.Exchange(ref triggerSource, null);
             if (timestamp != 0L)

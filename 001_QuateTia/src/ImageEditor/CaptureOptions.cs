@@ -11,7 +11,7 @@ namespace ImageEditor
         /// <summary>
         /// Null means no capture rectangle has been chosen.
         /// </summary>
-        [System.ComponentModel.DefaultValue((string)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public Rect? Rect { get; set; }
 
         [System.ComponentModel.DefaultValue(true)]

@@ -110,7 +110,7 @@ namespace ImageEditor
             // 2073600 is 1920 × 1080. A capture larger than that, or a quality level whose numeric
             // value is 4 or more, starts from the Uhd2160p preset. Everything else starts from
             // HD1080p.
-            MediaEncodingProfile mediaEncodingProfile = MediaEncodingProfile.CreateMp4(((long)width * (long)height > 2073600L || (int)quality >= 4) ? VideoEncodingQuality.Uhd2160p : VideoEncodingQuality.HD1080p);
+            MediaEncodingProfile mediaEncodingProfile = MediaEncodingProfile.CreateMp4((width * (long)height > 2073600L || (int)quality >= 4) ? VideoEncodingQuality.Uhd2160p : VideoEncodingQuality.HD1080p);
             // This scales the preset's bitrate down. For example, Normal (divisor 7) keeps one
             // seventh of it, and a divisor of 1 keeps the preset bitrate unchanged.
             mediaEncodingProfile.Video.Bitrate /= BitrateDivisor;
@@ -131,11 +131,11 @@ namespace ImageEditor
             // This scale factor never exceeds 1, so output is only shrunk to fit 3840×2160 and is
             // never enlarged. For example, 5120×2880 gives min(0.75, 0.75) = 0.75, which produces
             // 3840×2160.
-            double num = Math.Min(1.0, Math.Min(3840.0 / (double)width, 2160.0 / (double)height));
+            double num = Math.Min(1.0, Math.Min(3840.0 / width, 2160.0 / height));
             // "& -2" rounds down to an even number (1367 becomes 1366), and Max keeps the result
             // at least 2. The same applies to the height below.
-            mediaEncodingProfile.Video.Width = (uint)(Math.Max(2, (int)((double)width * num) & -2));
-            mediaEncodingProfile.Video.Height = (uint)(Math.Max(2, (int)((double)height * num) & -2));
+            mediaEncodingProfile.Video.Width = (uint)(Math.Max(2, (int)(width * num) & -2));
+            mediaEncodingProfile.Video.Height = (uint)(Math.Max(2, (int)(height * num) & -2));
             mediaEncodingProfile.Video.FrameRate.Numerator = (uint)FrameRate;
             mediaEncodingProfile.Video.FrameRate.Denominator = 1u;
             return mediaEncodingProfile;

@@ -65,7 +65,7 @@ namespace ImageEditor
                 // Close the instance on the next Background pass, after the
                 // first render+layout have been queued.
                 long createdMilliseconds = watch.ElapsedMilliseconds;
-                master.Dispatcher.BeginInvoke(DispatcherPriority.Background, (Action)(() =>
+                master.Dispatcher.BeginInvoke(DispatcherPriority.Background, () =>
                 {
                     // Stays -1 when Close throws, so onDone receives -1 for a failed warm-up on
                     // both the success and failure paths.
@@ -92,7 +92,7 @@ namespace ImageEditor
                         LastRunUtc = DateTime.UtcNow;
                         onDone?.Invoke(elapsedMilliseconds);
                     }
-                }));
+                });
                 // True means the warm-up was started, not finished; the result arrives later
                 // through onDone.
                 return true;

@@ -30,7 +30,7 @@ namespace ImageEditor
           {
             string filePath = data[0];
             if (MediaHelper.GetMediaType(filePath, true) == MediaType.Image && File.Exists(filePath))
-              return (Image) ImageHelper.LoadImage(filePath, true);
+              return ImageHelper.LoadImage(filePath, true);
           }
         }
         catch (Exception ex)
@@ -44,7 +44,7 @@ namespace ImageEditor
           MemoryStream data = dataObject.GetData("PNG", false) as MemoryStream;
           if (data != null)
           {
-            Image image1 = Image.FromStream((Stream) data, false, true);
+            Image image1 = Image.FromStream(data, false, true);
             if (dataObject.GetDataPresent(DataFormats.Bitmap, true))
             {
               try
@@ -82,12 +82,12 @@ namespace ImageEditor
             byte[] array = memoryStream.ToArray();
             if (ClipboardHelper.IsDibWithinBuffer(array))
             {
-              GCHandle gcHandle = GCHandle.Alloc((object) array, GCHandleType.Pinned);
+              GCHandle gcHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
               try
               {
                 Bitmap imageFromDib = ClipboardHelper.CreateBitmapFromDib(Marshal.UnsafeAddrOfPinnedArrayElement(array, 0), PixelFormat.Format32bppArgb);
                 if (imageFromDib != null)
-                  return (Image) imageFromDib;
+                  return imageFromDib;
               }
               finally
               {
@@ -110,20 +110,20 @@ namespace ImageEditor
         {
         }
       }
-      return (Image) null;
+      return null;
     }
 
     public static Bitmap CreateBitmapFromDib(IntPtr buffer, PixelFormat pixelFormat)
     {
       XNativeMethods.BitmapInfoStruct structure = (XNativeMethods.BitmapInfoStruct) Marshal.PtrToStructure(buffer, typeof (XNativeMethods.BitmapInfoStruct));
       if (structure.Header.BitCount != 32 || structure.Header.Compression != 0 && structure.Header.Compression != 3)
-        return (Bitmap) null;
+        return null;
       int x = (structure.Header.Width * structure.Header.BitCount + 31) / 32 * 4;
       IntPtr scan0 = new IntPtr((long) buffer + structure.Header.Size + structure.Header.Compression * 4);
       if (structure.Header.Height > 0)
       {
         int num = x * (structure.Header.Height - 1);
-        scan0 = new IntPtr((long) scan0 + (long) num);
+        scan0 = new IntPtr((long) scan0 + num);
         x = -x;
       }
       using (Bitmap bitmap = new Bitmap(structure.Header.Width, structure.Header.Height, x, pixelFormat, scan0))
@@ -134,15 +134,15 @@ namespace ImageEditor
     {
       if (dib.Length < 20 || dib.Length < Marshal.SizeOf(typeof (XNativeMethods.BitmapInfoStruct)))
         return false;
-      long headerSize = (long) BitConverter.ToUInt32(dib, 0);
-      long width = (long) BitConverter.ToInt32(dib, 4);
+      long headerSize = BitConverter.ToUInt32(dib, 0);
+      long width = BitConverter.ToInt32(dib, 4);
       long height = Math.Abs((long) BitConverter.ToInt32(dib, 8));
-      long compression = (long) BitConverter.ToUInt32(dib, 16);
-      if (width <= 0L || height == 0L || width > (long) (int.MaxValue / 32))
+      long compression = BitConverter.ToUInt32(dib, 16);
+      if (width <= 0L || height == 0L || width > int.MaxValue / 32)
         return false;
       long dataOffset = headerSize + compression * 4L;
       long stride = width * 4L;
-      return dataOffset <= (long) dib.Length && stride * height <= (long) dib.Length - dataOffset;
+      return dataOffset <= dib.Length && stride * height <= dib.Length - dataOffset;
     }
 
     public static void CopyFileToClipboard(Form owner, string filePath)
@@ -168,12 +168,12 @@ namespace ImageEditor
     {
       ClipboardHelper.Log.StartMethod(nameof (CopyMediaToClipboard), new object[6]
       {
-        (object) nameof (owner),
-        (object) owner,
-        (object) "filesPaths",
-        (object) filesPaths.ToStringLogger(),
-        (object) nameof (forceClipboardContent),
-        (object) forceClipboardContent
+        nameof (owner),
+        owner,
+        "filesPaths",
+        filesPaths.ToStringLogger(),
+        nameof (forceClipboardContent),
+        forceClipboardContent
       });
       string step = "1";
       ClipboardDataType? nullable1 = forceClipboardContent;
@@ -182,17 +182,17 @@ namespace ImageEditor
       {
         ClipboardHelper.Log.Info(nameof (CopyMediaToClipboard), 1, new object[2]
         {
-          (object) "NothingToDo",
-          (object) true
+          "NothingToDo",
+          true
         });
       }
       else
       {
-        MediaFile[] array = ((IEnumerable<string>) filesPaths).Select<string, MediaFile>((Func<string, MediaFile>) (filePath => new MediaFile(filePath))).ToArray<MediaFile>();
+        MediaFile[] array = filesPaths.Select<string, MediaFile>(filePath => new MediaFile(filePath)).ToArray<MediaFile>();
         ClipboardHelper.Log.Info(nameof (CopyMediaToClipboard), 2, new object[2]
         {
-          (object) nameof (clipboardContent),
-          (object) clipboardContent
+          nameof (clipboardContent),
+          clipboardContent
         });
         try
         {
@@ -202,7 +202,7 @@ namespace ImageEditor
           if (filesPaths.Length > 1 || !flag1 || clipboardContent == ClipboardDataType.ImageAndFilePath)
           {
             step = "3";
-            dataObject1.SetData(DataFormats.FileDrop, true, (object) filesPaths);
+            dataObject1.SetData(DataFormats.FileDrop, true, filesPaths);
             step = "4";
             string data = string.Empty;
             for (int index = 0; index < filesPaths.Length; ++index)
@@ -210,9 +210,9 @@ namespace ImageEditor
             string str = data.Trim('\n').Trim('\r');
             step = "5";
             if (!string.IsNullOrEmpty(str))
-              dataObject1.SetData(DataFormats.UnicodeText, false, (object) str);
+              dataObject1.SetData(DataFormats.UnicodeText, false, str);
           }
-          Bitmap bitmap = (Bitmap) null;
+          Bitmap bitmap = null;
           if (array.Length == 1)
           {
             MediaFile mediaFile = array[0];
@@ -220,13 +220,13 @@ namespace ImageEditor
             {
               string str = EditableImage.GetPressoFilePath(mediaFile.FilePath, false);
               if (!string.IsNullOrEmpty(str) && File.Exists(str))
-                dataObject1.SetData("custom1", (object) str);
+                dataObject1.SetData("custom1", str);
               step = "6";
               bitmap = ImageHelper.LoadImage(mediaFile.FilePath, true);
               if (bitmap != null)
               {
                 step = "7";
-                dataObject1.SetData(DataFormats.Bitmap, true, (object) bitmap);
+                dataObject1.SetData(DataFormats.Bitmap, true, bitmap);
               }
             }
           }
@@ -235,7 +235,7 @@ namespace ImageEditor
           {
             if (owner == null || owner.IsDisposed)
               owner = App.Instance.Workspace;
-            XClipboard.SetDataObject(owner, (IDataObject) dataObject1, true);
+            XClipboard.SetDataObject(owner, dataObject1, true);
           }
           catch (Exception ex)
           {
@@ -245,7 +245,7 @@ namespace ImageEditor
           if (bitmap != null)
           {
             bitmap.Dispose();
-            bitmap = (Bitmap) null;
+            bitmap = null;
           }
         }
         catch (Exception ex)

@@ -67,7 +67,7 @@ namespace ImageEditor
 			this.chkTitleDefaultsToFileName.Checked = this.document.TitleDefaultsToFileName;
 			this.chkOneImagePerPage.Checked = this.document.OneImagePerPage;
 			// NumericUpDown throws if the delay is outside the control's Minimum and Maximum.
-			this.txtDelay.Value = (decimal)this.document.DelayBetweenFrames;
+			this.txtDelay.Value = this.document.DelayBetweenFrames;
 			this.chkLoop.Checked = this.document.Loop;
 		}
 

@@ -236,7 +236,7 @@ namespace ImageEditor
 					}
 					if (forceImageDisplay || (ws.WatermarkImage.Width < containerSize.Width && ws.WatermarkImage.Height < containerSize.Height))
 					{
-						WatermarkImageContainer watermarkImageContainer = new WatermarkImageContainer(parentCtrl, (Image)ws.WatermarkImage)
+						WatermarkImageContainer watermarkImageContainer = new WatermarkImageContainer(parentCtrl, ws.WatermarkImage)
 						{
 							DrawSettings = ws.ImageSettings
 						};
@@ -272,7 +272,7 @@ namespace ImageEditor
 						// factor.
 						sizeF.Width += 30f * XForm.ScaleFactor.Width;
 						sizeF.Height += 20f * XForm.ScaleFactor.Height;
-						if (sizeF.Width < (float)containerSize.Width && sizeF.Height < (float)containerSize.Height)
+						if (sizeF.Width < containerSize.Width && sizeF.Height < containerSize.Height)
 						{
 							WatermarkTextContainer watermarkTextContainer = new WatermarkTextContainer(parentCtrl, ws.WatermarkTextIsTimestamp)
 							{
@@ -433,7 +433,7 @@ namespace ImageEditor
 					text = "6";
 					graphics.Clear(Color.Transparent);
 					text = "7";
-					graphics.DrawImage((Image)ImageWithoutElement, Point.Empty);
+					graphics.DrawImage(ImageWithoutElement, Point.Empty);
 					if (elements != null)
 					{
 						text = "9";
@@ -481,7 +481,7 @@ namespace ImageEditor
 			{
 				graphics.SetClip(invalidateRegionZoom);
 				graphics.Clear(Color.Transparent);
-				graphics.DrawImage((Image)ImageWithoutElement, invalidateRegionZoom, invalidateRegionZoom, GraphicsUnit.Pixel);
+				graphics.DrawImage(ImageWithoutElement, invalidateRegionZoom, invalidateRegionZoom, GraphicsUnit.Pixel);
 				if (elements != null && elements.Count > 0)
 				{
 					List<DrawableContainer> list = DrawHoles(graphics, elements, useCache);

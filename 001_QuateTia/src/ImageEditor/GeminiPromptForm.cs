@@ -208,7 +208,7 @@ namespace ImageEditor
             {
                 // With no client the list is bound to null, which empties the combo.
                 var result = gemini == null
-                    ? (GeminiClient.GeminiModel[])null
+                    ? null
                     : await gemini.GetModelsAsync(cancellationToken);
                 if (IsDisposed) return; // user has close the window
 

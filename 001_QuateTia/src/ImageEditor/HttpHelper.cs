@@ -643,7 +643,7 @@ namespace ImageEditor
             }
             // The redirect is followed only after the response is closed, so no connection is held
             // open across the recursion.
-            if (uri != (Uri)null)
+            if (uri != null)
             {
                 return MakeWebRequest(uri, "GET", currentCookies, string.Empty, string.Empty);
             }
@@ -778,7 +778,7 @@ namespace ImageEditor
                     httpWebResponse.Close();
                 }
             }
-            if (uri != (Uri)null)
+            if (uri != null)
             {
                 // Follows with the Uri overload, which uses its own default proxy settings and
                 // headers rather than this request's.
@@ -906,7 +906,7 @@ namespace ImageEditor
                                     num += formHeader.Length;
                                     // Progress is the share of the precomputed total sent so far,
                                     // e.g. 8192 of 32768 bytes gives 25.
-                                    num3 = (int)((double)num / (double)num2 * 100.0);
+                                    num3 = (int)(num / (double)num2 * 100.0);
                                     if (notifyProgress != null)
                                     {
                                         notifyProgress(num3, formHeader.Length, out cancel2);
@@ -922,7 +922,7 @@ namespace ImageEditor
                                     stream.Write(formData, j, num4);
                                     stream.Flush();
                                     num += num4;
-                                    num3 = (int)((double)num / (double)num2 * 100.0);
+                                    num3 = (int)(num / (double)num2 * 100.0);
                                     if (notifyProgress != null)
                                     {
                                         notifyProgress(num3, num4, out cancel2);
@@ -942,7 +942,7 @@ namespace ImageEditor
                                     stream.Write(formData, 0, formData.Length);
                                     stream.Flush();
                                     num += formData.Length;
-                                    num3 = (int)((double)num / (double)num2 * 100.0);
+                                    num3 = (int)(num / (double)num2 * 100.0);
                                     if (notifyProgress != null)
                                     {
                                         notifyProgress(num3, formData.Length, out cancel2);
@@ -968,7 +968,7 @@ namespace ImageEditor
                             stream.Write(bytes, 0, bytes.Length);
                             stream.Flush();
                             num += bytes.Length;
-                            num3 = (int)((double)num / (double)num2 * 100.0);
+                            num3 = (int)(num / (double)num2 * 100.0);
                             if (notifyProgress != null)
                             {
                                 notifyProgress(num3, bytes.Length, out cancel2);

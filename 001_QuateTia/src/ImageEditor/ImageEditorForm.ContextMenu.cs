@@ -67,7 +67,7 @@ namespace ImageEditor
             // Changing the base picture is offered only when the click landed on empty canvas,
             // which is when exportBitmap is the same object as originalImage, and when at most one
             // element is selected.
-            this.contextChangeMainImage.Visible = (this.visibleElements.Count <= 1 && this.exportBitmap != null && (object)this.exportBitmap == (object)this.originalImage);
+            this.contextChangeMainImage.Visible = (this.visibleElements.Count <= 1 && this.exportBitmap != null && this.exportBitmap == this.originalImage);
             this.contextMenuSelection.Show(mouseScreenPosition);
         }
         private void ContextCut_Click(object sender, EventArgs e)
@@ -261,7 +261,7 @@ namespace ImageEditor
             {
                 return false;
             }
-            return (object)this.exportBitmap == (object)this.originalImage;
+            return this.exportBitmap == this.originalImage;
         }
 
         private void ContextChangeMainImage_Click(object sender, EventArgs e)
@@ -457,11 +457,11 @@ namespace ImageEditor
                 text = "2";
                 // A cursor left or above the canvas gives negative client coordinates; clamping to
                 // 0 keeps the paste point on the canvas edge.
-                if ((float)location.X < 0f)
+                if (location.X < 0f)
                 {
                     location.X = 0;
                 }
-                if ((float)location.Y < 0f)
+                if (location.Y < 0f)
                 {
                     location.Y = 0;
                 }

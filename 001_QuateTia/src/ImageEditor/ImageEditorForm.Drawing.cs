@@ -137,7 +137,7 @@ namespace ImageEditor {
             // The base image is kept as passed in, and the editor draws on a clone of it. If
             // cloning fails, the method returns after the base image, zoom and selection have
             // already changed, so the earlier state stays only partly replaced.
-            Bitmap clone = ImageHelper.Clone(this.baseImage, "ImageEditorForm.SetNewImage", (PixelFormat?)null);
+            Bitmap clone = ImageHelper.Clone(this.baseImage, "ImageEditorForm.SetNewImage", null);
             if (clone == null)
                 return;
 

@@ -202,7 +202,7 @@ namespace ImageEditor
                 // container may have changed while removal ran. The result is dropped if the form
                 // was closed, the run was cancelled, the base image was replaced, or the target
                 // container was removed or disposed.
-                if (this.IsDisposed || cancellation.IsCancellationRequested || (object)this.originalImage != (object)sourceBitmap || (imageContainer != null && (!this.containers.Contains(imageContainer) || imageContainer.IsDisposed)))
+                if (this.IsDisposed || cancellation.IsCancellationRequested || this.originalImage != sourceBitmap || (imageContainer != null && (!this.containers.Contains(imageContainer) || imageContainer.IsDisposed)))
                 {
                     return;
                 }
@@ -420,7 +420,7 @@ namespace ImageEditor
             internal double GetSize(Rectangle rect)
             {
                 // Size follows the same axis: width when horizontal, height otherwise.
-                return this.horizontal ? ((double)rect.Width) : ((double)rect.Height);
+                return this.horizontal ? rect.Width : rect.Height;
             }
 
             public Rectangle[] bounds;

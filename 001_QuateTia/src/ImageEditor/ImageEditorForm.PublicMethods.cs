@@ -106,7 +106,7 @@ namespace ImageEditor
                 // left and top offsets of the crop, and in Width/Height the distance from the
                 // crop's right and bottom edges to the image edge. For example, a 1000-wide image
                 // cropped to 100..700 at scaleX 2 gives Left 50 and Width 150.
-                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle((int)((double)cropRegion.Left / scaleX), (int)((double)cropRegion.Top / scaleY), (int)((double)(originalImage.Width - cropRegion.Right) / scaleX), (int)((double)(originalImage.Height - cropRegion.Bottom) / scaleY));
+                System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle((int)(cropRegion.Left / scaleX), (int)(cropRegion.Top / scaleY), (int)((originalImage.Width - cropRegion.Right) / scaleX), (int)((originalImage.Height - cropRegion.Bottom) / scaleY));
                 // defaultImageBounds shrinks by the same image-space margins: its left/top move in
                 // by rectangle.Left/Top, and its right/bottom move in by rectangle.Width/Height,
                 // which here hold the right and bottom margins, not a size.
@@ -237,7 +237,7 @@ namespace ImageEditor
                 // The torn edge has one tooth per 10 pixels of width. For example, an image 801
                 // wide gives width 800 and 80 teeth. An image under 11 pixels wide gives 0 teeth,
                 // and then both loops add no lines.
-                int num2 = (int)((double)width / 10.0);
+                int num2 = (int)(width / 10.0);
                 a = "4";
                 using (GraphicsPath graphicsPath = new GraphicsPath())
                 {
@@ -404,20 +404,20 @@ namespace ImageEditor
                         int height = bitmap.Height - 1;
                         // There is one tooth per 10 pixels of height, with the same zigzag shape
                         // as the vertical cut turned on its side and centered on the seam column.
-                        int num2 = (int)((double)height / 10.0);
+                        int num2 = (int)(height / 10.0);
                         a = "3";
                         using (GraphicsPath graphicsPath = new GraphicsPath())
                         {
                             Point point = new Point(width - 10, num);
                             for (int i = 1; i <= num2; i++)
                             {
-                                Point point3 = new Point(width - 10 + i % 2 * 10, num + (int)((double)i * (double)height / (double)num2));
+                                Point point3 = new Point(width - 10 + i % 2 * 10, num + (int)(i * (double)height / num2));
                                 graphicsPath.AddLine(point, point3);
                                 point = point3;
                             }
                             for (int j = num2; j >= 1; j--)
                             {
-                                Point point3 = new Point(width + 10 - 10 + j % 2 * 10, num + (int)((double)j * (double)height / (double)num2));
+                                Point point3 = new Point(width + 10 - 10 + j % 2 * 10, num + (int)(j * (double)height / num2));
                                 graphicsPath.AddLine(point, point3);
                                 point = point3;
                             }
@@ -598,10 +598,10 @@ namespace ImageEditor
                     {
                         a = "4";
                         System.Drawing.Rectangle fullRotatedRect = drawableContainer.FullRotatedRect;
-                        int num5 = (int)((double)fullRotatedRect.Left / scaleX) - 5;
-                        int num6 = (int)((double)fullRotatedRect.Right / scaleX) + 5;
-                        int num7 = (int)((double)fullRotatedRect.Top / scaleY) - 5;
-                        int num8 = (int)((double)fullRotatedRect.Bottom / scaleY) + 5;
+                        int num5 = (int)(fullRotatedRect.Left / scaleX) - 5;
+                        int num6 = (int)(fullRotatedRect.Right / scaleX) + 5;
+                        int num7 = (int)(fullRotatedRect.Top / scaleY) - 5;
+                        int num8 = (int)(fullRotatedRect.Bottom / scaleY) + 5;
                         if (num5 < num)
                         {
                             num = num5;
@@ -746,8 +746,8 @@ namespace ImageEditor
                 a = "6";
                 // Annotations are in zoomed control units, so the padding shift is scaled before
                 // they are moved.
-                int num3 = (int)((double)left * scaleX);
-                int num4 = (int)((double)top * scaleY);
+                int num3 = (int)(left * scaleX);
+                int num4 = (int)(top * scaleY);
                 foreach (DrawableContainer drawableContainer in containers)
                 {
                     drawableContainer.SuspendLayout();
@@ -830,12 +830,12 @@ namespace ImageEditor
             // then applied, with a minimum of 1 pixel.
             if (newImage.Width * newImage.Height > CurrentImage.Width * CurrentImage.Height / 2)
             {
-                double num = Math.Sqrt((double)(newImage.Width * newImage.Height) / (double)(CurrentImage.Width * CurrentImage.Height));
-                stampContainer.Width = Math.Max(1, (int)((double)stampContainer.Width / num));
-                stampContainer.Height = Math.Max(1, (int)((double)stampContainer.Height / num));
+                double num = Math.Sqrt(newImage.Width * newImage.Height / (double)(CurrentImage.Width * CurrentImage.Height));
+                stampContainer.Width = Math.Max(1, (int)(stampContainer.Width / num));
+                stampContainer.Height = Math.Max(1, (int)(stampContainer.Height / num));
             }
-            stampContainer.Width = Math.Max(1, (int)((float)stampContainer.Width * ratio));
-            stampContainer.Height = Math.Max(1, (int)((float)stampContainer.Height * ratio));
+            stampContainer.Width = Math.Max(1, (int)(stampContainer.Width * ratio));
+            stampContainer.Height = Math.Max(1, (int)(stampContainer.Height * ratio));
             stampContainer.HideGrippers();
             stampContainer.OverlayMode = true;
             stampContainer.Selected = true;

@@ -13,18 +13,18 @@ namespace ImageEditor
                 if (this.cropContainer != null)
                 {
                     a = "4";
-                    this.containers.Remove((QuateTia.Screenpresso.DrawableContainer)this.cropContainer);
+                    this.containers.Remove(this.cropContainer);
                     a = "5";
                     if (!this.cropContainer.IsDisposed)
                     {
                         this.cropContainer.Selected = false;
                         this.cropContainer.Dispose();
-                        if ((object)this.cropContainer == (object)this.activeContainer)
-                            this.SetSelectedElement((QuateTia.Screenpresso.DrawableContainer)null);
+                        if (this.cropContainer == this.activeContainer)
+                            this.SetSelectedElement(null);
                     }
                 }
                 a = "6";
-                this.cropContainer = (QuateTia.Screenpresso.CropContainer)null;
+                this.cropContainer = null;
                 this.drawableCtrl.Invalidate();
                 this.drawableCtrl.Cursor = System.Windows.Forms.Cursors.Default;
                 this.btnCutOut.Text = QuateTia.Screenpresso.Resources2.CutOut;
@@ -74,7 +74,7 @@ namespace ImageEditor
                 {
                     // A cancelled dialog, or a zero or negative ratio, leaves the image untouched.
                     // No restore point is made and the settings are not saved.
-                    if (resizeForm.ShowDialog((System.Windows.Forms.IWin32Window)this) != System.Windows.Forms.DialogResult.OK || resizeForm.WidthRatio <= 0.0 || resizeForm.HeightRatio <= 0.0)
+                    if (resizeForm.ShowDialog(this) != System.Windows.Forms.DialogResult.OK || resizeForm.WidthRatio <= 0.0 || resizeForm.HeightRatio <= 0.0)
                         return;
 
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -82,7 +82,7 @@ namespace ImageEditor
                     // size from before the resize.
                     this.CreateRestorePoint(true);
                     QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings = resizeForm.Settings;
-                    QuateTia.Screenpresso.CustomSettings.Save((QuateTia.Screenpresso.CustomSettings)QuateTia.Screenpresso.App.Instance.Settings, false);
+                    QuateTia.Screenpresso.CustomSettings.Save(QuateTia.Screenpresso.App.Instance.Settings, false);
                     // The canvas is copied before it is cleared on the next line. Steps 149 to 154
                     // rebuild it from this copy, scaled by the same ratios.
                     System.Drawing.Rectangle tempCanvas = this.canvas;
@@ -103,8 +103,8 @@ namespace ImageEditor
                     }
                     // The old offset is scaled by the ratio and the crop shift is added. Example:
                     // offsetX 10, WidthRatio 0.5, CropX 4 gives 4 + 5 = 9.
-                    this.offsetX = resizeForm.CropX + (int)((double)this.offsetX * resizeForm.WidthRatio);
-                    this.offsetY = resizeForm.CropY + (int)((double)this.offsetY * resizeForm.HeightRatio);
+                    this.offsetX = resizeForm.CropX + (int)(this.offsetX * resizeForm.WidthRatio);
+                    this.offsetY = resizeForm.CropY + (int)(this.offsetY * resizeForm.HeightRatio);
                     // Scales build up over repeated resizes. Two halvings give scaleX 0.25
                     // relative to defaultImageBounds.
                     this.scaleX *= resizeForm.WidthRatio;
@@ -121,15 +121,15 @@ namespace ImageEditor
                     // The new width is the scaled source width plus the offset on both sides.
                     // Example: offsetX 9, scaleX 0.5, width 800 gives 18 + 400 = 418. Math.Max
                     // keeps it at least 1 pixel, because Bitmap rejects a size of zero.
-                    int width4 = System.Math.Max(1, (int)System.Math.Round((double)(2 * this.offsetX) + this.scaleX * (double)this.defaultImageBounds.Width));
-                    int height4 = System.Math.Max(1, (int)System.Math.Round((double)(2 * this.offsetY) + this.scaleY * (double)this.defaultImageBounds.Height));
-                    a = string.Format("6 - Width={0} Height={1}", (object)width4, (object)height4);
+                    int width4 = System.Math.Max(1, (int)System.Math.Round(2 * this.offsetX + this.scaleX * this.defaultImageBounds.Width));
+                    int height4 = System.Math.Max(1, (int)System.Math.Round(2 * this.offsetY + this.scaleY * this.defaultImageBounds.Height));
+                    a = string.Format("6 - Width={0} Height={1}", width4, height4);
                     // The pixel format and DPI of baseImage carry over, so the result matches the
                     // source unless the resolution settings below change them.
                     System.Drawing.Bitmap image1 = new System.Drawing.Bitmap(width4, height4, this.baseImage.PixelFormat);
                     image1.SetResolution(this.baseImage.HorizontalResolution, this.baseImage.VerticalResolution);
                     a = "7";
-                    using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage((System.Drawing.Image)image1))
+                    using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image1))
                     {
                         graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                         graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -139,18 +139,18 @@ namespace ImageEditor
                         // The source is always defaultImageBounds of baseImage, never the image
                         // currently shown. Scaling from this fixed source avoids stacking
                         // resampling losses.
-                        graphics.DrawImage((System.Drawing.Image)this.baseImage, new System.Drawing.Rectangle(this.offsetX, this.offsetY, image1.Width - 2 * this.offsetX, image1.Height - 2 * this.offsetY), new System.Drawing.Rectangle(this.defaultImageBounds.Left, this.defaultImageBounds.Top, this.defaultImageBounds.Width, this.defaultImageBounds.Height), System.Drawing.GraphicsUnit.Pixel);
+                        graphics.DrawImage(this.baseImage, new System.Drawing.Rectangle(this.offsetX, this.offsetY, image1.Width - 2 * this.offsetX, image1.Height - 2 * this.offsetY), new System.Drawing.Rectangle(this.defaultImageBounds.Left, this.defaultImageBounds.Top, this.defaultImageBounds.Width, this.defaultImageBounds.Height), System.Drawing.GraphicsUnit.Pixel);
                     }
                     // This explicit DPI replaces the one copied from baseImage. AutoResolution
                     // below can still override it.
                     if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.ChangeResolution)
-                        image1.SetResolution((float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution, (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution);
+                        image1.SetResolution(QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution, QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution);
                     // AutoResolution keeps the pixels and raises the DPI, so the printed size fits
                     // within WidthDimMax × HeightDimMax. val1_* are sizes in inches.
                     if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.AutoResolution)
                     {
-                        float val1_1 = (float)image1.Width / image1.HorizontalResolution;
-                        float val1_2 = (float)image1.Height / image1.VerticalResolution;
+                        float val1_1 = image1.Width / image1.HorizontalResolution;
+                        float val1_2 = image1.Height / image1.VerticalResolution;
                         float val2_1 = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.WidthDimMax;
                         float val2_2 = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.HeightDimMax;
                         // Centimetre limits are turned into inches, because width divided by DPI
@@ -182,7 +182,7 @@ namespace ImageEditor
                         // DPI is set only if a clamp happened. Example: 1600 px over 8 in gives
                         // 200 DPI.
                         if (aiCheck)
-                            image1.SetResolution((float)image1.Width / val1_1, (float)image1.Height / val1_2);
+                            image1.SetResolution(image1.Width / val1_1, image1.Height / val1_2);
                     }
                     a = "8";
                     // The new bitmap becomes the current image. From here it is no longer disposed
@@ -193,11 +193,11 @@ namespace ImageEditor
                     System.Threading.Thread.Sleep(50);
                     // The old canvas is scaled by the same ratios. Width and height are kept at
                     // zero or more, and the position is not clamped.
-                    int width5 = (int)((double)tempCanvas.Left * (double)resizeForm.WidthRatio);
-                    int height5 = (int)((double)tempCanvas.Top * (double)resizeForm.HeightRatio);
-                    int width6 = System.Math.Max(0, (int)((double)tempCanvas.Width * (double)resizeForm.WidthRatio));
-                    int height6 = System.Math.Max(0, (int)((double)tempCanvas.Height * (double)resizeForm.HeightRatio));
-                    a = string.Format("9 - x1={0} y1={1} width1={2} height1={3}", (object)width5, (object)height5, (object)width6, (object)height6);
+                    int width5 = (int)(tempCanvas.Left * (double)resizeForm.WidthRatio);
+                    int height5 = (int)(tempCanvas.Top * (double)resizeForm.HeightRatio);
+                    int width6 = System.Math.Max(0, (int)(tempCanvas.Width * (double)resizeForm.WidthRatio));
+                    int height6 = System.Math.Max(0, (int)(tempCanvas.Height * (double)resizeForm.HeightRatio));
+                    a = string.Format("9 - x1={0} y1={1} width1={2} height1={3}", width5, height5, width6, height6);
                     this.UpdateCanvas(width5, height5, width6, height6, false, false, true);
                     a = "10";
                     // A second restore point is taken after the resize, so redo can bring back the
@@ -210,7 +210,7 @@ namespace ImageEditor
             }
             catch (System.Exception ex)
             {
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.BtnResize_Click", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnResize_Click", a, false);
             }
         }
 
@@ -226,20 +226,20 @@ namespace ImageEditor
                 EditSnapshot roolback = this.history.Cancel();
                 if (roolback != null)
                 {
-                    a = roolback.Image == null ? "2 - rim=null" : string.Format("2 - rim.Width={0} rim.Height={1}", (object)roolback.Image.Width, (object)roolback.Image.Height);
+                    a = roolback.Image == null ? "2 - rim=null" : string.Format("2 - rim.Width={0} rim.Height={1}", roolback.Image.Width, roolback.Image.Height);
                     this.SetNewImage(roolback.Image, true, false);
                     a = "3 - roolback.DrawableItems.Count=" + roolback.Elements.Count.ToString();
                     this.containers.Clear();
                     a = "3.1 - roolback.DrawableItems.Count=" + roolback.Elements.Count.ToString();
                     for (int index = 0; index < roolback.Elements.Count; ++index)
                     {
-                        a = string.Format("3.2 - roolback.DrawableItems.Count={0} - i={1}", (object)roolback.Elements.Count, (object)index);
+                        a = string.Format("3.2 - roolback.DrawableItems.Count={0} - i={1}", roolback.Elements.Count, index);
                         QuateTia.Screenpresso.DrawableContainer container = roolback.Elements[index];
-                        a = string.Format("3.3 - roolback.DrawableItems.Count={0} - drawableItem.ContainerType={1}", (object)roolback.Elements.Count, (object)container.ContainerType);
+                        a = string.Format("3.3 - roolback.DrawableItems.Count={0} - drawableItem.ContainerType={1}", roolback.Elements.Count, container.ContainerType);
                         // Each element is cloned, so later edits change the copies and never the
                         // objects stored in the history snapshot.
                         QuateTia.Screenpresso.DrawableContainer drawableContainer = container.Clone();
-                        a = string.Format("3.4 - roolback.DrawableItems.Count={0} - drawableItem.ContainerType={1}", (object)roolback.Elements.Count, (object)container.ContainerType);
+                        a = string.Format("3.4 - roolback.DrawableItems.Count={0} - drawableItem.ContainerType={1}", roolback.Elements.Count, container.ContainerType);
                         this.containers.Add(drawableContainer);
                     }
                     a = "4 - this.elements.Count=" + this.containers.Count.ToString();
@@ -266,7 +266,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("UndoLastAction", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.UndoLastAction", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.UndoLastAction", a, false);
             }
         }
 
@@ -320,7 +320,7 @@ namespace ImageEditor
                 a = "5";
                 // The preview fits 480×480 and keeps the aspect ratio. Example: 1000×2000 first
                 // gives height 960, so it becomes 240×480.
-                double aspectRatio = (double)effectsBaseImage.Width / (double)effectsBaseImage.Height;
+                double aspectRatio = effectsBaseImage.Width / (double)effectsBaseImage.Height;
                 int fixedWidth = 480;
                 int optimizedHeight = (int)(fixedWidth / aspectRatio);
                 if (optimizedHeight > 480)
@@ -381,7 +381,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnBorder_Click", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.BtnBorder_Click", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnBorder_Click", a, false);
             }
         }
 
@@ -406,7 +406,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnUndo_Click", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.BtnUndo_Click", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnUndo_Click", a, false);
             }
         }
 
@@ -421,7 +421,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnRedo_Click", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.BtnRedo_Click");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnRedo_Click");
             }
         }
 
@@ -435,7 +435,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("RedoToolStripMenuItem_Click", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.RedoToolStripMenuItem_Click");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.RedoToolStripMenuItem_Click");
             }
         }
 
@@ -501,7 +501,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("ImageEditorForm_DragDrop", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.DragDrop");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.DragDrop");
             }
         }
 
@@ -515,7 +515,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("PanelPicture_DragEnter", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.PanelPicture_DragEnter");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.PanelPicture_DragEnter");
             }
         }
 
@@ -529,7 +529,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("DrawableCtrl_DragEnter", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.DrawableCtrl_DragEnter");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.DrawableCtrl_DragEnter");
             }
         }
 
@@ -556,13 +556,13 @@ namespace ImageEditor
                 {
                     if (this.containers[index].ContainerType != QuateTia.Screenpresso.DrawableContainerType.Image)
                     {
-                        this.containers.Insert(index, (QuateTia.Screenpresso.DrawableContainer)imageContainer);
+                        this.containers.Insert(index, imageContainer);
                         aiCheck = true;
                         break;
                     }
                 }
                 if (!aiCheck)
-                    this.containers.Add((QuateTia.Screenpresso.DrawableContainer)imageContainer);
+                    this.containers.Add(imageContainer);
                 this.isModified = true;
                 imageContainer.OptimizedInvalidate();
                 this.UpdateCanvas();
@@ -570,7 +570,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("DrawableCtrl_DragDrop", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.DrawableCtrl_DragDrop");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.DrawableCtrl_DragDrop");
             }
         }
 
@@ -582,15 +582,15 @@ namespace ImageEditor
         {
             logger.StartMethod("FullRefresh", new object[4]
             {
-                (object) nameof (unselect),
-                (object) unselect,
-                (object) nameof (caller),
-                (object) caller
+                nameof (unselect),
+                unselect,
+                nameof (caller),
+                caller
             });
 
             if (unselect)
             {
-                this.SetSelectedElement((QuateTia.Screenpresso.DrawableContainer)null);
+                this.SetSelectedElement(null);
             }
 
             // This flag must be set before the refresh and reset after it. If Refresh throws, it
@@ -619,13 +619,13 @@ namespace ImageEditor
                 a = "2";
                 using (CanvasDialog canvasForm = new CanvasDialog(this.CurrentImage.Width, this.CurrentImage.Height, System.Drawing.Rectangle.Empty, (QuateTia.Screenpresso.CanvasSettings)QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.Clone()))
                 {
-                    if (canvasForm.ShowDialog((System.Windows.Forms.IWin32Window)this) == System.Windows.Forms.DialogResult.OK)
+                    if (canvasForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
                         this.FullRefresh("BtnCanvas_Click2", true);
                         a = "3";
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                         QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings = canvasForm.Settings;
-                        QuateTia.Screenpresso.CustomSettings.Save((QuateTia.Screenpresso.CustomSettings)QuateTia.Screenpresso.App.Instance.Settings, true);
+                        QuateTia.Screenpresso.CustomSettings.Save(QuateTia.Screenpresso.App.Instance.Settings, true);
                         if (QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.ResizeMode == QuateTia.Screenpresso.CanvasResizeType.Automatic)
                         {
                             a = "4";
@@ -673,7 +673,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnCanvas_Click", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.BtnCanvas_Click", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnCanvas_Click", a, false);
             }
         }
 
@@ -838,13 +838,13 @@ namespace ImageEditor
                             this.contextForm.Close();
                             this.contextForm.Dispose();
                             this.contextForm = ImageSettingsForm.CreateImageSettingsForm((System.Windows.Forms.Control)sender);
-                            this.contextForm.Show((System.Windows.Forms.IWin32Window)(System.Windows.Forms.Control)sender);
+                            this.contextForm.Show((System.Windows.Forms.Control)sender);
                         }
                     }
                     else
                     {
                         this.contextForm = ImageSettingsForm.CreateImageSettingsForm((System.Windows.Forms.Control)sender);
-                        this.contextForm.Show((System.Windows.Forms.IWin32Window)(System.Windows.Forms.Control)sender);
+                        this.contextForm.Show((System.Windows.Forms.Control)sender);
                     }
                 }
             }
@@ -922,7 +922,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnPreviousImage_Click", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.BtnPreviousImage_Click");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnPreviousImage_Click");
             }
         }
 
@@ -947,7 +947,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnNextImage_Click", ex);
-                ExceptionReportForm.ShowException((System.Windows.Forms.Form)this, ex, "ImageEditorForm.BtnNextImage_Click");
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnNextImage_Click");
             }
         }
     }

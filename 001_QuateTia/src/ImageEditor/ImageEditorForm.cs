@@ -257,9 +257,9 @@ namespace ImageEditor
                 // Free space is the span from the first start to the last end, minus the sum of
                 // all sizes; it is split into count-1 equal gaps. Example: span 0..100 with sizes
                 // 10, 20, 10 leaves 60, so gaps of 30 and the middle shape starts at 10+30=40.
-                double num4 = (double)(num2 - num) - num3;
-                double num5 = (double)list.Count - 1.0;
-                double value = (double)(num + (ahp.horizontal ? rectangle.Width : rectangle.Height)) + num4 / num5;
+                double num4 = num2 - num - num3;
+                double num5 = list.Count - 1.0;
+                double value = num + (ahp.horizontal ? rectangle.Width : rectangle.Height) + num4 / num5;
                 for (int i = 1; i < array2.Length - 1; i++)
                 {
                     int num6 = array2[i];
@@ -268,7 +268,7 @@ namespace ImageEditor
                     // rounding errors do not add up across many shapes.
                     int num7 = (int)System.Math.Round(value, System.MidpointRounding.AwayFromZero);
                     array[num6] = (ahp.horizontal ? new System.Drawing.Point(num7 - rectangle3.Left, 0) : new System.Drawing.Point(0, num7 - rectangle3.Top));
-                    value += (ahp.horizontal ? ((double)rectangle3.Width) : ((double)rectangle3.Height)) + num4 / num5;
+                    value += (ahp.horizontal ? rectangle3.Width : rectangle3.Height) + num4 / num5;
                 }
             }
             else
@@ -438,7 +438,7 @@ namespace ImageEditor
                         // length and, since lengths under 4 are refused, at least 4 bytes of
                         // payload, so 8 bytes per shape bounds the count. A corrupt count of two
                         // billion is refused before any loop runs.
-                        if (num <= 0 || (long)num > (memoryStream.Length - memoryStream.Position) / 8L)
+                        if (num <= 0 || num > (memoryStream.Length - memoryStream.Position) / 8L)
                         {
                             throw new InvalidDataException("Invalid shape clipboard count.");
                         }
@@ -448,7 +448,7 @@ namespace ImageEditor
                             // Each length must be at least 4 and no larger than what remains in
                             // the stream, so ReadBytes cannot return a short array that the shape
                             // reader would then misread.
-                            if (num2 < 4 || (long)num2 > memoryStream.Length - memoryStream.Position)
+                            if (num2 < 4 || num2 > memoryStream.Length - memoryStream.Position)
                             {
                                 throw new InvalidDataException("Invalid shape clipboard length.");
                             }
@@ -456,7 +456,7 @@ namespace ImageEditor
                             {
                                 using (BinaryReader binaryReader2 = new BinaryReader(memoryStream2))
                                 {
-                                    DrawableContainer drawableContainer = DrawableContainer.Deserialize(binaryReader2, (long)num2, null);
+                                    DrawableContainer drawableContainer = DrawableContainer.Deserialize(binaryReader2, num2, null);
                                     list.Add(drawableContainer);
                                     // The shape is added to the list before this check so that the
                                     // catch below disposes it too. Crop shapes and image shapes
@@ -584,7 +584,7 @@ namespace ImageEditor
                             // Rotates the drawing rectangle about its centre, then rounds the
                             // bounds outward with Floor and Ceiling so antialiased edges are not
                             // cut off. Example: bounds 10.4..20.6 become 10..21.
-                            matrix.RotateAt(drawableContainer2.RotationAngle, new PointF((float)rectangle2.Left + (float)rectangle2.Width / 2f, (float)rectangle2.Top + (float)rectangle2.Height / 2f));
+                            matrix.RotateAt(drawableContainer2.RotationAngle, new PointF(rectangle2.Left + rectangle2.Width / 2f, rectangle2.Top + rectangle2.Height / 2f));
                             graphicsPath.Transform(matrix);
                             System.Drawing.RectangleF rectangleF = graphicsPath.GetBounds();
                             System.Drawing.Rectangle rectangle3 = System.Drawing.Rectangle.FromLTRB((int)System.Math.Floor((double)rectangleF.Left), (int)System.Math.Floor((double)rectangleF.Top), (int)System.Math.Ceiling((double)rectangleF.Right), (int)System.Math.Ceiling((double)rectangleF.Bottom));

@@ -97,7 +97,7 @@ return null;
  Bitmap? thumbnail = null;
  int width, height;
  // Height over width; for example, 400x300 gives 0.75.
- float ratio = (float)img.Height / (float)img.Width;
+ float ratio = img.Height / (float)img.Width;
  // Fits the image inside the box while keeping its ratio. For example, with a 400x300 image in a
  // 200x200 box, 200*0.75 = 150 < 200, so the result is 200x150.
  if (expectedWidth * ratio < expectedHeight)
@@ -529,7 +529,7 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  int widthax = img.Width;
  int heightax = img.Height;
  // Width over height; for example, 1600x900 gives about 1.78.
- double widthOnHeightRatio = (double)img.Width / (double)img.Height;
+ double widthOnHeightRatio = img.Width / (double)img.Height;
  int x = 0;
  int y = 0;
  double scaleX = 1;
@@ -544,14 +544,14 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  case ResizeType.WidthOnly:
  widthax = settings.WidthOnly;
  heightax = (int)Math.Round(widthax / widthOnHeightRatio);
- scaleX = (double)widthax / (double)img.Width;
- scaleY = (double)heightax / (double)img.Height;
+ scaleX = widthax / (double)img.Width;
+ scaleY = heightax / (double)img.Height;
  break;
  case ResizeType.HeightOnly:
  heightax = settings.HeightOnly;
  widthax = (int)Math.Round(heightax * widthOnHeightRatio);
- scaleX = (double)widthax / (double)img.Width;
- scaleY = (double)heightax / (double)img.Height;
+ scaleX = widthax / (double)img.Width;
+ scaleY = heightax / (double)img.Height;
  break;
  case ResizeType.Max:
  // First the width is capped, then the height is checked again, so both limits hold. For example,
@@ -567,8 +567,8 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  widthax = (int)Math.Round(heightax * widthOnHeightRatio);
  }
 
- scaleX = (double)widthax / (double)img.Width;
- scaleY = (double)heightax / (double)img.Height;
+ scaleX = widthax / (double)img.Width;
+ scaleY = heightax / (double)img.Height;
  break;
  case ResizeType.WidthAndHeight:
  widthax = settings.Width;
@@ -591,13 +591,13 @@ FillRoundedRectangle(gfx, new Rectangle(0, 0, img.Width, img.Height), angle, bru
  y = (heightax - sHeight) / 2;
  sWidth = widthax;
  }
- scaleX = (double)sWidth / (double)img.Width;
- scaleY = (double)sHeight / (double)img.Height;
+ scaleX = sWidth / (double)img.Width;
+ scaleY = sHeight / (double)img.Height;
  }
  else
  {
- scaleX = (double)widthax / (double)img.Width;
- scaleY = (double)heightax / (double)img.Height;
+ scaleX = widthax / (double)img.Width;
+ scaleY = heightax / (double)img.Height;
  }
  break;
  }
@@ -978,7 +978,7 @@ backgroundColor = Color.Transparent;
  lastP = new Point(x, y + rand.Next(0, torn / 2));
  for (int i = 1; i <= nbHorizontalSegments; i++)
  {
- Point P = new Point(x + (int)(i * w / nbHorizontalSegments), y + rand.Next(0, torn));
+ Point P = new Point(x + i * w / nbHorizontalSegments, y + rand.Next(0, torn));
  path.AddLine(lastP, P);
  lastP = P;
  }
@@ -1005,7 +1005,7 @@ backgroundColor = Color.Transparent;
  {
  // The first and last 20 points of a side tear only half as deep, which keeps the corners
  // shallower.
- Point P = new Point(x + (w - (i < 20 || i > nbVerticalSegments - 20 ? rand.Next(0, torn / 2) : rand.Next(0, torn))), y + (int)(i * h / nbVerticalSegments));
+ Point P = new Point(x + (w - (i < 20 || i > nbVerticalSegments - 20 ? rand.Next(0, torn / 2) : rand.Next(0, torn))), y + i * h / nbVerticalSegments);
  // When a neighbouring edge is torn too, points within torn pixels of that corner are skipped so
  // the two jagged edges do not cross.
  if (!topTornEdge || P.Y >= y + torn)// if no top edge -> dp
@@ -1034,7 +1034,7 @@ backgroundColor = Color.Transparent;
  lastP = new Point(x + w, y + h - rand.Next(0, torn));
  for (int i = nbHorizontalSegments - 1; i >= 0; i--)
  {
- Point P = new Point(x + (int)(i * w / nbHorizontalSegments), y + h - rand.Next(0, torn));
+ Point P = new Point(x + i * w / nbHorizontalSegments, y + h - rand.Next(0, torn));
  path.AddLine(lastP, P);
  lastP = P;
  }
@@ -1057,7 +1057,7 @@ backgroundColor = Color.Transparent;
  // /2 for left
  for (int i = nbVerticalSegments; i >= 0; i--)
  {
- Point P = new Point(x + (i < 20 || i > nbVerticalSegments - 20 ? rand.Next(0, torn / 2) : rand.Next(0, torn)), y + (int)(i * h / nbVerticalSegments));
+ Point P = new Point(x + (i < 20 || i > nbVerticalSegments - 20 ? rand.Next(0, torn / 2) : rand.Next(0, torn)), y + i * h / nbVerticalSegments);
  if (!topTornEdge || P.Y >= y + torn)
  if (!bottomTornEdge || P.Y <= y + h - torn)
  {
@@ -1601,7 +1601,7 @@ pixelFormat = imageSource.PixelFormat;
  step = string.Format("1. {0}x{1}", imageSource.Width, imageSource.Height);
 
  // 25% if too big ((width * height * 4 > 100M Bytes)
- if (((Int64)imageSource.Width * (Int64)imageSource.Height * 4L) < (Int64)100000000 || IntPtr.Size > 4)
+ if ((imageSource.Width * (Int64)imageSource.Height * 4L) < 100000000 || IntPtr.Size > 4)
  {
  body = new Bitmap(imageSource.Width, imageSource.Height, pixelFormat.Value);
  step = string.Format("2. {0}x{1}", body.Width, body.Height);
@@ -1621,7 +1621,7 @@ pixelFormat = imageSource.PixelFormat;
 
  body = ResizeImage(imageSource, resizeSettings);
  step = string.Format("5: {0}x{1}", body.Width, body.Height);
- if (((Int64)body.Width * (Int64)body.Height * 4L) > (Int64)100000000)
+ if ((body.Width * (Int64)body.Height * 4L) > 100000000)
  body = ResizeImage(body, resizeSettings);
  }
 

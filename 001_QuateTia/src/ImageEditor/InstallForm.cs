@@ -105,15 +105,15 @@ namespace ImageEditor
     /// <summary>Texts in the current language; called again after a language button is chosen.</summary>
     private void InitializeStrings()
     {
-      this.Text = string.Format(Resources2.WelcomeTo0, (object) AppInfo.Title);
-      this.lblMessage.Text = string.Format(Resources2.Install0OnYourHardDriveAddAShortcutToStartupMenuAndAuToStartWithWindows, (object) AppInfo.Title, this.forceProgramFiles ? Installer.ProgramFilesInstallFolder : Installer.DefaultInstallFolder);
+      this.Text = string.Format(Resources2.WelcomeTo0, AppInfo.Title);
+      this.lblMessage.Text = string.Format(Resources2.Install0OnYourHardDriveAddAShortcutToStartupMenuAndAuToStartWithWindows, AppInfo.Title, this.forceProgramFiles ? Installer.ProgramFilesInstallFolder : Installer.DefaultInstallFolder);
       this.lblReadLicenseAgreement.Text = Resources2.ReadTheLicenseAgreementBeforeUsingTheTool;
       this.txtLicense.Text = Resources2.LicenseAgreement;
       this.chkAgree.Text = Resources2.IAgree;
       this.btnInstall.Text = Resources2.Install;
-      this.btnRun.Text = string.Format(Resources2.Run0WithoutInstallation, (object) AppInfo.Title);
+      this.btnRun.Text = string.Format(Resources2.Run0WithoutInstallation, AppInfo.Title);
       this.tsInstallForAllUsers.Text = Resources2.InstallForAllUsers;
-      this.toolTip.SetToolTip((Control) this.btnInstall, Resources2.InstallOnThisComputer);
+      this.toolTip.SetToolTip(this.btnInstall, Resources2.InstallOnThisComputer);
     }
 
     protected override void OnShown(EventArgs e)
@@ -122,7 +122,7 @@ namespace ImageEditor
       try
       {
         base.OnShown(e);
-        XWindowUtils.SetForegroundWindow((Form) this);
+        XWindowUtils.SetForegroundWindow(this);
       }
       catch
       {
@@ -138,7 +138,7 @@ namespace ImageEditor
         // A button without a tag carries no language and only shows the translation credits.
         if (xbtnLanguage.Tag == null)
         {
-          int num = (int) XMessageBox.Show((Form) this, string.Format(Resources2.ToolAsWellAsTheWebSiteHaveBeenTranslatedThanksToTheWorkOfManyContributors, (object) AppInfo.Title), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          int num = (int) XMessageBox.Show(this, string.Format(Resources2.ToolAsWellAsTheWebSiteHaveBeenTranslatedThanksToTheWorkOfManyContributors, AppInfo.Title), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else
         {
@@ -157,7 +157,7 @@ namespace ImageEditor
       catch (Exception ex)
       {
         InstallForm.log.Exception(nameof (BtnLanguage_Click), ex);
-        ExceptionReportForm.ShowException((Form) this, ex, nameof (BtnLanguage_Click));
+        ExceptionReportForm.ShowException(this, ex, nameof (BtnLanguage_Click));
       }
     }
 
@@ -194,7 +194,7 @@ namespace ImageEditor
       catch (Exception ex)
       {
         InstallForm.log.Exception(nameof (BtnInstall_Click), ex);
-        ExceptionReportForm.ShowException((Form) this, ex, "InstallForm.BtnInstall_Click");
+        ExceptionReportForm.ShowException(this, ex, "InstallForm.BtnInstall_Click");
       }
       if (this.DialogResult != DialogResult.None)
         return;
@@ -212,7 +212,7 @@ namespace ImageEditor
       catch (Exception ex)
       {
         InstallForm.log.Exception(nameof (TsInstallForAllUsers_Click), ex);
-        ExceptionReportForm.ShowException((Form) this, ex, "InstallForm.TsInstallForAllUsers_Click");
+        ExceptionReportForm.ShowException(this, ex, "InstallForm.TsInstallForAllUsers_Click");
       }
       if (this.DialogResult != DialogResult.None)
         return;
@@ -222,7 +222,7 @@ namespace ImageEditor
 
     private void DoInstall(bool targetProgramFilesFolder)
     {
-      InstallForm.log.StartMethod(nameof (DoInstall), "targetProgramFilesFolder", (object) targetProgramFilesFolder, "forceProgramFiles", (object) this.forceProgramFiles);
+      InstallForm.log.StartMethod(nameof (DoInstall), "targetProgramFilesFolder", targetProgramFilesFolder, "forceProgramFiles", this.forceProgramFiles);
       // The all-users target can be forced by the constructor but never switched off by the
       // caller.
       targetProgramFilesFolder |= this.forceProgramFiles;
@@ -238,7 +238,7 @@ namespace ImageEditor
         Thread.Sleep(40);
         // A false return leaves DialogResult at None, so the dialog stays open and the click
         // handler re-enables it.
-        if (!(targetProgramFilesFolder ? new Installer((Form) this, false, true).Install(true) : new Installer((Form) this).Install(true)))
+        if (!(targetProgramFilesFolder ? new Installer(this, false, true).Install(true) : new Installer(this).Install(true)))
           return;
         // Cancel, not OK, so DoSplash tells its caller not to keep running this copy after it has
         // been installed.
@@ -260,7 +260,7 @@ namespace ImageEditor
         // instead.
         if (this.chkAgree.Visible && App.Instance.Settings.CheckForUpdate && !Installer.CanWriteToAppDirectory())
         {
-          int num = (int) XMessageBox.Show((Form) this, string.Format(Resources2.CannotRun0FromAReadOnlyFolderPleaseInstall, (object) AppInfo.Title), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          int num = (int) XMessageBox.Show(this, string.Format(Resources2.CannotRun0FromAReadOnlyFolderPleaseInstall, AppInfo.Title), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
           this.DialogResult = DialogResult.None;
         }
         else
@@ -269,7 +269,7 @@ namespace ImageEditor
       catch (Exception ex)
       {
         InstallForm.log.Exception(nameof (BtnRun_Click), ex);
-        ExceptionReportForm.ShowException((Form) this, ex, "InstallForm.BtnRun_Click");
+        ExceptionReportForm.ShowException(this, ex, "InstallForm.BtnRun_Click");
         this.DialogResult = DialogResult.None;
       }
     }

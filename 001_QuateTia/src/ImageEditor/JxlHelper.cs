@@ -29,7 +29,7 @@ namespace ImageEditor
 
             // The image pack holding cjxl.exe and djxl.exe is installed on demand; a null folder
             // means the user cancelled.
-            var installer = new Installer((Form)null);
+            var installer = new Installer(null);
             var imagePackFolder = installer.InstallImagePack();
             if (imagePackFolder == null) { return false; }  // Operation was cancelled by the user
 
@@ -85,7 +85,7 @@ namespace ImageEditor
         {
             _logger.StartMethod(nameof(FromStream));
 
-            var installer = new Installer((Form)null);
+            var installer = new Installer(null);
             var imagePackFolder = installer.InstallImagePack();
             if (imagePackFolder == null) { return null; }  // Operation was cancelled by the user
 

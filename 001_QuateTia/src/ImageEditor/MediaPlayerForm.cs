@@ -848,7 +848,7 @@ namespace ImageEditor
         {
             // The GIF choice is held only for the duration of the close, and OnFormClosing reads
             // it through UpdateVideoConvertionParameters.
-            outputFormatOverride = saveAsGif ? VideoFormatType.Gif : null as VideoFormatType?;
+            outputFormatOverride = saveAsGif ? VideoFormatType.Gif : null;
             try
             {
                 close();
@@ -1272,7 +1272,7 @@ namespace ImageEditor
                 {
                     // Only the NormalizeSound flag is set; any clip already stored in the state
                     // file is kept.
-                    var videoState = EditableVideo.Load(FilePath) ?? new EditableVideo((VideoClip)null, null);
+                    var videoState = EditableVideo.Load(FilePath) ?? new EditableVideo(null, null);
                     videoState.NormalizeSound = true;
                     videoState.Save(FilePath);
                 }

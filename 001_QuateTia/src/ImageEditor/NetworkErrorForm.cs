@@ -25,7 +25,7 @@ namespace ImageEditor
 		public NetworkErrorForm(string errorMessage, bool showRetry, bool showIgnore, bool showWorkOffline, string location)
 		{
 			const string methodName = "ctor";
-            oLogger.StartMethod(methodName, "errorMessage", (object) errorMessage, "location", (object) location);
+            oLogger.StartMethod(methodName, "errorMessage", errorMessage, "location", location);
 			this.InitializeComponent();
 			this.location = location;
 

@@ -403,8 +403,8 @@ namespace ImageEditor
 								while ((read = binaryReader.Read(buffer, 0, buffer.Length)) > 0)
 								{
 									binaryWriter.Write(buffer, 0, read);
-									bytesRead += (long)read;
-									percentage = 100.0 * (double)bytesRead / (double)fileSize;
+									bytesRead += read;
+									percentage = 100.0 * bytesRead / fileSize;
 									if (percentage > 100.0)
 									{
 										percentage = 100.0;

@@ -201,7 +201,7 @@ namespace ImageEditor
 			// Averages the three channels, with a sum of up to 765. Above 200 the background
 			// counts as light, so grey text is used instead of white. White, with an average of
 			// 255, gets grey.
-			if (((int)xButton.BackColor.R + xButton.BackColor.G + xButton.BackColor.B) / 3 > 200)
+			if ((xButton.BackColor.R + xButton.BackColor.G + xButton.BackColor.B) / 3 > 200)
 			{
 				xButton.ForeColor = Color.Gray;
 			}
@@ -286,7 +286,7 @@ namespace ImageEditor
 
 		private void TbFilling_ValueChanged(object sender, XValueChangedEventArgs e)
 		{
-			((NumSettings)numContainer.DrawSettings).Filling = (float)tbFilling.Value / 100f;
+			((NumSettings)numContainer.DrawSettings).Filling = tbFilling.Value / 100f;
 			numContainer.OptimizedInvalidate();
 			XTrackBar xTrackBar = (XTrackBar)sender;
 			xTrackBar.Text = string.Format("{0} %", xTrackBar.Value);
@@ -296,7 +296,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				((NumSettings)numContainer.DrawSettings).Transparency = (float)tbOpacity.Value / 100f;
+				((NumSettings)numContainer.DrawSettings).Transparency = tbOpacity.Value / 100f;
 				numContainer.OptimizedInvalidate();
 				XTrackBar xTrackBar = (XTrackBar)sender;
 				xTrackBar.Text = $"{xTrackBar.Value} %";
@@ -328,7 +328,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				((NumSettings)numContainer.DrawSettings).ShadowLevel = (float)tbShadow.Value / 100f;
+				((NumSettings)numContainer.DrawSettings).ShadowLevel = tbShadow.Value / 100f;
 				numContainer.OptimizedInvalidate();
 				XTrackBar xTrackBar = (XTrackBar)sender;
 				xTrackBar.Text = $"{xTrackBar.Value} %";

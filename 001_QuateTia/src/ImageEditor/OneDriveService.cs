@@ -347,7 +347,7 @@ namespace ImageEditor
                 Request(HttpMethod.Post, ToItemUrl(text2) + "/children", new JObject
                 {
                     ["name"] = (JToken)name,
-                    ["folder"] = (JToken)new JObject(),
+                    ["folder"] = new JObject(),
                     ["@microsoft.graph.conflictBehavior"] = (JToken)"fail"
                 });
             }
@@ -378,7 +378,7 @@ namespace ImageEditor
                 }
                 string text2 = (string)Request(HttpMethod.Post, ToItemUrl(text) + "/createUploadSession", new JObject
                 {
-                    ["item"] = (JToken)new JObject
+                    ["item"] = new JObject
                     {
                         // "replace" overwrites a file of the same name in the target folder.
                         ["@microsoft.graph.conflictBehavior"] = (JToken)"replace"
@@ -534,7 +534,7 @@ namespace ImageEditor
                     // batch. With 3 MB sent of a 12 MB total it reports 25. An all-empty batch
                     // reports 100.
                     sent += bytes;
-                    FireProgressChanged((total == 0L) ? 100.0 : ((double)sent * 100.0 / (double)total));
+                    FireProgressChanged((total == 0L) ? 100.0 : (sent * 100.0 / total));
                     // Returning false makes the single-file Upload throw, which cancels its
                     // session.
                     return !CancellationPending;

@@ -223,7 +223,7 @@ namespace ImageEditor
 			grandTotalToProcess += NewerOrSingles(localFiles).Sum(relativeFilePath => new FileInfo(GetFullFilePath(relativeFilePath)).Length);
 
 			// For example, 1,000,000 bytes of work gives a total of 1,200,000.
-			return (long)((double)grandTotalToProcess * 1.2);
+			return (long)(grandTotalToProcess * 1.2);
 		}
 
 		private void SynchronizeRemoteFiles(List<OneDriveService.OneDriveItem> entries)

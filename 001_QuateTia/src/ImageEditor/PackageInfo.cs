@@ -57,7 +57,7 @@ namespace ImageEditor
             FamilyName = family;
             InstallRoot = root;
             AppInstallerUri = appInstaller;
-            AppInstallerState = (packaged && !metadataAvailable) ? (bool?)null : (appInstaller != null);
+            AppInstallerState = (packaged && !metadataAvailable) ? null : (appInstaller != null);
             PackageKind = !packaged ? PackageKind.NotPackaged
                 : store ? PackageKind.Store
                 : (appInstaller != null ? PackageKind.SideloadedAppInstaller : PackageKind.Unknown);

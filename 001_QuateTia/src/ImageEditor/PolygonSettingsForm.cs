@@ -250,7 +250,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				((QuateTia.Screenpresso.PolygonSettings)this.polygonContainer.DrawSettings).Transparency = (float)this.tbOpacity.Value / 100f;
+				((QuateTia.Screenpresso.PolygonSettings)this.polygonContainer.DrawSettings).Transparency = this.tbOpacity.Value / 100f;
 				this.polygonContainer.OptimizedInvalidate();
 				var xTrackBar = (QuateTia.RalreTro.XTrackBar)sender;
 				xTrackBar.Text = string.Format("{0} %", xTrackBar.Value);
@@ -289,7 +289,7 @@ namespace ImageEditor
 				}
 				else
 				{
-					polygonSettings.Filling = (float)this.tbFilling.Value / 100f;
+					polygonSettings.Filling = this.tbFilling.Value / 100f;
 					this.polygonContainer.OptimizedInvalidate();
 					var xTrackBar = (QuateTia.RalreTro.XTrackBar)sender;
 					// Same centred mapping as in ContainerToForm; keep the two formulas in step or
@@ -336,7 +336,7 @@ namespace ImageEditor
 		{
 			try
 			{
-				((QuateTia.Screenpresso.PolygonSettings)this.polygonContainer.DrawSettings).ShadowLevel = (float)this.tbShadow.Value / 100f;
+				((QuateTia.Screenpresso.PolygonSettings)this.polygonContainer.DrawSettings).ShadowLevel = this.tbShadow.Value / 100f;
 				this.polygonContainer.OptimizedInvalidate();
 				var xTrackBar = (QuateTia.RalreTro.XTrackBar)sender;
 				xTrackBar.Text = string.Format("{0} %", xTrackBar.Value);

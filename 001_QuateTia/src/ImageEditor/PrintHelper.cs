@@ -269,9 +269,9 @@ namespace ImageEditor
                 }
 
                 // Add custom margins
-                pageRect.Width -= (float)(App.Instance.Settings.PrintMargins.Left + App.Instance.Settings.PrintMargins.Right);
-                pageRect.Height -= (float)(App.Instance.Settings.PrintMargins.Top + App.Instance.Settings.PrintMargins.Bottom);
-                pageRect.Offset((float)App.Instance.Settings.PrintMargins.Left, (float)App.Instance.Settings.PrintMargins.Top);
+                pageRect.Width -= App.Instance.Settings.PrintMargins.Left + App.Instance.Settings.PrintMargins.Right;
+                pageRect.Height -= App.Instance.Settings.PrintMargins.Top + App.Instance.Settings.PrintMargins.Bottom;
+                pageRect.Offset(App.Instance.Settings.PrintMargins.Left, App.Instance.Settings.PrintMargins.Top);
 
                 // Pixel count divided by DPI gives inches, and times 100 gives the same unit as
                 // pageRect. Example: 1920 px at 96 dpi becomes 2000.

@@ -220,7 +220,7 @@ namespace ImageEditor
             // of or above the primary one stay negative.
             if ((m.Msg == 0x84 /*WM_NCHITTEST*/) && this.Sizable && (this.WindowState == FormWindowState.Normal))
             {
-                Point p = this.PointToClient(new Point(unchecked((int)(short)(long)m.LParam.ToInt64()), unchecked((int)(short)((long)m.LParam.ToInt64() >> 16))));
+                Point p = this.PointToClient(new Point(unchecked((short)m.LParam.ToInt64()), unchecked((short)(m.LParam.ToInt64() >> 16))));
                 if (this.ResizeHandleArea.Contains(p))
                 {
                     // Reporting HTBOTTOMLEFT makes Windows resize from the bottom-left corner; the

@@ -227,7 +227,7 @@ namespace ImageEditor
 						{
 							// The copy reads at most 1 MiB per pass and never reads past the
 							// playable length.
-							int count = input.Read(buffer, 0, (int)Math.Min((long)buffer.Length, playableBytes));
+							int count = input.Read(buffer, 0, (int)Math.Min(buffer.Length, playableBytes));
 							if (count == 0)
 							{
 								// A short read means the source shrank after its length was
@@ -235,7 +235,7 @@ namespace ImageEditor
 								throw new EndOfStreamException("The recording changed during recovery.");
 							}
 							output.Write(buffer, 0, count);
-							playableBytes -= (long)count;
+							playableBytes -= count;
 						}
 						output.Flush(true);
 					}
@@ -319,7 +319,7 @@ namespace ImageEditor
 				{
 					// There are (submitted - 1) intervals between the first and last submission.
 					// For example, 31 submissions over one second of Stopwatch ticks give 30 fps.
-					return (double)(submitted - 1) * (double)Stopwatch.Frequency / (double)(lastTimestamp - firstTimestamp);
+					return (submitted - 1) * (double)Stopwatch.Frequency / (lastTimestamp - firstTimestamp);
 				}
 				return 0.0;
 			}

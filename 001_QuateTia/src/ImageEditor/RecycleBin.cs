@@ -24,7 +24,7 @@ namespace ImageEditor
         /// Recycle instead of delete (ALLOWUNDO), with no confirmation, no progress UI and no
         /// prompt to create folders. Linked files are not moved with the given file.
         /// </summary>
-        private const ushort RecycleFlags = (ushort)(FOF_ALLOWUNDO | FOF_NOCONFIRMATION | FOF_SILENT | FOF_NOCONFIRMMKDIR | FOF_NO_CONNECTED_ELEMENTS);
+        private const ushort RecycleFlags = FOF_ALLOWUNDO | FOF_NOCONFIRMATION | FOF_SILENT | FOF_NOCONFIRMMKDIR | FOF_NO_CONNECTED_ELEMENTS;
         private const int ERROR_FILE_NOT_FOUND = 2;
         private const int ERROR_PATH_NOT_FOUND = 3;
         private const int ERROR_ACCESS_DENIED = 5;

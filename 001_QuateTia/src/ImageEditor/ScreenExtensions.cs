@@ -12,7 +12,7 @@ internal static class ScreenExtensions
 {
   public static Point DeviceToLogicalPoint(this Point point, Window element)
   {
-    PresentationSource source = PresentationSource.FromVisual((Visual) element);
+    PresentationSource source = PresentationSource.FromVisual(element);
     // With no live presentation source (window not shown yet, or closed) the input is returned
     // unchanged rather than throwing.
     if (source == null || source.IsDisposed)
@@ -37,7 +37,7 @@ internal static class ScreenExtensions
   {
     if (size.IsEmpty)
       return size;
-    PresentationSource source = PresentationSource.FromVisual((Visual) element);
+    PresentationSource source = PresentationSource.FromVisual(element);
     if (source == null || source.IsDisposed)
       return size;
     Matrix transformFromDevice = source.CompositionTarget.TransformFromDevice;
@@ -48,7 +48,7 @@ internal static class ScreenExtensions
   {
     if (rect.IsEmpty)
       return rect;
-    PresentationSource source = PresentationSource.FromVisual((Visual) element);
+    PresentationSource source = PresentationSource.FromVisual(element);
     if (source == null || source.IsDisposed)
       return rect;
     Matrix transformFromDevice = source.CompositionTarget.TransformFromDevice;
@@ -57,7 +57,7 @@ internal static class ScreenExtensions
 
   public static Point LogicalToDevicePoint(this Point point, Window element)
   {
-    PresentationSource source = PresentationSource.FromVisual((Visual) element);
+    PresentationSource source = PresentationSource.FromVisual(element);
     if (source == null || source.IsDisposed)
       return point;
     Matrix transformFromDevice = source.CompositionTarget.TransformFromDevice;
@@ -73,13 +73,13 @@ internal static class ScreenExtensions
   {
     if (rect.IsEmpty)
       return rect;
-    PresentationSource source = PresentationSource.FromVisual((Visual) element);
+    PresentationSource source = PresentationSource.FromVisual(element);
     if (source == null || source.IsDisposed)
       return rect;
     Point? nullable = new Point?();
     if (translate)
       nullable = new Point?(element.PointFromScreen(rect.TopLeft));
-    Matrix transformFromDevice = PresentationSource.FromVisual((Visual) element).CompositionTarget.TransformFromDevice;
+    Matrix transformFromDevice = PresentationSource.FromVisual(element).CompositionTarget.TransformFromDevice;
     Rect rect1 = new ScaleTransform(transformFromDevice.M11, transformFromDevice.M22).TransformBounds(rect);
     if (translate)
       rect1.Location = nullable.Value;
@@ -95,14 +95,14 @@ internal static class ScreenExtensions
       if (rect.IsEmpty)
         return rect;
       step = "1";
-      PresentationSource source = PresentationSource.FromVisual((Visual) element);
+      PresentationSource source = PresentationSource.FromVisual(element);
       step = "2";
       if (source == null || source.IsDisposed)
         return rect;
       step = "3";
       Point screen = element.PointToScreen(rect.TopLeft);
       step = "4";
-      Matrix transformFromDevice = PresentationSource.FromVisual((Visual) element).CompositionTarget.TransformFromDevice;
+      Matrix transformFromDevice = PresentationSource.FromVisual(element).CompositionTarget.TransformFromDevice;
       step = "5";
       ScaleTransform desktopTransform = new ScaleTransform(transformFromDevice.M11, transformFromDevice.M22);
       step = "6";

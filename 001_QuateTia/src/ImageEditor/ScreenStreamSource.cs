@@ -89,7 +89,7 @@ namespace ImageEditor
                 if (value != null)
                 {
                     // Only the first error is kept; later ones never replace it.
-                    Interlocked.CompareExchange<Exception>(ref this.error, value, (Exception)null);
+                    Interlocked.CompareExchange<Exception>(ref this.error, value, null);
                 }
             }
         }
@@ -104,7 +104,7 @@ namespace ImageEditor
             this.startLock = new object();
             this.pendingLock = new object();
             this.drained = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
-            this.audioOffset = TimeSpan.FromMilliseconds((double)(App.Instance?.Settings.AudioTimeshift ?? 0));
+            this.audioOffset = TimeSpan.FromMilliseconds(App.Instance?.Settings.AudioTimeshift ?? 0);
             this.lowLatency = true;
             // The frame rate is limited to 1–240, which also keeps every 10,000,000 / fps division
             // above zero.
@@ -313,7 +313,7 @@ namespace ImageEditor
                     // time, rounded up, so audio timestamps never overlap. At 48 kHz stereo 16-bit
                     // (frameSize 4), a 2.5 ms overlap is ceil(120) = 120 frames, so 480 bytes are
                     // cut.
-                    int overlap = (int)Math.Min((double)(bytes.Length / frameSize), Math.Ceiling((this.audioEnd - start).TotalSeconds * properties.SampleRate)) * frameSize;
+                    int overlap = (int)Math.Min(bytes.Length / frameSize, Math.Ceiling((this.audioEnd - start).TotalSeconds * properties.SampleRate)) * frameSize;
                     if (overlap >= bytes.Length)
                     {
                         // If the whole buffer falls inside audio already sent, it is discarded and
@@ -326,8 +326,8 @@ namespace ImageEditor
                     // The start moves forward by the bytes cut; ticks are 100 ns, so 480 bytes at
                     // 48 kHz × 4 bytes per frame adds 480 × 10,000,000 / 192,000 = 25,000 ticks
                     // (2.5 ms).
-                    start += TimeSpan.FromTicks(overlap * 10000000L / ((long)properties.SampleRate * frameSize));
-                    duration = TimeSpan.FromTicks(bytes.Length * 10000000L / ((long)properties.SampleRate * frameSize));
+                    start += TimeSpan.FromTicks(overlap * 10000000L / (properties.SampleRate * frameSize));
+                    duration = TimeSpan.FromTicks(bytes.Length * 10000000L / (properties.SampleRate * frameSize));
                 }
                 // A gap of more than 20 ms after the previous sample's end marks this sample
                 // discontinuous. The check runs before audioEnd is advanced.
@@ -352,7 +352,7 @@ namespace ImageEditor
                     byte[] rest = new byte[bytes.Length - skipped];
                     System.Buffer.BlockCopy(bytes, skipped, rest, 0, rest.Length);
                     bytes = rest;
-                    duration = TimeSpan.FromTicks(bytes.Length * 10000000L / ((long)properties.SampleRate * frameSize));
+                    duration = TimeSpan.FromTicks(bytes.Length * 10000000L / (properties.SampleRate * frameSize));
                     timestamp = TimeSpan.Zero;
                     if (bytes.Length == 0)
                     {
@@ -393,7 +393,7 @@ namespace ImageEditor
         {
             // The still frame is repeated finalSeconds × fps times, for example 3 s at 30 fps
             // gives 90 samples, each placed right after the last live frame index.
-            if (request.StreamDescriptor is VideoStreamDescriptor && this.finalFrame != null && this.finalFrameCount < (long)this.finalSeconds * (long)this.fps)
+            if (request.StreamDescriptor is VideoStreamDescriptor && this.finalFrame != null && this.finalFrameCount < this.finalSeconds * (long)this.fps)
             {
                 if (this.finalFrameBytes == null)
                 {
@@ -401,15 +401,15 @@ namespace ImageEditor
                     // BGRA, to match the stream's declared subtype.
                     this.finalFrameBytes = (this.framePump?.UsesNv12 ?? false) ? Nv12Converter.ConvertBgraToNv12(this.finalFrame(), this.stride / 4, this.height) : this.FlipRows(this.finalFrame());
                 }
-                MediaStreamSample sample = ScreenStreamSource.CreateSample(this.finalFrameBytes, TimeSpan.FromTicks((this.frameIndex + this.finalFrameCount) * 10000000L / (long)this.fps));
-                sample.Duration = TimeSpan.FromTicks(10000000L / (long)this.fps);
+                MediaStreamSample sample = ScreenStreamSource.CreateSample(this.finalFrameBytes, TimeSpan.FromTicks((this.frameIndex + this.finalFrameCount) * 10000000L / this.fps));
+                sample.Duration = TimeSpan.FromTicks(10000000L / this.fps);
                 sample.KeyFrame = true;
                 request.Sample = sample;
                 if (this.Sink != null)
                 {
                     // Sink times for the still frames continue from the stop time, one frame
                     // period apart.
-                    this.Sink.WriteTime(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * 10000000L / (long)this.fps));
+                    this.Sink.WriteTime(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * 10000000L / this.fps));
                 }
                 this.finalFrameCount++;
                 return;
@@ -419,7 +419,7 @@ namespace ImageEditor
             request.Sample = null;
             if (this.Sink != null)
             {
-                this.Sink.Complete(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * 10000000L / (long)this.fps));
+                this.Sink.Complete(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * 10000000L / this.fps));
             }
         }
 
@@ -544,14 +544,14 @@ namespace ImageEditor
             long index = this.frameIndex;
             // Video timestamps come from a running frame count, not from capture time, so encoded
             // frames are evenly spaced. Frame 30 at 30 fps is exactly 10,000,000 ticks (1 s).
-            TimeSpan t = TimeSpan.FromTicks(index * 10000000L / (long)this.fps);
+            TimeSpan t = TimeSpan.FromTicks(index * 10000000L / this.fps);
             TimeSpan lag = this.clock.Elapsed - frame.PresentationTime;
             if (this.LowLatency && this.statistics != null && lag > TimeSpan.Zero)
             {
                 this.statistics.RecordLag(lag.Ticks);
                 // A lag of more than three frame periods counts as backlog. At 30 fps that is
                 // 30,000,000 / 30 = 1,000,000 ticks (100 ms).
-                if (lag > TimeSpan.FromTicks(30000000L / (long)this.fps))
+                if (lag > TimeSpan.FromTicks(30000000L / this.fps))
                 {
                     Interlocked.Increment(ref this.statistics.Backlog);
                 }
@@ -576,7 +576,7 @@ namespace ImageEditor
                     }
                     this.pendingSamples.Add(entry);
                 }
-                sample.Duration = TimeSpan.FromTicks(10000000L / (long)this.fps);
+                sample.Duration = TimeSpan.FromTicks(10000000L / this.fps);
                 sample.KeyFrame = true;
                 sample.Discontinuous = this.discontinuity;
                 this.discontinuity = false;

@@ -117,7 +117,7 @@ namespace ImageEditor
             chkAutoRun.Checked = scriptAccount.AutoRun;
             // MaxExecutionTime must lie within the NumericUpDown's Minimum and Maximum, otherwise
             // setting Value throws.
-            numMaxExecutionTime.Value = (decimal)scriptAccount.MaxExecutionTime;
+            numMaxExecutionTime.Value = scriptAccount.MaxExecutionTime;
             // A bare LF body would show as one line in a multiline TextBox, so line feeds are
             // widened to CRLF; a body that already has CRLF gets an extra CR before each break.
             txtBody.Text = scriptAccount.Body.Replace("\n", "\r\n");

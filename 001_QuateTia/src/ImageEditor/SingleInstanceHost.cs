@@ -21,7 +21,7 @@ namespace ImageEditor
         {
             // Example: the api channel in session 1 gives "screenpressojson_api_1". One pipe per
             // channel and session keeps copies in different sessions apart.
-            return string.Format("screenpressojson_{0}_{1}", (object)PipeNames.GetChannelName(service), (object)PipeNames.GetSessionId());
+            return string.Format("screenpressojson_{0}_{1}", PipeNames.GetChannelName(service), PipeNames.GetSessionId());
         }
         /// <summary>
         /// Reading the session id is retried once after 500 ms. Session 0 is used if both tries

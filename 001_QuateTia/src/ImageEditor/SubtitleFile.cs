@@ -116,7 +116,7 @@ namespace ImageEditor
 
             // Fractions are padded or cut to three digits, so "5" reads as 500 ms and "1234" as
             // 123 ms.
-            return (double)int.Parse(array[0], CultureInfo.InvariantCulture) * 3600.0 + (double)int.Parse(array[1], CultureInfo.InvariantCulture) * 60.0 + (double)int.Parse(array[2], CultureInfo.InvariantCulture) + (double)int.Parse(array[3].PadRight(3, '0').Substring(0, 3), CultureInfo.InvariantCulture) / 1000.0;
+            return int.Parse(array[0], CultureInfo.InvariantCulture) * 3600.0 + int.Parse(array[1], CultureInfo.InvariantCulture) * 60.0 + int.Parse(array[2], CultureInfo.InvariantCulture) + int.Parse(array[3].PadRight(3, '0').Substring(0, 3), CultureInfo.InvariantCulture) / 1000.0;
         }
 
         internal static string FormatTime(double seconds)

@@ -99,7 +99,7 @@ namespace ImageEditor {
         private bool IsDelayElapsed() {
             // The delay is checked only when a sync is asked for; a call made too early is
             // dropped, not postponed. Once elapsed, the delay is cleared so it applies only once.
-            if (delayStopwatch != null && delayInSeconds != null && delayStopwatch.Elapsed.TotalSeconds < (double?)delayInSeconds) {
+            if (delayStopwatch != null && delayInSeconds != null && delayStopwatch.Elapsed.TotalSeconds < delayInSeconds) {
                 return false;
             }
 
@@ -352,7 +352,7 @@ namespace ImageEditor {
                     byte[] fileData = driveHelper.Download(entry.FileId);
                     // Progress is reported only for downloads that returned data.
                     if (fileData != null) {
-                        Helper_ProgressChanged((long)fileData.Length, totalBytesToProcess);
+                        Helper_ProgressChanged(fileData.Length, totalBytesToProcess);
                         Directory.CreateDirectory(Path.GetDirectoryName(finalFilePath));
                         File.WriteAllBytes(finalFilePath, fileData);
                     }
@@ -612,7 +612,7 @@ namespace ImageEditor {
             processedBytes += processed;
             // totalBytesToProcess is zero when there is nothing to move; the division is done in
             // double, so it yields NaN or infinity rather than throwing.
-            FireProgressChanged((double)(processedBytes * 100) / (double)totalBytesToProcess);
+            FireProgressChanged(processedBytes * 100 / (double)totalBytesToProcess);
             // Upload calls this as its progress callback; returning false asks it to stop once a
             // cancellation is pending.
             return !CancellationPending;

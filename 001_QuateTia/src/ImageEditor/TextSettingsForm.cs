@@ -290,7 +290,7 @@ namespace ImageEditor
                 // The Font constructor can throw, for example on a family name typed into the
                 // combo box that is not installed. The exception is swallowed, so the previous
                 // font stays in place and the text is still redrawn.
-                var font = new Font(cbFonts.Text, (float)tbFontSize.Value, fontStyle);
+                var font = new Font(cbFonts.Text, tbFontSize.Value, fontStyle);
 
                 textSettings.TextFont = font;
             }

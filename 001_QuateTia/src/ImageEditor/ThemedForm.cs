@@ -149,7 +149,7 @@ internal class ThemedForm : XForm
     // F1 opens help for this form and is consumed; all other keys pass through to the base.
     if (keyData != Keys.F1)
       return base.ProcessCmdKey(ref msg, keyData);
-    global::SettingsForms.AboutBox.ShowHelp((Form) this);
+    global::SettingsForms.AboutBox.ShowHelp(this);
     return true;
   }
 

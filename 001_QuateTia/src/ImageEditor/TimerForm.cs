@@ -32,7 +32,7 @@ internal partial class TimerForm : ThemedForm
     this.btnStartStopwatch.Text = Resources2.StartStopwatch;
     this.btnClose.Text = Resources2.Close;
     this.Text = Resources2.Timer;
-    this.txtTimeToWait.Value = (Decimal) App.Instance.Settings.PtTimer;
+    this.txtTimeToWait.Value = App.Instance.Settings.PtTimer;
     LicenseManager2.Tracker.TrackEvent("Timer", "Created");
   }
 
@@ -47,7 +47,7 @@ internal partial class TimerForm : ThemedForm
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.OnFormClosed");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.OnFormClosed");
     }
   }
 
@@ -59,7 +59,7 @@ internal partial class TimerForm : ThemedForm
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.BtnClose_Click");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.BtnClose_Click");
     }
   }
 
@@ -74,7 +74,7 @@ internal partial class TimerForm : ThemedForm
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.TimerForm_DoubleClick");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.TimerForm_DoubleClick");
     }
   }
 
@@ -90,14 +90,14 @@ internal partial class TimerForm : ThemedForm
       this.TitleBarHeight = this.WindowState != FormWindowState.Maximized ? 25 : 0;
       // Grows the font while the label is more than 1.5 times the text width, then shrinks it
       // until the label is no longer narrower. Each pass allocates a new Font.
-      while ((double) this.lblDisplay.Width > (double) TextRenderer.MeasureText(this.lblDisplay.Text, this.lblDisplay.Font).Width * 1.5)
+      while (this.lblDisplay.Width > TextRenderer.MeasureText(this.lblDisplay.Text, this.lblDisplay.Font).Width * 1.5)
         this.lblDisplay.Font = new Font(this.lblDisplay.Font.FontFamily, this.lblDisplay.Font.Size + 1f, this.lblDisplay.Font.Style);
-      while ((double) this.lblDisplay.Width < (double) TextRenderer.MeasureText(this.lblDisplay.Text, this.lblDisplay.Font).Width * 1.5)
+      while (this.lblDisplay.Width < TextRenderer.MeasureText(this.lblDisplay.Text, this.lblDisplay.Font).Width * 1.5)
         this.lblDisplay.Font = new Font(this.lblDisplay.Font.FontFamily, this.lblDisplay.Font.Size - 1f, this.lblDisplay.Font.Style);
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.TimerForm_SizeChanged");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.TimerForm_SizeChanged");
     }
   }
 
@@ -114,7 +114,7 @@ internal partial class TimerForm : ThemedForm
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.BtnStartCountdown_Click");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.BtnStartCountdown_Click");
     }
   }
 
@@ -131,7 +131,7 @@ internal partial class TimerForm : ThemedForm
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.BtnStartStopwatch_Click");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.BtnStartStopwatch_Click");
     }
   }
 
@@ -140,9 +140,9 @@ internal partial class TimerForm : ThemedForm
     try
     {
       if (this.btnStartStopwatch.Checked)
-        this._timeLeft += TimeSpan.FromMilliseconds((double) this.m_timerCountdown.Interval);
+        this._timeLeft += TimeSpan.FromMilliseconds(this.m_timerCountdown.Interval);
       else
-        this._timeLeft -= TimeSpan.FromMilliseconds((double) this.m_timerCountdown.Interval);
+        this._timeLeft -= TimeSpan.FromMilliseconds(this.m_timerCountdown.Interval);
       // Only a countdown can go below zero. It then stops, the display blinks, and zero is shown.
       if (this._timeLeft.TotalMilliseconds < 0.0)
       {
@@ -159,7 +159,7 @@ internal partial class TimerForm : ThemedForm
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.TimerCountdown_Tick");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.TimerCountdown_Tick");
     }
   }
 
@@ -171,7 +171,7 @@ internal partial class TimerForm : ThemedForm
     }
     catch (Exception ex)
     {
-      ExceptionReportForm.ShowException((Form) this, ex, "TimerForm.TimerBlink_Tick");
+      ExceptionReportForm.ShowException(this, ex, "TimerForm.TimerBlink_Tick");
     }
   }
 

@@ -45,7 +45,7 @@ namespace ImageEditor
 		/// <summary>
 		/// The shader is compiled on first use and the bytecode is shared by every device.
 		/// </summary>
-		private static readonly Lazy<byte[]> ComputeShaderCode = new Lazy<byte[]>((Func<byte[]>)delegate
+		private static readonly Lazy<byte[]> ComputeShaderCode = new Lazy<byte[]>(delegate
 		{
 			using CompilationResult compilationResult = ShaderBytecode.Compile("\nTexture2D<float4> Input : register(t0);\nRWTexture2D<float4> Output : register(u0);\ncbuffer Parameters : register(b0) { float WhiteScale; float WhiteNits; float SourcePq; float MaxLum; float Ks; float ToneMap; float2 Padding; }\n\n// SMPTE ST 2084 (PQ), absolute nits.\nfloat PqEncode(float nits) {\n    float y = pow(max(nits, 0) / 10000.0, 0.1593017578125);\n    return pow((0.8359375 + 18.8515625 * y) / (1 + 18.6875 * y), 78.84375);\n}\nfloat PqDecode(float e) {\n    float p = pow(max(e, 0), 1 / 78.84375);\n    return 10000 * pow(max(p - 0.8359375, 0) / (18.8515625 - 18.6875 * p), 1 / 0.1593017578125);\n}\n\n// ITU-R BT.2390 EETF, on PQ values normalized to the source peak: identity up to the knee Ks,\n// then a Hermite spline that reaches MaxLum, the target peak, with a flat slope.\nfloat Eetf(float e) {\n    if (e <= Ks) return e;\n    float t = (min(e, 1) - Ks) / (1 - Ks), t2 = t * t, t3 = t2 * t;\n    return (2 * t3 - 3 * t2 + 1) * Ks + (t3 - 2 * t2 + t) * (1 - Ks) + (-2 * t3 + 3 * t2) * MaxLum;\n}\n\nfloat Encode(float x) { return x <= 0.0031308 ? 12.92 * x : 1.055 * pow(x, 1 / 2.4) - 0.055; }\n\n[numthreads(16, 16, 1)]\nvoid main(uint3 p : SV_DispatchThreadID) {\n    uint width, height;\n    Output.GetDimensions(width, height);\n    if (p.x >= width || p.y >= height) return;\n\n    // SDR white = 1.0.\n    float3 c = Input[p.xy].rgb * WhiteScale;\n\n    // Highlights: tone map max(R, G, B) and scale the channels together to keep the hue.\n    float m = max(c.r, max(c.g, c.b));\n    if (ToneMap > 0 && m > 0) {\n        float mapped = PqDecode(Eetf(PqEncode(m * WhiteNits) / SourcePq) * SourcePq) / WhiteNits;\n        c *= mapped / m;\n    }\n\n    // Gamut: move out-of-range colors toward the gray of the same luminance, just enough to fit.\n    float luminance = dot(c, float3(0.2126, 0.7152, 0.0722));\n    float low = min(c.r, min(c.g, c.b));\n    float high = max(c.r, max(c.g, c.b));\n    if (luminance <= 0) {\n        c = 0;\n    } else {\n        float t = 1;\n        if (low < 0) t = min(t, luminance / max(luminance - low, 0.000001));\n        if (high > 1) t = min(t, (1 - luminance) / max(high - luminance, 0.000001));\n        c = luminance + (c - luminance) * saturate(t);\n    }\n\n    c = saturate(c);\n    Output[p.xy] = float4(Encode(c.r), Encode(c.g), Encode(c.b), 1);\n}", "main", "cs_5_0");
 			return compilationResult.Bytecode.Data;
@@ -84,7 +84,7 @@ namespace ImageEditor
 			}
 			// For example, with 8,294,400 counted pixels the threshold is 829, so isolated hot
 			// pixels do not set the peak.
-			long threshold = (long)((double)count * 0.0001);
+			long threshold = (long)(count * 0.0001);
 			long total = 0L;
 			for (int bits = 31743; bits > 0; bits--)
 			{
@@ -179,7 +179,7 @@ namespace ImageEditor
 			byte[] encode = new byte[65536];
 			for (int j = 0; j < encode.Length; j++)
 			{
-				double linear = (double)j / 65535.0;
+				double linear = j / 65535.0;
 				double encoded = ((linear <= 0.0031308) ? (12.92 * linear) : (1.055 * Math.Pow(linear, 1.0 / 2.4) - 0.055));
 				encode[j] = (byte)Math.Round(Math.Min(Math.Max(encoded, 0.0), 1.0) * 255.0);
 			}
@@ -305,15 +305,15 @@ namespace ImageEditor
 
 		private static double Eetf(double e, ToneMapParams parameters)
 		{
-			if (e <= (double)parameters.Knee)
+			if (e <= parameters.Knee)
 			{
 				return e;
 			}
 			// Inputs above the source peak (e > 1) are clamped to 1 and so map to the target peak.
-			double t = (Math.Min(e, 1.0) - (double)parameters.Knee) / (double)(1f - parameters.Knee);
+			double t = (Math.Min(e, 1.0) - parameters.Knee) / (double)(1f - parameters.Knee);
 			double t2 = t * t;
 			double t3 = t2 * t;
-			return (2.0 * t3 - 3.0 * t2 + 1.0) * (double)parameters.Knee + (t3 - 2.0 * t2 + t) * (double)(1f - parameters.Knee) + (-2.0 * t3 + 3.0 * t2) * (double)parameters.SdrWhiteRatio;
+			return (2.0 * t3 - 3.0 * t2 + 1.0) * parameters.Knee + (t3 - 2.0 * t2 + t) * (double)(1f - parameters.Knee) + (-2.0 * t3 + 3.0 * t2) * parameters.SdrWhiteRatio;
 		}
 
 		private static int ToLutIndex(float value)

@@ -120,7 +120,7 @@ internal class TrimSlider : Control
 	/// Kept at least 1 px to the right of TrackLeft, so XToPosition never divides by zero on a very
 	/// narrow control.
 	/// </summary>
-	private float TrackRight => Math.Max(TrackLeft + 1f, (float)base.ClientSize.Width - TrackLeft);
+	private float TrackRight => Math.Max(TrackLeft + 1f, base.ClientSize.Width - TrackLeft);
 
 	private float TrackY => 27f * scale;
 
@@ -495,8 +495,8 @@ internal class TrimSlider : Control
 		int maxWidth = Math.Max(1, (base.ClientSize.Width - gap) / 2);
 		int startWidth = Math.Min(maxWidth, TextRenderer.MeasureText(graphics, startText, base.Font, Size.Empty, TextFormatFlags.HorizontalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding).Width);
 		int endWidth = Math.Min(maxWidth, TextRenderer.MeasureText(graphics, endText, base.Font, Size.Empty, TextFormatFlags.HorizontalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding).Width);
-		int startX = (int)Clamp(PositionToX(selectionStart) - (float)startWidth / 2f, 0.0, base.ClientSize.Width - startWidth);
-		int endX = (int)Clamp(PositionToX(selectionEnd) - (float)endWidth / 2f, 0.0, base.ClientSize.Width - endWidth);
+		int startX = (int)Clamp(PositionToX(selectionStart) - startWidth / 2f, 0.0, base.ClientSize.Width - startWidth);
+		int endX = (int)Clamp(PositionToX(selectionEnd) - endWidth / 2f, 0.0, base.ClientSize.Width - endWidth);
 		// When the labels would overlap or sit closer than the gap, both are placed side by side
 		// around the midpoint of the two handles, and that midpoint is clamped so neither label
 		// leaves the control.
@@ -539,12 +539,12 @@ internal class TrimSlider : Control
 	/// </summary>
 	private RalreTro.TcResizeType HitTest(Point point)
 	{
-		if (Math.Abs((float)point.Y - TrackY) > 12f * scale)
+		if (Math.Abs(point.Y - TrackY) > 12f * scale)
 		{
 			return RalreTro.TcResizeType.None;
 		}
-		float startDistance = Math.Abs((float)point.X - PositionToX(selectionStart));
-		float endDistance = Math.Abs((float)point.X - PositionToX(selectionEnd));
+		float startDistance = Math.Abs(point.X - PositionToX(selectionStart));
+		float endDistance = Math.Abs(point.X - PositionToX(selectionEnd));
 		if (Math.Min(startDistance, endDistance) > 12f * scale)
 		{
 			return RalreTro.TcResizeType.None;

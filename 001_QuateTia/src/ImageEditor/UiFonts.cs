@@ -37,20 +37,20 @@ internal static class UiFonts
       Font font = CreateKoreanFont();
       if (font == null)
       {
-        _log.Warn(nameof (Apply), 1, new object[] { (object) "font", (object) "Malgun Gothic", (object) "installed", (object) false });
+        _log.Warn(nameof (Apply), 1, new object[] { "font", "Malgun Gothic", "installed", false });
         return;
       }
       // Control.defaultFont backs Control.DefaultFont.
       System.Reflection.FieldInfo field = typeof (Control).GetField("defaultFont", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
-      if (field == (System.Reflection.FieldInfo) null)
+      if (field == null)
       {
-        _log.Warn(nameof (Apply), 2, new object[] { (object) "field", (object) "defaultFont", (object) "found", (object) false });
+        _log.Warn(nameof (Apply), 2, new object[] { "field", "defaultFont", "found", false });
         // The font was never stored anywhere, so it is disposed here.
         font.Dispose();
         return;
       }
-      field.SetValue((object) null, (object) font);
-      _log.Info(nameof (Apply), 3, new object[] { (object) "font", (object) font.Name, (object) "size", (object) font.SizeInPoints });
+      field.SetValue(null, font);
+      _log.Info(nameof (Apply), 3, new object[] { "font", font.Name, "size", font.SizeInPoints });
     }
     catch (Exception ex)
     {
@@ -110,7 +110,7 @@ internal static class UiFonts
       {
         GdiNative.TextMetric tm;
         GdiNative.GetTextMetricsW(screenDc, out tm);
-        float avgWidth = (float) tm.tmAveCharWidth;
+        float avgWidth = tm.tmAveCharWidth;
         // The low bit of tmPitchAndFamily set means variable pitch, so the width is measured from
         // the sample text instead.
         if ((tm.tmPitchAndFamily & 0x01) != 0)
@@ -119,9 +119,9 @@ internal static class UiFonts
           const string sample = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
           GdiNative.GetTextExtentPoint32W(screenDc, sample, sample.Length, out ext);
           // 52 letters; for example, an extent of 312 gives an average width of 6.
-          avgWidth = (float) Math.Round((double) ((float) ext.Width / (float) sample.Length));
+          avgWidth = (float) Math.Round((double) (ext.Width / (float) sample.Length));
         }
-        return new SizeF(avgWidth, (float) tm.tmHeight);
+        return new SizeF(avgWidth, tm.tmHeight);
       }
       finally
       {

@@ -141,7 +141,7 @@ namespace ImageEditor
                     // The error response is disposed here so its connection is released; only its
                     // status code is kept for classification.
                     using (var errorResponse = wex.Response as HttpWebResponse)
-                        result.HttpStatusCode = errorResponse == null ? (int?)null : (int)errorResponse.StatusCode;
+                        result.HttpStatusCode = errorResponse == null ? null : (int)errorResponse.StatusCode;
                     cancellationToken.ThrowIfCancellationRequested();
                     // Cancellation of the linked source without the caller's token means the
                     // internal deadline fired, so an abort-induced WebException is reported as a

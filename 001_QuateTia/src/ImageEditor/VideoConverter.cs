@@ -98,7 +98,7 @@ namespace ImageEditor
 		/// </summary>
 		public static String InstallVideoPack()
 		{
-			Installer installer = new Installer((Form)null);
+			Installer installer = new Installer(null);
 			return installer.InstallVideoPack();
 		}
 
@@ -603,7 +603,7 @@ namespace ImageEditor
 				// A speed change needs an EditableVideo sidecar to be saved, so an empty one is
 				// created when none exists.
 				if (parameters.EditableVideo == null && parameters.Speed != 1f)
-					parameters.EditableVideo = new EditableVideo((VideoClip)null, (ClipMetadata)null);
+					parameters.EditableVideo = new EditableVideo(null, null);
 
 				if (parameters.EditableVideo != null)
 				{

@@ -190,7 +190,7 @@ namespace ImageEditor
 				// Overall percent across all outputs. The current file is already removed from the
 				// queue, so finished files = Length - 1 - remaining. Example: 3 outputs, 1 still
 				// queued, current at 50% gives ((3-1-1)*100 + 50) / 3 = 50.
-				var percent = (int)Math.Round(((double)(this.outputFilePaths.Length - 1 - this.outputFilePathsToConvert.Count) * 100 + e.Percent) / (double)this.outputFilePaths.Length, 0);
+				var percent = (int)Math.Round(((double)(this.outputFilePaths.Length - 1 - this.outputFilePathsToConvert.Count) * 100 + e.Percent) / this.outputFilePaths.Length, 0);
 				this.progressDialog?.SetProgressValue(percent);
 			}
 			catch (Exception)

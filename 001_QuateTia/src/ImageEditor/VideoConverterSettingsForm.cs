@@ -108,9 +108,9 @@ namespace ImageEditor
                 this.cbDim.Items.Add(string.Format("{0} x {1} : " + Resources2.CurrentSize, num, num2));
                 // Scaled sizes use Math.Round, which rounds halves to even. For example, 1366 *
                 // 0.75 = 1024.5 becomes 1024, and 768 * 0.75 gives 576.
-                this.cbDim.Items.Add(string.Format("{0} x {1} : 75%", (int)Math.Round((double)num * 0.75), (int)Math.Round((double)num2 * 0.75)));
-                this.cbDim.Items.Add(string.Format("{0} x {1} : 50%", (int)Math.Round((double)num * 0.5), (int)Math.Round((double)num2 * 0.5)));
-                this.cbDim.Items.Add(string.Format("{0} x {1} : 25%", (int)Math.Round((double)num * 0.25), (int)Math.Round((double)num2 * 0.25)));
+                this.cbDim.Items.Add(string.Format("{0} x {1} : 75%", (int)Math.Round(num * 0.75), (int)Math.Round(num2 * 0.75)));
+                this.cbDim.Items.Add(string.Format("{0} x {1} : 50%", (int)Math.Round(num * 0.5), (int)Math.Round(num2 * 0.5)));
+                this.cbDim.Items.Add(string.Format("{0} x {1} : 25%", (int)Math.Round(num * 0.25), (int)Math.Round(num2 * 0.25)));
                 this.cbDim.Items.Add("640 x 480 : VGA");
                 this.cbDim.Items.Add("800 x 600 : SVGA");
                 this.cbDim.Items.Add("1024 x 768 : XGA");

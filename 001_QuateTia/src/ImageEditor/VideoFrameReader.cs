@@ -195,7 +195,7 @@ namespace ImageEditor
                     return result;
                 // Offsets are read as whole parts of fixed-point values; width and height follow
                 // as 32-bit integers.
-                var rectangle = new Rectangle((short)BitConverter.ToInt16(bytes, 2), (short)BitConverter.ToInt16(bytes, 6),
+                var rectangle = new Rectangle(BitConverter.ToInt16(bytes, 2), BitConverter.ToInt16(bytes, 6),
                     BitConverter.ToInt32(bytes, 8), BitConverter.ToInt32(bytes, 12));
                 return rectangle.Width > 0 && rectangle.Height > 0 && result.Contains(rectangle) ? rectangle : result;
             }

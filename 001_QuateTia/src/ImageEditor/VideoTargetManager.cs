@@ -258,7 +258,7 @@ namespace ImageEditor
 
                 var ts = TimeSpan.FromMilliseconds(rec.ElapsedMilliseconds);
                 vm.LblVideoTimestamp = ts.ToString("h\\:mm\\:ss");
-                var rs = rec as VideoRecorder2;
+                var rs = rec;
                 var statsText = rs?.RecordingStatus ?? string.Empty;
                 vm.RecordingStatus = statsText;
                 // Recording controls are enabled only after time has started counting and while

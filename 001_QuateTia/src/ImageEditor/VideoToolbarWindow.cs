@@ -461,7 +461,7 @@ namespace ImageEditor
             int num = (int)(19f * XForm.ScaleFactor.Height);
             // The toolbar is centred horizontally under the area and then clamped so it does not
             // run past the right or bottom edge of the screen.
-            System.Windows.Point result = new System.Windows.Point(rect.Left + (rect.Width - size.Width) / 2.0, rect.Bottom + (double)num);
+            System.Windows.Point result = new System.Windows.Point(rect.Left + (rect.Width - size.Width) / 2.0, rect.Bottom + num);
             if (screen != null)
             {
                 result.X = Math.Min(result.X, screen.Bounds.Right - size.Width);

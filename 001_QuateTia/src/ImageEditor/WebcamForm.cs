@@ -347,7 +347,7 @@ internal class WebcamForm : XForm
 			{
 				System.Drawing.Size size = MenuImageSize;
 				// Menu icons are scaled with the DPI factor but capped at 255 pixels per side.
-				scaledMenuImageSize = new System.Drawing.Size((int)Math.Min(255f, (float)size.Width * factor.Width), (int)Math.Min(255f, (float)size.Height * factor.Height));
+				scaledMenuImageSize = new System.Drawing.Size((int)Math.Min(255f, size.Width * factor.Width), (int)Math.Min(255f, size.Height * factor.Height));
 			}
 			base.ScaleControl(factor, specified);
 		}
@@ -524,13 +524,13 @@ internal class WebcamForm : XForm
 	private static Bitmap CreateShapeIcon(WebcamShapeType shape, System.Drawing.Size size)
 	{
 		Bitmap bitmap = new Bitmap(size.Width, size.Height);
-		float num = (float)Math.Min(size.Width, size.Height) / 16f;
+		float num = Math.Min(size.Width, size.Height) / 16f;
 		int num2 = Math.Max(1, (int)Math.Round(num));
-		int num3 = (int)Math.Round((float)((shape == WebcamShapeType.Elipse) ? 10 : 14) * num);
-		int num4 = (int)Math.Round((float)((shape == WebcamShapeType.Rectangle) ? 9 : 14) * num);
+		int num3 = (int)Math.Round(((shape == WebcamShapeType.Elipse) ? 10 : 14) * num);
+		int num4 = (int)Math.Round(((shape == WebcamShapeType.Rectangle) ? 9 : 14) * num);
 		// Insetting by half the pen width keeps the stroke inside the bitmap. For a circle at
 		// 16x16: 14x14 minus a 1-pixel pen gives a 13x13 box starting at 1.5,1.5.
-		RectangleF rectangleF = new RectangleF((size.Width - num3) / 2 + (float)num2 / 2f, (size.Height - num4) / 2 + (float)num2 / 2f, num3 - num2, num4 - num2);
+		RectangleF rectangleF = new RectangleF((size.Width - num3) / 2 + num2 / 2f, (size.Height - num4) / 2 + num2 / 2f, num3 - num2, num4 - num2);
 		using (Graphics graphics = Graphics.FromImage(bitmap))
 		{
 			using (Pen pen = new Pen(SystemColors.MenuText, num2))
@@ -580,7 +580,7 @@ internal class WebcamForm : XForm
 	private static void SetPositionIcon(ToolStripMenuItem item, System.Drawing.Size size, float x, float y)
 	{
 		Bitmap bitmap = new Bitmap(size.Width, size.Height);
-		float num = (float)Math.Min(size.Width, size.Height) / 16f;
+		float num = Math.Min(size.Width, size.Height) / 16f;
 		int num2 = Math.Max(1, (int)Math.Round(num));
 		int num3 = (int)Math.Round(num);
 		int num4 = (int)Math.Round(2f * num);
@@ -599,7 +599,7 @@ internal class WebcamForm : XForm
 				// The square moves within the frame interior, minus margins on both sides and its
 				// own size, so fraction 1 places it flush against the far edge rather than
 				// outside.
-				graphics.FillRectangle(brush, num3 + num7 + (int)Math.Round((float)(num5 - 2 * num7 - num8) * x), num4 + num7 + (int)Math.Round((float)(num6 - 2 * num7 - num8) * y), num8, num8);
+				graphics.FillRectangle(brush, num3 + num7 + (int)Math.Round((num5 - 2 * num7 - num8) * x), num4 + num7 + (int)Math.Round((num6 - 2 * num7 - num8) * y), num8, num8);
 			}
 		}
 		Image image = item.Image;
@@ -1356,7 +1356,7 @@ internal class WebcamForm : XForm
 			videoWindow.get_Height(out var pHeight);
 			// Stored as height over width, for example 720 / 1280 = 0.5625. Bounds and the video
 			// rectangle are derived from it.
-			videoAspectRatio = (float)pHeight / (float)pWidth;
+			videoAspectRatio = pHeight / (float)pWidth;
 			DsError.ThrowExceptionForHR(videoWindow.put_Visible(OABool.True));
 		}
 		catch (Exception ex)
@@ -1439,7 +1439,7 @@ internal class WebcamForm : XForm
 				case WebcamShapeType.Circle:
 				{
 					int num2 = Math.Min(ClientSize.Width, ClientSize.Height);
-					rectangleF = new RectangleF(((float)ClientSize.Width - (float)num2) / 2f, ((float)ClientSize.Height - (float)num2) / 2f, num2, num2);
+					rectangleF = new RectangleF((ClientSize.Width - (float)num2) / 2f, (ClientSize.Height - (float)num2) / 2f, num2, num2);
 					using (GraphicsPath graphicsPath = new GraphicsPath())
 					{
 						graphicsPath.AddEllipse(rectangleF);
@@ -1470,11 +1470,11 @@ internal class WebcamForm : XForm
 					{
 						Log.StartMethod("UpdateWindowBounds2");
 						int num3 = base.Bounds.Width;
-						int height = (int)((float)num3 * videoAspectRatio);
+						int height = (int)(num3 * videoAspectRatio);
 						if (height > base.Bounds.Height)
 						{
 							height = base.Bounds.Height;
-							num3 = (int)((float)height / videoAspectRatio);
+							num3 = (int)(height / videoAspectRatio);
 						}
 						videoWindow.SetWindowPosition((base.Width - num3) / 2, (base.Height - height) / 2, num3, height);
 					}

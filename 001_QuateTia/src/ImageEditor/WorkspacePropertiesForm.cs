@@ -78,7 +78,7 @@ namespace ImageEditor
                         str = "4";
                         // The picture box gets its own copy, so the settings' thumbnail is not the
                         // same object as the displayed image.
-                        this.pbImage.Image = (Image) ((Bitmap) thumbnailImage.Clone());
+                        this.pbImage.Image = (Bitmap) thumbnailImage.Clone();
                     }
                     else
                     {
