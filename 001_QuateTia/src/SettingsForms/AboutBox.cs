@@ -160,7 +160,7 @@ namespace SettingsForms
 			lnkSupport.Text = SupportEmail;
 			btnCheckForUpdate.Text = Resources2.CheckForUpdate;
 			btnOK.Text = Resources2.Close;
-			Text = string.Format(Resources2.About0, (object)AppInfo.Title);
+			Text = string.Format(Resources2.About0, AppInfo.Title);
 			chkGetBetas.Checked = App.Instance.Settings.CheckForBetaReleases;
 			// Placed after lblProductName.Text is assigned, so the link sits 2 px right of the
 			// product name.
@@ -390,7 +390,7 @@ namespace SettingsForms
 					// Only a false result shows the up-to-date message.
 					if (!flag)
 					{
-						XMessageBox.Show(this, string.Format(Resources2.OIsUpToDate, (object)Application.ProductName), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						XMessageBox.Show(this, string.Format(Resources2.OIsUpToDate, Application.ProductName), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 			}

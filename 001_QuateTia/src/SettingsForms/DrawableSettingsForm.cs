@@ -61,10 +61,10 @@ internal class DrawableSettingsForm : Form
 			drawableContainer.DrawSettings = settings.Clone();
 			// The shape takes 70% of the canvas in each direction and is centred using FullRect,
 			// which can be larger than Width/Height.
-			drawableContainer.Width = (int)Math.Round((double)width * 0.7);
-			drawableContainer.Height = (int)Math.Round((double)height * 0.7);
-			drawableContainer.Left = (int)Math.Round((double)((float)(width - drawableContainer.FullRect.Width) / 2f));
-			drawableContainer.Top = (int)Math.Round((double)((float)(height - drawableContainer.FullRect.Height) / 2f));
+			drawableContainer.Width = (int)Math.Round(width * 0.7);
+			drawableContainer.Height = (int)Math.Round(height * 0.7);
+			drawableContainer.Left = (int)Math.Round((double)((width - drawableContainer.FullRect.Width) / 2f));
+			drawableContainer.Top = (int)Math.Round((double)((height - drawableContainer.FullRect.Height) / 2f));
 			switch (containerType)
 			{
 			case DrawableContainerType.Line:
@@ -75,7 +75,7 @@ internal class DrawableSettingsForm : Form
 				DrawableSettings drawSettings = drawableContainer.DrawSettings;
 				drawSettings.Thickness = Math.Min(drawSettings.Thickness, 7);
 				// Top is recomputed because FullRect changed when Height was set to zero.
-				drawableContainer.Top = (int)Math.Round((double)((float)(height - drawableContainer.FullRect.Height) / 2f));
+				drawableContainer.Top = (int)Math.Round((double)((height - drawableContainer.FullRect.Height) / 2f));
 				break;
 			}
 			case DrawableContainerType.Text:
@@ -95,11 +95,11 @@ internal class DrawableSettingsForm : Form
 				TextBubbleSettings textBubbleSettings = (TextBubbleSettings)drawableContainer.DrawSettings;
 				textBubbleSettings.SetFontSize(Math.Min(textBubbleSettings.TextFont.Size, 24f));
 				textBubbleContainer.Text = "AaBb";
-				drawableContainer.Top = (int)Math.Round((double)((float)(height - drawableContainer.Height) / 2f));
+				drawableContainer.Top = (int)Math.Round((double)((height - drawableContainer.Height) / 2f));
 				// The pointer is set from the full height before the body shrinks to 80%, so the
 				// pointer ends up below the bubble.
 				textBubbleContainer.Pic = new Point(drawableContainer.Left + drawableContainer.Width / 4, drawableContainer.Top + drawableContainer.Height);
-				drawableContainer.Height = (int)((float)drawableContainer.Height * 0.8f);
+				drawableContainer.Height = (int)(drawableContainer.Height * 0.8f);
 				break;
 			}
 			case DrawableContainerType.Num:
@@ -109,7 +109,7 @@ internal class DrawableSettingsForm : Form
 				drawSettings.Thickness = Math.Min(drawSettings.Thickness, 7);
 				surface.LastNumber--;
 				numContainer.Left += drawableContainer.Width / 3;
-				numContainer.Pic = new Point((int)((double)drawableContainer.Left - (double)drawableContainer.Width / 1.5), drawableContainer.Top + drawableContainer.Height / 2);
+				numContainer.Pic = new Point((int)(drawableContainer.Left - drawableContainer.Width / 1.5), drawableContainer.Top + drawableContainer.Height / 2);
 				if (container is NumContainer)
 				{
 					NumContainer sourceNumContainer = (NumContainer)container;
@@ -144,7 +144,7 @@ internal class DrawableSettingsForm : Form
 				Point end = new Point(freeHandContainer.Left + freeHandContainer.Width, freeHandContainer.Top + freeHandContainer.Height);
 				freeHandContainer.AddPoint(start);
 				freeHandContainer.AddPoint(end);
-				drawableContainer.Top = (int)Math.Round((double)((float)(height - drawableContainer.FullRect.Height) / 2f));
+				drawableContainer.Top = (int)Math.Round((double)((height - drawableContainer.FullRect.Height) / 2f));
 				break;
 			}
 			case DrawableContainerType.Polygon:
@@ -161,7 +161,7 @@ internal class DrawableSettingsForm : Form
 				polygonContainer.AddPoint(first);
 				polygonContainer.AddPoint(second);
 				polygonContainer.AddPoint(third);
-				drawableContainer.Top = (int)Math.Round((double)((float)(height - drawableContainer.FullRect.Height) / 2f));
+				drawableContainer.Top = (int)Math.Round((double)((height - drawableContainer.FullRect.Height) / 2f));
 				break;
 			}
 			}

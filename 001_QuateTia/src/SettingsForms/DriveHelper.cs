@@ -202,7 +202,7 @@ namespace SettingsForms
 
 		public void RequestAccountInfo(object tag)
 		{
-			BeginOperation((ThreadStartWithReturnValue)(() => GetAccountInfo()), tag);
+			BeginOperation(() => GetAccountInfo(), tag);
 		}
 
 		public Tuple<string, string> GetAccountInfo()
@@ -224,7 +224,7 @@ namespace SettingsForms
 
 		public void BeginScanDirectory(string folderId, object tag)
 		{
-			BeginOperation((ThreadStartWithReturnValue)delegate
+			BeginOperation(delegate
 			{
 				return ScanDirectory(folderId);
 			}, tag);
@@ -412,7 +412,7 @@ namespace SettingsForms
 
 		public void BeginUpload(string[] filesPaths, string folderId, bool shared, object tag)
 		{
-			BeginOperation((ThreadStartWithReturnValue)delegate
+			BeginOperation(delegate
 			{
 				return Upload(filesPaths, folderId, shared);
 			}, tag);

@@ -249,7 +249,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 	{
 		try
 		{
-			((EllipseSettings)ellipseContainer.DrawSettings).Transparency = (float)tbOpacity.Value / 100f;
+			((EllipseSettings)ellipseContainer.DrawSettings).Transparency = tbOpacity.Value / 100f;
 			ellipseContainer.OptimizedInvalidate();
 			XTrackBar xTrackBar = (XTrackBar)sender;
 			xTrackBar.Text = $"{xTrackBar.Value} %";
@@ -273,7 +273,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 			}
 			else
 			{
-				ellipseSettings.Filling = (float)tbFilling.Value / 100f;
+				ellipseSettings.Filling = tbFilling.Value / 100f;
 				ellipseContainer.OptimizedInvalidate();
 				XTrackBar xTrackBar = (XTrackBar)sender;
 				// The text is made absolute, so both ends read positive. For example, 20 shows as
@@ -333,7 +333,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 	{
 		try
 		{
-			((EllipseSettings)ellipseContainer.DrawSettings).ShadowLevel = (float)tbShadow.Value / 100f;
+			((EllipseSettings)ellipseContainer.DrawSettings).ShadowLevel = tbShadow.Value / 100f;
 			ellipseContainer.OptimizedInvalidate();
 			XTrackBar xTrackBar = (XTrackBar)sender;
 			xTrackBar.Text = $"{xTrackBar.Value} %";

@@ -175,7 +175,7 @@ namespace SettingsForms
         {
             get
             {
-                if ((int)CustomSettings.PortableMode != 0) {
+                if (CustomSettings.PortableMode != 0) {
                     return Path.Combine(Path.GetDirectoryName(AppInfo.ExecutablePath), "Retention");
                 }
                 if (ImageEditor.PackageInfo.Current.IsPackaged) {

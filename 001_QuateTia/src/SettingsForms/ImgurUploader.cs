@@ -49,7 +49,7 @@ namespace SettingsForms
 		static string UploadFormCore(HttpWebRequest request, MimeTypes.WebFormParam[] parameters, MimeTypes.UpdateStatusDel progress)
 		{
 			string response;
-			MimeTypes.UploadForm(request, parameters, progress, (MimeTypes.CancelledDel)null, out response);
+			MimeTypes.UploadForm(request, parameters, progress, null, out response);
 			return response;
 		}
 

@@ -149,7 +149,7 @@ namespace SettingsForms
 		/// Keeps the track at least 1 px long, so XToPosition never divides by zero on a tiny
 		/// control.
 		/// </summary>
-		private float TrackRight => Math.Max(TrackLeft + 1f, (float)base.ClientSize.Width - TrackLeft);
+		private float TrackRight => Math.Max(TrackLeft + 1f, base.ClientSize.Width - TrackLeft);
 
 		private float TrackY => 27f * scale;
 
@@ -252,14 +252,14 @@ namespace SettingsForms
 				}
 				// For example, with the handle at x=100 and the press at x=104 the offset is 4, so
 				// moving the pointer to x=150 puts the handle at 146.
-				dragOffset = ((hit == TcResizeType.None) ? 0f : ((float)e.X - PositionToX((hit == TcResizeType.Left) ? clipStart : clipEnd)));
+				dragOffset = ((hit == TcResizeType.None) ? 0f : (e.X - PositionToX((hit == TcResizeType.Left) ? clipStart : clipEnd)));
 				dragging = true;
 				// Capture keeps moves and the release reaching this control when the pointer
 				// leaves it.
 				base.Capture = true;
 				// A press seeks or moves the handle at once; on a handle the offset keeps it where
 				// it was.
-				UpdatePosition(XToPosition((float)e.X - dragOffset));
+				UpdatePosition(XToPosition(e.X - dragOffset));
 			}
 		}
 
@@ -268,7 +268,7 @@ namespace SettingsForms
 			base.OnMouseMove(e);
 			if (dragging)
 			{
-				UpdatePosition(XToPosition((float)e.X - dragOffset));
+				UpdatePosition(XToPosition(e.X - dragOffset));
 			}
 			else
 			{
@@ -458,12 +458,12 @@ namespace SettingsForms
 		{
 			// Only points within 12 px of the track line, both vertically and horizontally from a
 			// handle, can grab a handle.
-			if (Math.Abs((float)point.Y - TrackY) > 12f * scale)
+			if (Math.Abs(point.Y - TrackY) > 12f * scale)
 			{
 				return TcResizeType.None;
 			}
-			float startDistance = Math.Abs((float)point.X - PositionToX(clipStart));
-			float endDistance = Math.Abs((float)point.X - PositionToX(clipEnd));
+			float startDistance = Math.Abs(point.X - PositionToX(clipStart));
+			float endDistance = Math.Abs(point.X - PositionToX(clipEnd));
 			if (Math.Min(startDistance, endDistance) > 12f * scale)
 			{
 				return TcResizeType.None;
