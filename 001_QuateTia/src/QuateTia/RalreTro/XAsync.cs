@@ -204,12 +204,12 @@ namespace QuateTia.RalreTro
 				if (cancellationPending)
 				{
 					// the operation was cancelled
-					fireStatusChanged((Exception)null);
+					fireStatusChanged(null);
 				}
 				else
 				{
 					// the operation was aborted
-					fireStatusChanged((Exception)ex);
+					fireStatusChanged(ex);
 				}
 			}
 			catch (Exception ex)

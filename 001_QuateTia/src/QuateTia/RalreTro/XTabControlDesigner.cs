@@ -203,7 +203,7 @@ namespace QuateTia.RalreTro
 			{
 				// The selected page's designer creates the component, so it becomes a child of the
 				// page and not of the tab control.
-				ParentControlDesigner.InvokeCreateTool((ParentControlDesigner)host.GetDesigner((IComponent)this.tabControl.SelectedTab), tool);
+				ParentControlDesigner.InvokeCreateTool((ParentControlDesigner)host.GetDesigner(this.tabControl.SelectedTab), tool);
 			}
 
 			// new control has now been added

@@ -95,8 +95,8 @@ namespace QuateTia.Screenpresso
 					// Each output slot keeps the position of its source file, so results line up
 					// with the original list; only images are replaced by the path ImageHelper
 					// returns.
-					string[] strArray = new string[(int)this.dFileToUpload.Length];
-					for (int i = 0; i < (int)this.dFileToUpload.Length; i++)
+					string[] strArray = new string[this.dFileToUpload.Length];
+					for (int i = 0; i < this.dFileToUpload.Length; i++)
 					{
 						string str = this.dFileToUpload[i];
 						if (FileHelper.GetMediaType(str, true) != MediaType.Image)
@@ -197,7 +197,7 @@ namespace QuateTia.Screenpresso
 						string result = (string)e.Result;
 						XClipboard.SetText(this, result, false);
 						base.AddResultData(this.dAccount, this.dFileToUpload, QuateTia.Screenpresso.Resources2.ViewUrl, result, true);
-						WebApi.Current.AddFeature("Sharing", this.dAccount.SharingType.ToString(), ((int)this.dFileToUpload.Length).ToString());
+						WebApi.Current.AddFeature("Sharing", this.dAccount.SharingType.ToString(), this.dFileToUpload.Length.ToString());
 						// Folder id and path are written back to the account only on success, so a
 						// failed or cancelled upload keeps the last good destination.
 						this.dAccount.FolderId = (string)e.Tag;

@@ -30,7 +30,7 @@ namespace QuateTia.Screenpresso
     {
       this.InitializeComponent();
       this.m_syncSettingsDrive = syncSettings;
-      this.label1.Text = string.Format(Resources2.SelectA0FolderToSynchronizeWith, (object) "Drive");
+      this.label1.Text = string.Format(Resources2.SelectA0FolderToSynchronizeWith, "Drive");
       this.m_driveHelper = new DriveHelper(sharingAccount.UserId);
       this.m_driveHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.DriveHelperForFolder_StatusChanged);
       // The saved path is stored without its leading slash so its first segment matches a child of
@@ -97,7 +97,7 @@ namespace QuateTia.Screenpresso
       }
       catch (Exception ex)
       {
-        XForm.ShowXExceptionMessage((Form) null, ex, "DriveSyncPropertiesUserControl.TreeViewFolder_AfterSelect");
+        XForm.ShowXExceptionMessage(null, ex, "DriveSyncPropertiesUserControl.TreeViewFolder_AfterSelect");
       }
     }
 
@@ -139,20 +139,20 @@ namespace QuateTia.Screenpresso
             if (e.Cancelled)
               return;
             TreeNode parentNode = (TreeNode) e.Tag;
-            TreeNode treeNode1 = (TreeNode) null;
+            TreeNode treeNode1 = null;
             if (e.Exception != null)
             {
-              this.m_initFolderPath = (string) null;
+              this.m_initFolderPath = null;
               if (parentNode == null)
               {
                 treeNode1 = this.treeViewFolder.Nodes.Add(e.Exception.Message);
                 // Error nodes are tagged true and get no "@" child, so they never expand.
-                treeNode1.Tag = (object) true;
+                treeNode1.Tag = true;
               }
               else
               {
                 treeNode1 = parentNode.Nodes.Add(e.Exception.Message);
-                treeNode1.Tag = (object) true;
+                treeNode1.Tag = true;
                 parentNode.Expand();
               }
             }
@@ -172,7 +172,7 @@ namespace QuateTia.Screenpresso
                     treeNode1 = parentNode.Nodes.Add(tuple.Item2);
                     parentNode.Expand();
                   }
-                  treeNode1.Tag = (object) tuple.Item1;
+                  treeNode1.Tag = tuple.Item1;
                   treeNode1.Nodes.Add("@");
                 }
               }
@@ -184,7 +184,7 @@ namespace QuateTia.Screenpresso
                 // parentNode is read here without a null check, unlike the code above.
                 if (parentNode.Nodes.Count == 0)
                 {
-                  this.m_initFolderPath = (string) null;
+                  this.m_initFolderPath = null;
                   this.SelectNode(parentNode);
                 }
                 else
@@ -194,14 +194,14 @@ namespace QuateTia.Screenpresso
                   if (length == -1)
                   {
                     str1 = this.m_initFolderPath;
-                    this.m_initFolderPath = (string) null;
+                    this.m_initFolderPath = null;
                   }
                   else
                   {
                     str1 = this.m_initFolderPath.Substring(0, length);
                     this.m_initFolderPath = this.m_initFolderPath.Substring(length + 1);
                   }
-                  TreeNode treeNode2 = (TreeNode) null;
+                  TreeNode treeNode2 = null;
                   foreach (TreeNode node in parentNode.Nodes)
                   {
                     if (node.Text == str1)
@@ -212,7 +212,7 @@ namespace QuateTia.Screenpresso
                   }
                   if (treeNode2 == null)
                   {
-                    this.m_initFolderPath = (string) null;
+                    this.m_initFolderPath = null;
                     this.SelectNode(parentNode);
                   }
                   else if (string.IsNullOrEmpty(this.m_initFolderPath))
@@ -232,7 +232,7 @@ namespace QuateTia.Screenpresso
       }
       catch (Exception ex)
       {
-        XForm.ShowXExceptionMessage((Form) null, ex, "DriveSyncPropertiesUserControl.DriveHelperForFolder_StatusChanged");
+        XForm.ShowXExceptionMessage(null, ex, "DriveSyncPropertiesUserControl.DriveHelperForFolder_StatusChanged");
       }
     }
 
@@ -255,16 +255,16 @@ namespace QuateTia.Screenpresso
         List<Control> controlList = new List<Control>(2);
         Label label = new Label();
         label.AutoSize = true;
-        label.Text = string.Format(Resources2.ThisAllowsSynchronizationWith0, (object) "Drive");
-        controlList.Add((Control) label);
-        XContextForm xcontextForm = new XContextForm((Control) (Control) sender, XContextForm.XLocationStyle.Above, controlList.ToArray(), false, false)
+        label.Text = string.Format(Resources2.ThisAllowsSynchronizationWith0, "Drive");
+        controlList.Add(label);
+        XContextForm xcontextForm = new XContextForm((Control)sender, XContextForm.XLocationStyle.Above, controlList.ToArray(), false, false)
         {
           BackColor = AppColors.TooltipBackColor,
           ForeColor = AppColors.TooltipForeColor,
           Padding = new Padding(8, 8, 8, 8),
           TopMost = true
         };
-        ((Form) xcontextForm).Show((IWin32Window) this);
+        xcontextForm.Show(this);
       }
       catch (Exception ex)
       {

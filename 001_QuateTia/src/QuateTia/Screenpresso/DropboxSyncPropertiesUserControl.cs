@@ -33,7 +33,7 @@ namespace QuateTia.Screenpresso
       this.InitializeComponent();
       this.m_sharingAccount = sharingAccount;
       this.m_syncSettingsDropbox = syncSettings;
-      this.label1.Text = string.Format(Resources2.SelectA0FolderToSynchronizeWith, (object) "Dropbox");
+      this.label1.Text = string.Format(Resources2.SelectA0FolderToSynchronizeWith, "Dropbox");
       // The client reads and refreshes the tokens of the account it is given.
       this.m_dropboxHelper = new DropboxHelper(this.m_sharingAccount);
       this.m_dropboxHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.DropboxHelperForFolder_StatusChanged);
@@ -47,7 +47,7 @@ namespace QuateTia.Screenpresso
       treeNode.Nodes.Add("@");
       // Dropbox nodes carry a bool in Tag: false for folders, true for error nodes, which cannot
       // be selected.
-      treeNode.Tag = (object) false;
+      treeNode.Tag = false;
       treeNode.Expand();
     }
 
@@ -130,19 +130,19 @@ namespace QuateTia.Screenpresso
             if (e.Cancelled)
               return;
             TreeNode parentNode = (TreeNode) e.Tag;
-            TreeNode treeNode1 = (TreeNode) null;
+            TreeNode treeNode1 = null;
             if (e.Exception != null)
             {
-              this.m_initFolderPath = (string) null;
+              this.m_initFolderPath = null;
               if (parentNode == null)
               {
                 treeNode1 = this.treeViewFolder.Nodes.Add(e.Exception.Message);
-                treeNode1.Tag = (object) true;
+                treeNode1.Tag = true;
               }
               else
               {
                 treeNode1 = parentNode.Nodes.Add(e.Exception.Message);
-                treeNode1.Tag = (object) true;
+                treeNode1.Tag = true;
                 parentNode.Expand();
               }
             }
@@ -165,7 +165,7 @@ namespace QuateTia.Screenpresso
                       treeNode1 = parentNode.Nodes.Add(dropBoxItem.Name);
                       parentNode.Expand();
                     }
-                    treeNode1.Tag = (object) false;
+                    treeNode1.Tag = false;
                     treeNode1.Nodes.Add("@");
                   }
                 }
@@ -178,7 +178,7 @@ namespace QuateTia.Screenpresso
                 // parentNode is read here without a null check, unlike the code above.
                 if (parentNode.Nodes.Count == 0)
                 {
-                  this.m_initFolderPath = (string) null;
+                  this.m_initFolderPath = null;
                   this.SelectNode(parentNode);
                 }
                 else
@@ -188,14 +188,14 @@ namespace QuateTia.Screenpresso
                   if (length == -1)
                   {
                     str1 = this.m_initFolderPath;
-                    this.m_initFolderPath = (string) null;
+                    this.m_initFolderPath = null;
                   }
                   else
                   {
                     str1 = this.m_initFolderPath.Substring(0, length);
                     this.m_initFolderPath = this.m_initFolderPath.Substring(length + 1);
                   }
-                  TreeNode treeNode2 = (TreeNode) null;
+                  TreeNode treeNode2 = null;
                   foreach (TreeNode node in parentNode.Nodes)
                   {
                     if (node.Text == str1)
@@ -206,7 +206,7 @@ namespace QuateTia.Screenpresso
                   }
                   if (treeNode2 == null)
                   {
-                    this.m_initFolderPath = (string) null;
+                    this.m_initFolderPath = null;
                     this.SelectNode(parentNode);
                   }
                   else if (string.IsNullOrEmpty(this.m_initFolderPath))
@@ -226,7 +226,7 @@ namespace QuateTia.Screenpresso
       }
       catch (Exception ex)
       {
-        XForm.ShowXExceptionMessage((Form) null, ex, "DropboxSyncPropertiesUserControl.DropboxHelperForFolder_StatusChanged");
+        XForm.ShowXExceptionMessage(null, ex, "DropboxSyncPropertiesUserControl.DropboxHelperForFolder_StatusChanged");
       }
     }
 
@@ -241,7 +241,7 @@ namespace QuateTia.Screenpresso
       }
       catch (Exception ex)
       {
-        XForm.ShowXExceptionMessage((Form) null, ex, "DropboxSyncPropertiesUserControl.TreeViewFolder_AfterSelect");
+        XForm.ShowXExceptionMessage(null, ex, "DropboxSyncPropertiesUserControl.TreeViewFolder_AfterSelect");
       }
     }
 
@@ -264,16 +264,16 @@ namespace QuateTia.Screenpresso
         List<Control> controlList = new List<Control>(2);
         Label label = new Label();
         label.AutoSize = true;
-        label.Text = string.Format(Resources2.ThisAllowsSynchronizationWith0, (object) "Dropbox");
-        controlList.Add((Control) label);
-        XContextForm xcontextForm = new XContextForm((Control) (Control) sender, XContextForm.XLocationStyle.Above, controlList.ToArray(), false, false)
+        label.Text = string.Format(Resources2.ThisAllowsSynchronizationWith0, "Dropbox");
+        controlList.Add(label);
+        XContextForm xcontextForm = new XContextForm((Control)sender, XContextForm.XLocationStyle.Above, controlList.ToArray(), false, false)
         {
           BackColor = AppColors.TooltipBackColor,
           ForeColor = AppColors.TooltipForeColor,
           Padding = new Padding(8, 8, 8, 8),
           TopMost = true
         };
-        ((Form) xcontextForm).Show((IWin32Window) this);
+        xcontextForm.Show(this);
       }
       catch (Exception ex)
       {

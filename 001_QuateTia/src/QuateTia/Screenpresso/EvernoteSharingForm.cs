@@ -387,7 +387,7 @@ namespace QuateTia.Screenpresso
 				else if (userEx.ErrorCode == EDAMErrorCode.INVALID_AUTH)
 					message = Resources2.InvalidAccount;
 				else
-					message = $"{(EDAMErrorCode)userEx.ErrorCode} : {userEx.Parameter}";
+					message = $"{userEx.ErrorCode} : {userEx.Parameter}";
 				break;
 			}
 			return message;

@@ -81,8 +81,8 @@ namespace QuateTia.Screenpresso
 					this.fImgurHelper.CancelOperation(1000);
 					Application.DoEvents();
 				}
-				string[] strArray = new string[(int)this.fFileToUpload.Length];
-				for (int i = 0; i < (int)this.fFileToUpload.Length; i++)
+				string[] strArray = new string[this.fFileToUpload.Length];
+				for (int i = 0; i < this.fFileToUpload.Length; i++)
 				{
 					string str = this.fFileToUpload[i];
 					if (FileHelper.GetMediaType(str, true) != MediaType.Image)
@@ -170,12 +170,12 @@ namespace QuateTia.Screenpresso
 					{
 						// Entries prefixed "album:" are album links; the rest are image links.
 						string[] result = (string[])e.Result;
-						if (result != null && (int)result.Length != 0)
+						if (result != null && result.Length != 0)
 						{
 							int num = 0;
 							StringBuilder stringBuilder = new StringBuilder();
 							string[] strArrays = result;
-							for (int i = 0; i < (int)strArrays.Length; i++)
+							for (int i = 0; i < strArrays.Length; i++)
 							{
 								string str = strArrays[i];
 								if (!str.StartsWith("album:"))
@@ -205,7 +205,7 @@ namespace QuateTia.Screenpresso
 						WebApiClient current = WebApi.Current;
 						string str3 = "Sharing";
 						string str4 = this.fAccount.SharingType.ToString();
-						int num1 = (int)this.fFileToUpload.Length;
+						int num1 = this.fFileToUpload.Length;
 						current.AddFeature(str3, str4, num1.ToString());
 						this.fAccount.Album = this.sharingUc.AlbumId;
 						base.FinishUpload();

@@ -88,8 +88,8 @@ namespace QuateTia.Screenpresso
 						this.dDropboxHelper.CancelOperation(1000);
 						Application.DoEvents();
 					}
-					string[] strArray = new string[(int)this.dFileToUpload.Length];
-					for (int i = 0; i < (int)this.dFileToUpload.Length; i++)
+					string[] strArray = new string[this.dFileToUpload.Length];
+					for (int i = 0; i < this.dFileToUpload.Length; i++)
 					{
 						string str = this.dFileToUpload[i];
 						if (FileHelper.GetMediaType(str, true) != MediaType.Image)
@@ -193,7 +193,7 @@ namespace QuateTia.Screenpresso
 								}
 							}
 						}
-						WebApi.Current.AddFeature("Sharing", this.dAccount.SharingType.ToString(), ((int)this.dFileToUpload.Length).ToString());
+						WebApi.Current.AddFeature("Sharing", this.dAccount.SharingType.ToString(), this.dFileToUpload.Length.ToString());
 						// The folder is remembered only after success.
 						this.dAccount.Folder = this.sharingUc.CurrentPath;
 						base.FinishUpload();

@@ -264,7 +264,7 @@ namespace QuateTia.Screenpresso
             }
             catch (Exception ex)
             {
-                global::ImageEditor.ExceptionReportForm.ShowException((Form)null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(OneDriveHelperForFolder_StatusChanged)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(OneDriveHelperForFolder_StatusChanged)}");
             }
         }
 
@@ -281,7 +281,7 @@ namespace QuateTia.Screenpresso
             }
             catch (Exception ex)
             {
-                global::ImageEditor.ExceptionReportForm.ShowException((Form)null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_AfterSelect)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(null, ex, $"{nameof(OneDriveSyncPropertiesUserControl)}.{nameof(TreeViewFolder_AfterSelect)}");
             }
         }
 

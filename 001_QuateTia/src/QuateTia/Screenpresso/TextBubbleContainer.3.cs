@@ -696,9 +696,9 @@ namespace QuateTia.Screenpresso
             {
                 case BubbleSide.Left:
                     if (pic.Y < y + (height / 2))
-                        arrowHead = new PointF(x, y + radius + verticalSpace / 4 + (float)(arrowWidth / 2));
+                        arrowHead = new PointF(x, y + radius + verticalSpace / 4 + arrowWidth / 2);
                     else
-                        arrowHead = new PointF(x, (y + radius + 3 * verticalSpace / 4 + (float)(arrowWidth / 2)));
+                        arrowHead = new PointF(x, (y + radius + 3 * verticalSpace / 4 + arrowWidth / 2));
 
                     if ((height - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF(x, (float)(y + (height / 2) + (arrowWidth / 2)));
@@ -711,9 +711,9 @@ namespace QuateTia.Screenpresso
 
                 case BubbleSide.Right:
                     if (pic.Y < y + (height / 2))
-                        arrowHead = new PointF(x + width, y + radius + verticalSpace / 4 + (float)(arrowWidth / 2));
+                        arrowHead = new PointF(x + width, y + radius + verticalSpace / 4 + arrowWidth / 2);
                     else
-                        arrowHead = new PointF(x + width, y + radius + 3 * (verticalSpace / 4) + (float)(arrowWidth / 2));
+                        arrowHead = new PointF(x + width, y + radius + 3 * (verticalSpace / 4) + arrowWidth / 2);
 
                     if ((height - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF(x + width, (float)(y + (height / 2) + (arrowWidth / 2)));
@@ -723,9 +723,9 @@ namespace QuateTia.Screenpresso
 
                 case BubbleSide.Top:
                     if (pic.X < x + (float)(width / 2))
-                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + (float)(arrowWidth / 2), y);
+                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + arrowWidth / 2, y);
                     else
-                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + (float)(arrowWidth / 2), y);
+                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + arrowWidth / 2, y);
 
                     if ((width - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF((float)(x + (width / 2) + (arrowWidth / 2)), y);
@@ -735,9 +735,9 @@ namespace QuateTia.Screenpresso
 
                 case BubbleSide.Bottom:
                     if (pic.X < x + (float)(width / 2))
-                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + (float)(arrowWidth / 2), y + height);
+                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + arrowWidth / 2, y + height);
                     else
-                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + (float)(arrowWidth / 2), y + height);
+                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + arrowWidth / 2, y + height);
 
                     if ((width - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF((float)(x + (width / 2) + (arrowWidth / 2)), y + height);
@@ -961,9 +961,9 @@ namespace QuateTia.Screenpresso
             {
                 case BubbleSide.Left:
                     if (pic.Y < y + (height / 2))
-                        arrowHead = new PointF(x, y + radius + verticalSpace / 4 + (float)(arrowWidth / 2));
+                        arrowHead = new PointF(x, y + radius + verticalSpace / 4 + arrowWidth / 2);
                     else
-                        arrowHead = new PointF(x, (y + radius + 3 * verticalSpace / 4 + (float)(arrowWidth / 2)));
+                        arrowHead = new PointF(x, (y + radius + 3 * verticalSpace / 4 + arrowWidth / 2));
 
                     if ((height - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF(x, (float)(y + (height / 2) + (arrowWidth / 2)));
@@ -973,9 +973,9 @@ namespace QuateTia.Screenpresso
 
                 case BubbleSide.Right:
                     if (pic.Y < y + (height / 2))
-                        arrowHead = new PointF(x + width, y + radius + verticalSpace / 4 + (float)(arrowWidth / 2));
+                        arrowHead = new PointF(x + width, y + radius + verticalSpace / 4 + arrowWidth / 2);
                     else
-                        arrowHead = new PointF(x + width, y + radius + 3 * (verticalSpace / 4) + (float)(arrowWidth / 2));
+                        arrowHead = new PointF(x + width, y + radius + 3 * (verticalSpace / 4) + arrowWidth / 2);
 
                     if ((height - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF(x + width, (float)(y + (height / 2) + (arrowWidth / 2)));
@@ -985,9 +985,9 @@ namespace QuateTia.Screenpresso
 
                 case BubbleSide.Top:
                     if (pic.X < x + (float)(width / 2))
-                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + (float)(arrowWidth / 2), y);
+                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + arrowWidth / 2, y);
                     else
-                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + (float)(arrowWidth / 2), y);
+                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + arrowWidth / 2, y);
 
                     if ((width - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF((float)(x + (width / 2) + (arrowWidth / 2)), y);
@@ -997,9 +997,9 @@ namespace QuateTia.Screenpresso
 
                 case BubbleSide.Bottom:
                     if (pic.X < x + (float)(width / 2))
-                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + (float)(arrowWidth / 2), y + height);
+                        arrowHead = new PointF(x + radius + horizontalSpace / 4 + arrowWidth / 2, y + height);
                     else
-                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + (float)(arrowWidth / 2), y + height);
+                        arrowHead = new PointF(x + radius + 3 * horizontalSpace / 4 + arrowWidth / 2, y + height);
 
                     if ((width - 2 * radius) < 4 * arrowWidth)
                         arrowHead = new PointF((float)(x + (width / 2) + (arrowWidth / 2)), y + height);

@@ -84,7 +84,7 @@ namespace QuateTia.Screenpresso
 				do
 				{
 					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine((global::System.Delegate)propertyChangedEventHandler2, (global::System.Delegate)value);
+					System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(propertyChangedEventHandler2, value);
 					propertyChangedEventHandler = global::System.Threading.Interlocked.CompareExchange<global::System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChanged, value2, propertyChangedEventHandler2);
 				}
 				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
@@ -96,7 +96,7 @@ namespace QuateTia.Screenpresso
 				do
 				{
 					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove((global::System.Delegate)propertyChangedEventHandler2, (global::System.Delegate)value);
+					System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(propertyChangedEventHandler2, value);
 					propertyChangedEventHandler = global::System.Threading.Interlocked.CompareExchange<global::System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChanged, value2, propertyChangedEventHandler2);
 				}
 				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
@@ -577,7 +577,7 @@ namespace QuateTia.Screenpresso
 				// A null value is ignored, so a list control clearing its selection never clears
 				// the chosen preset; the check is by reference, so an equal but distinct preset
 				// still counts as a change.
-				if (value != null && (object)value != (object)this.selectedPreset)
+				if (value != null && value != this.selectedPreset)
 				{
 					this.selectedPreset = value;
 					this.OnPropertyChanged("SelectedPreset");
@@ -665,7 +665,7 @@ namespace QuateTia.Screenpresso
 		/// <summary>
 		/// Maps the stored opacity from 0..255 to 0..1; for example 128 gives about 0.502.
 		/// </summary>
-		public double GrayScreenOpacity => (double)QuateTia.Screenpresso.App.Instance.Settings.VideoOutScreenOpacity / 255.0;
+		public double GrayScreenOpacity => QuateTia.Screenpresso.App.Instance.Settings.VideoOutScreenOpacity / 255.0;
 
 		public VideoTargetViewModel()
 		{

@@ -289,7 +289,7 @@ namespace QuateTia.Screenpresso
                     // Alt derives the height from the width at 16:9, e.g. width 1280 gives height
                     // 720. It runs before the 10-pixel minimum, so a very small width can still
                     // end up off the ratio.
-                    height = width * 9 / (double)16;
+                    height = width * 9 / 16;
                 }
 
                 // Order matters: enforce the minimum size, convert to desktop coordinates, snap,
@@ -312,10 +312,10 @@ namespace QuateTia.Screenpresso
                 // Setting vm.Rect raises PropertyChanged, which repositions targetArea. The canvas
                 // is only ever moved through the view model.
                 this.vm.Rect = new Rect(
-                    (double)(int)Math.Round(regionScreen.X), 
-                    (double)(int)Math.Round(regionScreen.Y), 
-                    (double)(int)Math.Round(regionScreen.Width), 
-                    (double)(int)Math.Round(regionScreen.Height)
+                    (int)Math.Round(regionScreen.X), 
+                    (int)Math.Round(regionScreen.Y), 
+                    (int)Math.Round(regionScreen.Width), 
+                    (int)Math.Round(regionScreen.Height)
                 );
             }
             catch (Exception ex)
