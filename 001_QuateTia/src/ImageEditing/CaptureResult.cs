@@ -37,7 +37,7 @@ namespace ImageEditing
 
             if (windowHandle != null && windowHandle.Value != IntPtr.Zero)
             {
-                WindowHandle = (long)windowHandle.Value;
+                WindowHandle = windowHandle.Value;
             }
         }
 

@@ -28,11 +28,11 @@ namespace ImageEditing;
 			InstallDiagnostics.Add(entries, Resources2.InstallVersion, (() => AppInfo.FormatVersion(AppInfo.Version)));
 			InstallDiagnostics.Add(entries, Resources2.InstallBuild, (() => "Release, " + RuntimeInformation.FrameworkDescription + ", " + RuntimeInformation.ProcessArchitecture.ToString()));
 			// Packaged installs report the startup task state instead of the Run registry keys.
-			InstallDiagnostics.Add(entries, Resources2.InstallStartWithWindows, (Func<string>) (() => deployment.IsPackaged ? ImageEditor.Messages.GetStartupTaskStatus() : InstallDiagnostics.GetStartedWithWindowsInformation()));
+			InstallDiagnostics.Add(entries, Resources2.InstallStartWithWindows, () => deployment.IsPackaged ? ImageEditor.Messages.GetStartupTaskStatus() : InstallDiagnostics.GetStartedWithWindowsInformation());
 			InstallDiagnostics.Add(entries, Resources2.InstallType, (() => InstallDiagnostics.GetInstallType(deployment)));
 			if (deployment.IsPackaged)
 			{
-				if (deployment.AppInstallerUri != (Uri) null)
+				if (deployment.AppInstallerUri != null)
 					InstallDiagnostics.Add(entries, Resources2.InstallAppInstallerUrl, (() => deployment.AppInstallerUri.ToString()));
 				InstallDiagnostics.Add(entries, Resources2.InstallPackage, (() => deployment.FamilyName));
 			}
@@ -42,7 +42,7 @@ namespace ImageEditing;
 			InstallDiagnostics.Add(entries, Resources2.InstallExecutable, (() => Application.ExecutablePath));
 			// The installed copy is listed only for unpackaged, non-portable runs.
 			if (!deployment.IsPackaged && ImageEditor.Installer.IsRunningFromInstallation())
-				InstallDiagnostics.Add(entries, Resources2.InstallInstalledCopy, (Func<string>) (() => InstallDiagnostics.GetInstalledCopyInformation()));
+				InstallDiagnostics.Add(entries, Resources2.InstallInstalledCopy, () => InstallDiagnostics.GetInstalledCopyInformation());
 			InstallDiagnostics.Add(entries, Resources2.InstallSettingsFile, (() => InstallDiagnostics.GetSettingsFileInformation()));
 			InstallDiagnostics.Add(entries, Resources2.InstallSettingsSearchOrder, (() => InstallDiagnostics.GetSettingsSearchOrder(deployment, CustomSettings.PortableMode, Policies.NoRoaming, Path.GetDirectoryName(AppInfo.ExecutablePath), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.GetTempPath())));
 			InstallDiagnostics.Add(entries, Resources2.InstallSettingsTemplate, (() => InstallDiagnostics.GetSettingsTemplateInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), ImageEditor.Installer.ProgramFilesFolder, Path.GetDirectoryName(AppInfo.ExecutablePath))));
@@ -52,7 +52,7 @@ namespace ImageEditing;
 			InstallDiagnostics.Add(entries, Resources2.InstallActivationKey, (() => string.IsNullOrWhiteSpace(App.Instance.Settings.ActivationKey) ? Resources2.InstallNone : App.Instance.Settings.ActivationKey));
 			InstallDiagnostics.Add(entries, Resources2.InstallActivationSource, (() => InstallDiagnostics.GetLicenseSource()));
 			InstallDiagnostics.Add(entries, Resources2.InstallActivationFiles, (() => InstallDiagnostics.GetLicenseFiles()));
-			InstallDiagnostics.Add(entries, Resources2.InstallRegistryPolicies, (Func<string>) (() => InstallDiagnostics.GetRegistryPolicies()));
+			InstallDiagnostics.Add(entries, Resources2.InstallRegistryPolicies, () => InstallDiagnostics.GetRegistryPolicies());
 			return entries;
 		}
 
@@ -62,7 +62,7 @@ namespace ImageEditing;
 			// Values start two columns after the longest key. With a longest key of 12 characters,
 			// every value begins at column 14. Max throws on an empty list, so entries must not be
 			// empty.
-			int num = entries.Max<KeyValuePair<string, string>>((Func<KeyValuePair<string, string>, int>) (entry => entry.Key.Length)) + 2;
+			int num = entries.Max<KeyValuePair<string, string>>(entry => entry.Key.Length) + 2;
 			StringBuilder stringBuilder = new StringBuilder();
 			foreach (KeyValuePair<string, string> entry in (IEnumerable<KeyValuePair<string, string>>) entries)
 			{
@@ -78,7 +78,7 @@ namespace ImageEditing;
 					Environment.NewLine
 				}, StringSplitOptions.None);
 				stringBuilder.Append(entry.Key.PadRight(num)).AppendLine(strArray[0]);
-				foreach (string str in ((IEnumerable<string>) strArray).Skip<string>(1))
+				foreach (string str in strArray.Skip<string>(1))
 					stringBuilder.Append(' ', num).AppendLine(str);
 				if (entry.Key == Resources2.InstallStartWithWindows || entry.Key == Resources2.InstallInstalledCopy)
 					stringBuilder.AppendLine();
@@ -101,7 +101,7 @@ namespace ImageEditing;
 			catch (Exception ex)
 			{
 				InstallDiagnostics.Log.Exception("Collect", ex);
-				str = string.Format(Resources2.InstallError0, (object) ex.Message);
+				str = string.Format(Resources2.InstallError0, ex.Message);
 			}
 			entries.Add(new KeyValuePair<string, string>(name, str));
 		}
@@ -112,7 +112,7 @@ namespace ImageEditing;
 				return Resources2.InstallTypeStore;
 			if (deployment.IsPackaged)
 			{
-				if (!(deployment.AppInstallerUri != (Uri) null))
+				if (!(deployment.AppInstallerUri != null))
 				{
 					bool? nullable = deployment.IsSideloaded;
 					// Without an App Installer URI, a sideload state that cannot be read is
@@ -155,7 +155,7 @@ namespace ImageEditing;
 			})
 			{
 				if (File.Exists(str))
-					return str + " " + string.Format(Resources2.InstallVersion0, (object) FileVersionInfo.GetVersionInfo(str).FileVersion);
+					return str + " " + string.Format(Resources2.InstallVersion0, FileVersionInfo.GetVersionInfo(str).FileVersion);
 			}
 			return Resources2.InstallNone;
 		}
@@ -188,13 +188,13 @@ namespace ImageEditing;
 			List<string> source = new List<string>();
 			if (noRoaming)
 				source.Add(Resources2.InstallSettingsNoRoaming);
-			source.AddRange(InstallDiagnostics.FormatPathList((IEnumerable<string>) new string[1]
+			source.AddRange(InstallDiagnostics.FormatPathList(new string[1]
 			{
 			  str1
 			}, 1));
 			// The temp folder fallback is listed last, after the numbered locations.
-			source.Add(string.Format(Resources2.InstallSettingsTempFallback0, (object) str2));
-			return string.Join(Environment.NewLine, (IEnumerable<string>) source);
+			source.Add(string.Format(Resources2.InstallSettingsTempFallback0, str2));
+			return string.Join(Environment.NewLine, source);
 		}
 
 		/// <summary>Formats the settings template search order.</summary>
@@ -208,32 +208,32 @@ namespace ImageEditing;
 			{
 			  Resources2.InstallSettingsTemplateRule
 			};
-			source.AddRange(InstallDiagnostics.FormatPathList((IEnumerable<string>) array, 1));
+			source.AddRange(InstallDiagnostics.FormatPathList(array, 1));
 			// Built-in defaults are always the last step. Three candidates give "4." for the
 			// defaults.
-			source.Add(string.Format("{0}. {1}", (object) (array.Length + 1), (object) Resources2.InstallSettingsBuiltInDefaults));
-			return string.Join(Environment.NewLine, (IEnumerable<string>) source);
+			source.Add(string.Format("{0}. {1}", array.Length + 1, Resources2.InstallSettingsBuiltInDefaults));
+			return string.Join(Environment.NewLine, source);
 		}
 
 		private static IEnumerable<string> FormatPathList(IEnumerable<string> paths, int first = 1)
 		{
 			// Duplicates are dropped ignoring case, and the first occurrence keeps its position.
 			// Each line is marked found or missing.
-			foreach (string path in paths.Distinct<string>((IEqualityComparer<string>) StringComparer.OrdinalIgnoreCase))
-				yield return string.Format("{0}. {1} {2}", first++, (object) path, File.Exists(path) ? (object) Resources2.InstallFileFound : (object) Resources2.InstallFileMissing);
+			foreach (string path in paths.Distinct<string>(StringComparer.OrdinalIgnoreCase))
+				yield return string.Format("{0}. {1} {2}", first++, path, File.Exists(path) ? Resources2.InstallFileFound : Resources2.InstallFileMissing);
 		}
 
 		private static string GetFfmpegInformation()
 		{
 			// The first existing candidate wins; later copies are not probed.
-			string path = ((IEnumerable<string>) ImageEditor.Installer.VideoPackCandidatePaths).FirstOrDefault<string>(new Func<string, bool>(File.Exists));
-			return path == null ? string.Format(Resources2.InstallNotInstalled0, (object) ImageEditor.Installer.FFmpegExeName) : GetToolDetails(path, "-version", "^ffmpeg version\\s+(\\S+)");
+			string path = ImageEditor.Installer.VideoPackCandidatePaths.FirstOrDefault<string>(new Func<string, bool>(File.Exists));
+			return path == null ? string.Format(Resources2.InstallNotInstalled0, ImageEditor.Installer.FFmpegExeName) : GetToolDetails(path, "-version", "^ffmpeg version\\s+(\\S+)");
 		}
 
 		private static string GetAdbInformation()
 		{
-			string path = new ImageEditor.Installer((Form) null).FindAdbPath(false);
-			return path == null ? string.Format(Resources2.InstallNotInstalled0, (object) ImageEditor.Installer.AndroidFolder) : GetToolDetails(path, "version", "^(?:Android Debug Bridge version|Version)\\s+(\\S+)");
+			string path = new ImageEditor.Installer(null).FindAdbPath(false);
+			return path == null ? string.Format(Resources2.InstallNotInstalled0, ImageEditor.Installer.AndroidFolder) : GetToolDetails(path, "version", "^(?:Android Debug Bridge version|Version)\\s+(\\S+)");
 		}
 
 		private static string GetToolDetails(
@@ -279,10 +279,10 @@ namespace ImageEditing;
 					// Multiline makes ^ match at every line of the combined stdout and stderr.
 					// Each distinct group 1 is kept, so two differing version lines give "1.2,
 					// 1.3".
-					string[] array = Regex.Matches(task1.Result + Environment.NewLine + task2.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select<Match, string>((Func<Match, string>) (match => match.Groups[1].Value)).Distinct<string>().ToArray<string>();
+					string[] array = Regex.Matches(task1.Result + Environment.NewLine + task2.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select<Match, string>(match => match.Groups[1].Value).Distinct<string>().ToArray<string>();
 					if (array.Length == 0)
 						throw new InvalidDataException("No version information was found in the command output.");
-					return path + " " + string.Format(Resources2.InstallVersion0, (object) string.Join(", ", array));
+					return path + " " + string.Format(Resources2.InstallVersion0, string.Join(", ", array));
 				}
 			}
 			catch (Exception ex)
@@ -290,7 +290,7 @@ namespace ImageEditing;
 				InstallDiagnostics.Log.Exception("GetToolDetails", ex);
 				// The path stays on the first line and the error goes on a continuation line, so
 				// the report still shows which executable failed.
-				return path + Environment.NewLine + string.Format(Resources2.InstallError0, (object) ex.Message);
+				return path + Environment.NewLine + string.Format(Resources2.InstallError0, ex.Message);
 			}
 		}
 
@@ -327,22 +327,22 @@ namespace ImageEditing;
 			try
 			{
 				using (RegistryKey key = ImageEditor.RegistryRoots.LocalMachineRegistry64.OpenSubKey(Policies.PolicyKeyPath))
-					return InstallDiagnostics.FormatRegistryValues((Func<string, string>) (name =>
+					return InstallDiagnostics.FormatRegistryValues(name =>
 					{
 						// A missing policy key leaves key null, so every policy reads as not
 						// configured. Environment names are left unexpanded so REG_EXPAND_SZ
 						// values show as stored.
-						object obj = key?.GetValue(name, (object) null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+						object obj = key?.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
 						// GetValueKind is only called when a value exists.
 						return InstallDiagnostics.FormatRegistryValue(obj, obj != null ? key.GetValueKind(name) : RegistryValueKind.Unknown);
-					}));
+					});
 			}
 			catch (Exception ex)
 			{
 				InstallDiagnostics.Log.Exception("GetRegistryPolicies", ex);
 				// If the key cannot be opened, every policy line carries the same error, so the
 				// full list of policy names is still shown.
-				return InstallDiagnostics.FormatRegistryValues((Func<string, string>) (name => string.Format(Resources2.InstallError0, (object) ex.Message)));
+				return InstallDiagnostics.FormatRegistryValues(name => string.Format(Resources2.InstallError0, ex.Message));
 			}
 		}
 
@@ -351,8 +351,8 @@ namespace ImageEditing;
 		{
 			List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 			foreach (string name in Policies.PolicyNames)
-				InstallDiagnostics.Add(entries, "HKEY_LOCAL_MACHINE\\" + Policies.PolicyKeyPath + "\\" + name, (Func<string>) (() => readValue(name)));
-			return Resources2.InstallRegistryPoliciesInfo + Environment.NewLine + string.Join(Environment.NewLine, entries.Select<KeyValuePair<string, string>, string>((Func<KeyValuePair<string, string>, string>) (entry => entry.Key + " = " + entry.Value)));
+				InstallDiagnostics.Add(entries, "HKEY_LOCAL_MACHINE\\" + Policies.PolicyKeyPath + "\\" + name, () => readValue(name));
+			return Resources2.InstallRegistryPoliciesInfo + Environment.NewLine + string.Join(Environment.NewLine, entries.Select<KeyValuePair<string, string>, string>(entry => entry.Key + " = " + entry.Value));
 		}
 
 		/// <summary>Formats a policy value along with its registry kind.</summary>
@@ -369,12 +369,12 @@ namespace ImageEditing;
 					text = InstallDiagnostics.Quote(str1);
 					break;
 				case string[] strArray:
-					text = "[" + string.Join(", ", ((IEnumerable<string>) strArray).Select<string, string>(new Func<string, string>(InstallDiagnostics.Quote))) + "]";
+					text = "[" + string.Join(", ", strArray.Select<string, string>(new Func<string, string>(InstallDiagnostics.Quote))) + "]";
 					break;
 				default:
 					// Binary values are shown as dash-separated hex, so bytes 1 and 171 become
 					// "01-AB". Other values use the invariant culture.
-					text = value is byte[] byteArray ? BitConverter.ToString(byteArray) : Convert.ToString(value, (IFormatProvider) CultureInfo.InvariantCulture);
+					text = value is byte[] byteArray ? BitConverter.ToString(byteArray) : Convert.ToString(value, CultureInfo.InvariantCulture);
 					break;
 			}
 			string str;
@@ -434,7 +434,7 @@ namespace ImageEditing;
 						numArray = key?.GetValue(Application.ProductName) as byte[];
 					// The entry counts as disabled only when the StartupApproved value exists and
 					// bit 0 of its first byte is set. A missing or empty value means Yes.
-					string withWindowsInformation = numArray == null || numArray.Length == 0 || ((int) numArray[0] & 1) == 0 ? Resources2.InstallYes : Resources2.InstallNo + " " + Resources2.InstallDisabledByUser;
+					string withWindowsInformation = numArray == null || numArray.Length == 0 || (numArray[0] & 1) == 0 ? Resources2.InstallYes : Resources2.InstallNo + " " + Resources2.InstallDisabledByUser;
 					return withWindowsInformation + Environment.NewLine + registryKey.Name + "\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run" + Environment.NewLine + str;
 				}
 			}

@@ -153,7 +153,7 @@ namespace ImageEditing
 
                     // Widened to long before multiplying so that large extents do not overflow
                     // int.
-                    return (long)(this.Right - this.Left) * (long)(this.Bottom - this.Top);
+                    return (this.Right - this.Left) * (long)(this.Bottom - this.Top);
                 }
             }
 

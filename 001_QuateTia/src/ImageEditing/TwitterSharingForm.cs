@@ -213,7 +213,7 @@ namespace ImageEditing
             catch (Exception ex)
             {
                 log.Exception(nameof(Helper_StatusChanged), ex);
-                global::ImageEditor.ExceptionReportForm.ShowException((Form)null, ex, $"{nameof(TwitterSharingForm)}.{nameof(Helper_StatusChanged)}");
+                global::ImageEditor.ExceptionReportForm.ShowException(null, ex, $"{nameof(TwitterSharingForm)}.{nameof(Helper_StatusChanged)}");
             }
         }
         #endregion

@@ -142,7 +142,7 @@ namespace Timeline
 			}
 		}
 
-		internal int PixelX => (int)(Position * (double)TimelineControl.Width / TimelineControl.TotalDuration);
+		internal int PixelX => (int)(Position * TimelineControl.Width / TimelineControl.TotalDuration);
 
 		public void Refresh()
 		{
@@ -167,7 +167,7 @@ namespace Timeline
 					this.position = position;
 					// Bounds.X is the marker's left edge, so the marker is centred on PixelX. The
 					// old and new areas are both repainted.
-					int num = (int)((double)PixelX - (double)Bounds.Width / 2.0);
+					int num = (int)(PixelX - Bounds.Width / 2.0);
 					if (Bounds.X != num)
 					{
 						Invalidate();
@@ -220,11 +220,11 @@ namespace Timeline
 			// At position 0 the marker is centred on the left edge. With width 14, X is -7.
 			if (position == 0.0)
 			{
-				x2 = (int)(0.0 - (double)bitmap.Width / 2.0);
+				x2 = (int)(0.0 - bitmap.Width / 2.0);
 			}
 			else
 			{
-				x2 = (int)(position * (double)TimelineControl.Width / TimelineControl.TotalDuration - (double)bitmap.Width / 2.0);
+				x2 = (int)(position * TimelineControl.Width / TimelineControl.TotalDuration - bitmap.Width / 2.0);
 			}
 			// The old bitmap is disposed only after the new one is fully drawn.
 			if (CachedBitmap != null)
@@ -339,7 +339,7 @@ namespace Timeline
 			}
 			// Pixel to time, then clamped into the clip range. With x 300, width 600 and duration
 			// 20, the time is 10.0.
-			double num = (double)posX * timelineControl.TotalDuration / (double)timelineControl.Width;
+			double num = posX * timelineControl.TotalDuration / timelineControl.Width;
 			var clipView = timelineControl.CurrentMedia;
 			if (num < clipView.ClipStart)
 			{
@@ -348,9 +348,9 @@ namespace Timeline
 			else if (num > clipView.ClipEnd)
 			{
 				num = clipView.ClipEnd;
-				posX = (int)(num * (double)timelineControl.Width / timelineControl.TotalDuration - (double)Bounds.Width / 2.0);
+				posX = (int)(num * timelineControl.Width / timelineControl.TotalDuration - Bounds.Width / 2.0);
 			}
-			posX = (int)(num * (double)timelineControl.Width / timelineControl.TotalDuration - (double)Bounds.Width / 2.0);
+			posX = (int)(num * timelineControl.Width / timelineControl.TotalDuration - Bounds.Width / 2.0);
 			if (Bounds.X != posX)
 			{
 				Position = num;
