@@ -70,8 +70,7 @@ namespace ImageEditing
                 return null;
             }
 
-            System.Drawing.Bitmap bitmap = captureResult.CursorImage.ToBitmap();
-            return bitmap;
+            return captureResult.CursorImage.ToBitmap();
         }
 
         /// <summary>Gets the location of the cursor or null if cursor wasn't captured.</summary>

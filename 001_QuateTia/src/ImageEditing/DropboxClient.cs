@@ -469,8 +469,7 @@ namespace ImageEditing
             var link = ReadReply<SharedLinkMetadata>("sharing/create_shared_link_with_settings", result);
             // The host is swapped so the returned link points at the content host instead of the
             // www page.
-            var url = link.Url.Replace("www.dropbox.com", "dl.dropboxusercontent.com");
-            return url;
+            return link.Url.Replace("www.dropbox.com", "dl.dropboxusercontent.com");
         }
 
         #endregion

@@ -524,8 +524,7 @@ namespace ImageEditor
         /// </summary>
         private TextBubbleSettings CloneSettings()
         {
-            TextBubbleSettings ns = (TextBubbleSettings)textBubbleContainer.DrawSettings.Clone();
-            return ns;
+            return (TextBubbleSettings)textBubbleContainer.DrawSettings.Clone();
         }
 
         private void TbGlowWidthValueChanged(object sender, XValueChangedEventArgs e)

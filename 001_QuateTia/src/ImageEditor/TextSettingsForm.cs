@@ -396,8 +396,7 @@ namespace ImageEditor
         /// </summary>
         private TextSettings GetTextSettingsClone()
         {
-            TextSettings rst = (TextSettings)textContainer.DrawSettings.Clone();
-            return rst;
+            return (TextSettings)textContainer.DrawSettings.Clone();
         }
 
         private void TbGlowWidthValueChanged(object sender, XValueChangedEventArgs e)

@@ -128,8 +128,7 @@ namespace SettingsForms
 
       var query = "query { viewer { name email active } }";
 
-      var me = this.MakeWebRequest<ViewerResponse>(query).Viewer;
-      return me;
+      return this.MakeWebRequest<ViewerResponse>(query).Viewer;
     }
 
     public Team[] GetTeams()
@@ -164,8 +163,7 @@ namespace SettingsForms
       // Only the inner pair is given; MakeWebRequest wraps it in braces.
       var variables = @"""id"": """ + issueId + @"""";
 
-      var issue = this.MakeWebRequest<IssueResponse>(query, variables).aijo;
-      return issue;
+      return this.MakeWebRequest<IssueResponse>(query, variables).aijo;
     }
 
     public void BeginCreateIssue(string[] filesPaths, string title, string description, string teamId, int priority, string assigneeId, string[] labelsIds, object tag)
