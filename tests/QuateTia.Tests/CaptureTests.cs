@@ -13,8 +13,8 @@ using Xunit;
 
 namespace QuateTia.Tests
 {
-    // Capture kinds (jobs.md §2 B, jobs 9-14) through the classes CaptureWorkflow hands a capture to.
-    // The screenshot itself (jobs 7, 8, 11) needs App.Instance.Settings and PresentationCore
+    // Capture kinds through the classes CaptureWorkflow hands a capture to.
+    // The screenshot itself needs App.Instance.Settings and PresentationCore
     // (CaptureEngine, ScreenCapture2 through HdrImage), which Mono lacks.
     public class CaptureTests : IDisposable
     {
@@ -45,7 +45,7 @@ namespace QuateTia.Tests
             return bitmap;
         }
 
-        #region Job 9: scrolling capture
+        #region Scrolling capture
 
         // The row matcher: frames are handed on as the worker does (ReadRows, then AddFrame).
         private static ScrollingProgressArgs AddFrame(ScrollingCaptureSession session, Bitmap frame)
@@ -113,7 +113,7 @@ namespace QuateTia.Tests
 
         #endregion
 
-        #region Job 10: delayed screenshot
+        #region Delayed screenshot
 
         [Fact]
         public void CountdownClosesWithOkWhenItReachesZero()
@@ -142,7 +142,7 @@ namespace QuateTia.Tests
 
         #endregion
 
-        #region Job 12: OCR
+        #region OCR
 
         [Theory]
         [InlineData(100, 50, 400, 200)]      // small: enlarged four times
@@ -167,7 +167,7 @@ namespace QuateTia.Tests
 
         #endregion
 
-        #region Job 13: QR code
+        #region QR code
 
         [Fact]
         public void QrCodeInACaptureIsDecoded()
@@ -194,7 +194,7 @@ namespace QuateTia.Tests
 
         #endregion
 
-        #region Job 14: after-capture processing
+        #region After-capture processing
 
         [Fact]
         public void CaptureIsResizedGivenEffectsAndSaved()

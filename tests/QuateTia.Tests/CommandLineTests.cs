@@ -5,7 +5,7 @@ using Xunit;
 
 namespace QuateTia.Tests
 {
-    // The command line (jobs 1 and 2): the verbs that StartupApplication parses.
+    // The command line: the verbs that StartupApplication parses.
     public class CommandLineTests
     {
         [Fact]

@@ -17,8 +17,8 @@ using static QuateTia.Tests.NonPublic;
 
 namespace QuateTia.Tests
 {
-    // The image editor (jobs.md §2 D): annotate (23), image operations (24), background removal
-    // without cloud (25), document editor export (26). The editor's own tests open a picture in
+    // The image editor: annotate, image operations, background removal
+    // without cloud, document editor export. The editor's own tests open a picture in
     // ImageEditorForm and run its handlers (private, reached by reflection) as a click would.
     [CollectionDefinition(nameof(EditorTests), DisableParallelization = true)]
     public class EditorTestsCollection
@@ -126,7 +126,7 @@ namespace QuateTia.Tests
             return rect;
         }
 
-        #region job 23: annotate
+        #region annotate
 
         [Fact]
         public void ARectangleIsDrawnIntoTheImageWhereItWasPlaced()
@@ -424,7 +424,7 @@ namespace QuateTia.Tests
 
         #endregion
 
-        #region job 24: image operations
+        #region image operations
 
         [Fact]
         public void CropKeepsTheRegionAndShiftsTheShapes()
@@ -778,7 +778,7 @@ namespace QuateTia.Tests
 
         #endregion
 
-        #region job 25: background removal without cloud or AI
+        #region background removal without cloud or AI
 
         [Fact]
         public void BackgroundRemovalFallsBackToColourWhenNoModelRuns()
@@ -812,7 +812,7 @@ namespace QuateTia.Tests
 
         #endregion
 
-        #region job 26: document editor
+        #region document editor
 
         [Fact]
         public void ImagesCombineIntoAnAnimatedGifWithOneFramePerImage()

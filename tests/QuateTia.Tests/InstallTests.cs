@@ -12,7 +12,7 @@ using Xunit;
 
 namespace QuateTia.Tests
 {
-    // Install, update, uninstall (jobs 40-41) and the Android center (37).
+    // Install, update, uninstall and the Android center.
     public class InstallTests
     {
         /// <summary>Splits a command line the way the started process receives its arguments.</summary>

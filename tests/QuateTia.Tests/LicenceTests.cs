@@ -17,7 +17,7 @@ using Xunit;
 
 namespace QuateTia.Tests
 {
-    // Licence (jobs 38-39), live update (40) and error reporting / telemetry (43). No valid key is
+    // Licence, live update and error reporting / telemetry. No valid key is
     // made here: every key check is asserted to refuse.
     public class LicenceTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace QuateTia.Tests
 {
-    // The settings file that the start loads and every dialog saves (jobs 1, 35, 36).
+    // The settings file that the start loads and every dialog saves.
     public class SettingsTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N"));
@@ -138,7 +138,7 @@ namespace QuateTia.Tests
     {
     }
 
-    // The settings dialog (jobs 35 and 36), opened as the tray and the workspace open it, driven on
+    // The settings dialog, opened as the tray and the workspace open it, driven on
     // its own thread. These tests set App.Instance and the interface language, which the whole
     // program reads, and put them back after.
     [Collection(nameof(SettingsDialogTests))]

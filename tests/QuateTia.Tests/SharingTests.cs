@@ -23,7 +23,7 @@ using Xunit;
 
 namespace QuateTia.Tests
 {
-    // Sharing and synchronisation (jobs 30, 32, 33, 34) through the destinations that run locally.
+    // Sharing and synchronisation through the destinations that run locally.
     public class SharingTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "qt-sharing-" + Guid.NewGuid().ToString("N"));
@@ -38,7 +38,7 @@ namespace QuateTia.Tests
             Directory.Delete(folder, true);
         }
 
-        // Job 30: a workspace linked to a folder copy account takes the account folder's files.
+        // A workspace linked to a folder copy account takes the account folder's files.
         [Fact]
         public void FolderSyncCopiesAccountFilesIntoWorkspace()
         {
@@ -57,7 +57,7 @@ namespace QuateTia.Tests
             Assert.Equal("bbb", File.ReadAllText(Path.Combine(workspace, "b.txt")));
         }
 
-        // Job 30, cloud sync: the list names one file, whose download finds no server (no
+        // Cloud sync: the list names one file, whose download finds no server (no
         // answer); the run ends with that network error. The list comes through the proxy setting's
         // tunnel under a certificate made here with openssl.
         [Fact]
@@ -108,9 +108,9 @@ namespace QuateTia.Tests
             Assert.IsType<WebException>(ended.Task.Result);
         }
 
-        // Job 32, folder copy, shared automatically as after a capture (SharingAutoClose): the
+        // Folder copy, shared automatically as after a capture (SharingAutoClose): the
         // dialog sends once it is shown, copies both images into the account's folder, records the
-        // folder in the sharing history (job 33) and closes itself.
+        // folder in the sharing history and closes itself.
         [Fact]
         public void FolderCopyAutoShareCopiesFilesAndRecordsHistory()
         {
@@ -138,7 +138,7 @@ namespace QuateTia.Tests
             });
         }
 
-        // Job 32, Amazon S3: the upload's worker sends its request through the proxy setting that
+        // Amazon S3: the upload's worker sends its request through the proxy setting that
         // the start applies (S3 itself is not reachable here; the request arrives at the proxy).
         [Fact]
         public void S3UploadGoesThroughProxySetting()
@@ -168,7 +168,7 @@ namespace QuateTia.Tests
             Assert.Equal("CONNECT shots.s3.eu-west-1.amazonaws.com:443 HTTP/1.1", requestLine);
         }
 
-        // Job 32, adding an Amazon S3 account: the dialog opens with Connect in place of the bucket
+        // Adding an Amazon S3 account: the dialog opens with Connect in place of the bucket
         // list and OK off; a Connect that fails (here the proxy answers 502, as with no network)
         // marks Connect and leaves OK off, so no untested account can be saved.
         [Fact]
@@ -228,7 +228,7 @@ namespace QuateTia.Tests
             Assert.Null(account);
         }
 
-        // Job 32, Google Drive: when the folder listing fails, the picker shows the error as a
+        // Google Drive: when the folder listing fails, the picker shows the error as a
         // line the user can pick; the picker then gives no folder id, so sending uses the
         // account's saved folder instead of failing.
         [Fact]
@@ -249,7 +249,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 32, run program: the account starts its program once per file ({file}). It does not
+        // Run program: the account starts its program once per file ({file}). It does not
         // wait here: a run longer than half a second opens a progress dialog, and the waiting runs
         // are covered through ProgramRunner below.
         [Fact]
@@ -272,7 +272,7 @@ namespace QuateTia.Tests
             Assert.Equal(files, File.ReadAllLines(log).OrderBy(line => line));
         }
 
-        // The run rules behind job 32: one run for {files}, a failing exit code stops the runs, a
+        // The run program's rules: one run for {files}, a failing exit code stops the runs, a
         // slow program is stopped at the timeout, and the clipboard takes the pattern's group.
         [Fact]
         public void ProgramRunnerStopsOnFailureAndTimeout()
@@ -294,7 +294,7 @@ namespace QuateTia.Tests
             Assert.Equal("https://x/1" + Environment.NewLine + "https://x/2", ProgramRunner.ExtractMatches("url: https://x/1\nurl: https://x/2\n", @"url: (\S+)"));
         }
 
-        // Job 32, script: a script file is read with its header and its Execute gets the files.
+        // Script: a script file is read with its header and its Execute gets the files.
         [Fact]
         public void ScriptAccountCompilesAndRunsScript()
         {
@@ -321,7 +321,7 @@ namespace QuateTia.Tests
             Assert.Contains("Compilation error", error.Message);
         }
 
-        // Job 32, FTP: the FTP sending control's client uploads into a folder and lists it,
+        // FTP: the FTP sending control's client uploads into a folder and lists it,
         // against a small FTP server on the loopback address.
         [Fact]
         public void FtpClientUploadsAndLists()
@@ -342,7 +342,7 @@ namespace QuateTia.Tests
             Assert.Throws<NotSupportedException>(() => Detached(() => new FtpClient(true, "host", "u", "p")));
         }
 
-        // Job 32, OneDrive: a folder listing cancelled in the sharing dialog (Cancel, or Send while
+        // OneDrive: a folder listing cancelled in the sharing dialog (Cancel, or Send while
         // the tree loads) leaves the service able to make its next request.
         [Fact]
         public void OneDriveRequestsWorkAfterCancelledListing()
@@ -359,7 +359,7 @@ namespace QuateTia.Tests
             Assert.Equal("drive-1", service.GetAccountInfo().Id);
         }
 
-        // Job 30, OneDrive sync folder: the saved folder "/Old/B" is gone, so the walk ends on the
+        // OneDrive sync folder: the saved folder "/Old/B" is gone, so the walk ends on the
         // root; expanding another folder later must not pick up the walk and change the setting.
         [Fact]
         public void OneDriveSyncFolderWalkEndsWhenSavedFolderIsGone()
@@ -390,14 +390,14 @@ namespace QuateTia.Tests
             Assert.Equal(new[] { "/", "/" }, chosen);
         }
 
-        // Job 32, Twitter: OAuth 1.0 signs RFC 3986 escapes, with upper-case hex and '~' left bare.
+        // Twitter: OAuth 1.0 signs RFC 3986 escapes, with upper-case hex and '~' left bare.
         [Fact]
         public void OAuthEscapesAsRfc3986()
         {
             Assert.Equal("a%2Fb%20c%3D~%28%29", OAuthClient.EscapeRfc3986("a/b c=~()"));
         }
 
-        // Job 32, Linear: the description goes into the issue request as a JSON string holding the
+        // Linear: the description goes into the issue request as a JSON string holding the
         // document; a typed quote, backslash and line break under the file's line keep the request
         // readable and reach the issue as typed.
         [Fact]
@@ -412,7 +412,7 @@ namespace QuateTia.Tests
             Assert.Equal(typed, (string)document["content"][1]["text"]);
         }
 
-        // Job 33: the history keeps the 40 newest shares, newest first, and is kept with the settings.
+        // The history keeps the 40 newest shares, newest first, and is kept with the settings.
         [Fact]
         public void SharingHistoryKeepsNewestAndSurvivesSettingsFile()
         {
@@ -435,7 +435,7 @@ namespace QuateTia.Tests
             Assert.Equal(new[] { "f42.png" }, items[0].Filepaths);
         }
 
-        // Job 34: configured accounts are written to the settings file and read back as their own
+        // Configured accounts are written to the settings file and read back as their own
         // classes with their settings.
         [Fact]
         public void SharingAccountsSurviveSettingsFile()

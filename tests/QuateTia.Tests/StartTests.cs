@@ -15,7 +15,7 @@ using Xunit;
 
 namespace QuateTia.Tests
 {
-    // Start and single instance (jobs 1 and 2): StartupApplication.Run and the api pipe that a later
+    // Start and single instance: StartupApplication.Run and the api pipe that a later
     // launch talks to. Tests using the api pipe name share one collection so they never run at once.
     [Collection("ApiPipe")]
     public class StartTests
@@ -154,7 +154,7 @@ namespace QuateTia.Tests
             Assert.Equal(-1, rc);
         }
 
-        // The log (job 1): pairs given after a step are written as name=value, and entries logged after
+        // The log: pairs given after a step are written as name=value, and entries logged after
         // Application_ThreadException's Flush(false, true) still reach the file.
         [Fact]
         public void TheLogWritesStepPairsAndKeepsWritingAfterAnError()
@@ -213,7 +213,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // The error report (job 1): when the dialog's own loop ends in an exception, the report is shown
+        // The error report: when the dialog's own loop ends in an exception, the report is shown
         // again on a new form instead of failing on the one still counted as modal.
         [Fact]
         public void TheErrorReportIsShownAgainAfterItsLoopFailed()
@@ -305,7 +305,7 @@ namespace QuateTia.Tests
             });
         }
 
-        // The tray form (job 1) that Application.Run keeps: it must be created (a later launch's
+        // The tray form that Application.Run keeps: it must be created (a later launch's
         // arguments are handed to it only then) and, under Mono, the timers tick only once it is. It
         // starts the 2-hour restart timer (AppRestarter).
         [Fact]
@@ -323,7 +323,7 @@ namespace QuateTia.Tests
             Assert.Equal(7200000, restart?.Interval);
         }
 
-        // The first-run splash (job 1) that InstallForm.DoSplash shows: licence, languages, install.
+        // The first-run splash that InstallForm.DoSplash shows: licence, languages, install.
         [Fact]
         public void TheFirstRunSplashIsShown()
         {

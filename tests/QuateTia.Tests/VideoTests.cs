@@ -15,8 +15,8 @@ using static QuateTia.Tests.NonPublic;
 
 namespace QuateTia.Tests
 {
-    // Video (jobs 18-22): recording on a host without Windows capture, conversion rules, subtitles,
-    // sound normalisation and the licence gate of merge and clipping; the Android center (job 37).
+    // Video: recording on a host without Windows capture, conversion rules, subtitles,
+    // sound normalisation and the licence gate of merge and clipping; the Android center.
     // The video editor's forms read App.Instance.Settings: run with the editor tests, which set it too.
     [Collection(nameof(EditorTests))]
     public class VideoTests : IDisposable
@@ -45,7 +45,7 @@ namespace QuateTia.Tests
             Directory.Delete(folder, true);
         }
 
-        // Job 18: VideoRecorder2 records through ScreenVideoCapture, whose failure it hands to
+        // VideoRecorder2 records through ScreenVideoCapture, whose failure it hands to
         // VideoWorkflow2 through its Error event. Where the host has no Windows capture (DXGI,
         // Graphics.Capture) the source refuses at once with a "not available" error. (The recorder
         // itself needs the WPF video frame, which does not load under Mono.)
@@ -60,7 +60,7 @@ namespace QuateTia.Tests
             Assert.True(failure is DllNotFoundException || failure is PlatformNotSupportedException || failure is EntryPointNotFoundException, failure?.ToString());
         }
 
-        // Job 20: another output format alone is a conversion that needs ffmpeg; when the video
+        // Another output format alone is a conversion that needs ffmpeg; when the video
         // pack is not installed the conversion is cancelled, nothing is written and the input stays.
         [Fact]
         public void ConversionWithoutVideoPackIsCancelled()
@@ -81,7 +81,7 @@ namespace QuateTia.Tests
             Assert.True(File.Exists(input));
         }
 
-        // Job 20: output file names follow the chosen format; an unlisted format falls back to mp4.
+        // Output file names follow the chosen format; an unlisted format falls back to mp4.
         [Fact]
         public void OutputNameFollowsFormat()
         {
@@ -90,7 +90,7 @@ namespace QuateTia.Tests
             Assert.Equal(Path.Combine("d", "a.mp4"), VideoConverter.ChangeExtension(Path.Combine("d", "a.webm"), (VideoFormatType)999));
         }
 
-        // Job 20: the size and codec of an AVI recording come from its headers; the format of its
+        // The size and codec of an AVI recording come from its headers; the format of its
         // sound stream is not taken for a video format.
         [Fact]
         public void AviWithSoundReportsTheCodecOfItsVideoStream()
@@ -107,7 +107,7 @@ namespace QuateTia.Tests
             Assert.Equal(("CSCD", 64, 48, 2000), (codec, width, height, duration));
         }
 
-        // Job 20: only a conversion that changes the frames or drops the sound needs ffmpeg.
+        // Only a conversion that changes the frames or drops the sound needs ffmpeg.
         [Fact]
         public void PlainCopyNeedsNoConversionButMuteOrResizeDoes()
         {
@@ -126,7 +126,7 @@ namespace QuateTia.Tests
             Assert.True(parameters.Modified);
         }
 
-        // Job 20: subtitles beside the source follow a trimmed, sped-up conversion to the output.
+        // Subtitles beside the source follow a trimmed, sped-up conversion to the output.
         [Fact]
         public void SubtitlesFollowTrimAndSpeed()
         {
@@ -150,7 +150,7 @@ namespace QuateTia.Tests
             Assert.True(File.Exists(Path.ChangeExtension(original, ".srt")));
         }
 
-        // Job 20: a sped-up export keeps its speed in the sidecar (its Volume field), from which the
+        // A sped-up export keeps its speed in the sidecar (its Volume field), from which the
         // editor later times the subtitles of the exported video.
         [Fact]
         public void ExportSpeedIsKeptInTheSidecar()
@@ -166,7 +166,7 @@ namespace QuateTia.Tests
             Assert.Equal(2d, EditableVideo.Load(parameters.OutputFilePath).Volume);
         }
 
-        // Job 21: the subtitle editor reads SRT with a byte order mark, CRLF lines, blank lines
+        // The subtitle editor reads SRT with a byte order mark, CRLF lines, blank lines
         // holding spaces and cue settings, and writes it back renumbered in start order.
         [Fact]
         public void SubtitleFileReadsAndWritesSrt()
@@ -194,7 +194,7 @@ namespace QuateTia.Tests
             Assert.Empty(SubtitleFile.Parse("  \r\n "));
         }
 
-        // Job 20: normalise sound reads the loudness ffmpeg measured; silence is minus infinity and
+        // Normalise sound reads the loudness ffmpeg measured; silence is minus infinity and
         // a report without a measurement gives none. Like ffmpeg's loudnorm, the stand-in tool
         // writes its summary only when asked for the JSON print format.
         [Fact]
@@ -205,7 +205,7 @@ namespace QuateTia.Tests
             Assert.Null(Measure("no loudnorm summary"));
         }
 
-        // Job 20: a sound normalized in the editor is a conversion: Save keeps the original in
+        // A sound normalized in the editor is a conversion: Save keeps the original in
         // Originals and writes it again with the sound through loudnorm (re-encoded), the video
         // copied. The stand-in ffmpeg tells its version, notes its arguments and writes its output.
         [Fact]
@@ -239,7 +239,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 22 and the clipping of job 20: both pass PurchaseForm.ValidateLicense, which opens
+        // Merging and clipping: both pass PurchaseForm.ValidateLicense, which opens
         // the purchase dialog unless the program holds a valid licence. A free copy has none, and
         // a key that is not signed is refused.
         [Fact]
@@ -254,7 +254,7 @@ namespace QuateTia.Tests
             Assert.Equal(XLicenseType.ActivationKey, LicenseValidator.GetKeyType(forged));
         }
 
-        // Job 20: Save (GIF) closes the editor as accepted, so the workspace converts the recording
+        // Save (GIF) closes the editor as accepted, so the workspace converts the recording
         // to a GIF instead of deleting it.
         [Fact]
         public void SaveAsGifClosesTheEditorWithOkAndAGif()
@@ -273,7 +273,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 20: what is chosen in the Format dialog (OK) becomes the editor's output, and the
+        // What is chosen in the Format dialog (OK) becomes the editor's output, and the
         // dialog opens again on that choice. The format buttons need the video pack: a stand-in
         // ffmpeg that tells its version stands where the program looks for it.
         [Fact]
@@ -311,7 +311,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 20: moving a trim handle meets the videoclipping licence gate; a free copy is shown the
+        // Moving a trim handle meets the videoclipping licence gate; a free copy is shown the
         // purchase dialog and, when it is closed, the selection stays whole.
         [Fact]
         public void FreeCopyMeetsTheClippingGateWhenTrimming()
@@ -335,7 +335,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 20: a refused licence check on the metadata dialog keeps it open with what was typed,
+        // A refused licence check on the metadata dialog keeps it open with what was typed,
         // and saves nothing.
         [Fact]
         public void RefusedMetadataKeepsTheDialogOpenWithItsValues()
@@ -368,7 +368,7 @@ namespace QuateTia.Tests
             }
         }
 
-        // Job 37: the Android center opens; on a host without Media Foundation it shows its own
+        // The Android center opens; on a host without Media Foundation it shows its own
         // requirement message and starts no bridge.
         [Fact]
         public void AndroidCenterOpensAndShowsItsMessage()

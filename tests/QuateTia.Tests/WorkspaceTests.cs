@@ -17,7 +17,7 @@ using static QuateTia.Tests.NonPublic;
 
 namespace QuateTia.Tests
 {
-    // The workspace: its folders, the names of new captures and the kinds of files it lists (jobs 27-29).
+    // The workspace: its folders, the names of new captures and the kinds of files it lists.
     public class WorkspaceTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "workspace-" + Guid.NewGuid().ToString("N"));
@@ -131,7 +131,7 @@ namespace QuateTia.Tests
         }
     }
 
-    // The workspace window (jobs 27-29) as the tray opens it, on two images of its folder. Run
+    // The workspace window as the tray opens it, on two images of its folder. Run
     // alone: it sets App.Instance, which the whole program reads, and puts it back after.
     [Collection(nameof(EditorTests))]
     public class WorkspaceWindowTests : IDisposable
