@@ -29,7 +29,7 @@ namespace ImageEditor
 
         private bool EvalWindow(IntPtr handle, int param)
         {
-            int windowLong = NativeMethods.GetWindowLong(handle, -16);
+            int windowLong = NativeMethods.GetWindowLong(handle, (int)NativeMethods.SetWindowLongFields.GWL_STYLE);
             // GWL_STYLE contains WS_VSCROLL and does not contain WS_DISABLED.
             if ((windowLong & 0x200000) == 0x200000 && (windowLong & 0x8000000) != 0x8000000)
             {

@@ -218,14 +218,14 @@ namespace ImageEditor
             // WM_NCHITTEST gives screen coordinates packed in LParam, with x in the low and y in
             // the high 16 bits. They are sign-extended through short so positions on monitors left
             // of or above the primary one stay negative.
-            if ((m.Msg == 0x84 /*WM_NCHITTEST*/) && this.Sizable && (this.WindowState == FormWindowState.Normal))
+            if ((m.Msg == WM_NCHITTEST) && this.Sizable && (this.WindowState == FormWindowState.Normal))
             {
                 Point p = this.PointToClient(new Point(unchecked((short)m.LParam.ToInt64()), unchecked((short)(m.LParam.ToInt64() >> 16))));
                 if (this.ResizeHandleArea.Contains(p))
                 {
                     // Reporting HTBOTTOMLEFT makes Windows resize from the bottom-left corner; the
                     // top-right anchoring in ChangeWindowSize fits that corner.
-                    m.Result = (IntPtr)16; // HTBOTTOMLEFT
+                    m.Result = (IntPtr)HTBOTTOMLEFT;
                     return;
                 }
             }

@@ -299,14 +299,14 @@ namespace ImageEditor
             try
             {
                 IntPtr handle = new WindowInteropHelper(this).Handle;
-                // -20 selects the extended window style, and 128 is the tool-window flag, which
+                // GWL_EXSTYLE selects the extended window style, and WS_EX_TOOLWINDOW is the tool-window flag, which
                 // keeps the toolbar out of the Alt+Tab list.
-                NativeMethods.SetWindowLong(handle, -20, 128);
+                NativeMethods.SetWindowLong(handle, NativeMethods.GWL_EXSTYLE, NativeMethods.WS_EX_TOOLWINDOW);
                 System.Windows.Point location = GetLocation();
-                // Flag 1 keeps the current size and moves the window only. The window is placed
+                // SWP_NOSIZE keeps the current size and moves the window only. The window is placed
                 // once its handle exists, and then the "Rect" handling runs to repeat the
                 // placement with DPI conversion.
-                NativeMethods.SetWindowPos(handle, IntPtr.Zero, (int)location.X, (int)location.Y, 0, 0, 1U);
+                NativeMethods.SetWindowPos(handle, IntPtr.Zero, (int)location.X, (int)location.Y, 0, 0, (uint)NativeMethods.SetWindowPosFlags.SWP_NOSIZE);
                 Vm_PropertyChanged(this, new PropertyChangedEventArgs("Rect"));
             }
             catch (Exception ex)

@@ -58,10 +58,10 @@ namespace ImageEditor
 			{
 				try
 				{
-					// Two times the system metrics at indices 4 and 5. Both values are doubled and
+					// Two times the system metrics SM_CYCAPTION (index 4) and SM_CXBORDER (index 5). Both values are doubled and
 					// then used as the border inset that RemoveBorder trims from child windows.
-					int systemMetrics = NativeMethods.GetSystemMetrics(4) * 2;
-					int systemMetrics2 = NativeMethods.GetSystemMetrics(5) * 2;
+					int systemMetrics = NativeMethods.GetSystemMetrics((int)NativeMethods.SystemMetrics.SM_CYCAPTION) * 2;
+					int systemMetrics2 = NativeMethods.GetSystemMetrics((int)NativeMethods.SystemMetrics.SM_CXBORDER) * 2;
 					// Offset is (metric5*2, metric4*2). Size is (metric5*4, metric4*2 +
 					// metric5*2). For example, metric4=1 and metric5=1 give x=2, y=2, width=4,
 					// height=4.

@@ -64,7 +64,7 @@ namespace ImageEditor
             {
                 // Fix a few painting issues and keep the form out of the taskbar
                 SetStyle(ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
-                NativeMethods.SetWindowLong(Handle, -20, (NativeMethods.GetWindowLong(Handle, -20) | 0x80) & ~0x40000);
+                NativeMethods.SetWindowLong(Handle, NativeMethods.GWL_EXSTYLE, (NativeMethods.GetWindowLong(Handle, NativeMethods.GWL_EXSTYLE) | NativeMethods.WS_EX_TOOLWINDOW) & ~0x40000);
 
                 // Show the form
                 base.OnLoad(e);

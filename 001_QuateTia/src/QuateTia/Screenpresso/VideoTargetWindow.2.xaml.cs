@@ -57,7 +57,7 @@ namespace QuateTia.Screenpresso
                 // The window handle exists only from this point on, so the native style and
                 // position calls have to run here and not in the constructor.
                 IntPtr handle = ((HwndSource)PresentationSource.FromVisual(this)).Handle;
-                NativeMethods.SetWindowLong(handle, -20, NativeMethods.GetWindowLong(handle, -20) | 128);
+                NativeMethods.SetWindowLong(handle, NativeMethods.GWL_EXSTYLE, NativeMethods.GetWindowLong(handle, NativeMethods.GWL_EXSTYLE) | NativeMethods.WS_EX_TOOLWINDOW);
                 Int32Rect totalVirtualScreen = GeometryExtensions.ToInt32Rect(ScreenInfo.UnionBounds);
                 // Stretches the window over the union of all screens through the native handle, on
                 // top of the Left/Top/Width/Height already set in the constructor.
