@@ -213,10 +213,10 @@ namespace ImageEditor
             /// </summary>
             public int GetLength(bool rawAdd = false)
             {
-                int num = 0;
+                int length = 0;
                 if (!rawAdd)
                 {
-                    num += GetFormHeader().Length + GetFormFooter().Length;
+                    length += GetFormHeader().Length + GetFormFooter().Length;
                 }
                 if (Type == HttpHelper.WebFormParam.WebFormParmType.FormTypeFile)
                 {
@@ -226,14 +226,14 @@ namespace ImageEditor
                     if (File.Exists(Value))
                     {
                         FileInfo fileInfo = new FileInfo(Value);
-                        num += (int)fileInfo.Length;
+                        length += (int)fileInfo.Length;
                     }
                 }
                 else
                 {
-                    num += GetFormData().Length;
+                    length += GetFormData().Length;
                 }
-                return num;
+                return length;
             }
         }
 
@@ -398,17 +398,17 @@ namespace ImageEditor
         /// </summary>
         public static HttpHelper.TextRequestResponse SendGetRequest(string url, QuateTia.Screenpresso.ProxySettings proxySettings = null, int timeout = 3000, string accept = "application/json,text/*")
         {
-            HttpWebRequest obj = QuateTia.Screenpresso.ProxySettings.CreateNewWebRequest(url, false, proxySettings);
-            obj.Method = "GET";
-            obj.Accept = accept;
-            obj.Timeout = timeout;
-            obj.AllowAutoRedirect = true;
-            obj.Headers["Accept-Charset"] = "ISO-8859-1,utf-8";
-            obj.ProtocolVersion = HttpVersion.Version11;
+            HttpWebRequest request = QuateTia.Screenpresso.ProxySettings.CreateNewWebRequest(url, false, proxySettings);
+            request.Method = "GET";
+            request.Accept = accept;
+            request.Timeout = timeout;
+            request.AllowAutoRedirect = true;
+            request.Headers["Accept-Charset"] = "ISO-8859-1,utf-8";
+            request.ProtocolVersion = HttpVersion.Version11;
             HttpWebResponse httpWebResponse;
             try
             {
-                httpWebResponse = (HttpWebResponse)obj.GetResponse();
+                httpWebResponse = (HttpWebResponse)request.GetResponse();
             }
             catch (WebException ex)
             {
@@ -447,22 +447,22 @@ namespace ImageEditor
         public static HttpHelper.TextRequestResponse SendPostRequest(string url, string json, QuateTia.Screenpresso.ProxySettings proxySettings)
         {
             byte[] bytes = System.Text.Encoding.UTF8.GetBytes(json);
-            HttpWebRequest obj = QuateTia.Screenpresso.ProxySettings.CreateNewWebRequest(url, false, proxySettings);
-            obj.Method = "POST";
+            HttpWebRequest request = QuateTia.Screenpresso.ProxySettings.CreateNewWebRequest(url, false, proxySettings);
+            request.Method = "POST";
             // Sets both Accept and Content-Type to JSON in one assignment.
-            obj.ContentType = (obj.Accept = "application/json");
-            obj.ContentLength = bytes.Length;
-            obj.AllowAutoRedirect = true;
-            obj.Headers["Accept-Charset"] = "ISO-8859-1,utf-8";
-            obj.ProtocolVersion = HttpVersion.Version11;
-            using (Stream stream = obj.GetRequestStream())
+            request.ContentType = (request.Accept = "application/json");
+            request.ContentLength = bytes.Length;
+            request.AllowAutoRedirect = true;
+            request.Headers["Accept-Charset"] = "ISO-8859-1,utf-8";
+            request.ProtocolVersion = HttpVersion.Version11;
+            using (Stream stream = request.GetRequestStream())
             {
                 stream.Write(bytes, 0, bytes.Length);
             }
             HttpWebResponse httpWebResponse;
             try
             {
-                httpWebResponse = (HttpWebResponse)obj.GetResponse();
+                httpWebResponse = (HttpWebResponse)request.GetResponse();
             }
             catch (WebException ex)
             {
@@ -481,15 +481,15 @@ namespace ImageEditor
                     throw new HttpHelper.ProxyException(text, ex);
                 }
             }
-            string text2 = string.Empty;
+            string responseText = string.Empty;
             using (Stream stream2 = httpWebResponse.GetResponseStream())
             {
                 using (StreamReader streamReader = new StreamReader(stream2))
                 {
-                    text2 = streamReader.ReadToEnd();
+                    responseText = streamReader.ReadToEnd();
                 }
             }
-            return new HttpHelper.TextRequestResponse(httpWebResponse.StatusCode, text2);
+            return new HttpHelper.TextRequestResponse(httpWebResponse.StatusCode, responseText);
         }
 
         /// <summary>
@@ -504,9 +504,9 @@ namespace ImageEditor
             {
                 return;
             }
-            Hashtable obj = (Hashtable)typeof(CookieContainer).InvokeMember("m_domainTable", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, cookieContainer, new object[0]);
+            Hashtable domainTable = (Hashtable)typeof(CookieContainer).InvokeMember("m_domainTable", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, cookieContainer, new object[0]);
             // Keys are copied first because the table is changed inside the loop.
-            System.Collections.ArrayList arrayList = new System.Collections.ArrayList(obj.Keys);
+            System.Collections.ArrayList arrayList = new System.Collections.ArrayList(domainTable.Keys);
             foreach (string item3 in arrayList)
             {
                 string text = item3;
@@ -515,7 +515,7 @@ namespace ImageEditor
                     // The copy shares the same value object, so later changes to one entry show in
                     // both.
                     string item = text.Remove(0, 1);
-                    obj[item] = obj[item3];
+                    domainTable[item] = domainTable[item3];
                 }
             }
         }
@@ -593,34 +593,34 @@ namespace ImageEditor
                 if (text.Contains("http-equiv=\"refresh\""))
                 {
                     int startIndex = text.IndexOf("url=&#39;");
-                    int num = (startIndex >= 0) ? text.IndexOf("&#39;", startIndex + 9) : -1;
-                    if (startIndex >= 0 && num >= 0)
+                    int endIndex = (startIndex >= 0) ? text.IndexOf("&#39;", startIndex + 9) : -1;
+                    if (startIndex >= 0 && endIndex >= 0)
                     {
                         // The URL is HTML-decoded and must be absolute, otherwise the Uri
                         // constructor throws.
-                        uri = new Uri(System.Web.HttpUtility.HtmlDecode(text.Substring(startIndex + 9, num - startIndex - 9)));
+                        uri = new Uri(System.Web.HttpUtility.HtmlDecode(text.Substring(startIndex + 9, endIndex - startIndex - 9)));
                     }
                 }
                 else if (httpWebResponse.Headers["Location"] != null)
                 {
-                    string text3 = httpWebResponse.Headers["Location"];
-                    if (text3.StartsWith("http"))
+                    string redirect = httpWebResponse.Headers["Location"];
+                    if (redirect.StartsWith("http"))
                     {
-                        uri = new Uri(text3);
+                        uri = new Uri(redirect);
                     }
-                    else if (!text3.StartsWith("/"))
+                    else if (!redirect.StartsWith("/"))
                     {
-                        for (int num2 = location.Segments.GetLength(0) - 2; num2 >= 0; num2--)
+                        for (int segmentIndex = location.Segments.GetLength(0) - 2; segmentIndex >= 0; segmentIndex--)
                         {
-                            text3 = location.Segments[num2] + text3;
+                            redirect = location.Segments[segmentIndex] + redirect;
                         }
                         // Only scheme and host are kept, so a non-default port and the query
                         // string are dropped.
-                        uri = new Uri(location.Scheme + "://" + location.Host + text3);
+                        uri = new Uri(location.Scheme + "://" + location.Host + redirect);
                     }
                     else
                     {
-                        uri = new Uri(location.Scheme + "://" + location.Host + text3);
+                        uri = new Uri(location.Scheme + "://" + location.Host + redirect);
                     }
                 }
             }
@@ -723,30 +723,30 @@ namespace ImageEditor
                     if (text.Contains("http-equiv=\"refresh\""))
                     {
                         int startIndex = text.IndexOf("url=&#39;");
-                        int num = (startIndex >= 0) ? text.IndexOf("&#39;", startIndex + 9) : -1;
-                        if (startIndex >= 0 && num >= 0)
+                        int endIndex = (startIndex >= 0) ? text.IndexOf("&#39;", startIndex + 9) : -1;
+                        if (startIndex >= 0 && endIndex >= 0)
                         {
-                            uri = new Uri(System.Web.HttpUtility.HtmlDecode(text.Substring(startIndex + 9, num - startIndex - 9)));
+                            uri = new Uri(System.Web.HttpUtility.HtmlDecode(text.Substring(startIndex + 9, endIndex - startIndex - 9)));
                         }
                     }
                     else if (httpWebResponse.Headers["Location"] != null)
                     {
-                        string text3 = httpWebResponse.Headers["Location"];
-                        if (text3.StartsWith("http"))
+                        string redirect = httpWebResponse.Headers["Location"];
+                        if (redirect.StartsWith("http"))
                         {
-                            uri = new Uri(text3);
+                            uri = new Uri(redirect);
                         }
-                        else if (!text3.StartsWith("/"))
+                        else if (!redirect.StartsWith("/"))
                         {
-                            for (int num2 = requestUri.Segments.GetLength(0) - 2; num2 >= 0; num2--)
+                            for (int segmentIndex = requestUri.Segments.GetLength(0) - 2; segmentIndex >= 0; segmentIndex--)
                             {
-                                text3 = requestUri.Segments[num2] + text3;
+                                redirect = requestUri.Segments[segmentIndex] + redirect;
                             }
-                            uri = new Uri(requestUri.Scheme + "://" + requestUri.Host + text3);
+                            uri = new Uri(requestUri.Scheme + "://" + requestUri.Host + redirect);
                         }
                         else
                         {
-                            uri = new Uri(requestUri.Scheme + "://" + requestUri.Host + text3);
+                            uri = new Uri(requestUri.Scheme + "://" + requestUri.Host + redirect);
                         }
                     }
                 }
@@ -859,13 +859,13 @@ namespace ImageEditor
         /// </summary>
         public static bool UploadForm(HttpWebRequest webRequest, HttpHelper.WebFormParam[] parameters, HttpHelper.UpdateStatusDel notifyProgress, HttpHelper.CancelledDel cancel, out string response)
         {
-            bool flag = webRequest.ContentType == null;
+            bool noContentType = webRequest.ContentType == null;
             response = string.Empty;
             bool cancel2 = false;
-            long num = 0L;
+            long bytesSent = 0L;
             try
             {
-                int num2 = 0;
+                int totalLength = 0;
                 if (parameters != null)
                 {
                     HttpHelper.WebFormParam[] array = parameters;
@@ -874,21 +874,21 @@ namespace ImageEditor
                         HttpHelper.WebFormParam webFormParam = array[i];
                         // The total must be known before the stream is opened, since ContentLength
                         // cannot change once writing starts.
-                        num2 += webFormParam.GetLength(!flag);
+                        totalLength += webFormParam.GetLength(!noContentType);
                     }
                 }
-                if (flag)
+                if (noContentType)
                 {
                     webRequest.ContentType = "multipart/form-data; boundary=-----------------------------7cf2a327f01ae";
                     // Adds the length of the closing boundary line, written after the last part.
-                    num2 += System.Text.Encoding.UTF8.GetBytes("-------------------------------7cf2a327f01ae--\r\n").Length;
+                    totalLength += System.Text.Encoding.UTF8.GetBytes("-------------------------------7cf2a327f01ae--\r\n").Length;
                 }
                 // Set before GetRequestStream; after that point header changes are refused.
                 webRequest.AutomaticDecompression = DecompressionMethods.GZip;
-                webRequest.ContentLength = num2;
+                webRequest.ContentLength = totalLength;
                 webRequest.Method = "POST";
                 Stream stream = webRequest.GetRequestStream();
-                int num3 = 0;
+                int percent = 0;
                 try
                 {
                     try
@@ -898,18 +898,18 @@ namespace ImageEditor
                             HttpHelper.WebFormParam[] array2 = parameters;
                             foreach (HttpHelper.WebFormParam webFormParam2 in array2)
                             {
-                                if (flag)
+                                if (noContentType)
                                 {
                                     byte[] formHeader = webFormParam2.GetFormHeader();
                                     stream.Write(formHeader, 0, formHeader.Length);
                                     stream.Flush();
-                                    num += formHeader.Length;
+                                    bytesSent += formHeader.Length;
                                     // Progress is the share of the precomputed total sent so far,
                                     // e.g. 8192 of 32768 bytes gives 25.
-                                    num3 = (int)(num / (double)num2 * 100.0);
+                                    percent = (int)(bytesSent / (double)totalLength * 100.0);
                                     if (notifyProgress != null)
                                     {
-                                        notifyProgress(num3, formHeader.Length, out cancel2);
+                                        notifyProgress(percent, formHeader.Length, out cancel2);
                                     }
                                 }
                                 byte[] formData = webFormParam2.GetFormData();
@@ -918,14 +918,14 @@ namespace ImageEditor
                                 // writes nothing.
                                 for (int j = 0; formData != null && j < formData.Length; j += 16384)
                                 {
-                                    int num4 = Math.Min(formData.Length - j, 16384);
-                                    stream.Write(formData, j, num4);
+                                    int chunkLength = Math.Min(formData.Length - j, 16384);
+                                    stream.Write(formData, j, chunkLength);
                                     stream.Flush();
-                                    num += num4;
-                                    num3 = (int)(num / (double)num2 * 100.0);
+                                    bytesSent += chunkLength;
+                                    percent = (int)(bytesSent / (double)totalLength * 100.0);
                                     if (notifyProgress != null)
                                     {
-                                        notifyProgress(num3, num4, out cancel2);
+                                        notifyProgress(percent, chunkLength, out cancel2);
                                     }
                                     if (cancel2)
                                     {
@@ -936,16 +936,16 @@ namespace ImageEditor
                                         return false;
                                     }
                                 }
-                                if (flag)
+                                if (noContentType)
                                 {
                                     formData = HttpHelper.WebFormParam.GetFormFooter();
                                     stream.Write(formData, 0, formData.Length);
                                     stream.Flush();
-                                    num += formData.Length;
-                                    num3 = (int)(num / (double)num2 * 100.0);
+                                    bytesSent += formData.Length;
+                                    percent = (int)(bytesSent / (double)totalLength * 100.0);
                                     if (notifyProgress != null)
                                     {
-                                        notifyProgress(num3, formData.Length, out cancel2);
+                                        notifyProgress(percent, formData.Length, out cancel2);
                                     }
                                 }
                                 // A cancel asked for from the header or footer callback is only
@@ -962,16 +962,16 @@ namespace ImageEditor
                         }
                         // The closing boundary ends with two extra dashes to mark the end of the
                         // multipart body.
-                        if (flag)
+                        if (noContentType)
                         {
                             byte[] bytes = System.Text.Encoding.UTF8.GetBytes("-------------------------------7cf2a327f01ae--\r\n");
                             stream.Write(bytes, 0, bytes.Length);
                             stream.Flush();
-                            num += bytes.Length;
-                            num3 = (int)(num / (double)num2 * 100.0);
+                            bytesSent += bytes.Length;
+                            percent = (int)(bytesSent / (double)totalLength * 100.0);
                             if (notifyProgress != null)
                             {
-                                notifyProgress(num3, bytes.Length, out cancel2);
+                                notifyProgress(percent, bytes.Length, out cancel2);
                             }
                         }
                     }
@@ -1034,7 +1034,7 @@ namespace ImageEditor
                 {
                     // Final report passes the total bytes sent as the length; any cancel it asks
                     // for is ignored because the body is already sent.
-                    notifyProgress(num3, num, out cancel2);
+                    notifyProgress(percent, bytesSent, out cancel2);
                 }
                 using (HttpWebResponse httpWebResponse2 = (HttpWebResponse)webRequest.GetResponse())
                 {

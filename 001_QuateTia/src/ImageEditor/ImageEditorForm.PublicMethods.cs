@@ -231,36 +231,36 @@ namespace ImageEditor
                 originalImage.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
                 editorState?.Dispose();
                 editorState = null;
-                int num = 0;
+                int left = 0;
                 int width = bitmap.Width - 1;
                 int height = bitmap.Height - 1;
                 // The torn edge has one tooth per 10 pixels of width. For example, an image 801
                 // wide gives width 800 and 80 teeth. An image under 11 pixels wide gives 0 teeth,
                 // and then both loops add no lines.
-                int num2 = (int)(width / 10.0);
+                int teethCount = (int)(width / 10.0);
                 a = "4";
                 using (GraphicsPath graphicsPath = new GraphicsPath())
                 {
                     // The zigzag runs along the last row of the top piece. Its points go between
                     // height - 10 and height going right, then between height and height + 10
                     // coming back, which closes a band about 20 pixels tall around the seam.
-                    Point point = new Point(num, height - 10);
+                    Point point = new Point(left, height - 10);
                     a = "5";
-                    for (int i = 1; i <= num2; i++)
+                    for (int i = 1; i <= teethCount; i++)
                     {
-                        Point point3 = new Point(num + i * width / num2, height - 10 + i % 2 * 10);
+                        Point point3 = new Point(left + i * width / teethCount, height - 10 + i % 2 * 10);
                         graphicsPath.AddLine(point, point3);
                         point = point3;
                     }
                     a = "6";
-                    for (int j = num2; j >= 1; j--)
+                    for (int j = teethCount; j >= 1; j--)
                     {
-                        Point point3 = new Point(num + j * width / num2, height + 10 - 10 + j % 2 * 10);
+                        Point point3 = new Point(left + j * width / teethCount, height + 10 - 10 + j % 2 * 10);
                         graphicsPath.AddLine(point, point3);
                         point = point3;
                     }
                     a = "7";
-                    Point point4 = new Point(num, height - 10 + 10);
+                    Point point4 = new Point(left, height - 10 + 10);
                     graphicsPath.AddLine(point, point4);
                     point = point4;
                     graphicsPath.CloseFigure();
@@ -399,29 +399,29 @@ namespace ImageEditor
                         originalImage.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
                         editorState?.Dispose();
                         editorState = null;
-                        int num = 0;
+                        int top = 0;
                         int width = bitmap.Width - 1;
                         int height = bitmap.Height - 1;
                         // There is one tooth per 10 pixels of height, with the same zigzag shape
                         // as the vertical cut turned on its side and centered on the seam column.
-                        int num2 = (int)(height / 10.0);
+                        int teethCount = (int)(height / 10.0);
                         a = "3";
                         using (GraphicsPath graphicsPath = new GraphicsPath())
                         {
-                            Point point = new Point(width - 10, num);
-                            for (int i = 1; i <= num2; i++)
+                            Point point = new Point(width - 10, top);
+                            for (int i = 1; i <= teethCount; i++)
                             {
-                                Point point3 = new Point(width - 10 + i % 2 * 10, num + (int)(i * (double)height / num2));
+                                Point point3 = new Point(width - 10 + i % 2 * 10, top + (int)(i * (double)height / teethCount));
                                 graphicsPath.AddLine(point, point3);
                                 point = point3;
                             }
-                            for (int j = num2; j >= 1; j--)
+                            for (int j = teethCount; j >= 1; j--)
                             {
-                                Point point3 = new Point(width + 10 - 10 + j % 2 * 10, num + (int)(j * (double)height / num2));
+                                Point point3 = new Point(width + 10 - 10 + j % 2 * 10, top + (int)(j * (double)height / teethCount));
                                 graphicsPath.AddLine(point, point3);
                                 point = point3;
                             }
-                            Point point4 = new Point(width - 10 + 10, num);
+                            Point point4 = new Point(width - 10 + 10, top);
                             graphicsPath.AddLine(point, point4);
                             point = point4;
                             graphicsPath.CloseFigure();
@@ -584,86 +584,86 @@ namespace ImageEditor
                     return;
                 }
                 a = "2";
-                int num = baseImage.Width;
-                int num2 = baseImage.Height;
-                int num3 = 0;
-                int num4 = 0;
+                int left = baseImage.Width;
+                int top = baseImage.Height;
+                int right = 0;
+                int bottom = 0;
                 a = "3";
                 // This collects the bounding box of all annotations except the crop frame, in
-                // image units, with a 5-pixel margin. num and num2 start at the image size and
-                // num3 and num4 start at 0, so the box always reaches past the image.
+                // image units, with a 5-pixel margin. left and top start at the image size and
+                // right and bottom start at 0, so the box always reaches past the image.
                 foreach (DrawableContainer drawableContainer in containers)
                 {
                     if (!(drawableContainer is QuateTia.Screenpresso.CropContainer))
                     {
                         a = "4";
                         System.Drawing.Rectangle fullRotatedRect = drawableContainer.FullRotatedRect;
-                        int num5 = (int)(fullRotatedRect.Left / scaleX) - 5;
-                        int num6 = (int)(fullRotatedRect.Right / scaleX) + 5;
-                        int num7 = (int)(fullRotatedRect.Top / scaleY) - 5;
-                        int num8 = (int)(fullRotatedRect.Bottom / scaleY) + 5;
-                        if (num5 < num)
+                        int shapeLeft = (int)(fullRotatedRect.Left / scaleX) - 5;
+                        int shapeRight = (int)(fullRotatedRect.Right / scaleX) + 5;
+                        int shapeTop = (int)(fullRotatedRect.Top / scaleY) - 5;
+                        int shapeBottom = (int)(fullRotatedRect.Bottom / scaleY) + 5;
+                        if (shapeLeft < left)
                         {
-                            num = num5;
+                            left = shapeLeft;
                         }
-                        if (num6 > num3)
+                        if (shapeRight > right)
                         {
-                            num3 = num6;
+                            right = shapeRight;
                         }
-                        if (num7 < num2)
+                        if (shapeTop < top)
                         {
-                            num2 = num7;
+                            top = shapeTop;
                         }
-                        if (num8 > num4)
+                        if (shapeBottom > bottom)
                         {
-                            num4 = num8;
+                            bottom = shapeBottom;
                         }
                     }
                 }
                 a = "5";
                 // From here on, the values are measured against the picture area, leaving out the
                 // current padding.
-                num -= canvas.Left;
-                num2 -= canvas.Top;
-                num3 -= canvas.Left;
-                num4 -= canvas.Top;
+                left -= canvas.Left;
+                top -= canvas.Top;
+                right -= canvas.Left;
+                bottom -= canvas.Top;
                 // Left and top padding appear only when an annotation sticks out by more than 10
                 // pixels. Otherwise they drop back to 0, so padding shrinks when annotations move
                 // back in.
-                if (num < -10)
+                if (left < -10)
                 {
-                    num = -num;
+                    left = -left;
                 }
                 else
                 {
-                    num = 0;
+                    left = 0;
                 }
-                if (num2 < -10)
+                if (top < -10)
                 {
-                    num2 = -num2;
+                    top = -top;
                 }
                 else
                 {
-                    num2 = 0;
+                    top = 0;
                 }
                 a = "6";
                 // Right and bottom overflow are measured past the picture's right and bottom
                 // edges. Anything under 10 pixels gives no padding.
-                num3 -= originalImage.Width - canvas.Left - canvas.Width;
-                if (num3 < 10)
+                right -= originalImage.Width - canvas.Left - canvas.Width;
+                if (right < 10)
                 {
-                    num3 = 0;
+                    right = 0;
                 }
-                num4 -= originalImage.Height - canvas.Top - canvas.Height;
-                if (num4 < 10)
+                bottom -= originalImage.Height - canvas.Top - canvas.Height;
+                if (bottom < 10)
                 {
-                    num4 = 0;
+                    bottom = 0;
                 }
                 a = "7";
-                if (num != canvas.Left || num2 != canvas.Top || num3 != canvas.Width || num4 != canvas.Height)
+                if (left != canvas.Left || top != canvas.Top || right != canvas.Width || bottom != canvas.Height)
                 {
                     a = "8";
-                    UpdateCanvas(num, num2, num3, num4, false, forceRefresh, unselect);
+                    UpdateCanvas(left, top, right, bottom, false, forceRefresh, unselect);
                 }
             }
             catch (System.Exception ex)
@@ -690,13 +690,13 @@ namespace ImageEditor
                     right -= canvas.Width;
                     bottom -= canvas.Height;
                 }
-                int num = originalImage.Width - canvas.X - canvas.Width;
-                int num2 = originalImage.Height - canvas.Y - canvas.Height;
+                int width = originalImage.Width - canvas.X - canvas.Width;
+                int height = originalImage.Height - canvas.Y - canvas.Height;
                 a = "2";
                 System.Drawing.Bitmap bitmap;
                 // Only the picture area, without the old padding, is copied. If it is empty, the
                 // new bitmap gets just the background.
-                using (System.Drawing.Bitmap bitmap2 = (num <= 0 || num2 <= 0) ? null : ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(canvas.X, canvas.Y, num, num2), "UpdateCanvas"))
+                using (System.Drawing.Bitmap bitmap2 = (width <= 0 || height <= 0) ? null : ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(canvas.X, canvas.Y, width, height), "UpdateCanvas"))
                 {
                     a = "3";
                     // The left and top padding are capped at 4000 pixels. The right and bottom are
@@ -723,10 +723,10 @@ namespace ImageEditor
                     canvas.Height += bottom;
                     // The new size is the old size plus the padding changes, and it is never below
                     // 1 pixel.
-                    num = Math.Max(1, originalImage.Width + left + right);
-                    num2 = Math.Max(1, originalImage.Height + top + bottom);
+                    width = Math.Max(1, originalImage.Width + left + right);
+                    height = Math.Max(1, originalImage.Height + top + bottom);
                     a = "4";
-                    bitmap = new System.Drawing.Bitmap(num, num2, originalImage.PixelFormat);
+                    bitmap = new System.Drawing.Bitmap(width, height, originalImage.PixelFormat);
                     bitmap.SetResolution(originalImage.HorizontalResolution, originalImage.VerticalResolution);
                     a = "5";
                     using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -746,12 +746,12 @@ namespace ImageEditor
                 a = "6";
                 // Annotations are in zoomed control units, so the padding shift is scaled before
                 // they are moved.
-                int num3 = (int)(left * scaleX);
-                int num4 = (int)(top * scaleY);
+                int shiftX = (int)(left * scaleX);
+                int shiftY = (int)(top * scaleY);
                 foreach (DrawableContainer drawableContainer in containers)
                 {
                     drawableContainer.SuspendLayout();
-                    drawableContainer.ResizeAll(num3, num4, 1.0, 1.0);
+                    drawableContainer.ResizeAll(shiftX, shiftY, 1.0, 1.0);
                     drawableContainer.ResumeLayout();
                 }
                 baseImage = bitmap;
@@ -830,9 +830,9 @@ namespace ImageEditor
             // then applied, with a minimum of 1 pixel.
             if (newImage.Width * newImage.Height > CurrentImage.Width * CurrentImage.Height / 2)
             {
-                double num = Math.Sqrt(newImage.Width * newImage.Height / (double)(CurrentImage.Width * CurrentImage.Height));
-                stampContainer.Width = Math.Max(1, (int)(stampContainer.Width / num));
-                stampContainer.Height = Math.Max(1, (int)(stampContainer.Height / num));
+                double scale = Math.Sqrt(newImage.Width * newImage.Height / (double)(CurrentImage.Width * CurrentImage.Height));
+                stampContainer.Width = Math.Max(1, (int)(stampContainer.Width / scale));
+                stampContainer.Height = Math.Max(1, (int)(stampContainer.Height / scale));
             }
             stampContainer.Width = Math.Max(1, (int)(stampContainer.Width * ratio));
             stampContainer.Height = Math.Max(1, (int)(stampContainer.Height * ratio));

@@ -207,10 +207,10 @@ namespace ImageEditor
         /// </summary>
         private void UpdateAlignMenuState()
         {
-            int num = this.GetSelectedShapes().Count;
-            this.contextAlignSelection.Visible = (num > 1);
-            this.distributeHorizontalMenuItem.Enabled = (num > 2);
-            this.distributeVerticalMenuItem.Enabled = (num > 2);
+            int selectedCount = this.GetSelectedShapes().Count;
+            this.contextAlignSelection.Visible = (selectedCount > 1);
+            this.distributeHorizontalMenuItem.Enabled = (selectedCount > 2);
+            this.distributeVerticalMenuItem.Enabled = (selectedCount > 2);
         }
 
         private void ContextAlignSelection_Click(object sender, System.EventArgs e)
@@ -234,41 +234,41 @@ namespace ImageEditor
         private void ApplyAlignment(ImageEditorForm.AlignmentKind alignment)
         {
             ImageEditorForm.AlignmentPlan ahp = new ImageEditorForm.AlignmentPlan();
-            System.Collections.Generic.List<DrawableContainer> list = this.GetSelectedShapes();
-            bool flag = alignment == ImageEditorForm.AlignmentKind.DistributeHorizontally || alignment == ImageEditorForm.AlignmentKind.DistributeVertically;
-            if (list.Count < (flag ? 3 : 2))
+            System.Collections.Generic.List<DrawableContainer> shapes = this.GetSelectedShapes();
+            bool distribute = alignment == ImageEditorForm.AlignmentKind.DistributeHorizontally || alignment == ImageEditorForm.AlignmentKind.DistributeVertically;
+            if (shapes.Count < (distribute ? 3 : 2))
             {
                 return;
             }
-            ahp.bounds = list.Select(new System.Func<DrawableContainer, System.Drawing.Rectangle>(ImageEditorForm.AlignmentDelegates.Instance.GetFullRotatedRect)).ToArray<System.Drawing.Rectangle>();
+            ahp.bounds = shapes.Select(new System.Func<DrawableContainer, System.Drawing.Rectangle>(ImageEditorForm.AlignmentDelegates.Instance.GetFullRotatedRect)).ToArray<System.Drawing.Rectangle>();
             System.Drawing.Rectangle bounds = ahp.bounds.Aggregate(new System.Func<System.Drawing.Rectangle, System.Drawing.Rectangle, System.Drawing.Rectangle>(System.Drawing.Rectangle.Union));
-            System.Drawing.Point[] array = new System.Drawing.Point[list.Count];
-            if (flag)
+            System.Drawing.Point[] offsets = new System.Drawing.Point[shapes.Count];
+            if (distribute)
             {
                 ahp.horizontal = (alignment == ImageEditorForm.AlignmentKind.DistributeHorizontally);
                 // Shapes are ordered by position along the axis. The first and last stay fixed,
                 // and the inner shapes are placed with equal gaps between them.
-                int[] array2 = Enumerable.Range(0, list.Count).OrderBy(new System.Func<int, int>(ahp.GetPosition)).ToArray<int>();
-                System.Drawing.Rectangle rectangle = ahp.bounds[array2[0]];
-                System.Drawing.Rectangle rectangle2 = ahp.bounds[array2[array2.Length - 1]];
-                int num = ahp.horizontal ? rectangle.Left : rectangle.Top;
-                int num2 = ahp.horizontal ? rectangle2.Right : rectangle2.Bottom;
-                double num3 = (double)ahp.bounds.Sum(new System.Func<System.Drawing.Rectangle, double>(ahp.GetSize));
+                int[] order = Enumerable.Range(0, shapes.Count).OrderBy(new System.Func<int, int>(ahp.GetPosition)).ToArray<int>();
+                System.Drawing.Rectangle rectangle = ahp.bounds[order[0]];
+                System.Drawing.Rectangle rectangle2 = ahp.bounds[order[order.Length - 1]];
+                int start = ahp.horizontal ? rectangle.Left : rectangle.Top;
+                int end = ahp.horizontal ? rectangle2.Right : rectangle2.Bottom;
+                double totalSize = (double)ahp.bounds.Sum(new System.Func<System.Drawing.Rectangle, double>(ahp.GetSize));
                 // Free space is the span from the first start to the last end, minus the sum of
                 // all sizes; it is split into count-1 equal gaps. Example: span 0..100 with sizes
                 // 10, 20, 10 leaves 60, so gaps of 30 and the middle shape starts at 10+30=40.
-                double num4 = num2 - num - num3;
-                double num5 = list.Count - 1.0;
-                double value = num + (ahp.horizontal ? rectangle.Width : rectangle.Height) + num4 / num5;
-                for (int i = 1; i < array2.Length - 1; i++)
+                double freeSpace = end - start - totalSize;
+                double gapCount = shapes.Count - 1.0;
+                double value = start + (ahp.horizontal ? rectangle.Width : rectangle.Height) + freeSpace / gapCount;
+                for (int i = 1; i < order.Length - 1; i++)
                 {
-                    int num6 = array2[i];
-                    System.Drawing.Rectangle rectangle3 = ahp.bounds[num6];
+                    int shapeIndex = order[i];
+                    System.Drawing.Rectangle rectangle3 = ahp.bounds[shapeIndex];
                     // The position is accumulated as a double and rounded only per shape, so
                     // rounding errors do not add up across many shapes.
-                    int num7 = (int)System.Math.Round(value, System.MidpointRounding.AwayFromZero);
-                    array[num6] = (ahp.horizontal ? new System.Drawing.Point(num7 - rectangle3.Left, 0) : new System.Drawing.Point(0, num7 - rectangle3.Top));
-                    value += (ahp.horizontal ? rectangle3.Width : rectangle3.Height) + num4 / num5;
+                    int position = (int)System.Math.Round(value, System.MidpointRounding.AwayFromZero);
+                    offsets[shapeIndex] = (ahp.horizontal ? new System.Drawing.Point(position - rectangle3.Left, 0) : new System.Drawing.Point(0, position - rectangle3.Top));
+                    value += (ahp.horizontal ? rectangle3.Width : rectangle3.Height) + freeSpace / gapCount;
                 }
             }
             else
@@ -280,24 +280,24 @@ namespace ImageEditor
                     switch (alignment)
                     {
                         case ImageEditorForm.AlignmentKind.Left:
-                            array[j].X = bounds.Left - rectangle4.Left;
+                            offsets[j].X = bounds.Left - rectangle4.Left;
                             break;
                         case ImageEditorForm.AlignmentKind.Center:
                             // Centres on the union's centre using integer halves. For a union at 0
                             // width 101 and a shape at 40 width 21, the offset is 0+50-40-10=0.
-                            array[j].X = bounds.Left + bounds.Width / 2 - rectangle4.Left - rectangle4.Width / 2;
+                            offsets[j].X = bounds.Left + bounds.Width / 2 - rectangle4.Left - rectangle4.Width / 2;
                             break;
                         case ImageEditorForm.AlignmentKind.Right:
-                            array[j].X = bounds.Right - rectangle4.Right;
+                            offsets[j].X = bounds.Right - rectangle4.Right;
                             break;
                         case ImageEditorForm.AlignmentKind.Top:
-                            array[j].Y = bounds.Top - rectangle4.Top;
+                            offsets[j].Y = bounds.Top - rectangle4.Top;
                             break;
                         case ImageEditorForm.AlignmentKind.Middle:
-                            array[j].Y = bounds.Top + bounds.Height / 2 - rectangle4.Top - rectangle4.Height / 2;
+                            offsets[j].Y = bounds.Top + bounds.Height / 2 - rectangle4.Top - rectangle4.Height / 2;
                             break;
                         case ImageEditorForm.AlignmentKind.Bottom:
-                            array[j].Y = bounds.Bottom - rectangle4.Bottom;
+                            offsets[j].Y = bounds.Bottom - rectangle4.Bottom;
                             break;
                         default:
                             return;
@@ -306,20 +306,20 @@ namespace ImageEditor
             }
 
             // Nothing is already out of place, so no modification flag or undo entry is created.
-            if (array.All(new System.Func<System.Drawing.Point, bool>(ImageEditorForm.AlignmentDelegates.Instance.IsEmptyOffset)))
+            if (offsets.All(new System.Func<System.Drawing.Point, bool>(ImageEditorForm.AlignmentDelegates.Instance.IsEmptyOffset)))
             {
                 return;
             }
             // The offsets array lines up with the selected list by index.
-            for (int k = 0; k < list.Count; k++)
+            for (int k = 0; k < shapes.Count; k++)
             {
-                if (!(array[k] == System.Drawing.Point.Empty))
+                if (!(offsets[k] == System.Drawing.Point.Empty))
                 {
-                    DrawableContainer drawableContainer = list[k];
+                    DrawableContainer drawableContainer = shapes[k];
                     drawableContainer.SuspendLayout();
                     try
                     {
-                        drawableContainer.ResizeAll(array[k].X, array[k].Y, 1.0, 1.0);
+                        drawableContainer.ResizeAll(offsets[k].X, offsets[k].Y, 1.0, 1.0);
                     }
                     finally
                     {
@@ -363,11 +363,11 @@ namespace ImageEditor
                         }
                         else
                         {
-                            bool flag = alignment == ImageEditorForm.AlignmentKind.Center || alignment == ImageEditorForm.AlignmentKind.Middle;
-                            bool flag2 = alignment == ImageEditorForm.AlignmentKind.Right || alignment == ImageEditorForm.AlignmentKind.Bottom;
-                            graphics.FillRectangle(solidBrush2, flag ? 23 : (flag2 ? 42 : 4), 4, 2, 40);
-                            graphics.FillRectangle(solidBrush, flag ? 12 : (flag2 ? 16 : 8), 9, 24, 12);
-                            graphics.FillRectangle(solidBrush, flag ? 17 : (flag2 ? 26 : 8), 27, 14, 12);
+                            bool centered = alignment == ImageEditorForm.AlignmentKind.Center || alignment == ImageEditorForm.AlignmentKind.Middle;
+                            bool farSide = alignment == ImageEditorForm.AlignmentKind.Right || alignment == ImageEditorForm.AlignmentKind.Bottom;
+                            graphics.FillRectangle(solidBrush2, centered ? 23 : (farSide ? 42 : 4), 4, 2, 40);
+                            graphics.FillRectangle(solidBrush, centered ? 12 : (farSide ? 16 : 8), 9, 24, 12);
+                            graphics.FillRectangle(solidBrush, centered ? 17 : (farSide ? 26 : 8), 27, 14, 12);
                         }
                     }
                 }
@@ -407,9 +407,9 @@ namespace ImageEditor
                             using (BinaryWriter binaryWriter2 = new BinaryWriter(memoryStream2))
                             {
                                 drawableContainer.Serialize(binaryWriter2);
-                                byte[] array = memoryStream2.ToArray();
-                                binaryWriter.Write(array.Length);
-                                binaryWriter.Write(array);
+                                byte[] shapeBytes = memoryStream2.ToArray();
+                                binaryWriter.Write(shapeBytes.Length);
+                                binaryWriter.Write(shapeBytes);
                             }
                         }
                     }
@@ -420,7 +420,7 @@ namespace ImageEditor
 
         private static System.Collections.Generic.List<DrawableContainer> DeserializeShapes(string data)
         {
-            System.Collections.Generic.List<DrawableContainer> list = new System.Collections.Generic.List<DrawableContainer>();
+            System.Collections.Generic.List<DrawableContainer> shapes = new System.Collections.Generic.List<DrawableContainer>();
             try
             {
                 using (MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(data)))
@@ -433,31 +433,31 @@ namespace ImageEditor
                         {
                             throw new InvalidDataException("Unsupported shape clipboard version.");
                         }
-                        int num = binaryReader.ReadInt32();
+                        int shapeCount = binaryReader.ReadInt32();
                         // The count must fit the bytes left: each entry needs at least a 4-byte
                         // length and, since lengths under 4 are refused, at least 4 bytes of
                         // payload, so 8 bytes per shape bounds the count. A corrupt count of two
                         // billion is refused before any loop runs.
-                        if (num <= 0 || num > (memoryStream.Length - memoryStream.Position) / 8L)
+                        if (shapeCount <= 0 || shapeCount > (memoryStream.Length - memoryStream.Position) / 8L)
                         {
                             throw new InvalidDataException("Invalid shape clipboard count.");
                         }
-                        for (int i = 0; i < num; i++)
+                        for (int i = 0; i < shapeCount; i++)
                         {
-                            int num2 = binaryReader.ReadInt32();
+                            int shapeLength = binaryReader.ReadInt32();
                             // Each length must be at least 4 and no larger than what remains in
                             // the stream, so ReadBytes cannot return a short array that the shape
                             // reader would then misread.
-                            if (num2 < 4 || num2 > memoryStream.Length - memoryStream.Position)
+                            if (shapeLength < 4 || shapeLength > memoryStream.Length - memoryStream.Position)
                             {
                                 throw new InvalidDataException("Invalid shape clipboard length.");
                             }
-                            using (MemoryStream memoryStream2 = new MemoryStream(binaryReader.ReadBytes(num2)))
+                            using (MemoryStream memoryStream2 = new MemoryStream(binaryReader.ReadBytes(shapeLength)))
                             {
                                 using (BinaryReader binaryReader2 = new BinaryReader(memoryStream2))
                                 {
-                                    DrawableContainer drawableContainer = DrawableContainer.Deserialize(binaryReader2, num2, null);
-                                    list.Add(drawableContainer);
+                                    DrawableContainer drawableContainer = DrawableContainer.Deserialize(binaryReader2, shapeLength, null);
+                                    shapes.Add(drawableContainer);
                                     // The shape is added to the list before this check so that the
                                     // catch below disposes it too. Crop shapes and image shapes
                                     // that are hidden or in overlay mode (the stamp that follows
@@ -478,11 +478,11 @@ namespace ImageEditor
                         }
                     }
                 }
-                return list;
+                return shapes;
             }
             catch
             {
-                foreach (DrawableContainer drawableContainer2 in list)
+                foreach (DrawableContainer drawableContainer2 in shapes)
                 {
                     drawableContainer2.Dispose();
                 }
@@ -554,8 +554,8 @@ namespace ImageEditor
                 "lockingProcess",
                 text
             });
-            string text2 = string.IsNullOrEmpty(text) ? QuateTia.Screenpresso.Resources2.ClipboardIsUsedByAnotherApplicationPleaseRetry : string.Format(QuateTia.Screenpresso.Resources2.ClipboardIsUsedBy0PleaseRetry, text);
-            XMessageBox.ShowError(this, text2, "ImageEditorForm." + location);
+            string message = string.IsNullOrEmpty(text) ? QuateTia.Screenpresso.Resources2.ClipboardIsUsedByAnotherApplicationPleaseRetry : string.Format(QuateTia.Screenpresso.Resources2.ClipboardIsUsedBy0PleaseRetry, text);
+            XMessageBox.ShowError(this, message, "ImageEditorForm." + location);
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace ImageEditor
         /// </summary>
         private Bitmap RenderShapesToBitmap(System.Collections.Generic.List<DrawableContainer> shapes)
         {
-            System.Collections.Generic.List<DrawableContainer> list = new System.Collections.Generic.List<DrawableContainer>();
+            System.Collections.Generic.List<DrawableContainer> clones = new System.Collections.Generic.List<DrawableContainer>();
             Bitmap bitmap = null;
             try
             {
@@ -573,7 +573,7 @@ namespace ImageEditor
                 foreach (DrawableContainer drawableContainer in shapes)
                 {
                     DrawableContainer drawableContainer2 = drawableContainer.Clone();
-                    list.Add(drawableContainer2);
+                    clones.Add(drawableContainer2);
                     drawableContainer2.InitDrawing();
                     System.Drawing.Rectangle rectangle2 = drawableContainer2.ComputeDrawingRect();
                     using (GraphicsPath graphicsPath = new GraphicsPath())
@@ -590,7 +590,7 @@ namespace ImageEditor
                             System.Drawing.Rectangle rectangle3 = System.Drawing.Rectangle.FromLTRB((int)System.Math.Floor((double)rectangleF.Left), (int)System.Math.Floor((double)rectangleF.Top), (int)System.Math.Ceiling((double)rectangleF.Right), (int)System.Math.Ceiling((double)rectangleF.Bottom));
                             // The first shape's bounds seed the union; otherwise the union would
                             // include the origin from Rectangle.Empty.
-                            rectangle = ((list.Count == 1) ? rectangle3 : System.Drawing.Rectangle.Union(rectangle, rectangle3));
+                            rectangle = ((clones.Count == 1) ? rectangle3 : System.Drawing.Rectangle.Union(rectangle, rectangle3));
                         }
                     }
                 }
@@ -602,7 +602,7 @@ namespace ImageEditor
                     graphics.Clear(Color.White);
                     // Shifts drawing so the top-left of the union lands on pixel 0,0.
                     graphics.TranslateTransform((float)(-(float)rectangle.Left), (float)(-(float)rectangle.Top));
-                    foreach (DrawableContainer drawableContainer3 in list)
+                    foreach (DrawableContainer drawableContainer3 in clones)
                     {
                         drawableContainer3.Draw(graphics, DrawableContainer.RenderMode.EXPORT, this.originalImage, new System.Drawing.Rectangle(System.Drawing.Point.Empty, this.originalImage.Size), true);
                     }
@@ -619,7 +619,7 @@ namespace ImageEditor
             }
             finally
             {
-                foreach (DrawableContainer drawableContainer4 in list)
+                foreach (DrawableContainer drawableContainer4 in clones)
                 {
                     drawableContainer4.Dispose();
                 }
@@ -633,20 +633,20 @@ namespace ImageEditor
         /// </summary>
         private void PasteShapes(string data, System.Drawing.Point mousePosition)
         {
-            System.Collections.Generic.List<DrawableContainer> list = ImageEditorForm.DeserializeShapes(data);
+            System.Collections.Generic.List<DrawableContainer> shapes = ImageEditorForm.DeserializeShapes(data);
             try
             {
-                System.Drawing.Rectangle rectangle = list.Select(delegate (DrawableContainer shape)
+                System.Drawing.Rectangle rectangle = shapes.Select(delegate (DrawableContainer shape)
                 {
                     return System.Drawing.Rectangle.Union(shape.FullRect, shape.FullRotatedRect);
                 }).Aggregate(new System.Func<System.Drawing.Rectangle, System.Drawing.Rectangle, System.Drawing.Rectangle>(System.Drawing.Rectangle.Union));
-                int num = this.ScaleFromZoom(mousePosition.X) - rectangle.Left - rectangle.Width / 2;
-                int num2 = this.ScaleFromZoom(mousePosition.Y) - rectangle.Top - rectangle.Height / 2;
-                foreach (DrawableContainer drawableContainer in list)
+                int offsetX = this.ScaleFromZoom(mousePosition.X) - rectangle.Left - rectangle.Width / 2;
+                int offsetY = this.ScaleFromZoom(mousePosition.Y) - rectangle.Top - rectangle.Height / 2;
+                foreach (DrawableContainer drawableContainer in shapes)
                 {
                     drawableContainer.Parent = this.drawableCtrl;
                     drawableContainer.SuspendLayout();
-                    drawableContainer.ResizeAll(num, num2, 1.0, 1.0);
+                    drawableContainer.ResizeAll(offsetX, offsetY, 1.0, 1.0);
                     drawableContainer.ResumeLayout();
                     drawableContainer.InitContent(true);
                     drawableContainer.InitDrawing();
@@ -654,7 +654,7 @@ namespace ImageEditor
             }
             catch
             {
-                foreach (DrawableContainer drawableContainer2 in list)
+                foreach (DrawableContainer drawableContainer2 in shapes)
                 {
                     drawableContainer2.Dispose();
                 }
@@ -667,8 +667,8 @@ namespace ImageEditor
             this.StopCutOutMode();
             this.StopImageSelection();
             this.SetSelectedElement(null);
-            this.containers.AddRange(list);
-            this.SetSelection(list);
+            this.containers.AddRange(shapes);
+            this.SetSelection(shapes);
             this.UpdateNextNumber();
             this.isModified = true;
             this.UpdateCanvas(false, false);

@@ -102,11 +102,11 @@ internal class WebcamForm : XForm
 
 	internal static string[] GetVideoDevicePaths()
 	{
-		DsDevice[] array = null;
+		DsDevice[] devices = null;
 		try
 		{
-			array = DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice);
-			return array?.Where((DsDevice device) => !string.IsNullOrEmpty(device.Name)).Select((DsDevice device) => device.DevicePath).ToArray() ?? new string[0];
+			devices = DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice);
+			return devices?.Where((DsDevice device) => !string.IsNullOrEmpty(device.Name)).Select((DsDevice device) => device.DevicePath).ToArray() ?? new string[0];
 		}
 		catch
 		{
@@ -114,11 +114,11 @@ internal class WebcamForm : XForm
 		}
 		finally
 		{
-			if (array != null)
+			if (devices != null)
 			{
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < devices.Length; i++)
 				{
-					array[i].Dispose();
+					devices[i].Dispose();
 				}
 			}
 		}
@@ -126,10 +126,10 @@ internal class WebcamForm : XForm
 
 	internal static Device2[] GetVideoDevices()
 	{
-		DsDevice[] array = DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice);
+		DsDevice[] devices = DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice);
 		try
 		{
-			return array?.Select((DsDevice device, int index) => new Device2
+			return devices?.Select((DsDevice device, int index) => new Device2
 			{
 				Id = device.DevicePath,
 				Name = device.Name,
@@ -138,11 +138,11 @@ internal class WebcamForm : XForm
 		}
 		finally
 		{
-			if (array != null)
+			if (devices != null)
 			{
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < devices.Length; i++)
 				{
-					array[i].Dispose();
+					devices[i].Dispose();
 				}
 			}
 		}
@@ -153,14 +153,14 @@ internal class WebcamForm : XForm
 		// Remembered before any start attempt: fallback to the best supported resolution is only
 		// tried when no resolution had been chosen yet, so an explicit user choice that fails is
 		// rethrown instead of silently replaced.
-		bool num = currentResolution == null;
+		bool noResolutionChosen = currentResolution == null;
 		try
 		{
 			StartWithFallback();
 		}
 		catch (Exception ex)
 		{
-			CaptureFormat bestSupportedResolution = ((num && deviceCapabilities != null) ? GetBestSupportedResolution() : null);
+			CaptureFormat bestSupportedResolution = ((noResolutionChosen && deviceCapabilities != null) ? GetBestSupportedResolution() : null);
 			// If the fallback equals the resolution that just failed (compared by display text),
 			// retrying would fail the same way, so the original exception propagates.
 			if (bestSupportedResolution == null || bestSupportedResolution.ToString() == currentResolution?.ToString())
@@ -524,16 +524,16 @@ internal class WebcamForm : XForm
 	private static Bitmap CreateShapeIcon(WebcamShapeType shape, System.Drawing.Size size)
 	{
 		Bitmap bitmap = new Bitmap(size.Width, size.Height);
-		float num = Math.Min(size.Width, size.Height) / 16f;
-		int num2 = Math.Max(1, (int)Math.Round(num));
-		int num3 = (int)Math.Round(((shape == WebcamShapeType.Elipse) ? 10 : 14) * num);
-		int num4 = (int)Math.Round(((shape == WebcamShapeType.Rectangle) ? 9 : 14) * num);
+		float scale = Math.Min(size.Width, size.Height) / 16f;
+		int penWidth = Math.Max(1, (int)Math.Round(scale));
+		int shapeWidth = (int)Math.Round(((shape == WebcamShapeType.Elipse) ? 10 : 14) * scale);
+		int shapeHeight = (int)Math.Round(((shape == WebcamShapeType.Rectangle) ? 9 : 14) * scale);
 		// Insetting by half the pen width keeps the stroke inside the bitmap. For a circle at
 		// 16x16: 14x14 minus a 1-pixel pen gives a 13x13 box starting at 1.5,1.5.
-		RectangleF rectangleF = new RectangleF((size.Width - num3) / 2 + num2 / 2f, (size.Height - num4) / 2 + num2 / 2f, num3 - num2, num4 - num2);
+		RectangleF rectangleF = new RectangleF((size.Width - shapeWidth) / 2 + penWidth / 2f, (size.Height - shapeHeight) / 2 + penWidth / 2f, shapeWidth - penWidth, shapeHeight - penWidth);
 		using (Graphics graphics = Graphics.FromImage(bitmap))
 		{
-			using (Pen pen = new Pen(SystemColors.MenuText, num2))
+			using (Pen pen = new Pen(SystemColors.MenuText, penWidth))
 			{
 				using (GraphicsPath graphicsPath = new GraphicsPath())
 				{
@@ -547,11 +547,11 @@ internal class WebcamForm : XForm
 					}
 					else
 					{
-						float num5 = 4f * num;
-						graphicsPath.AddArc(rectangleF.Left, rectangleF.Top, num5, num5, 180f, 90f);
-						graphicsPath.AddArc(rectangleF.Right - num5, rectangleF.Top, num5, num5, 270f, 90f);
-						graphicsPath.AddArc(rectangleF.Right - num5, rectangleF.Bottom - num5, num5, num5, 0f, 90f);
-						graphicsPath.AddArc(rectangleF.Left, rectangleF.Bottom - num5, num5, num5, 90f, 90f);
+						float cornerSize = 4f * scale;
+						graphicsPath.AddArc(rectangleF.Left, rectangleF.Top, cornerSize, cornerSize, 180f, 90f);
+						graphicsPath.AddArc(rectangleF.Right - cornerSize, rectangleF.Top, cornerSize, cornerSize, 270f, 90f);
+						graphicsPath.AddArc(rectangleF.Right - cornerSize, rectangleF.Bottom - cornerSize, cornerSize, cornerSize, 0f, 90f);
+						graphicsPath.AddArc(rectangleF.Left, rectangleF.Bottom - cornerSize, cornerSize, cornerSize, 90f, 90f);
 						graphicsPath.CloseFigure();
 					}
 					graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -580,26 +580,26 @@ internal class WebcamForm : XForm
 	private static void SetPositionIcon(ToolStripMenuItem item, System.Drawing.Size size, float x, float y)
 	{
 		Bitmap bitmap = new Bitmap(size.Width, size.Height);
-		float num = Math.Min(size.Width, size.Height) / 16f;
-		int num2 = Math.Max(1, (int)Math.Round(num));
-		int num3 = (int)Math.Round(num);
-		int num4 = (int)Math.Round(2f * num);
-		int num5 = size.Width - 2 * num3;
-		int num6 = size.Height - 2 * num4;
-		int num7 = (int)Math.Round(2f * num);
-		int num8 = Math.Max(1, (int)Math.Round(4f * num));
+		float scale = Math.Min(size.Width, size.Height) / 16f;
+		int lineWidth = Math.Max(1, (int)Math.Round(scale));
+		int frameLeft = (int)Math.Round(scale);
+		int frameTop = (int)Math.Round(2f * scale);
+		int frameWidth = size.Width - 2 * frameLeft;
+		int frameHeight = size.Height - 2 * frameTop;
+		int innerMargin = (int)Math.Round(2f * scale);
+		int squareSize = Math.Max(1, (int)Math.Round(4f * scale));
 		using (Graphics graphics = Graphics.FromImage(bitmap))
 		{
 			using (SolidBrush brush = new SolidBrush(SystemColors.MenuText))
 			{
-				graphics.FillRectangle(brush, num3, num4, num5, num2);
-				graphics.FillRectangle(brush, num3, num4 + num6 - num2, num5, num2);
-				graphics.FillRectangle(brush, num3, num4, num2, num6);
-				graphics.FillRectangle(brush, num3 + num5 - num2, num4, num2, num6);
+				graphics.FillRectangle(brush, frameLeft, frameTop, frameWidth, lineWidth);
+				graphics.FillRectangle(brush, frameLeft, frameTop + frameHeight - lineWidth, frameWidth, lineWidth);
+				graphics.FillRectangle(brush, frameLeft, frameTop, lineWidth, frameHeight);
+				graphics.FillRectangle(brush, frameLeft + frameWidth - lineWidth, frameTop, lineWidth, frameHeight);
 				// The square moves within the frame interior, minus margins on both sides and its
 				// own size, so fraction 1 places it flush against the far edge rather than
 				// outside.
-				graphics.FillRectangle(brush, num3 + num7 + (int)Math.Round((num5 - 2 * num7 - num8) * x), num4 + num7 + (int)Math.Round((num6 - 2 * num7 - num8) * y), num8, num8);
+				graphics.FillRectangle(brush, frameLeft + innerMargin + (int)Math.Round((frameWidth - 2 * innerMargin - squareSize) * x), frameTop + innerMargin + (int)Math.Round((frameHeight - 2 * innerMargin - squareSize) * y), squareSize, squareSize);
 			}
 		}
 		Image image = item.Image;
@@ -737,9 +737,9 @@ internal class WebcamForm : XForm
 		Log.StartMethod("TsSize_Click");
 		try
 		{
-			int num = int.Parse((string)((ToolStripMenuItem)sender).Tag);
-			vm.WebcamSize = num;
-			LicenseManager2.Tracker.TrackEvent("Webcam", "size", num.ToString());
+			int webcamSize = int.Parse((string)((ToolStripMenuItem)sender).Tag);
+			vm.WebcamSize = webcamSize;
+			LicenseManager2.Tracker.TrackEvent("Webcam", "size", webcamSize.ToString());
 			UpdateWindowBounds();
 		}
 		catch (Exception ex)
@@ -772,10 +772,10 @@ internal class WebcamForm : XForm
 		{
 			// The transform is updated first so the change shows at once on the live feed; the
 			// setting is then saved.
-			bool flag = !vm.WebcamMirrorVideo;
-			mirrorTransform.Enabled = flag;
-			vm.WebcamMirrorVideo = flag;
-			tsMirrorVideo.Checked = flag;
+			bool mirror = !vm.WebcamMirrorVideo;
+			mirrorTransform.Enabled = mirror;
+			vm.WebcamMirrorVideo = mirror;
+			tsMirrorVideo.Checked = mirror;
 		}
 		catch (Exception ex)
 		{
@@ -1090,22 +1090,22 @@ internal class WebcamForm : XForm
 			throw new ApplicationException(Resources.NoVideoCaptureDeviceDetected);
 		}
 		// Clamps only the upper bound; a negative saved index would throw on the array access.
-		int num = Math.Min(vm.WebcamDeviceIndex, devicesOfCat.Length - 1);
-		int num2 = Array.FindIndex(devicesOfCat, (DsDevice device) => Device2.IsSameDevice(device.DevicePath, QuateTia.Screenpresso.App.Instance.Settings.VideoWebcamId));
-		if (num2 >= 0)
+		int deviceIndex = Math.Min(vm.WebcamDeviceIndex, devicesOfCat.Length - 1);
+		int savedDeviceIndex = Array.FindIndex(devicesOfCat, (DsDevice device) => Device2.IsSameDevice(device.DevicePath, QuateTia.Screenpresso.App.Instance.Settings.VideoWebcamId));
+		if (savedDeviceIndex >= 0)
 		{
-			num = num2;
+			deviceIndex = savedDeviceIndex;
 		}
 		Guid riid = typeof(IBaseFilter).GUID;
-		devicesOfCat[num].Mon.BindToObject(null, null, ref riid, out var ppv);
+		devicesOfCat[deviceIndex].Mon.BindToObject(null, null, ref riid, out var ppv);
 		if (ppv == null)
 		{
 			throw new ApplicationException(Resources.UnableToAccessVideoCaptureDevice);
 		}
-		DsDevice[] array = devicesOfCat;
-		for (int i = 0; i < array.Length; i++)
+		DsDevice[] devices = devicesOfCat;
+		for (int i = 0; i < devices.Length; i++)
 		{
-			array[i].Dispose();
+			devices[i].Dispose();
 		}
 		return (IBaseFilter)ppv;
 	}
@@ -1273,7 +1273,7 @@ internal class WebcamForm : XForm
 	private List<CaptureFormat> GetDeviceCapabilities()
 	{
 		Log.StartMethod("GetDeviceCapabilities");
-		List<CaptureFormat> list = new List<CaptureFormat>();
+		List<CaptureFormat> formats = new List<CaptureFormat>();
 		try
 		{
 			DsError.ThrowExceptionForHR(captureGraphBuilder.FindInterface(PinCategory.Capture, MediaType.Video, captureFilter, typeof(IAMStreamConfig).GUID, out var ppint));
@@ -1315,7 +1315,7 @@ internal class WebcamForm : XForm
 							// and 1920x1080; other modes the device reports are dropped.
 							if ((item.Width == 320 && item.Height == 240) || (item.Width == 640 && item.Height == 480) || (item.Width == 800 && item.Height == 600) || (item.Width == 1280 && item.Height == 720) || (item.Width == 1920 && item.Height == 1080) || (item.Width == 800 && item.Height == 600) || (item.Width == 2304 && item.Height == 1296))
 							{
-								list.Add(item);
+								formats.Add(item);
 							}
 						}
 						finally
@@ -1334,7 +1334,7 @@ internal class WebcamForm : XForm
 				Marshal.ReleaseComObject(iAMStreamConfig);
 				Marshal.ReleaseComObject(ppint);
 			}
-			return list;
+			return formats;
 		}
 		catch (Exception ex)
 		{
@@ -1376,12 +1376,12 @@ internal class WebcamForm : XForm
 		if (clientSize.Width > 0 && clientSize.Height > 0)
 		{
 			RectangleF rectangleF = FrameLayout.ComputeCropRect(clientSize, webcamSize, dpiScale);
-			float num = Math.Min(40f * dpiScale, rectangleF.Width);
-			float num2 = Math.Min(40f * dpiScale, rectangleF.Height);
-			graphicsPath.AddArc(rectangleF.Left, rectangleF.Top, num, num2, 180f, 90f);
-			graphicsPath.AddArc(rectangleF.Right - num, rectangleF.Top, num, num2, 270f, 90f);
-			graphicsPath.AddArc(rectangleF.Right - num, rectangleF.Bottom - num2, num, num2, 0f, 90f);
-			graphicsPath.AddArc(rectangleF.Left, rectangleF.Bottom - num2, num, num2, 90f, 90f);
+			float cornerWidth = Math.Min(40f * dpiScale, rectangleF.Width);
+			float cornerHeight = Math.Min(40f * dpiScale, rectangleF.Height);
+			graphicsPath.AddArc(rectangleF.Left, rectangleF.Top, cornerWidth, cornerHeight, 180f, 90f);
+			graphicsPath.AddArc(rectangleF.Right - cornerWidth, rectangleF.Top, cornerWidth, cornerHeight, 270f, 90f);
+			graphicsPath.AddArc(rectangleF.Right - cornerWidth, rectangleF.Bottom - cornerHeight, cornerWidth, cornerHeight, 0f, 90f);
+			graphicsPath.AddArc(rectangleF.Left, rectangleF.Bottom - cornerHeight, cornerWidth, cornerHeight, 90f, 90f);
 			graphicsPath.CloseFigure();
 		}
 		return graphicsPath;
@@ -1428,9 +1428,9 @@ internal class WebcamForm : XForm
 					}
 				}
 				// A 10-pixel margin from the area edges applies to every size except 100%.
-				int num = ((vm.WebcamSize == 100) ? 0 : 10);
-				System.Drawing.Size srcSize = FrameLayout.FitVideoSize(area, vm.WebcamSize, videoAspectRatio, num);
-				Rectangle bounds2 = new Rectangle(FrameLayout.Position(area, new RectangleF(Point.Empty, srcSize), contentAlignment, num), srcSize);
+				int margin = ((vm.WebcamSize == 100) ? 0 : 10);
+				System.Drawing.Size srcSize = FrameLayout.FitVideoSize(area, vm.WebcamSize, videoAspectRatio, margin);
+				Rectangle bounds2 = new Rectangle(FrameLayout.Position(area, new RectangleF(Point.Empty, srcSize), contentAlignment, margin), srcSize);
 				base.Bounds = bounds2;
 				base.Bounds = bounds2;
 				RectangleF rectangleF = ClientRectangle;
@@ -1438,8 +1438,8 @@ internal class WebcamForm : XForm
 				{
 				case WebcamShapeType.Circle:
 				{
-					int num2 = Math.Min(ClientSize.Width, ClientSize.Height);
-					rectangleF = new RectangleF((ClientSize.Width - (float)num2) / 2f, (ClientSize.Height - (float)num2) / 2f, num2, num2);
+					int side = Math.Min(ClientSize.Width, ClientSize.Height);
+					rectangleF = new RectangleF((ClientSize.Width - (float)side) / 2f, (ClientSize.Height - (float)side) / 2f, side, side);
 					using (GraphicsPath graphicsPath = new GraphicsPath())
 					{
 						graphicsPath.AddEllipse(rectangleF);
@@ -1457,7 +1457,7 @@ internal class WebcamForm : XForm
 				}
 				// Positions the visible shape rather than the full window, so a circle's edge
 				// lines up with the chosen corner.
-				Location = FrameLayout.Position(area, rectangleF, contentAlignment, num);
+				Location = FrameLayout.Position(area, rectangleF, contentAlignment, margin);
 			}
 			// Sizing the video window is queued to a worker thread. It letterboxes the video to
 			// keep the aspect ratio: at 400x300 bounds and a 0.5625 ratio the video is 400x225,
@@ -1469,14 +1469,14 @@ internal class WebcamForm : XForm
 					if (!base.IsDisposed && base.Created)
 					{
 						Log.StartMethod("UpdateWindowBounds2");
-						int num3 = base.Bounds.Width;
-						int height = (int)(num3 * videoAspectRatio);
+						int videoWidth = base.Bounds.Width;
+						int height = (int)(videoWidth * videoAspectRatio);
 						if (height > base.Bounds.Height)
 						{
 							height = base.Bounds.Height;
-							num3 = (int)(height / videoAspectRatio);
+							videoWidth = (int)(height / videoAspectRatio);
 						}
-						videoWindow.SetWindowPosition((base.Width - num3) / 2, (base.Height - height) / 2, num3, height);
+						videoWindow.SetWindowPosition((base.Width - videoWidth) / 2, (base.Height - height) / 2, videoWidth, height);
 					}
 				}
 				catch (Exception ex2)
