@@ -62,7 +62,7 @@ namespace ImageEditing;
 			// Values start two columns after the longest key. With a longest key of 12 characters,
 			// every value begins at column 14. Max throws on an empty list, so entries must not be
 			// empty.
-			int num = entries.Max<KeyValuePair<string, string>>(entry => entry.Key.Length) + 2;
+			int keyWidth = entries.Max<KeyValuePair<string, string>>(entry => entry.Key.Length) + 2;
 			StringBuilder stringBuilder = new StringBuilder();
 			foreach (KeyValuePair<string, string> entry in (IEnumerable<KeyValuePair<string, string>>) entries)
 			{
@@ -77,9 +77,9 @@ namespace ImageEditing;
 				{
 					Environment.NewLine
 				}, StringSplitOptions.None);
-				stringBuilder.Append(entry.Key.PadRight(num)).AppendLine(strArray[0]);
-				foreach (string str in strArray.Skip<string>(1))
-					stringBuilder.Append(' ', num).AppendLine(str);
+				stringBuilder.Append(entry.Key.PadRight(keyWidth)).AppendLine(strArray[0]);
+				foreach (string line in strArray.Skip<string>(1))
+					stringBuilder.Append(' ', keyWidth).AppendLine(line);
 				if (entry.Key == Resources2.InstallStartWithWindows || entry.Key == Resources2.InstallInstalledCopy)
 					stringBuilder.AppendLine();
 			}
@@ -93,17 +93,17 @@ namespace ImageEditing;
 		/// </summary>
 		private static void Add(List<KeyValuePair<string, string>> entries, string name, Func<string> probe)
 		{
-			string str;
+			string value;
 			try
 			{
-				str = probe();
+				value = probe();
 			}
 			catch (Exception ex)
 			{
 				InstallDiagnostics.Log.Exception("Collect", ex);
-				str = string.Format(Resources2.InstallError0, ex.Message);
+				value = string.Format(Resources2.InstallError0, ex.Message);
 			}
-			entries.Add(new KeyValuePair<string, string>(name, str));
+			entries.Add(new KeyValuePair<string, string>(name, value));
 		}
 
 		private static string GetInstallType(ImageEditor.PackageInfo deployment)
@@ -148,14 +148,14 @@ namespace ImageEditing;
 		{
 			// The x64 location is checked before the x86 one, and the first existing file is
 			// reported.
-			foreach (string str in new string[2]
+			foreach (string copyPath in new string[2]
 			{
 				ImageEditor.Installer.ProgramFilesExePath,
 				ImageEditor.Installer.DefaultExePath
 			})
 			{
-				if (File.Exists(str))
-					return str + " " + string.Format(Resources2.InstallVersion0, FileVersionInfo.GetVersionInfo(str).FileVersion);
+				if (File.Exists(copyPath))
+					return copyPath + " " + string.Format(Resources2.InstallVersion0, FileVersionInfo.GetVersionInfo(copyPath).FileVersion);
 			}
 			return Resources2.InstallNone;
 		}
@@ -183,17 +183,17 @@ namespace ImageEditing;
 		  string roamingAppData,
 		  string tempFolder)
 		{
-			string str1 = Path.Combine(ImageEditor.FolderPaths.CombineCompanyFolder(noRoaming ? localAppData : roamingAppData), "settings.xml");
-			string str2 = Path.Combine(ImageEditor.FolderPaths.CombineCompanyFolder(tempFolder), "settings.xml");
+			string settingsPath = Path.Combine(ImageEditor.FolderPaths.CombineCompanyFolder(noRoaming ? localAppData : roamingAppData), "settings.xml");
+			string tempSettingsPath = Path.Combine(ImageEditor.FolderPaths.CombineCompanyFolder(tempFolder), "settings.xml");
 			List<string> source = new List<string>();
 			if (noRoaming)
 				source.Add(Resources2.InstallSettingsNoRoaming);
 			source.AddRange(InstallDiagnostics.FormatPathList(new string[1]
 			{
-			  str1
+			  settingsPath
 			}, 1));
 			// The temp folder fallback is listed last, after the numbered locations.
-			source.Add(string.Format(Resources2.InstallSettingsTempFallback0, str2));
+			source.Add(string.Format(Resources2.InstallSettingsTempFallback0, tempSettingsPath));
 			return string.Join(Environment.NewLine, source);
 		}
 
@@ -203,15 +203,15 @@ namespace ImageEditing;
 		  string programFiles,
 		  string exeFolder)
 		{
-			string[] array = CustomSettings.GetSettingsTemplateCandidates(programData, programFiles, exeFolder).ToArray<string>();
+			string[] candidates = CustomSettings.GetSettingsTemplateCandidates(programData, programFiles, exeFolder).ToArray<string>();
 			List<string> source = new List<string>()
 			{
 			  Resources2.InstallSettingsTemplateRule
 			};
-			source.AddRange(InstallDiagnostics.FormatPathList(array, 1));
+			source.AddRange(InstallDiagnostics.FormatPathList(candidates, 1));
 			// Built-in defaults are always the last step. Three candidates give "4." for the
 			// defaults.
-			source.Add(string.Format("{0}. {1}", array.Length + 1, Resources2.InstallSettingsBuiltInDefaults));
+			source.Add(string.Format("{0}. {1}", candidates.Length + 1, Resources2.InstallSettingsBuiltInDefaults));
 			return string.Join(Environment.NewLine, source);
 		}
 
@@ -279,10 +279,10 @@ namespace ImageEditing;
 					// Multiline makes ^ match at every line of the combined stdout and stderr.
 					// Each distinct group 1 is kept, so two differing version lines give "1.2,
 					// 1.3".
-					string[] array = Regex.Matches(task1.Result + Environment.NewLine + task2.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select<Match, string>(match => match.Groups[1].Value).Distinct<string>().ToArray<string>();
-					if (array.Length == 0)
+					string[] versions = Regex.Matches(task1.Result + Environment.NewLine + task2.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select<Match, string>(match => match.Groups[1].Value).Distinct<string>().ToArray<string>();
+					if (versions.Length == 0)
 						throw new InvalidDataException("No version information was found in the command output.");
-					return path + " " + string.Format(Resources2.InstallVersion0, string.Join(", ", array));
+					return path + " " + string.Format(Resources2.InstallVersion0, string.Join(", ", versions));
 				}
 			}
 			catch (Exception ex)
@@ -332,9 +332,9 @@ namespace ImageEditing;
 						// A missing policy key leaves key null, so every policy reads as not
 						// configured. Environment names are left unexpanded so REG_EXPAND_SZ
 						// values show as stored.
-						object obj = key?.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+						object value = key?.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
 						// GetValueKind is only called when a value exists.
-						return InstallDiagnostics.FormatRegistryValue(obj, obj != null ? key.GetValueKind(name) : RegistryValueKind.Unknown);
+						return InstallDiagnostics.FormatRegistryValue(value, value != null ? key.GetValueKind(name) : RegistryValueKind.Unknown);
 					});
 			}
 			catch (Exception ex)
@@ -363,10 +363,10 @@ namespace ImageEditing;
 			string text;
 			switch (value)
 			{
-				case string str1:
+				case string stringValue:
 					// Strings are quoted and escaped so trailing spaces and embedded line breaks
 					// stay visible and cannot break the line layout.
-					text = InstallDiagnostics.Quote(str1);
+					text = InstallDiagnostics.Quote(stringValue);
 					break;
 				case string[] strArray:
 					text = "[" + string.Join(", ", strArray.Select<string, string>(new Func<string, string>(InstallDiagnostics.Quote))) + "]";
@@ -377,35 +377,35 @@ namespace ImageEditing;
 					text = value is byte[] byteArray ? BitConverter.ToString(byteArray) : Convert.ToString(value, CultureInfo.InvariantCulture);
 					break;
 			}
-			string str;
+			string kindName;
 			switch (kind)
 			{
 				case RegistryValueKind.String:
-					str = "REG_SZ";
+					kindName = "REG_SZ";
 					break;
 				case RegistryValueKind.ExpandString:
-					str = "REG_EXPAND_SZ";
+					kindName = "REG_EXPAND_SZ";
 					break;
 				case RegistryValueKind.DWord:
-					str = "REG_DWORD";
+					kindName = "REG_DWORD";
 					break;
 				case RegistryValueKind.MultiString:
-					str = "REG_MULTI_SZ";
+					kindName = "REG_MULTI_SZ";
 					break;
 				case RegistryValueKind.QWord:
-					str = "REG_QWORD";
+					kindName = "REG_QWORD";
 					break;
 				case RegistryValueKind.Binary:
-					str = "REG_BINARY";
+					kindName = "REG_BINARY";
 					break;
 				case RegistryValueKind.None:
-					str = "REG_NONE";
+					kindName = "REG_NONE";
 					break;
 				default:
-					str = kind.ToString();
+					kindName = kind.ToString();
 					break;
 			}
-			return text + " (" + str + ")";
+			return text + " (" + kindName + ")";
 		}
 
 		/// <summary>
@@ -424,10 +424,10 @@ namespace ImageEditing;
 				ImageEditor.RegistryRoots.LocalMachineRegistry64
 			})
 			{
-				string str;
+				string command;
 				using (RegistryKey key = registryKey.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run"))
-					str = key?.GetValue(Application.ProductName) as string;
-				if (!string.IsNullOrWhiteSpace(str))
+					command = key?.GetValue(Application.ProductName) as string;
+				if (!string.IsNullOrWhiteSpace(command))
 				{
 					byte[] numArray;
 					using (RegistryKey key = registryKey.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\StartupApproved\\run"))
@@ -435,7 +435,7 @@ namespace ImageEditing;
 					// The entry counts as disabled only when the StartupApproved value exists and
 					// bit 0 of its first byte is set. A missing or empty value means Yes.
 					string withWindowsInformation = numArray == null || numArray.Length == 0 || (numArray[0] & 1) == 0 ? Resources2.InstallYes : Resources2.InstallNo + " " + Resources2.InstallDisabledByUser;
-					return withWindowsInformation + Environment.NewLine + registryKey.Name + "\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run" + Environment.NewLine + str;
+					return withWindowsInformation + Environment.NewLine + registryKey.Name + "\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run" + Environment.NewLine + command;
 				}
 			}
 			return Resources2.InstallNo;

@@ -172,10 +172,10 @@ namespace ImageEditor
 			{
 				filepath = Path.Combine(Path.GetDirectoryName(text), Path.GetFileName(filepath));
 			}
-			string text2 = GetOriginalsFolder(filepath);
-			if (createFolder && !Directory.Exists(text2))
+			string originalsFolder = GetOriginalsFolder(filepath);
+			if (createFolder && !Directory.Exists(originalsFolder))
 			{
-				DirectoryInfo directoryInfo = Directory.CreateDirectory(text2);
+				DirectoryInfo directoryInfo = Directory.CreateDirectory(originalsFolder);
 				if (!App.Instance.Settings.ShowTechnicalSubFolders)
 				{
 					// The side folder is hidden unless the user chose to see technical subfolders.
@@ -183,7 +183,7 @@ namespace ImageEditor
 				}
 			}
 			string fileName = Path.GetFileName(Path.ChangeExtension(filepath, "presso"));
-			return Path.Combine(text2, fileName);
+			return Path.Combine(originalsFolder, fileName);
 		}
 
 
@@ -219,10 +219,10 @@ namespace ImageEditor
 		public static List<DrawableContainer> CreateDrawbleContainersForWatermark(WaterMarkSettings ws, Size containerSize, bool forVideo, Bitmap containerImage = null, bool forceImageDisplay = false)
 		{
 			logger.StartMethod("CreateDrawbleContainersForWatermark", "ws", XLoggerExtensions.ToString(ws), "containerSize", containerSize);
-			List<DrawableContainer> list = new List<DrawableContainer>();
+			List<DrawableContainer> watermarkContainers = new List<DrawableContainer>();
 			if (ws == null || (!ws.UseText && !ws.UseImage))
 			{
-				return list;
+				return watermarkContainers;
 			}
 			using (DrawableControl parentCtrl = new DrawableControl())
 			{
@@ -241,7 +241,7 @@ namespace ImageEditor
 							DrawSettings = ws.ImageSettings
 						};
 						Align(containerSize, ws.ImageAnchor, ws.WatermarkImage.Size, watermarkImageContainer);
-						list.Add(watermarkImageContainer);
+						watermarkContainers.Add(watermarkImageContainer);
 					}
 				}
 				if (ws.UseText && ws.TextSettings != null)
@@ -282,7 +282,7 @@ namespace ImageEditor
 								Height = (int)sizeF.Height
 							};
 							Align(containerSize, ws.TextAnchor, sizeF, watermarkTextContainer);
-							list.Add(watermarkTextContainer);
+							watermarkContainers.Add(watermarkTextContainer);
 						}
 						else
 						{
@@ -291,7 +291,7 @@ namespace ImageEditor
 					}
 				}
 			}
-			return list;
+			return watermarkContainers;
 		}
 
 
@@ -307,15 +307,15 @@ namespace ImageEditor
 				{
 					return null;
 				}
-				int num = 0;
+				int version = 0;
 				// Sharing write and delete allows reading the metadata while another handle has
 				// the companion file open.
 				using (FileStream input = new FileStream(pressoFilePath, FileMode.Open, FileAccess.Read, FileShare.Read | FileShare.Delete | FileShare.Write))
 				{
 					using (BinaryReader binaryReader = new BinaryReader(input))
 					{
-						num = binaryReader.ReadInt32();
-						if (num > 2)
+						version = binaryReader.ReadInt32();
+						if (version > 2)
 						{
 							return EditableImageMetadata.Deserialize(binaryReader);
 						}
@@ -346,8 +346,8 @@ namespace ImageEditor
 			{
 				using (BinaryReader binaryReader = new BinaryReader(fileStream))
 				{
-					int num = binaryReader.ReadInt32();
-					if (num > 2)
+					int version = binaryReader.ReadInt32();
+					if (version > 2)
 					{
 						editableImage.Metadata = EditableImageMetadata.Deserialize(binaryReader);
 					}
@@ -356,13 +356,13 @@ namespace ImageEditor
 					int width = binaryReader.ReadInt32();
 					int height = binaryReader.ReadInt32();
 					editableImage.Canvas = new Rectangle(x, y, width, height);
-					if (num > 1)
+					if (version > 1)
 					{
 						editableImage.ContainerCounter = binaryReader.ReadInt32();
 					}
-					int num2 = binaryReader.ReadInt32();
-					editableImage.Containers = new List<DrawableContainer>(num2);
-					for (int i = 0; i < num2; i++)
+					int containerCount = binaryReader.ReadInt32();
+					editableImage.Containers = new List<DrawableContainer>(containerCount);
+					for (int i = 0; i < containerCount; i++)
 					{
 						// Each container is stored with its byte length so that one that fails to
 						// deserialize can be skipped by seeking past it without losing the rest.
@@ -380,10 +380,10 @@ namespace ImageEditor
 					}
 					// Image.FromStream needs its stream kept open for the bitmap's lifetime, which
 					// is why this MemoryStream is not disposed.
-					byte[] array = new byte[binaryReader.ReadInt32()];
-					int count2 = binaryReader.Read(array, 0, array.Length);
+					byte[] containerBytes = new byte[binaryReader.ReadInt32()];
+					int count2 = binaryReader.Read(containerBytes, 0, containerBytes.Length);
 					MemoryStream memoryStream = new MemoryStream(count2);
-					memoryStream.Write(array, 0, count2);
+					memoryStream.Write(containerBytes, 0, count2);
 					memoryStream.Flush();
 					memoryStream.Seek(0L, SeekOrigin.Begin);
 					Bitmap bitmap = (Bitmap)Image.FromStream(memoryStream, useEmbeddedColorManagement: true, validateImageData: true);
@@ -437,17 +437,17 @@ namespace ImageEditor
 					if (elements != null)
 					{
 						text = "9";
-						List<DrawableContainer> list = DrawHoles(graphics, elements, useCache);
+						List<DrawableContainer> toDraw = DrawHoles(graphics, elements, useCache);
 						// A null result only comes from null elements, which is checked just
 						// above, so this return is not expected to be reached.
-						if (list == null) return;
+						if (toDraw == null) return;
 						text = "10";
-						foreach (DrawableContainer item in list)
+						foreach (DrawableContainer item in toDraw)
 						{
 							text = $"11 (Width={imageWithElements.Width}, Height={imageWithElements.Height})";
 							// When holes were drawn the remaining elements get a different last
 							// flag than when none were.
-							item.Draw(graphics, DrawableContainer.RenderMode.EDIT, imageWithElements, new Rectangle(0, 0, imageWithElements.Width, imageWithElements.Height), list.Count != elements.Count);
+							item.Draw(graphics, DrawableContainer.RenderMode.EDIT, imageWithElements, new Rectangle(0, 0, imageWithElements.Width, imageWithElements.Height), toDraw.Count != elements.Count);
 						}
 					}
 				}
@@ -484,15 +484,15 @@ namespace ImageEditor
 				graphics.DrawImage(ImageWithoutElement, invalidateRegionZoom, invalidateRegionZoom, GraphicsUnit.Pixel);
 				if (elements != null && elements.Count > 0)
 				{
-					List<DrawableContainer> list = DrawHoles(graphics, elements, useCache);
-					foreach (DrawableContainer item in list)
+					List<DrawableContainer> toDraw = DrawHoles(graphics, elements, useCache);
+					foreach (DrawableContainer item in toDraw)
 					{
-						bool flag = item.ContainerType == DrawableContainerType.Crop;
-						bool flag2 = clipRectangle.IntersectsWith(item.LastDrawnRegionZoom);
-						bool flag3 = clipRectangle.Contains(item.LastDrawnRegionZoom);
-						if (flag || flag2 || flag3 || forceHasChanged)
+						bool isCrop = item.ContainerType == DrawableContainerType.Crop;
+						bool intersectsDrawn = clipRectangle.IntersectsWith(item.LastDrawnRegionZoom);
+						bool containsDrawn = clipRectangle.Contains(item.LastDrawnRegionZoom);
+						if (isCrop || intersectsDrawn || containsDrawn || forceHasChanged)
 						{
-							item.Draw(graphics, DrawableContainer.RenderMode.EDIT, imageWithElements, clipRectangle, forceHasChanged || list.Count != elements.Count);
+							item.Draw(graphics, DrawableContainer.RenderMode.EDIT, imageWithElements, clipRectangle, forceHasChanged || toDraw.Count != elements.Count);
 						}
 					}
 				}
@@ -508,21 +508,21 @@ namespace ImageEditor
 		public void Save(string filepath)
 		{
 			string pressoFilePath = GetPressoFilePath(filepath, createFolder: true);
-			List<DrawableContainer> list;
+			List<DrawableContainer> savedContainers;
 			if (this.Containers != null)
 			{
-				list = new List<DrawableContainer>(this.Containers.Count);
+				savedContainers = new List<DrawableContainer>(this.Containers.Count);
 				foreach (DrawableContainer item2 in this.Containers)
 				{
 					if (item2.ContainerType != DrawableContainerType.Crop)
 					{
-						list.Add(item2);
+						savedContainers.Add(item2);
 					}
 				}
 			}
 			else
 			{
-				list = new List<DrawableContainer>();
+				savedContainers = new List<DrawableContainer>();
 			}
 			using (FileStream output = File.Create(pressoFilePath))
 			{
@@ -542,8 +542,8 @@ namespace ImageEditor
 							binaryWriter.Flush();
 							long countPosition = binaryWriter.BaseStream.Position;
 							int writtenCount = 0;
-							binaryWriter.Write(list.Count);
-							foreach (DrawableContainer item in list)
+							binaryWriter.Write(savedContainers.Count);
+							foreach (DrawableContainer item in savedContainers)
 							{
 								try
 								{
@@ -632,8 +632,8 @@ namespace ImageEditor
 					}
 				}
 			}
-			List<DrawableContainer> list = CreateDrawbleContainersForWatermark(ws, this.ImageWithoutElement.Size, forVideo, this.ImageWithoutElement, forceImageDisplay);
-			this.Containers.AddRange(list);
+			List<DrawableContainer> watermarkContainers = CreateDrawbleContainersForWatermark(ws, this.ImageWithoutElement.Size, forVideo, this.ImageWithoutElement, forceImageDisplay);
+			this.Containers.AddRange(watermarkContainers);
 		}
 
 
@@ -714,7 +714,7 @@ namespace ImageEditor
 		private List<DrawableContainer> DrawHoles(Graphics g, List<DrawableContainer> elements, bool useCache)
 		{
 			string text = "1";
-			List<GraphicsPath> list = new List<GraphicsPath>();
+			List<GraphicsPath> holePaths = new List<GraphicsPath>();
 			GraphicsPath graphicsPath = null;
 			try
 			{
@@ -724,7 +724,7 @@ namespace ImageEditor
 				}
 				Color? color = null;
 				float val = 0f;
-				List<DrawableContainer> list2 = new List<DrawableContainer>(elements.Count);
+				List<DrawableContainer> toDraw = new List<DrawableContainer>(elements.Count);
 				foreach (DrawableContainer element in elements)
 				{
 					text = "2";
@@ -749,7 +749,7 @@ namespace ImageEditor
 					text = "3";
 					if (graphicsPath2 != null && (element.DrawSettings.Filling > 0.5 || value2 > 0.5))
 					{
-						list.Add(graphicsPath2);
+						holePaths.Add(graphicsPath2);
 						text = "4";
 						if (graphicsPath == null)
 						{
@@ -771,19 +771,19 @@ namespace ImageEditor
 					else
 					{
 						graphicsPath2?.Dispose();
-						list2.Add(element);
+						toDraw.Add(element);
 					}
 				}
 				// The overlay bitmap only serves two or more holes with a color; otherwise it is
 				// dropped so a later multi-hole render rebuilds it.
-				if (!color.HasValue || list.Count < 2)
+				if (!color.HasValue || holePaths.Count < 2)
 				{
 					this.holesOverlayCache?.Dispose();
 					this.holesOverlayCache = null;
 				}
 				if (graphicsPath == null)
 				{
-					return list2;
+					return toDraw;
 				}
 				if (val > 0f)
 				{
@@ -807,7 +807,7 @@ namespace ImageEditor
 					// For several holes, an overlay bitmap is painted black inside each hole on
 					// white and converted with the hole color; it is reused when useCache is true
 					// and already exists.
-					if (list.Count > 1)
+					if (holePaths.Count > 1)
 					{
 						text = "18";
 						if (this.holesOverlayCache == null)
@@ -824,7 +824,7 @@ namespace ImageEditor
 							{
 								graphics.SmoothingMode = SmoothingMode.AntiAlias;
 								graphics.Clear(Color.White);
-								foreach (GraphicsPath item in list)
+								foreach (GraphicsPath item in holePaths)
 								{
 									graphics.FillPath(Brushes.Black, item);
 								}
@@ -852,7 +852,7 @@ namespace ImageEditor
 						}
 					}
 				}
-				return list2;
+				return toDraw;
 			}
 			catch (Exception innerException)
 			{
@@ -863,7 +863,7 @@ namespace ImageEditor
 				// Hole paths belong to this method and are disposed on every exit, including the
 				// early return and exceptions.
 				graphicsPath?.Dispose();
-				foreach (GraphicsPath item2 in list)
+				foreach (GraphicsPath item2 in holePaths)
 				{
 					item2.Dispose();
 				}

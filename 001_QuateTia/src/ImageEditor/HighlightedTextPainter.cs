@@ -106,12 +106,12 @@ namespace ImageEditor
 				layoutOrder.AddFirst(value);
 				return value.Value;
 			}
-			List<TextLine> list = WrapLines(graphics, text, font, size.Width, size.Height, flags);
-			foreach (TextLine item in list)
+			List<TextLine> lines = WrapLines(graphics, text, font, size.Width, size.Height, flags);
+			foreach (TextLine item in lines)
 			{
 				item.Width = MeasureWidth(graphics, item.Text, font, flags);
 			}
-			CachedLayout result = new CachedLayout(text, list);
+			CachedLayout result = new CachedLayout(text, lines);
 			layoutsByText.Add(text, layoutOrder.AddFirst(result));
 			// Eviction runs after the insert, so the newly added layout is first and never the one
 			// removed.
@@ -132,25 +132,25 @@ namespace ImageEditor
 			{
 				return;
 			}
-			List<CharacterRange> list = FindMatches(layout.Text, findText);
+			List<CharacterRange> matches = FindMatches(layout.Text, findText);
 			foreach (TextLine line in layout.Lines)
 			{
 				line.Highlights.Clear();
-				foreach (CharacterRange item in list)
+				foreach (CharacterRange item in matches)
 				{
 					foreach (LineSegment segment in line.Segments)
 					{
 						// Overlap of the match with this segment in source positions, e.g. match
 						// 5..9 against segment 7..12 gives 7..9.
-						int num = Math.Max(item.First, segment.Source);
-						int num2 = Math.Min(item.First + item.Length, segment.Source + segment.Length);
-						if (num < num2)
+						int overlapStart = Math.Max(item.First, segment.Source);
+						int overlapEnd = Math.Min(item.First + item.Length, segment.Source + segment.Length);
+						if (overlapStart < overlapEnd)
 						{
 							// Moves the overlap from source position to position within the
 							// displayed line, which differs after the ellipsis.
-							int num3 = segment.Display + (num - segment.Source);
-							int left = MeasureWidth(graphics, line.Text.Substring(0, num3), font, flags);
-							int right = MeasureWidth(graphics, line.Text.Substring(0, num3 + (num2 - num)), font, flags);
+							int displayStart = segment.Display + (overlapStart - segment.Source);
+							int left = MeasureWidth(graphics, line.Text.Substring(0, displayStart), font, flags);
+							int right = MeasureWidth(graphics, line.Text.Substring(0, displayStart + (overlapEnd - overlapStart)), font, flags);
 							line.Highlights.Add(new Rectangle(left, 0, right - left, font.Height));
 						}
 					}
@@ -161,25 +161,25 @@ namespace ImageEditor
 
 		private static List<CharacterRange> FindMatches(string text, string findText)
 		{
-			List<CharacterRange> list = new List<CharacterRange>();
+			List<CharacterRange> matches = new List<CharacterRange>();
 			if (string.IsNullOrWhiteSpace(findText))
 			{
-				return list;
+				return matches;
 			}
-			int num = 0;
-			while (num <= text.Length - findText.Length)
+			int searchStart = 0;
+			while (searchStart <= text.Length - findText.Length)
 			{
-				int num2 = text.IndexOf(findText, num, StringComparison.OrdinalIgnoreCase);
-				if (num2 < 0)
+				int matchIndex = text.IndexOf(findText, searchStart, StringComparison.OrdinalIgnoreCase);
+				if (matchIndex < 0)
 				{
 					break;
 				}
-				list.Add(new CharacterRange(num2, findText.Length));
+				matches.Add(new CharacterRange(matchIndex, findText.Length));
 				// Search resumes past the whole match, so overlapping matches are not reported:
 				// "aa" in "aaa" gives one match.
-				num = num2 + findText.Length;
+				searchStart = matchIndex + findText.Length;
 			}
-			return list;
+			return matches;
 		}
 
 		/// <summary>
@@ -189,37 +189,37 @@ namespace ImageEditor
 		/// </summary>
 		private static List<TextLine> WrapLines(Graphics graphics, string text, Font font, int width, int maxLines, TextFormatFlags flags)
 		{
-			List<TextLine> list = new List<TextLine>();
-			int num = 0;
-			while (num < text.Length)
+			List<TextLine> lines = new List<TextLine>();
+			int lineStart = 0;
+			while (lineStart < text.Length)
 			{
-				string remaining = text.Substring(num);
+				string remaining = text.Substring(lineStart);
 				if (MeasureWidth(graphics, remaining, font, flags) <= width)
 				{
-					list.Add(new TextLine(remaining, num));
+					lines.Add(new TextLine(remaining, lineStart));
 					break;
 				}
 				// On the last allowed line the rest is cut with an ellipsis instead of wrapped
 				// further.
-				if (list.Count == maxLines - 1)
+				if (lines.Count == maxLines - 1)
 				{
-					list.Add(EllipsizeLine(graphics, text, num, font, width, flags));
+					lines.Add(EllipsizeLine(graphics, text, lineStart, font, width, flags));
 					break;
 				}
 				// At least one character per line so the loop always advances, even when a single
 				// character is wider than the box.
-				int num2 = Math.Max(1, FindLongestFit(remaining.Length, n => MeasureWidth(graphics, remaining.Substring(0, n), font, flags) <= width));
+				int fitLength = Math.Max(1, FindLongestFit(remaining.Length, n => MeasureWidth(graphics, remaining.Substring(0, n), font, flags) <= width));
 				// Prefers breaking after a separator, but only if it lies in the second half of
 				// the fit, so lines are not cut very short.
-				int num4 = remaining.LastIndexOfAny(new char[4] { ' ', '_', '-', '.' }, num2 - 1, num2 - 1);
-				if (num4 >= num2 / 2)
+				int breakIndex = remaining.LastIndexOfAny(new char[4] { ' ', '_', '-', '.' }, fitLength - 1, fitLength - 1);
+				if (breakIndex >= fitLength / 2)
 				{
-					num2 = num4 + 1;
+					fitLength = breakIndex + 1;
 				}
-				list.Add(new TextLine(remaining.Substring(0, num2), num));
-				num += num2;
+				lines.Add(new TextLine(remaining.Substring(0, fitLength), lineStart));
+				lineStart += fitLength;
 			}
-			return list;
+			return lines;
 		}
 
 		/// <summary>Cuts the rest of the text with an ellipsis so that it fits, keeping a short file extension visible at the end.</summary>
@@ -234,13 +234,13 @@ namespace ImageEditor
 			}
 			int available = text.Length - extension.Length - position;
 			string suffix = Ellipsis + extension;
-			int num = FindLongestFit(available, n => MeasureWidth(graphics, text.Substring(position, n) + suffix, font, flags) <= width);
-			TextLine result = new TextLine(text.Substring(position, num) + suffix, position, num);
+			int fitLength = FindLongestFit(available, n => MeasureWidth(graphics, text.Substring(position, n) + suffix, font, flags) <= width);
+			TextLine result = new TextLine(text.Substring(position, fitLength) + suffix, position, fitLength);
 			if (extension.Length > 0)
 			{
 				// Maps the kept extension, placed after the ellipsis, back to its source position
 				// so matches in it are highlighted.
-				result.Segments.Add(new LineSegment(num + Ellipsis.Length, text.Length - extension.Length, extension.Length));
+				result.Segments.Add(new LineSegment(fitLength + Ellipsis.Length, text.Length - extension.Length, extension.Length));
 			}
 			return result;
 		}
@@ -248,23 +248,23 @@ namespace ImageEditor
 		/// <summary>Binary-searches the longest length, up to max, whose text still fits the target width.</summary>
 		private static int FindLongestFit(int max, Func<int, bool> fits)
 		{
-			int num = 0;
-			int num2 = max;
-			while (num < num2)
+			int low = 0;
+			int high = max;
+			while (low < high)
 			{
 				// Rounds the midpoint up so the loop ends when low equals high; rounding down
 				// would loop forever once high is low + 1.
-				int num3 = (num + num2 + 1) / 2;
-				if (fits(num3))
+				int middle = (low + high + 1) / 2;
+				if (fits(middle))
 				{
-					num = num3;
+					low = middle;
 				}
 				else
 				{
-					num2 = num3 - 1;
+					high = middle - 1;
 				}
 			}
-			return num;
+			return low;
 		}
 
 		/// <summary>

@@ -31,9 +31,9 @@ namespace ImageEditor
             // Hit-testing must run first because it sets backgroundImage and exportBitmap, which
             // CanRemoveBackground and the change-main-image check below read.
             SelectTargetAt(this.drawableCtrl.PointToClient(mouseScreenPosition));
-            bool flag = CanRemoveBackground();
-            this.contextRemoveBackground.Visible = flag;
-            this.contextRemoveBackground.Enabled = flag;
+            bool canRemoveBackground = CanRemoveBackground();
+            this.contextRemoveBackground.Visible = canRemoveBackground;
+            this.contextRemoveBackground.Enabled = canRemoveBackground;
             this.contextCopy.Enabled = this.visibleElements.Count > 0;
             this.contextCut.Enabled = this.visibleElements.Count > 0;
             this.contextDelete.Enabled = this.visibleElements.Count > 0;
@@ -41,16 +41,16 @@ namespace ImageEditor
             // selection-based Delete.
             this.contextDeleteAll.Visible = this.visibleElements.Count == 0;
             this.contextProperties.Enabled = this.activeContainer != null;
-            bool flag2;
+            bool canPaste;
             // Clipboard access throws when another process holds the clipboard open, so any
             // failure here just leaves Paste disabled instead of aborting the menu.
             try
             {
-                flag2 = (Clipboard.ContainsData(shapeClipboardFormat) || Clipboard.ContainsImage() || Clipboard.ContainsData("DrawableContainer"));
+                canPaste = (Clipboard.ContainsData(shapeClipboardFormat) || Clipboard.ContainsImage() || Clipboard.ContainsData("DrawableContainer"));
             }
             catch
             {
-                flag2 = false;
+                canPaste = false;
             }
             // The clipboard probe above can pump messages, so the form or menu may have been
             // closed meanwhile; checking again stops the menu from being shown on a disposed
@@ -59,7 +59,7 @@ namespace ImageEditor
             {
                 return;
             }
-            this.contextPaste.Enabled = flag2;
+            this.contextPaste.Enabled = canPaste;
             this.contextBringForward.Visible = (this.activeContainer != null);
             this.contextSendBackward.Visible = (this.activeContainer != null);
             UpdateAlignMenuState();
@@ -155,17 +155,17 @@ namespace ImageEditor
                     return;
                 }
                 LicenseManager2.Tracker.TrackEvent("Editor", "BringForward");
-                int num = this.containers.IndexOf(this.activeContainer);
+                int index = this.containers.IndexOf(this.activeContainer);
                 // Nothing to do if the element is not in the list or is already last, which is the
                 // top of the drawing order.
-                if (num == -1 || num == this.containers.Count - 1)
+                if (index == -1 || index == this.containers.Count - 1)
                 {
                     return;
                 }
-                // Removing first shifts later indexes down by one, so inserting at num + 1 moves
+                // Removing first shifts later indexes down by one, so inserting at index + 1 moves
                 // the element exactly one step up. For example, in a list of five with the element
                 // at index 1, after removal it goes back in at index 2.
-                this.containers.RemoveAt(num);
+                this.containers.RemoveAt(index);
                 // Holding Ctrl moves the element all the way to the top instead of one step.
                 if (Control.ModifierKeys.HasFlag(Keys.Control))
                 {
@@ -173,7 +173,7 @@ namespace ImageEditor
                 }
                 else
                 {
-                    this.containers.Insert(num + 1, this.activeContainer);
+                    this.containers.Insert(index + 1, this.activeContainer);
                 }
                 FullRefresh("ContextBringToForward_Click", true);
             }
@@ -194,15 +194,15 @@ namespace ImageEditor
                     return;
                 }
                 LicenseManager2.Tracker.TrackEvent("Editor", "SendBackward");
-                int num = this.containers.IndexOf(this.activeContainer);
+                int index = this.containers.IndexOf(this.activeContainer);
                 // Index 0 is already at the bottom, and -1 means it is not in the list; both leave
                 // the order unchanged.
-                if (num < 1)
+                if (index < 1)
                 {
                     return;
                 }
-                this.containers.RemoveAt(num);
-                // Ctrl sends the element straight to the bottom. Without Ctrl, num - 1 is still
+                this.containers.RemoveAt(index);
+                // Ctrl sends the element straight to the bottom. Without Ctrl, index - 1 is still
                 // valid after the removal because earlier indexes do not shift.
                 if (Control.ModifierKeys.HasFlag(Keys.Control))
                 {
@@ -210,7 +210,7 @@ namespace ImageEditor
                 }
                 else
                 {
-                    this.containers.Insert(num - 1, this.activeContainer);
+                    this.containers.Insert(index - 1, this.activeContainer);
                 }
                 FullRefresh("ContextSendBackward_Click", true);
             }
@@ -425,21 +425,21 @@ namespace ImageEditor
         }
         private void CutSelectedElements()
         {
-            List<DrawableContainer> list = this.GetSelectedShapes();
-            if (list.Count == 0)
+            List<DrawableContainer> shapes = this.GetSelectedShapes();
+            if (shapes.Count == 0)
             {
                 return;
             }
             // The elements are copied before deletion, because deleting disposes them.
-            this.CopyShapesToClipboard(list);
+            this.CopyShapesToClipboard(shapes);
             this.DeleteSelectedElements();
         }
         private void CopySelectedElements()
         {
-            List<DrawableContainer> list = this.GetSelectedShapes();
-            if (list.Count != 0)
+            List<DrawableContainer> shapes = this.GetSelectedShapes();
+            if (shapes.Count != 0)
             {
-                this.CopyShapesToClipboard(list);
+                this.CopyShapesToClipboard(shapes);
             }
             else
             {
@@ -556,12 +556,12 @@ namespace ImageEditor
                 this.SaveEditableImage(true);
                 // The app's own cloud account is left out when counting. With exactly one other
                 // account that policy allows, sharing runs at once without showing the picker.
-                List<SharingAccount> list = new List<SharingAccount>(from sa in App.Instance.Settings.SharingAccounts
+                List<SharingAccount> accounts = new List<SharingAccount>(from sa in App.Instance.Settings.SharingAccounts
                                                                      where sa.SharingType != CustomSettings.ShareActionType.ObrovioCloud
                                                                      select sa);
-                if (list.Count == 1)
+                if (accounts.Count == 1)
                 {
-                    SharingAccount sharingAccount = list[0];
+                    SharingAccount sharingAccount = accounts[0];
                     if (App.Instance.Policies.GetSharing(sharingAccount.SharingType))
                     {
                         App.Instance.Workspace.PerformSharing(new MediaFile[]
@@ -577,18 +577,18 @@ namespace ImageEditor
                     ForeColor = ThemedForm.FallbackForeColor,
                     Tag = this
                 };
-                Control[] array2 = new Control[1];
+                Control[] controls = new Control[1];
                 SharingUserControl sharingUserControl = new SharingUserControl(new MediaFile[]
                 {
                     new MediaFile(this.currentFilePath)
                 }, this);
-                array2[0] = sharingUserControl;
-                contextForm.SetControls(array2, default(int?));
+                controls[0] = sharingUserControl;
+                contextForm.SetControls(controls, default(int?));
                 // The 8-pixel padding is scaled by the DPI factor. For example, at 150% it becomes
                 // 12 pixels.
-                float num = 8f;
+                float padding = 8f;
                 SizeF scaleFactor = XForm.ScaleFactor;
-                contextForm.Padding = new Padding((int)(num * scaleFactor.Width));
+                contextForm.Padding = new Padding((int)(padding * scaleFactor.Width));
                 contextForm.TopMost = true;
                 contextForm.Show(this);
             }
@@ -764,19 +764,19 @@ namespace ImageEditor
                     ForeColor = ThemedForm.FallbackForeColor,
                     Tag = this
                 };
-                List<string> list = new List<string>();
-                list.Add(Resources2.PixelsTornEdgeToTheRightSideAndTotallyBlurAllPrices);
-                list.Add(Resources2.ResizeToFullhdSetRoundCorners);
+                List<string> prompts = new List<string>();
+                prompts.Add(Resources2.PixelsTornEdgeToTheRightSideAndTotallyBlurAllPrices);
+                prompts.Add(Resources2.ResizeToFullhdSetRoundCorners);
                 contextForm.SetControls(new Control[]
                 {
                 new GeminiPromptForm(new string[]
                 {
                     this.currentFilePath
-                }, list, new Action<object>(this.ApplyAiResult), this.busyCancellation.Token, this, null)
+                }, prompts, new Action<object>(this.ApplyAiResult), this.busyCancellation.Token, this, null)
                 }, default(int?));
-                float num = 8f;
+                float padding = 8f;
                 SizeF scaleFactor = XForm.ScaleFactor;
-                contextForm.Padding = new Padding((int)(num * scaleFactor.Width));
+                contextForm.Padding = new Padding((int)(padding * scaleFactor.Width));
                 contextForm.TopMost = true;
                 contextForm.Show(this);
             }

@@ -121,18 +121,18 @@ namespace ImageEditor
         /// </summary>
         internal static string ToItemUrl(string path)
         {
-            string[] array = (path ?? string.Empty).Replace('\\', '/').Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] segments = (path ?? string.Empty).Replace('\\', '/').Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
             // A "." or ".." segment is rejected so a path cannot climb out of the folder it names
             // once the service resolves it.
-            if (array.Any((string s) => s == "." || s == ".."))
+            if (segments.Any((string s) => s == "." || s == ".."))
             {
                 throw new ArgumentException("Invalid OneDrive path.", "path");
             }
-            if (array.Length != 0)
+            if (segments.Length != 0)
             {
                 // The trailing colon closes the path form, so callers can append "/children" or
                 // "/content" straight after it.
-                return "me/drive/root:/" + string.Join("/", array.Select(Uri.EscapeDataString)) + ":";
+                return "me/drive/root:/" + string.Join("/", segments.Select(Uri.EscapeDataString)) + ":";
             }
             return "me/drive/root";
         }
@@ -182,7 +182,7 @@ namespace ImageEditor
         /// </summary>
         public List<OneDriveItem> ScanDirectory(string directory, bool rawUrl = false)
         {
-            List<OneDriveItem> list = new List<OneDriveItem>();
+            List<OneDriveItem> items = new List<OneDriveItem>();
             string text = rawUrl ? directory : (ToItemUrl(directory) + "/children");
             // Keeps each page address already fetched. A next link that points back to one of them
             // would loop forever, so it throws instead.
@@ -195,10 +195,10 @@ namespace ImageEditor
                 }
                 OneDriveScan oneDriveScan = Request(HttpMethod.Get, text).ToObject<OneDriveScan>();
                 // A page with no "value" array adds nothing and is not an error.
-                list.AddRange(oneDriveScan.Items ?? new List<OneDriveItem>());
+                items.AddRange(oneDriveScan.Items ?? new List<OneDriveItem>());
                 text = oneDriveScan.NexLink;
             }
-            return list;
+            return items;
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace ImageEditor
             // its last version. Entries without an id are dropped.
             Dictionary<string, OneDriveItem> dictionary = new Dictionary<string, OneDriveItem>(StringComparer.Ordinal);
             string text = string.IsNullOrEmpty(cursor) || !Uri.IsWellFormedUriString(cursor, UriKind.Absolute) ? "me/drive/root/delta" : cursor;
-            string text2 = null;
+            string deltaLink = null;
             HashSet<string> hashSet = new HashSet<string>(StringComparer.Ordinal);
             while (!string.IsNullOrEmpty(text))
             {
@@ -234,21 +234,21 @@ namespace ImageEditor
                 }
                 // The delta link usually comes only on the last page. The last one seen is kept,
                 // and pages without one do not clear it.
-                text2 = oneDriveScan.Cursor ?? text2;
+                deltaLink = oneDriveScan.Cursor ?? deltaLink;
                 text = oneDriveScan.NexLink;
             }
             // With no checkpoint, the next call could not resume. The call fails here and returns
             // no partial result.
-            if (string.IsNullOrEmpty(text2))
+            if (string.IsNullOrEmpty(deltaLink))
             {
                 throw new InvalidOperationException("OneDrive did not return a synchronization checkpoint.");
             }
             // The checkpoint is checked before it is handed back for later use as a cursor.
-            OneDriveGraphClient.ValidateDeltaLink(text2);
+            OneDriveGraphClient.ValidateDeltaLink(deltaLink);
             return new OneDriveScan
             {
                 Items = dictionary.Values.ToList(),
-                Cursor = text2,
+                Cursor = deltaLink,
                 FolderId = oneDriveItem.Id
             };
         }
@@ -313,10 +313,10 @@ namespace ImageEditor
         {
             HttpMethod method = HttpMethod.Post;
             string path = "me/drive/items/" + Uri.EscapeDataString(id) + "/createLink";
-            JObject obj = new JObject();
-            obj["type"] = (JToken)"view";
-            obj["scope"] = (JToken)"anonymous";
-            return (string)Request(method, path, obj)["link"]?["webUrl"];
+            JObject body = new JObject();
+            body["type"] = (JToken)"view";
+            body["scope"] = (JToken)"anonymous";
+            return (string)Request(method, path, body)["link"]?["webUrl"];
         }
 
         /// <summary>
@@ -336,15 +336,15 @@ namespace ImageEditor
             catch (OneDriveHttpException ex) when (ex.StatusCode == HttpStatusCode.NotFound)
             {
                 string text = path.Replace('\\', '/').Trim(new char[] { '/' });
-                int num = text.LastIndexOf('/');
+                int slashIndex = text.LastIndexOf('/');
                 // Splits "a/b/c" into the parent "a/b" and the name "c". A path with no slash has
                 // the root as its parent.
-                string text2 = ((num < 0) ? string.Empty : text.Substring(0, num));
-                string name = text.Substring(num + 1);
+                string parentPath = ((slashIndex < 0) ? string.Empty : text.Substring(0, slashIndex));
+                string name = text.Substring(slashIndex + 1);
                 // The parent is made first because the create request below posts into the
                 // parent's children.
-                EnsureFolder(text2);
-                Request(HttpMethod.Post, ToItemUrl(text2) + "/children", new JObject
+                EnsureFolder(parentPath);
+                Request(HttpMethod.Post, ToItemUrl(parentPath) + "/children", new JObject
                 {
                     ["name"] = (JToken)name,
                     ["folder"] = new JObject(),
@@ -376,7 +376,7 @@ namespace ImageEditor
                         return JObject.Parse(httpResponseMessage.Content.ReadAsStringAsync().GetAwaiter().GetResult()).ToObject<OneDriveItem>();
                     }
                 }
-                string text2 = (string)Request(HttpMethod.Post, ToItemUrl(text) + "/createUploadSession", new JObject
+                string uploadUrl = (string)Request(HttpMethod.Post, ToItemUrl(text) + "/createUploadSession", new JObject
                 {
                     ["item"] = new JObject
                     {
@@ -384,48 +384,48 @@ namespace ImageEditor
                         ["@microsoft.graph.conflictBehavior"] = (JToken)"replace"
                     }
                 })["uploadUrl"];
-                if (string.IsNullOrEmpty(text2))
+                if (string.IsNullOrEmpty(uploadUrl))
                 {
                     throw new InvalidOperationException("OneDrive did not return an upload session.");
                 }
-                long num = 0L;
+                long offset = 0L;
                 try
                 {
-                    while (num < stream.Length)
+                    while (offset < stream.Length)
                     {
                         cancellation.Token.ThrowIfCancellationRequested();
                         // Each chunk is at most 5242880 bytes (5 MiB), and the last one holds only
                         // the rest. A 12 MiB file goes up as 5 MiB, 5 MiB and 2 MiB at offsets 0,
                         // 5242880 and 10485760. The int cast is safe because the value never
                         // passes 5242880.
-                        byte[] array = new byte[(int)Math.Min(5242880L, stream.Length - num)];
-                        int num2 = 0;
+                        byte[] chunk = new byte[(int)Math.Min(5242880L, stream.Length - offset)];
+                        int chunkLength = 0;
                         // A single Read may return fewer bytes than asked, so this loop fills the
                         // whole chunk first. The offset and length sent with the chunk assume it
                         // is full.
-                        while (num2 < array.Length)
+                        while (chunkLength < chunk.Length)
                         {
-                            int num3 = stream.Read(array, num2, array.Length - num2);
+                            int read = stream.Read(chunk, chunkLength, chunk.Length - chunkLength);
                             // Zero bytes before the chunk is full means the file shrank after
                             // Length was read. Sending a short chunk would break the byte ranges
                             // the session expects.
-                            if (num3 == 0)
+                            if (read == 0)
                             {
                                 throw new EndOfStreamException("The upload file changed while being read.");
                             }
-                            num2 += num3;
+                            chunkLength += read;
                         }
-                        // Each chunk is sent with its start offset (num) and the total length.
+                        // Each chunk is sent with its start offset (offset) and the total length.
                         // Offsets run in order from 0, and each chunk starts where the last one
                         // ended.
-                        using (HttpResponseMessage httpResponseMessage2 = client.SendAsync(HttpMethod.Put, text2, array, null, cancellation.Token, false, num, stream.Length).GetAwaiter().GetResult())
+                        using (HttpResponseMessage httpResponseMessage2 = client.SendAsync(HttpMethod.Put, uploadUrl, chunk, null, cancellation.Token, false, offset, stream.Length).GetAwaiter().GetResult())
                         {
                             JObject jobject = JObject.Parse(httpResponseMessage2.Content.ReadAsStringAsync().GetAwaiter().GetResult());
                             // The offset moves forward only after a reply to the chunk has come
                             // back and parsed. A failed send or unparsable body leaves it
                             // unchanged and ends the upload.
-                            num += num2;
-                            if (progress != null && !progress(num2, stream.Length))
+                            offset += chunkLength;
+                            if (progress != null && !progress(chunkLength, stream.Length))
                             {
                                 throw new OperationCanceledException();
                             }
@@ -446,7 +446,7 @@ namespace ImageEditor
                             // The next range the service expects must equal the local offset.
                             // Going on after a mismatch would send bytes at the wrong position, so
                             // the upload stops instead.
-                            if (result != num)
+                            if (result != offset)
                             {
                                 throw new InvalidOperationException("OneDrive upload progress was inconsistent. Retry the upload.");
                             }
@@ -465,7 +465,7 @@ namespace ImageEditor
                         // caller sees.
                         using (CancellationTokenSource cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromSeconds(5.0)))
                         {
-                            using (client.SendAsync(HttpMethod.Delete, text2, null, null, cancellationTokenSource.Token, false).GetAwaiter().GetResult())
+                            using (client.SendAsync(HttpMethod.Delete, uploadUrl, null, null, cancellationTokenSource.Token, false).GetAwaiter().GetResult())
                             {
                             }
                         }
@@ -520,15 +520,15 @@ namespace ImageEditor
             string text = Path.GetDirectoryName(paths[0]);
             OneDriveItem oneDriveItem = null;
             string[] array = paths;
-            foreach (string text2 in array)
+            foreach (string localPath in array)
             {
-                string directoryName = Path.GetDirectoryName(text2);
+                string directoryName = Path.GetDirectoryName(localPath);
                 // The separator is added before the prefix test, so a base of "C:\\a" does not
                 // match "C:\\ab". For "C:\\a\\x\\y", "\\x\\y" becomes "/x/y".
                 string value = (directoryName.StartsWith(text + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase) ? directoryName.Substring(text.Length).Replace('\\', '/') : string.Empty);
-                string filePath = text2;
+                string filePath = localPath;
                 string folder2 = (folder ?? string.Empty).TrimEnd(new char[] { '/' }) + value;
-                FileUtilities.ProgressDelegate obj = delegate (long bytes, long? length)
+                FileUtilities.ProgressDelegate onProgress = delegate (long bytes, long? length)
                 {
                     // sent is shared by every file's callback, so the percentage covers the whole
                     // batch. With 3 MB sent of a 12 MB total it reports 25. An all-empty batch
@@ -539,18 +539,18 @@ namespace ImageEditor
                     // session.
                     return !CancellationPending;
                 };
-                oneDriveItem = Upload(filePath, folder2, obj);
+                oneDriveItem = Upload(filePath, folder2, onProgress);
             }
             FireProgressChanged(100.0);
-            List<string> list = new List<string>
+            List<string> links = new List<string>
             {
                 (paths.Length != 1) ? GetItem(folder).WebUrl : oneDriveItem.WebUrl
             };
             if (share && paths.Length == 1)
             {
-                list.Add(CreateShareLink(oneDriveItem.Id));
+                links.Add(CreateShareLink(oneDriveItem.Id));
             }
-            return list;
+            return links;
         }
 
         public class OneDriveError

@@ -19,7 +19,7 @@ namespace ImageEditor
 		/// </summary>
 		public static List<LineSettings> LinePresets()
 		{
-			List<LineSettings> list =
+			List<LineSettings> presets =
 			[
 				new LineSettings { ForeColor = Color.FromArgb(255, 43, 105), Thickness = 4 },
 				new LineSettings { ForeColor = Color.FromArgb(150, 214, 66), Thickness = 4 },
@@ -30,7 +30,7 @@ namespace ImageEditor
 				new LineSettings { ForeColor = Color.Red, Thickness = 4, DisplayType = LineDisplayType.StyledArrow }
 
 			];
-			return list;
+			return presets;
 		}
 
 		/// <summary>
@@ -45,14 +45,14 @@ namespace ImageEditor
 
 		public static List<RectangleSettings> RectanglePresets()
 		{
-			List<RectangleSettings> list =
+			List<RectangleSettings> presets =
 			[
 				new RectangleSettings { ForeColor = Color.FromArgb(255, 43, 105), Thickness = 4 },
 				new RectangleSettings { ForeColor = Color.FromArgb(150, 214, 66), Thickness = 4 },
 				new RectangleSettings { ForeColor = Color.FromArgb(2, 178, 238), Thickness = 4 },
 				new RectangleSettings { ForeColor = Color.Black, Filling = 0.7f }
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<RectangleSettings> list1, List<RectangleSettings> list2)
@@ -64,7 +64,7 @@ namespace ImageEditor
 		{
 			// The capacity of 4 is only a hint. Five presets are added, and the list grows to fit
 			// them.
-			List<TextSettings> list = new List<TextSettings>(4);
+			List<TextSettings> presets = new List<TextSettings>(4);
 			TextSettings textSettings = new TextSettings
 			{
 				TextColor = Color.FromArgb(255, 43, 105),
@@ -81,7 +81,7 @@ namespace ImageEditor
 			catch (Exception)
 			{
 			}
-			list.Add(textSettings);
+			presets.Add(textSettings);
 			textSettings = new TextSettings
 			{
 				TextColor = Color.FromArgb(150, 214, 66),
@@ -106,7 +106,7 @@ namespace ImageEditor
 				{
 				}
 			}
-			list.Add(textSettings);
+			presets.Add(textSettings);
 			textSettings = new TextSettings
 			{
 				TextColor = Color.FromArgb(2, 178, 238),
@@ -128,7 +128,7 @@ namespace ImageEditor
 				{
 				}
 			}
-			list.Add(textSettings);
+			presets.Add(textSettings);
 			textSettings = new TextSettings
 			{
 				TextColor = Color.FromArgb(114, 114, 114),
@@ -150,7 +150,7 @@ namespace ImageEditor
 				{
 				}
 			}
-			list.Add(textSettings);
+			presets.Add(textSettings);
 			textSettings = new TextSettings
 			{
 				TextColor = Color.White,
@@ -174,8 +174,8 @@ namespace ImageEditor
 				{
 				}
 			}
-			list.Add(textSettings);
-			return list;
+			presets.Add(textSettings);
+			return presets;
 		}
 
 		public static bool SameSettings(this List<TextSettings> list1, List<TextSettings> list2)
@@ -187,14 +187,14 @@ namespace ImageEditor
 		{
 			// Five bubble presets are built. The first, second, fourth and fifth keep the default
 			// font face and only set the size through SetFontSize.
-			List<TextBubbleSettings> list = new List<TextBubbleSettings>(5);
+			List<TextBubbleSettings> presets = new List<TextBubbleSettings>(5);
 			TextBubbleSettings textBubbleSettings = new TextBubbleSettings
 			{
 				ForeColor = Color.White,
 				TextColor = Color.FromArgb(78, 78, 78)
 			};
 			textBubbleSettings.SetFontSize(14f);
-			list.Add(textBubbleSettings);
+			presets.Add(textBubbleSettings);
 			textBubbleSettings = new TextBubbleSettings
 			{
 				ForeColor = Color.White,
@@ -204,7 +204,7 @@ namespace ImageEditor
 				GlowBlurRadius = 3
 			};
 			textBubbleSettings.SetFontSize(14f);
-			list.Add(textBubbleSettings);
+			presets.Add(textBubbleSettings);
 			textBubbleSettings = new TextBubbleSettings
 			{
 				ForeColor = Color.FromArgb(150, 214, 66),
@@ -227,7 +227,7 @@ namespace ImageEditor
 				{
 				}
 			}
-			list.Add(textBubbleSettings);
+			presets.Add(textBubbleSettings);
 			textBubbleSettings = new TextBubbleSettings
 			{
 				ForeColor = Color.FromArgb(255, 43, 105),
@@ -235,7 +235,7 @@ namespace ImageEditor
 				DisplayType = TextDisplayType.Default
 			};
 			textBubbleSettings.SetFontSize(14f);
-			list.Add(textBubbleSettings);
+			presets.Add(textBubbleSettings);
 			textBubbleSettings = new TextBubbleSettings
 			{
 				ForeColor = Color.FromArgb(0, 114, 188),
@@ -243,8 +243,8 @@ namespace ImageEditor
 				DisplayType = TextDisplayType.Default
 			};
 			textBubbleSettings.SetFontSize(14f);
-			list.Add(textBubbleSettings);
-			return list;
+			presets.Add(textBubbleSettings);
+			return presets;
 		}
 
 		public static bool SameSettings(this List<TextBubbleSettings> list1, List<TextBubbleSettings> list2)
@@ -254,14 +254,14 @@ namespace ImageEditor
 
 		public static List<EllipseSettings> EllipsePresets()
 		{
-			List<EllipseSettings> list =
+			List<EllipseSettings> presets =
 			[
 				new EllipseSettings { ForeColor = Color.FromArgb(255, 43, 105), Thickness = 4 },
 				new EllipseSettings { ForeColor = Color.FromArgb(150, 214, 66), Thickness = 4 },
 				new EllipseSettings { ForeColor = Color.FromArgb(2, 178, 238), Thickness = 4 },
 				new EllipseSettings { ForeColor = Color.Black, Filling = 0.65f }
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<EllipseSettings> list1, List<EllipseSettings> list2)
@@ -271,7 +271,7 @@ namespace ImageEditor
 
 		public static List<PolygonSettings> PolygonPresets()
 		{
-			List<PolygonSettings> list =
+			List<PolygonSettings> presets =
 			[
 				new PolygonSettings
 				{
@@ -297,7 +297,7 @@ namespace ImageEditor
 					Filling = 0.65f
 				}
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<PolygonSettings> list1, List<PolygonSettings> list2)
@@ -307,7 +307,7 @@ namespace ImageEditor
 
 		public static List<NumSettings> NumberingPresets()
 		{
-			List<NumSettings> list =
+			List<NumSettings> presets =
 			[
 				new NumSettings
 				{
@@ -335,7 +335,7 @@ namespace ImageEditor
 					TextColor = Color.FromArgb(byte.MaxValue, 128, 64)
 				}
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<NumSettings> list1, List<NumSettings> list2)
@@ -345,7 +345,7 @@ namespace ImageEditor
 
 		public static List<HighlighterSettings> HighlighterPresets()
 		{
-			List<HighlighterSettings> list =
+			List<HighlighterSettings> presets =
 			[
 				new HighlighterSettings
 				{
@@ -360,7 +360,7 @@ namespace ImageEditor
 					ForeColor = Color.FromArgb(139, 225, 254),
 				}
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<HighlighterSettings> list1, List<HighlighterSettings> list2)
@@ -370,7 +370,7 @@ namespace ImageEditor
 
 		public static List<MagnifyingGlassSettings> MagnifyingGlassPresets()
 		{
-			List<MagnifyingGlassSettings> list =
+			List<MagnifyingGlassSettings> presets =
 			[
 				new MagnifyingGlassSettings
 				{
@@ -397,7 +397,7 @@ namespace ImageEditor
 					FillColor = Color.White
 				}
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<MagnifyingGlassSettings> list1, List<MagnifyingGlassSettings> list2)
@@ -407,7 +407,7 @@ namespace ImageEditor
 
 		public static List<FreeHandSettings> FreeHandPresets()
 		{
-			List<FreeHandSettings> list =
+			List<FreeHandSettings> presets =
 			[
 				new FreeHandSettings
 				{
@@ -427,7 +427,7 @@ namespace ImageEditor
 					Thickness = 4
 				}
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<FreeHandSettings> list1, List<FreeHandSettings> list2)
@@ -437,7 +437,7 @@ namespace ImageEditor
 
 		public static List<BraceSettings> BracePresets()
 		{
-			List<BraceSettings> list =
+			List<BraceSettings> presets =
 			[
 				new BraceSettings
 				{
@@ -452,7 +452,7 @@ namespace ImageEditor
 					Orientation = BraceOrientation.Bottom
 				}
 			];
-			return list;
+			return presets;
 		}
 
 		public static bool SameSettings(this List<BraceSettings> list1, List<BraceSettings> list2)

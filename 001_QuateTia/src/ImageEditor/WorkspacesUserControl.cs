@@ -119,7 +119,7 @@ namespace ImageEditor
 		public void RefreshWorkspaces()
 		{
 			WorkspacesUserControl.Logger.StartMethod("RefreshWorkspaces", new object[0]);
-			int num = 0;
+			int step = 0;
 			try
 			{
 				this.SuspendLayout();
@@ -155,9 +155,9 @@ namespace ImageEditor
 				catch (Exception)
 				{
 				}
-				// num records the last step reached; it is appended to the exception report so a
+				// step records the last step reached; it is appended to the exception report so a
 				// failure can be traced to a step.
-				num = 1;
+				step = 1;
 				WorkspaceSettingsCollection workspaceSettings3 = settings.WorkspaceSettings;
 				if (settings.WorkspacesSort)
 				{
@@ -176,7 +176,7 @@ namespace ImageEditor
 				XButton xbutton = null;
 				foreach (WorkspaceSettings workspaceSettings4 in workspaceSettings3)
 				{
-					num = 2;
+					step = 2;
 					if (workspaceSettings4.Default)
 					{
 						workspaceSettings4.Name = Resources2.Default;
@@ -206,7 +206,7 @@ namespace ImageEditor
 							image = workspaceSettings4.ThumbnailImage;
 						}
 					}
-					num = 3;
+					step = 3;
 					WorkspacesUserControl.Logger.Info("RefreshWorkspaces", 1, new object[]
 					{
 						"Adding",
@@ -214,18 +214,18 @@ namespace ImageEditor
 					});
 					// The tile whose path equals the current workspace starts checked and is later
 					// scrolled into view and focused.
-					bool flag = workspaceSettings4.GetFolderPath() == currentWorkspace;
-					XButton xbutton2 = this.AddToFlowLayout(workspaceSettings4.Name, image, text, workspaceSettings4, flag, new EventHandler(this.BtnWorkspace_Click), true, workspaceSettings4.GetSharingAccountGuid());
+					bool isCurrent = workspaceSettings4.GetFolderPath() == currentWorkspace;
+					XButton xbutton2 = this.AddToFlowLayout(workspaceSettings4.Name, image, text, workspaceSettings4, isCurrent, new EventHandler(this.BtnWorkspace_Click), true, workspaceSettings4.GetSharingAccountGuid());
 					if (xbutton2 != null)
 					{
-						num = 4;
+						step = 4;
 						if (!this.isReadOnly && !workspaceSettings4.Default)
 						{
 							// The move-up/down tooltip goes only on movable tiles: not the default
 							// one, and not when read-only.
 							this.toolTip.SetToolTip(xbutton2, Resources2.ControlUpDown);
 						}
-						if (flag)
+						if (isCurrent)
 						{
 							xbutton = xbutton2;
 						}
@@ -233,7 +233,7 @@ namespace ImageEditor
 				}
 				if (!this.isReadOnly)
 				{
-					num = 5;
+					step = 5;
 					// The "New" tile is always added last and carries no settings in Tag, so code
 					// that reads Tag as WorkspaceSettings gets null for it.
 					XButton xbutton3 = this.AddToFlowLayout(Resources2.New, Resources.plus32, "plus", null, false, new EventHandler(this.BtnNewWorkspace_Click), false, null);
@@ -243,13 +243,13 @@ namespace ImageEditor
 						xbutton3.HotColor = Color.Orange;
 					}
 				}
-				num = 6;
+				step = 6;
 				// Scrolling and focusing need the finished layout, so they come after
 				// ResumeLayout.
 				this.ResumeLayout();
 				if (xbutton != null)
 				{
-					num = 7;
+					step = 7;
 					this.ScrollControlIntoView(xbutton);
 					xbutton.Focus();
 				}
@@ -257,7 +257,7 @@ namespace ImageEditor
 			catch (Exception ex2)
 			{
 				WorkspacesUserControl.Logger.Exception("RefreshWorkspaces", ex2);
-				ExceptionReportForm.ShowException(this.WorkspaceForm, ex2, "WorkspacesUserControl.RefreshWorkspaces.step" + num);
+				ExceptionReportForm.ShowException(this.WorkspaceForm, ex2, "WorkspacesUserControl.RefreshWorkspaces.step" + step);
 			}
 		}
 
@@ -463,9 +463,9 @@ namespace ImageEditor
 						// the current workspace does nothing.
 						if (this.WorkspaceForm == null || workspaceSettings.GetFolderPath() != App.Instance.Settings.CurrentWorkspace)
 						{
-							foreach (object obj in this.Controls)
+							foreach (object control in this.Controls)
 							{
-								XButton xbutton2 = (XButton)obj;
+								XButton xbutton2 = (XButton)control;
 								xbutton2.Checked = false;
 							}
 							xbutton.Checked = true;
@@ -512,12 +512,12 @@ namespace ImageEditor
 				IDataObject data = e.Data;
 				if (data != null)
 				{
-					string[] array = (string[])data.GetData(DataFormats.FileDrop);
-					if (array != null && array.Length != 0)
+					string[] paths = (string[])data.GetData(DataFormats.FileDrop);
+					if (paths != null && paths.Length != 0)
 					{
-						if (WorkspacesUserControl.GetDroppedItemKind(array) == WorkspacesUserControl.DroppedItemKind.Folder)
+						if (WorkspacesUserControl.GetDroppedItemKind(paths) == WorkspacesUserControl.DroppedItemKind.Folder)
 						{
-							string[] array2 = array;
+							string[] array2 = paths;
 							for (int i = 0; i < array2.Length; i++)
 							{
 								string folderPath = array2[i];
@@ -546,15 +546,15 @@ namespace ImageEditor
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-				if (array != null && array.Length != 0)
+				string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+				if (paths != null && paths.Length != 0)
 				{
-					if (WorkspacesUserControl.GetDroppedItemKind(array) == WorkspacesUserControl.DroppedItemKind.Folder)
+					if (WorkspacesUserControl.GetDroppedItemKind(paths) == WorkspacesUserControl.DroppedItemKind.Folder)
 					{
 						// Sorting fixes the order in which folders are added; adding stops at the
 						// first one the license check refuses.
-						Array.Sort<string>(array);
-						foreach (string folderPath in array)
+						Array.Sort<string>(paths);
+						foreach (string folderPath in paths)
 						{
 							if (!this.AddWorkspace(folderPath))
 							{
@@ -584,10 +584,10 @@ namespace ImageEditor
 				IDataObject data = e.Data;
 				if (data != null)
 				{
-					string[] array = (string[])data.GetData(DataFormats.FileDrop);
-					if (array != null && array.Length != 0)
+					string[] paths = (string[])data.GetData(DataFormats.FileDrop);
+					if (paths != null && paths.Length != 0)
 					{
-						if (WorkspacesUserControl.GetDroppedItemKind(array) == WorkspacesUserControl.DroppedItemKind.File)
+						if (WorkspacesUserControl.GetDroppedItemKind(paths) == WorkspacesUserControl.DroppedItemKind.File)
 						{
 							WorkspaceSettings tileWorkspace = this.GetTileWorkspace(e);
 							if (tileWorkspace == null)
@@ -599,7 +599,7 @@ namespace ImageEditor
 								string folderPath = tileWorkspace.GetFolderPath();
 								if (Directory.Exists(folderPath))
 								{
-									string[] array2 = array;
+									string[] array2 = paths;
 									for (int i = 0; i < array2.Length; i++)
 									{
 										string path = array2[i];
@@ -639,10 +639,10 @@ namespace ImageEditor
 				IDataObject data = e.Data;
 				if (data != null)
 				{
-					string[] array = (string[])data.GetData(DataFormats.FileDrop);
-					if (array != null && array.Length != 0)
+					string[] paths = (string[])data.GetData(DataFormats.FileDrop);
+					if (paths != null && paths.Length != 0)
 					{
-						WorkspacesUserControl.DroppedItemKind kind = WorkspacesUserControl.GetDroppedItemKind(array);
+						WorkspacesUserControl.DroppedItemKind kind = WorkspacesUserControl.GetDroppedItemKind(paths);
 						if (kind == WorkspacesUserControl.DroppedItemKind.Folder)
 						{
 							// A folder drag over a tile follows the same rules as a drag over the
@@ -661,7 +661,7 @@ namespace ImageEditor
 								string folderPath = tileWorkspace.GetFolderPath();
 								if (Directory.Exists(folderPath))
 								{
-									string[] array2 = array;
+									string[] array2 = paths;
 									for (int i = 0; i < array2.Length; i++)
 									{
 										string path = array2[i];
@@ -708,10 +708,10 @@ namespace ImageEditor
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-				if (array != null && array.Length != 0)
+				string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+				if (paths != null && paths.Length != 0)
 				{
-					WorkspacesUserControl.DroppedItemKind kind = WorkspacesUserControl.GetDroppedItemKind(array);
+					WorkspacesUserControl.DroppedItemKind kind = WorkspacesUserControl.GetDroppedItemKind(paths);
 					if (kind == WorkspacesUserControl.DroppedItemKind.Folder)
 					{
 						this.Workspaces_DragDrop(sender, e);
@@ -728,7 +728,7 @@ namespace ImageEditor
 							return;
 						}
 						string folderPath = tileWorkspace.GetFolderPath();
-						foreach (string path in array)
+						foreach (string path in paths)
 						{
 							// Files keep their names in the target folder; on overwrite prompts No
 							// is the default button.
