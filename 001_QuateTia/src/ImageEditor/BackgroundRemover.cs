@@ -227,40 +227,40 @@ namespace ImageEditor
                 {
                     // One row of 32bpp pixels, with alpha at offset 3 of each 4 bytes. The checked
                     // arithmetic throws on overflow instead of sizing a short buffer.
-                    byte[] array = new byte[checked(bitmap.Width * 4)];
+                    byte[] row = new byte[checked(bitmap.Width * 4)];
                     for (int i = 0; i < bitmap.Height; i++)
                     {
                         cancellationToken.ThrowIfCancellationRequested();
                         // Stride, not Width*4, advances between rows because rows may be padded.
                         IntPtr intPtr = IntPtr.Add(bitmapData.Scan0, i * bitmapData.Stride);
-                        Marshal.Copy(intPtr, array, 0, array.Length);
+                        Marshal.Copy(intPtr, row, 0, row.Length);
                         // Maps the row centre into mask space (half-pixel centres) and clamps it
                         // to the mask. With a 4-row mask on an 8-row image, row 0 gives
                         // 0.5*4/8-0.5 = -0.25, clamped to 0, and row 3 gives 3.5*4/8-0.5 = 1.25.
-                        double num = Math.Max(0.0, Math.Min(maskHeight - 1, ((i + 0.5) * maskHeight / bitmap.Height) - 0.5));
-                        int num2 = (int)num;
+                        double maskY = Math.Max(0.0, Math.Min(maskHeight - 1, ((i + 0.5) * maskHeight / bitmap.Height) - 0.5));
+                        int y0 = (int)maskY;
                         // The lower neighbour is clamped so the last mask row reuses itself rather
                         // than reading past the mask.
-                        int num3 = Math.Min(num2 + 1, maskHeight - 1);
+                        int y1 = Math.Min(y0 + 1, maskHeight - 1);
                         for (int j = 0; j < bitmap.Width; j++)
                         {
-                            double num4 = Math.Max(0.0, Math.Min(maskWidth - 1, ((j + 0.5) * maskWidth / bitmap.Width) - 0.5));
-                            int num5 = (int)num4;
-                            int num6 = Math.Min(num5 + 1, maskWidth - 1);
+                            double maskX = Math.Max(0.0, Math.Min(maskWidth - 1, ((j + 0.5) * maskWidth / bitmap.Width) - 0.5));
+                            int x0 = (int)maskX;
+                            int x1 = Math.Min(x0 + 1, maskWidth - 1);
                             // Bilinear blend along x on the upper mask row, weighted by the
-                            // fractional part of num4.
-                            double num7 = mask[num2 * maskWidth + num5] * (1.0 - (num4 - num5)) + mask[num2 * maskWidth + num6] * (num4 - num5);
-                            double num8 = mask[num3 * maskWidth + num5] * (1.0 - (num4 - num5)) + mask[num3 * maskWidth + num6] * (num4 - num5);
+                            // fractional part of maskX.
+                            double topValue = mask[y0 * maskWidth + x0] * (1.0 - (maskX - x0)) + mask[y0 * maskWidth + x1] * (maskX - x0);
+                            double bottomValue = mask[y1 * maskWidth + x0] * (1.0 - (maskX - x0)) + mask[y1 * maskWidth + x1] * (maskX - x0);
                             // Blends the two rows by the fractional y offset, giving a mask value
                             // in 0..255.
-                            double num9 = num7 * (1.0 - (num - num2)) + num8 * (num - num2);
+                            double alpha = topValue * (1.0 - (maskY - y0)) + bottomValue * (maskY - y0);
                             // Scales the existing alpha by the mask value, so pixels that were
                             // already transparent stay transparent. Alpha 200 with mask 128 gives
                             // round(200*128/255) = 100.
-                            array[j * 4 + 3] = (byte)Math.Round(array[j * 4 + 3] * num9 / 255.0);
+                            row[j * 4 + 3] = (byte)Math.Round(row[j * 4 + 3] * alpha / 255.0);
                         }
 
-                        Marshal.Copy(array, 0, intPtr, array.Length);
+                        Marshal.Copy(row, 0, intPtr, row.Length);
                     }
                 }
                 finally

@@ -429,30 +429,30 @@ namespace ImageEditor
             {
                 // A value of -1 means no stop has been seen yet, so the live clock is used
                 // instead.
-                long num = Interlocked.Read(ref this.stopTicks);
-                if (num < 0L)
+                long ticks = Interlocked.Read(ref this.stopTicks);
+                if (ticks < 0L)
                 {
                     return this.clock.Elapsed;
                 }
-                return TimeSpan.FromTicks(num);
+                return TimeSpan.FromTicks(ticks);
             }
         }
 
         private byte[] FlipRows(byte[] topDown)
         {
-            int num = checked(this.stride * this.height);
-            if (topDown == null || topDown.Length != num)
+            int length = checked(this.stride * this.height);
+            if (topDown == null || topDown.Length != length)
             {
                 throw new ArgumentException("The video frame must contain width * height * 4 BGRA bytes.", "topDown");
             }
-            byte[] array = new byte[num];
+            byte[] flipped = new byte[length];
             for (int i = 0; i < this.height; i++)
             {
                 // Row i goes to row height-1-i, turning a top-down image into the bottom-up layout
                 // used for uncompressed ARGB32 here.
-                System.Buffer.BlockCopy(topDown, i * this.stride, array, (this.height - i - 1) * this.stride, this.stride);
+                System.Buffer.BlockCopy(topDown, i * this.stride, flipped, (this.height - i - 1) * this.stride, this.stride);
             }
-            return array;
+            return flipped;
         }
 
         private static bool IsHardwareTexture(Texture2D texture)
@@ -481,14 +481,14 @@ namespace ImageEditor
                 byte[] result;
                 try
                 {
-                    byte[] array = new byte[checked(this.stride * this.height)];
+                    byte[] pixels = new byte[checked(this.stride * this.height)];
                     for (int i = 0; i < this.height; i++)
                     {
                         // Source rows are read with the bitmap's own stride, which may include
                         // padding, and written tightly packed at this.stride, flipped vertically.
-                        System.Runtime.InteropServices.Marshal.Copy(IntPtr.Add(data.Scan0, i * data.Stride), array, (this.height - i - 1) * this.stride, this.stride);
+                        System.Runtime.InteropServices.Marshal.Copy(IntPtr.Add(data.Scan0, i * data.Stride), pixels, (this.height - i - 1) * this.stride, this.stride);
                     }
-                    result = array;
+                    result = pixels;
                 }
                 finally
                 {

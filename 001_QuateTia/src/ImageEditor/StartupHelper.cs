@@ -78,7 +78,7 @@ namespace ImageEditor
 			try
 			{
 				FirstTimeSettings firstTimeSettings = App.Instance.Settings.FirstTimeSettings;
-				bool flag = false;
+				bool warned = false;
 				// Names are lowercased once, so the lowercase substring checks below match
 				// regardless of how the process name is cased.
 				foreach (string text in (from p in Process.GetProcesses()
@@ -98,7 +98,7 @@ namespace ImageEditor
 						// Setting the flag stops the same warning from being shown again for a
 						// later matching process in this loop, and on later runs once saved.
 						firstTimeSettings.NoAvgDetection = true;
-						flag = true;
+						warned = true;
 					}
 					if (!firstTimeSettings.NoLogiPlusDetection && text.Contains("logioptionsplus_agent"))
 					{
@@ -108,11 +108,11 @@ namespace ImageEditor
 							logiOptionsWarningDialog.ShowDialog();
 						}
 						firstTimeSettings.NoLogiPlusDetection = true;
-						flag = true;
+						warned = true;
 					}
 					// This call is made for every process, but it returns true at most once
 					// because it sets NoEvoluentDetection.
-					flag |= StartupHelper.WarnForEvoluentMouseManager(firstTimeSettings, text, delegate(string message)
+					warned |= StartupHelper.WarnForEvoluentMouseManager(firstTimeSettings, text, delegate(string message)
 					{
 						XMessageBox.Show(null, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					});
@@ -121,7 +121,7 @@ namespace ImageEditor
 						StartupHelper.Logger.StartMethod("WarnForOtherSoftware", new object[] { "processName", text });
 						XMessageBox.Show(null, string.Format(Resources2.OHasBeenDetectedWeRecommendAdding1ToTheWhiteListOfYourAntivirus, "Avast", AppInfo.Title), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						firstTimeSettings.NoAvastDetection = true;
-						flag = true;
+						warned = true;
 					}
 					if (!firstTimeSettings.NoOtherScreenshotsToolsDetection)
 					{
@@ -134,7 +134,7 @@ namespace ImageEditor
 								StartupHelper.Logger.StartMethod("WarnForOtherSoftware", new object[] { "processName", text });
 								XMessageBox.Show(null, string.Format(Resources2.SnagitInterferWith1ItIsRecommendedToCloseItBeforeContinue, AppInfo.Title), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 								firstTimeSettings.NoOtherScreenshotsToolsDetection = true;
-								flag = true;
+								warned = true;
 							}
 						}
 						else
@@ -142,14 +142,14 @@ namespace ImageEditor
 							StartupHelper.Logger.StartMethod("WarnForOtherSoftware", new object[] { "processName", text });
 							XMessageBox.Show(null, string.Format(Resources2.OInterferWith1ItIsRecommendedToCloseItBeforeContinue, text, AppInfo.Title), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							firstTimeSettings.NoOtherScreenshotsToolsDetection = true;
-							flag = true;
+							warned = true;
 						}
 					}
 				}
-				flag |= StartupHelper.WarnForPrintScreenKeyForSnipping(firstTimeSettings);
+				warned |= StartupHelper.WarnForPrintScreenKeyForSnipping(firstTimeSettings);
 				// Settings are written only when a warning changed a flag. An exception earlier in
 				// the method skips the save, so the warnings can appear again next time.
-				if (flag)
+				if (warned)
 				{
 					CustomSettings.Save(App.Instance.Settings, true);
 				}
@@ -184,24 +184,24 @@ namespace ImageEditor
 
 		internal static bool WarnForEvoluentMouseManager(FirstTimeSettings settings, string processName, Action<string> show)
 		{
-			bool? flag;
+			bool? noFirstTimeMessages;
 			if (App.Instance == null)
 			{
-				flag = null;
+				noFirstTimeMessages = null;
 			}
 			else
 			{
 				Policies policies = App.Instance.Policies;
 				if (policies == null)
 				{
-					flag = null;
+					noFirstTimeMessages = null;
 				}
 				else
 				{
-					flag = new bool?(policies.NoFirstTimeMessages);
+					noFirstTimeMessages = new bool?(policies.NoFirstTimeMessages);
 				}
 			}
-			bool? flag2 = flag;
+			bool? flag2 = noFirstTimeMessages;
 			// A missing App instance or missing Policies counts as "messages allowed".
 			bool valueOrDefault = flag2.GetValueOrDefault();
 			// The match ignores case, so it works on both raw and lowercased process names.
@@ -228,7 +228,7 @@ namespace ImageEditor
 
 		public static int? GetUptimeSeconds()
 		{
-			int? num;
+			int? seconds;
 			try
 			{
 				int tickCount = Environment.TickCount;
@@ -236,18 +236,18 @@ namespace ImageEditor
 				// gives null. For example, 90500 ms gives 90.
 				if (tickCount > 0)
 				{
-					num = new int?(tickCount / 1000);
+					seconds = new int?(tickCount / 1000);
 				}
 				else
 				{
-					num = null;
+					seconds = null;
 				}
 			}
 			catch
 			{
-				num = null;
+				seconds = null;
 			}
-			return num;
+			return seconds;
 		}
 
 		public static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
@@ -414,26 +414,26 @@ namespace ImageEditor
 					{ "System.Text.Encodings.Web", "10.0.426.12010" },
 					{ "System.ValueTuple", "4.6.26515.06" }
 				};
-				string text2;
+				string expectedVersion;
 				// Names outside this table return null and are left to normal runtime probing.
-				if (!dictionary.TryGetValue(assemblyName, out text2))
+				if (!dictionary.TryGetValue(assemblyName, out expectedVersion))
 				{
 					return null;
 				}
-				bool flag = false;
+				bool found = false;
 				Installer installer = new Installer(null);
-				string text3 = installer.ExistingReferencesFolder;
+				string referencesFolder = installer.ExistingReferencesFolder;
 				try
 				{
-					if (Directory.Exists(text3))
+					if (Directory.Exists(referencesFolder))
 					{
-						string text4 = Path.Combine(text3, assemblyName + ".dll");
-						if (File.Exists(text4))
+						string candidatePath = Path.Combine(referencesFolder, assemblyName + ".dll");
+						if (File.Exists(candidatePath))
 						{
-							FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(text4);
-							if (versionInfo.FileVersion == text2)
+							FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(candidatePath);
+							if (versionInfo.FileVersion == expectedVersion)
 							{
-								flag = true;
+								found = true;
 							}
 							else
 							{
@@ -447,7 +447,7 @@ namespace ImageEditor
 				}
 				// A missing, mismatched or unreadable file leads to reinstalling the whole bundle.
 				// The errors from the check above are swallowed so this step still runs.
-				if (!flag)
+				if (!found)
 				{
 					Cursor current = Cursor.Current;
 					Cursor.Current = Cursors.WaitCursor;
@@ -456,7 +456,7 @@ namespace ImageEditor
 						installer.InstallReferences(Resources47.References);
 						// After installing, loading switches to ReferencesFolder, which can differ
 						// from the existing folder.
-						text3 = installer.ReferencesFolder;
+						referencesFolder = installer.ReferencesFolder;
 					}
 					finally
 					{
@@ -464,7 +464,7 @@ namespace ImageEditor
 						Cursor.Current = current;
 					}
 				}
-				text = Path.Combine(text3, assemblyName + ".dll");
+				text = Path.Combine(referencesFolder, assemblyName + ".dll");
 				global::System.Reflection.Assembly assembly = global::System.Reflection.Assembly.LoadFrom(text);
 				StartupHelper.Logger.Debug("LoadReferenceAssembly", 1, new object[] { "assemblyFile", text });
 				return assembly;

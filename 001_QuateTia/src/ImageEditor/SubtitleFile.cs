@@ -19,26 +19,26 @@ namespace ImageEditor
         /// </summary>
         internal static List<SubtitleCue> Parse(string text)
         {
-            List<SubtitleCue> list = new List<SubtitleCue>();
+            List<SubtitleCue> cues = new List<SubtitleCue>();
             if (string.IsNullOrWhiteSpace(text))
             {
-                return list;
+                return cues;
             }
 
             // Cues are separated by a blank line that may hold whitespace and use LF or CRLF; the
             // byte order mark is removed after trimming.
-            string[] array = Regex.Split(text.Trim().TrimStart('\ufeff'), "\\r?\\n\\s*\\r?\\n");
-            for (int i = 0; i < array.Length; i++)
+            string[] blocks = Regex.Split(text.Trim().TrimStart('\ufeff'), "\\r?\\n\\s*\\r?\\n");
+            for (int i = 0; i < blocks.Length; i++)
             {
-                string text2 = array[i];
-                if (string.IsNullOrWhiteSpace(text2))
+                string block = blocks[i];
+                if (string.IsNullOrWhiteSpace(block))
                 {
                     continue;
                 }
 
                 // Hours take two or more digits, so a time past 99 hours still matches; anything
                 // after the end time is skipped.
-                Match match = Regex.Match(text2, "^\\s*\\d+\\r?\\n(?<start>\\d{2,}:\\d{2}:\\d{2},\\d{3})\\s+-->\\s+(?<end>\\d{2,}:\\d{2}:\\d{2},\\d{3})[^\\r\\n]*\\r?\\n(?<text>[\\s\\S]+)$");
+                Match match = Regex.Match(block, "^\\s*\\d+\\r?\\n(?<start>\\d{2,}:\\d{2}:\\d{2},\\d{3})\\s+-->\\s+(?<end>\\d{2,}:\\d{2}:\\d{2},\\d{3})[^\\r\\n]*\\r?\\n(?<text>[\\s\\S]+)$");
                 if (!match.Success)
                 {
                     throw new FormatException("Invalid SRT subtitle. Each cue needs a number, a time range and text.");
@@ -55,23 +55,23 @@ namespace ImageEditor
                     throw new FormatException("A subtitle must end after it starts.");
                 }
 
-                list.Add(item);
+                cues.Add(item);
             }
 
-            return list;
+            return cues;
         }
 
         internal static string FormatSrt(IEnumerable<SubtitleCue> cues)
         {
             StringBuilder stringBuilder = new StringBuilder();
-            int num = 0;
+            int cueNumber = 0;
             // Cues are renumbered from 1 in start order, and cues that became empty after shifting
             // are dropped rather than written with a zero length.
             foreach (SubtitleCue item in cues.OrderBy((SubtitleCue cue) => cue.Start))
             {
                 if (!(item.End <= item.Start))
                 {
-                    stringBuilder.AppendLine((++num).ToString(CultureInfo.InvariantCulture));
+                    stringBuilder.AppendLine((++cueNumber).ToString(CultureInfo.InvariantCulture));
                     stringBuilder.AppendLine(FormatTime(item.Start) + " --> " + FormatTime(item.End));
                     stringBuilder.AppendLine((item.Text ?? string.Empty).TrimEnd());
                     stringBuilder.AppendLine();
@@ -108,15 +108,15 @@ namespace ImageEditor
         internal static double ParseTime(string text)
         {
             // A dot is accepted as the millisecond separator as well as a comma.
-            string[] array = text.Trim().Split(':', ',', '.');
-            if (array.Length != 4)
+            string[] parts = text.Trim().Split(':', ',', '.');
+            if (parts.Length != 4)
             {
                 throw new FormatException("Use the HH:MM:SS,mmm time format.");
             }
 
             // Fractions are padded or cut to three digits, so "5" reads as 500 ms and "1234" as
             // 123 ms.
-            return int.Parse(array[0], CultureInfo.InvariantCulture) * 3600.0 + int.Parse(array[1], CultureInfo.InvariantCulture) * 60.0 + int.Parse(array[2], CultureInfo.InvariantCulture) + int.Parse(array[3].PadRight(3, '0').Substring(0, 3), CultureInfo.InvariantCulture) / 1000.0;
+            return int.Parse(parts[0], CultureInfo.InvariantCulture) * 3600.0 + int.Parse(parts[1], CultureInfo.InvariantCulture) * 60.0 + int.Parse(parts[2], CultureInfo.InvariantCulture) + int.Parse(parts[3].PadRight(3, '0').Substring(0, 3), CultureInfo.InvariantCulture) / 1000.0;
         }
 
         internal static string FormatTime(double seconds)
@@ -129,24 +129,24 @@ namespace ImageEditor
         internal static void Convert(string originalVideo, string previousVideo, VideoConverterParameters parameters)
         {
             string text = Path.ChangeExtension(originalVideo, ".srt");
-            string text2 = Path.ChangeExtension(previousVideo, ".srt");
+            string previousSubtitles = Path.ChangeExtension(previousVideo, ".srt");
             // Subtitles beside the original video are preferred over those beside the previous
             // output.
-            string path = ((!File.Exists(text)) ? text2 : text);
+            string path = ((!File.Exists(text)) ? previousSubtitles : text);
             if (!File.Exists(path))
             {
                 return;
             }
 
             VideoClip videoClip = parameters.EditableVideo?.Clip;
-            string text3 = ShiftSubtitles(File.ReadAllText(path), videoClip?.ClipStart ?? 0.0, videoClip?.Duration, parameters.Speed);
+            string shifted = ShiftSubtitles(File.ReadAllText(path), videoClip?.ClipStart ?? 0.0, videoClip?.Duration, parameters.Speed);
             string path2 = Path.ChangeExtension(parameters.OutputFilePath, ".srt");
-            File.WriteAllText(path2, text3, Encoding.UTF8);
+            File.WriteAllText(path2, shifted, Encoding.UTF8);
             // The previous sidecar is removed unless it is the new output or belongs to the
             // original video.
-            if (!string.Equals(text2, path2, StringComparison.OrdinalIgnoreCase) && !string.Equals(text2, text, StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(previousSubtitles, path2, StringComparison.OrdinalIgnoreCase) && !string.Equals(previousSubtitles, text, StringComparison.OrdinalIgnoreCase))
             {
-                File.Delete(text2);
+                File.Delete(previousSubtitles);
             }
         }
     }

@@ -71,13 +71,13 @@ namespace ImageEditor
 				NativeMethods.SendMessage(windowHandle, 277u, 4, 0);
 				NativeMethods.SendMessage(windowHandle, 277u, 6, 0);
 				Thread.Sleep(50);
-				List<Bitmap> list = new List<Bitmap>();
-				List<int> list2 = new List<int>();
+				List<Bitmap> shots = new List<Bitmap>();
+				List<int> offsets = new List<int>();
 				// First guess of the scroll step in pixels. Each later pair of shots replaces it
 				// with the measured offset.
-				int num = 140;
-				int num2 = num;
-				bool flag = false;
+				int step = 140;
+				int lockedStep = step;
+				bool stepLocked = false;
 				text = "5";
 				// Strip along the right edge of the window. Its image is compared between steps to
 				// detect that the scrollbar stopped moving.
@@ -87,23 +87,23 @@ namespace ImageEditor
 				stopwatch.Start();
 				for (int i = 0; i < 100 && stopwatch.ElapsedMilliseconds < 30000L; i++)
 				{
-					bool flag2 = false;
-					// Starting from list2[0] counts the first offset twice. This keeps the
+					bool tooTall = false;
+					// Starting from offsets[0] counts the first offset twice. This keeps the
 					// estimate above the true stitched height.
-					if (list2.Count > 0)
+					if (offsets.Count > 0)
 					{
-						int num3 = list2[0];
-						for (int j = 0; j < list2.Count; j++)
+						int estimatedHeight = offsets[0];
+						for (int j = 0; j < offsets.Count; j++)
 						{
-							num3 += list2[j];
-							if (num3 > 17000)
+							estimatedHeight += offsets[j];
+							if (estimatedHeight > 17000)
 							{
-								flag2 = true;
+								tooTall = true;
 								break;
 							}
 						}
 					}
-					if (flag2)
+					if (tooTall)
 					{
 						break;
 					}
@@ -112,108 +112,108 @@ namespace ImageEditor
 					text = $"7.rectScrollBar={rectangle2}";
 					Bitmap bitmap2 = ScreenCapture2.CaptureBitmap(rectangle2);
 					text = "8";
-					list.Add(bmp);
-					if (!flag && list.Count > 1)
+					shots.Add(bmp);
+					if (!stepLocked && shots.Count > 1)
 					{
 						text = "9";
-						FFTImageHelper.GetOffset(list[list.Count - 2], list[list.Count - 1], out var _, out var offsetY, false);
+						FFTImageHelper.GetOffset(shots[shots.Count - 2], shots[shots.Count - 1], out var _, out var offsetY, false);
 						text = "10";
 						// Two consecutive measurements within 1 pixel of each other lock the step,
 						// and later shots skip the FFT.
-						if (Math.Abs(num - offsetY) < 2 && num > 0)
+						if (Math.Abs(step - offsetY) < 2 && step > 0)
 						{
-							flag = true;
-							num = Math.Max(num, offsetY);
-							num2 = num;
+							stepLocked = true;
+							step = Math.Max(step, offsetY);
+							lockedStep = step;
 						}
 						else
 						{
-							num = offsetY;
+							step = offsetY;
 						}
 					}
-					if (list.Count > 1)
+					if (shots.Count > 1)
 					{
 						text = "11";
-						// One offset per shot after the first, so list2[k] is the step between
-						// list[k] and list[k+1].
-						list2.Add(num);
+						// One offset per shot after the first, so offsets[k] is the step between
+						// shots[k] and shots[k+1].
+						offsets.Add(step);
 					}
 					PrefetchWindow();
 					if (bitmap != null)
 					{
 						text = "12";
-						int num4 = ImageEffects.CompareImagesDiff(bitmap, bitmap2);
+						int difference = ImageEffects.CompareImagesDiff(bitmap, bitmap2);
 						text = "13";
 						// An unchanged scrollbar strip means the last scroll did nothing. The
 						// newest shot duplicates the previous one.
-						if (num4 == 0)
+						if (difference == 0)
 						{
 							// With at most two shots, nothing scrolled, so the first shot alone is
 							// returned.
-							if (list.Count <= 2)
+							if (shots.Count <= 2)
 							{
                                 stopwatch.Stop();
-                                return list[0];
+                                return shots[0];
 							}
-							list.RemoveAt(list.Count - 1);
-							list2.RemoveAt(list2.Count - 1);
+							shots.RemoveAt(shots.Count - 1);
+							offsets.RemoveAt(offsets.Count - 1);
 							text = "14";
 							// The final real step is usually shorter than a full page. It is
 							// re-measured between the two shots that remain.
-							FFTImageHelper.GetOffset(list[list.Count - 2], list[list.Count - 1], out var _, out num2, false);
+							FFTImageHelper.GetOffset(shots[shots.Count - 2], shots[shots.Count - 1], out var _, out lockedStep, false);
 							// A re-measured offset larger than the locked step is treated as
 							// unreliable, and the stored step is kept.
-							if (num2 > num)
+							if (lockedStep > step)
 							{
-								num2 = num;
+								lockedStep = step;
 								break;
 							}
-							list2.RemoveAt(list2.Count - 1);
-							list2.Add(num2);
+							offsets.RemoveAt(offsets.Count - 1);
+							offsets.Add(lockedStep);
 							break;
 						}
 					}
 					bitmap = bitmap2;
 				}
-				if (list.Count == 1)
+				if (shots.Count == 1)
 				{
 					text = "15";
                     stopwatch.Stop();
-                    return list[0];
+                    return shots[0];
 				}
 				text = "16";
-				int num5 = list[0].Height;
-				for (int k = 0; k < list2.Count; k++)
+				int newHeight = shots[0].Height;
+				for (int k = 0; k < offsets.Count; k++)
 				{
-					num5 += list2[k];
+					newHeight += offsets[k];
 				}
 				// The source shots can be large. Collecting before allocating the tall bitmap
 				// lowers the chance of running out of memory.
 				GC.Collect();
 				Thread.Sleep(60);
-				text = $"17 - bitmaps.Count={list.Count} bitmaps[0].Width={list[0].Width} scrollbarWidth={scrollbarWidth} newHeight={num5}";
+				text = $"17 - bitmaps.Count={shots.Count} bitmaps[0].Width={shots[0].Width} scrollbarWidth={scrollbarWidth} newHeight={newHeight}";
 				// The scrollbar column is cut from the output width.
-				Bitmap bitmap3 = new Bitmap(list[0].Width - scrollbarWidth, num5);
-				bitmap3.SetResolution(list[0].HorizontalResolution, list[0].VerticalResolution);
-				int num6 = 0;
+				Bitmap bitmap3 = new Bitmap(shots[0].Width - scrollbarWidth, newHeight);
+				bitmap3.SetResolution(shots[0].HorizontalResolution, shots[0].VerticalResolution);
+				int destTop = 0;
 				text = "18";
 
                 using (var graphics = Graphics.FromImage(bitmap3))
                 {
                     text = "19";
-                    graphics.DrawImageUnscaled(list[0], 0, 0);
-                    num6 = list[0].Height;
-                    list[0].Dispose();
-                    for (int l = 1; l < list.Count; l++)
+                    graphics.DrawImageUnscaled(shots[0], 0, 0);
+                    destTop = shots[0].Height;
+                    shots[0].Dispose();
+                    for (int l = 1; l < shots.Count; l++)
                     {
                         text = "20";
                         // The bottom 5 steps of each shot are drawn with 4 steps overlapping the
                         // content already placed. This hides headers that are not repeated, which
                         // only holds while 5*step ≤ shot height. With step 140 and y=600, the
                         // strip covers 40..740.
-                        graphics.DrawImage(image: list[l], destRect: new Rectangle(0, num6 - 4 * list2[l - 1], bitmap3.Width, list2[l - 1] * 5), srcRect: new Rectangle(0, list[l].Height - list2[l - 1] * 5, bitmap3.Width, list2[l - 1] * 5), srcUnit: GraphicsUnit.Pixel);
-                        num6 += list2[l - 1];
-                        list[l].Dispose();
+                        graphics.DrawImage(image: shots[l], destRect: new Rectangle(0, destTop - 4 * offsets[l - 1], bitmap3.Width, offsets[l - 1] * 5), srcRect: new Rectangle(0, shots[l].Height - offsets[l - 1] * 5, bitmap3.Width, offsets[l - 1] * 5), srcUnit: GraphicsUnit.Pixel);
+                        destTop += offsets[l - 1];
+                        shots[l].Dispose();
                     }
                 }
 				text = "21";

@@ -238,7 +238,7 @@ namespace SettingsForms
 			{
 				return null;
 			}
-			List<Tuple<string, string>> list = new List<Tuple<string, string>>();
+			List<Tuple<string, string>> entries = new List<Tuple<string, string>>();
 			if (string.IsNullOrEmpty(folderId))
 			{
 				// "root" is the Drive alias for the top of My Drive.
@@ -246,20 +246,20 @@ namespace SettingsForms
 			}
 			global::Google.Apis.Drive.v3.FilesResource.ListRequest listRequest = driveService.Files.List();
 			listRequest.Q = string.Format("mimeType = 'application/vnd.google-apps.folder' and '{0}' in parents and not trashed", folderId);
-			int num = 0;
+			int callCount = 0;
 			do
 			{
-				Logger.Info("ScanDirectory", 1, "call", ++num);
+				Logger.Info("ScanDirectory", 1, "call", ++callCount);
 				listRequest.Fields = "nextPageToken,files(id,name)";
 				FileList fileList = listRequest.Execute();
 				foreach (File file in fileList.Files)
 				{
-					list.Add(new Tuple<string, string>(file.Id, file.Name));
+					entries.Add(new Tuple<string, string>(file.Id, file.Name));
 				}
 				listRequest.PageToken = fileList.NextPageToken;
 			}
 			while (listRequest.PageToken != null && listRequest.PageToken.Length > 0);
-			return list;
+			return entries;
 		}
 
 		public Tuple<string, Dictionary<string, string>> GetOriginalsDirectoryDetail(string folderId)
@@ -284,10 +284,10 @@ namespace SettingsForms
 			}
 			File file = fileList.Files[0];
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			int num = 0;
+			int callCount = 0;
 			do
 			{
-				Logger.Info("GetOriginalsDirectoryDetail", 1, "call", ++num);
+				Logger.Info("GetOriginalsDirectoryDetail", 1, "call", ++callCount);
 				// The same request is reused, now listing the non-folder files inside the folder
 				// that was found.
 				listRequest.Q = string.Format("mimeType != 'application/vnd.google-apps.folder' and '{0}' in parents and not trashed", file.Id);
@@ -457,14 +457,14 @@ namespace SettingsForms
 					try
 					{
 						global::Google.Apis.Drive.v3.FilesResource.ListRequest listRequest = files.List();
-						string text2 = folderId;
-						if (string.IsNullOrEmpty(text2))
+						string parentId = folderId;
+						if (string.IsNullOrEmpty(parentId))
 						{
-							text2 = "root";
+							parentId = "root";
 						}
 						// Backslashes are escaped before quotes, so the backslash added for a
 						// quote is not doubled. For example, O'Neil.png becomes O\'Neil.png.
-						listRequest.Q = string.Format("name = '{0}' and '{1}' in parents", fileInfo.Name.Replace("\\", "\\\\").Replace("'", "\\'"), text2);
+						listRequest.Q = string.Format("name = '{0}' and '{1}' in parents", fileInfo.Name.Replace("\\", "\\\\").Replace("'", "\\'"), parentId);
 						FileList fileList = listRequest.Execute();
 						if (fileList != null && fileList.Files != null && fileList.Files.Count > 0)
 						{
@@ -644,14 +644,14 @@ namespace SettingsForms
 		/// </summary>
 		private static long GetTotalSize(string[] filesPaths)
 		{
-			long num = 0L;
+			long totalSize = 0L;
 			string[] array = filesPaths;
 			for (int i = 0; i < array.Length; i++)
 			{
 				FileInfo fileInfo = new FileInfo(array[i]);
-				num += fileInfo.Length;
+				totalSize += fileInfo.Length;
 			}
-			return num;
+			return totalSize;
 		}
 
 		private DriveService GetService()

@@ -185,9 +185,9 @@ namespace SettingsForms
       // null means the upload was cancelled, and the issue is not created.
       if (files == null) return null;
 
-      var str = FormatDescription(description, files);
-      var str2 = FormatLabels(labelsIds);
-      var str3 = FormatAssignee(assigneeId);
+      var descriptionData = FormatDescription(description, files);
+      var labels = FormatLabels(labelsIds);
+      var assignee = FormatAssignee(assigneeId);
       // Backslashes must be doubled before quotes are escaped, or the backslashes added for quotes
       // would be doubled too; a"b\c becomes a\"b\\c.
       var escapedTitle = title?.Replace(@"\", @"\\").Replace("\"", "\\\"");
@@ -195,7 +195,7 @@ namespace SettingsForms
       var query = @"mutation ($title: String!, $descriptionData: JSON, $teamId: String!, $priority: Int!, $assigneeId: String, $labelIds: [String!]) { issueCreate(input: { title: $title, descriptionData: $descriptionData, teamId: $teamId, priority: $priority, assigneeId: $assigneeId, labelIds: $labelIds } ) { success issue { url } }}";
       // Variables are raw JSON text: assigneeId is either the bare literal null or a quoted id,
       // and labelIds gets the comma-joined quoted ids.
-      var variables = @"""title"": """ + escapedTitle + @""", ""descriptionData"": """ + str + @""", ""teamId"": """ + teamId + @""", ""priority"": " + priority + @", ""assigneeId"": " + str3 + @", ""labelIds"": [" + str2 + @"]";
+      var variables = @"""title"": """ + escapedTitle + @""", ""descriptionData"": """ + descriptionData + @""", ""teamId"": """ + teamId + @""", ""priority"": " + priority + @", ""assigneeId"": " + assignee + @", ""labelIds"": [" + labels + @"]";
 
       var issue = this.MakeWebRequest<IssueCreateResponse>(query, variables).aijn.aijo;
       return issue.Url;
@@ -213,15 +213,15 @@ namespace SettingsForms
       // embedded.
       if (string.IsNullOrWhiteSpace(description)) return description;
 
-      var list = new List<ContentBlock> {new TextBlock { Text = description.Trim() }};
+      var blocks = new List<ContentBlock> {new TextBlock { Text = description.Trim() }};
       foreach (var asset in assets)
       {
         // Each pass splits only text blocks; media blocks from earlier assets pass through
         // untouched.
-        list = Replace(list, asset);
+        blocks = Replace(blocks, asset);
       }
 
-      var wrapper = new DocumentContent { Content = list.ToArray() };
+      var wrapper = new DocumentContent { Content = blocks.ToArray() };
       var result = JsonConvert.SerializeObject(wrapper);
       // The serialized document goes in as a JSON string value, not an object, so its backslashes
       // and quotes are escaped to sit inside the variables text.
@@ -259,8 +259,8 @@ namespace SettingsForms
       var index = text.IndexOf(codeFileName);
       while (index != -1)
       {
-        var str = text.Substring(0, index);
-        if (!string.IsNullOrEmpty(str)) contents.Add(new TextBlock { Text = str });
+        var before = text.Substring(0, index);
+        if (!string.IsNullOrEmpty(before)) contents.Add(new TextBlock { Text = before });
         switch (mediaType)
         {
           case MediaType.Image:
@@ -289,7 +289,7 @@ namespace SettingsForms
     {
       logger.StartMethod();
 
-      var str = string.Empty;
+      var joined = string.Empty;
       if (labelsIds != null)
       {
 
@@ -297,13 +297,13 @@ namespace SettingsForms
         for (int i = 0; i < array.Length; i++)
         {
           var labelId = array[i];
-          str += @"""" + labelId + @""",";
+          joined += @"""" + labelId + @""",";
         }
         // Drops the trailing comma: ids a and b give "a","b"; a null or empty array gives an empty
         // string and so an empty list.
-        str = str.TrimEnd(',');
+        joined = joined.TrimEnd(',');
       }
-      return str;
+      return joined;
     }
 
     private static string FormatAssignee(string assigneeId)

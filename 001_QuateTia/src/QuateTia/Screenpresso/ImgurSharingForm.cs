@@ -84,14 +84,14 @@ namespace QuateTia.Screenpresso
 				string[] strArray = new string[this.fFileToUpload.Length];
 				for (int i = 0; i < this.fFileToUpload.Length; i++)
 				{
-					string str = this.fFileToUpload[i];
-					if (FileHelper.GetMediaType(str, true) != MediaType.Image)
+					string filePath = this.fFileToUpload[i];
+					if (FileHelper.GetMediaType(filePath, true) != MediaType.Image)
 					{
-						strArray[i] = str;
+						strArray[i] = filePath;
 					}
 					else
 					{
-						strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(str);
+						strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
 					}
 				}
 				this.sharingUc.UnHook();
@@ -172,41 +172,41 @@ namespace QuateTia.Screenpresso
 						string[] result = (string[])e.Result;
 						if (result != null && result.Length != 0)
 						{
-							int num = 0;
+							int resultCount = 0;
 							StringBuilder stringBuilder = new StringBuilder();
 							string[] strArrays = result;
 							for (int i = 0; i < strArrays.Length; i++)
 							{
-								string str = strArrays[i];
-								if (!str.StartsWith("album:"))
+								string url = strArrays[i];
+								if (!url.StartsWith("album:"))
 								{
-									base.AddResultData(this.fAccount, this.fFileToUpload, QuateTia.Screenpresso.Resources2.ViewUrl, str, true);
-									stringBuilder.AppendLine(str);
+									base.AddResultData(this.fAccount, this.fFileToUpload, QuateTia.Screenpresso.Resources2.ViewUrl, url, true);
+									stringBuilder.AppendLine(url);
 								}
 								else
 								{
-									string str1 = str.Substring("album:".Length);
-									base.AddResultData(this.fAccount, this.fFileToUpload, QuateTia.Screenpresso.Resources2.AlbumUrl, str1, true);
+									string albumUrl = url.Substring("album:".Length);
+									base.AddResultData(this.fAccount, this.fFileToUpload, QuateTia.Screenpresso.Resources2.AlbumUrl, albumUrl, true);
 									// Once an album link is found, the clipboard text is reset to
 									// it, so the clipboard gets the album link alone when one is
 									// returned, and any image links after it are appended.
 									stringBuilder.Clear();
-									stringBuilder.AppendLine(str1);
+									stringBuilder.AppendLine(albumUrl);
 								}
-								num++;
+								resultCount++;
 							}
-							string str2 = stringBuilder.ToString();
+							string clipboardText = stringBuilder.ToString();
 							// Drops the trailing line break added by AppendLine, two characters on
 							// Windows, e.g. "a\r\nb\r\n" becomes "a\r\nb".
-							str2 = str2.Substring(0, str2.Length - 2);
-							XClipboard.SetText(this, str2, false);
+							clipboardText = clipboardText.Substring(0, clipboardText.Length - 2);
+							XClipboard.SetText(this, clipboardText, false);
 						}
 						// Usage is reported even when the result array is null or empty.
 						WebApiClient current = WebApi.Current;
-						string str3 = "Sharing";
-						string str4 = this.fAccount.SharingType.ToString();
-						int num1 = this.fFileToUpload.Length;
-						current.AddFeature(str3, str4, num1.ToString());
+						string category = "Sharing";
+						string sharingType = this.fAccount.SharingType.ToString();
+						int fileCount = this.fFileToUpload.Length;
+						current.AddFeature(category, sharingType, fileCount.ToString());
 						this.fAccount.Album = this.sharingUc.AlbumId;
 						base.FinishUpload();
 					}

@@ -212,10 +212,10 @@ namespace QuateTia.Screenpresso
 		{
 			get
 			{
-				Windows.Devices.Enumeration.DeviceInformation[] array = AudioCapture.GetInputDevices();
+				Windows.Devices.Enumeration.DeviceInformation[] devices = AudioCapture.GetInputDevices();
 				// With no input device the menu holds one entry with ID -1 that opens settings
 				// instead of choosing a device.
-				if (array.Length == 0)
+				if (devices.Length == 0)
 				{
 					return new DeviceMenuInfo[1] {
 						new DeviceMenuInfo {
@@ -227,20 +227,20 @@ namespace QuateTia.Screenpresso
 				}
 				// Holds the id of the device that would be used, or null, in which case no entry
 				// is checked unless IsSameDevice matches null.
-				string text = QuateTia.Screenpresso.AudioCapture.GetInputDeviceToUse(QuateTia.Screenpresso.App.Instance.Settings, array, null)?.Id;
-				DeviceMenuInfo[] array2 = new DeviceMenuInfo[array.Length];
+				string text = QuateTia.Screenpresso.AudioCapture.GetInputDeviceToUse(QuateTia.Screenpresso.App.Instance.Settings, devices, null)?.Id;
+				DeviceMenuInfo[] items = new DeviceMenuInfo[devices.Length];
 				// Here ID is the position in the device array, while the webcam menu uses each
 				// device's own Index.
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < devices.Length; i++)
 				{
-					array2[i] = new DeviceMenuInfo {
+					items[i] = new DeviceMenuInfo {
 						ID = i,
-						DeviceId = array[i].Id,
-						ProductName = array[i].Name,
-						IsChecked = Device2.IsSameDevice(array[i].Id, text)
+						DeviceId = devices[i].Id,
+						ProductName = devices[i].Name,
+						IsChecked = Device2.IsSameDevice(devices[i].Id, text)
 					};
 				}
-				return array2;
+				return items;
 			}
 		}
 
@@ -334,25 +334,25 @@ namespace QuateTia.Screenpresso
 		{
 			get
 			{
-				Device2[] array = ImageEditor.WebcamForm.GetVideoDevices();
-				if (array.Length == 0)
+				Device2[] devices = ImageEditor.WebcamForm.GetVideoDevices();
+				if (devices.Length == 0)
 				{
 					// With no webcam the menu is empty, unlike the audio menu, which then shows a
 					// settings entry.
 					return new DeviceMenuInfo[0];
 				}
 				string webcamId = QuateTia.Screenpresso.App.Instance.Settings.VideoWebcamId;
-				DeviceMenuInfo[] array2 = new DeviceMenuInfo[array.Length];
-				for (int i = 0; i < array.Length; i++)
+				DeviceMenuInfo[] items = new DeviceMenuInfo[devices.Length];
+				for (int i = 0; i < devices.Length; i++)
 				{
-					array2[i] = new DeviceMenuInfo {
-						ID = array[i].Index,
-						DeviceId = array[i].Id,
-						ProductName = array[i].Name,
-						IsChecked = (string.IsNullOrEmpty(webcamId) ? (array[i].Index == webcamDeviceIndex) : Device2.IsSameDevice(array[i].Id, webcamId))
+					items[i] = new DeviceMenuInfo {
+						ID = devices[i].Index,
+						DeviceId = devices[i].Id,
+						ProductName = devices[i].Name,
+						IsChecked = (string.IsNullOrEmpty(webcamId) ? (devices[i].Index == webcamDeviceIndex) : Device2.IsSameDevice(devices[i].Id, webcamId))
 					};
 				}
-				return array2;
+				return items;
 			}
 		}
 
@@ -775,18 +775,18 @@ namespace QuateTia.Screenpresso
 		internal void ClearDeviceError(DeviceKind device)
 		{
 			// Walks backwards so that RemoveAt does not shift the items still to be checked.
-			for (int num = this.DeviceErrors.Count - 1; num >= 0; num--)
+			for (int index = this.DeviceErrors.Count - 1; index >= 0; index--)
 			{
-				if (this.DeviceErrors[num].Device == device)
+				if (this.DeviceErrors[index].Device == device)
 				{
-					this.DeviceErrors.RemoveAt(num);
+					this.DeviceErrors.RemoveAt(index);
 				}
 			}
 		}
 
 		private void BuildPresets()
 		{
-			List<VideoSizePreset> list = new List<VideoSizePreset> {
+			List<VideoSizePreset> newPresets = new List<VideoSizePreset> {
 				new VideoSizePreset("640 x 480   (VGA)", 640.0, 480.0, null, fixedSize: false),
 				new VideoSizePreset("800 x 600   (SVGA)", 800.0, 600.0, null, fixedSize: false),
 				new VideoSizePreset("1024 x 768  (XGA)", 1024.0, 768.0, null, fixedSize: false),
@@ -797,22 +797,22 @@ namespace QuateTia.Screenpresso
 			};
 			// Screen numbers in the labels start at 1, because the counter is increased before
 			// use.
-			int num = 0;
+			int screenNumber = 0;
 			ScreenInfo[] screens = ScreenInfo.AllScreens;
 			for (int i = 0; i < screens.Length; i++)
 			{
 				System.Windows.Rect bounds = screens[i].Bounds;
-				list.Add(new VideoSizePreset(string.Format(QuateTia.Screenpresso.Resources2.Ox1FullScreen2, bounds.Width, bounds.Height, num = num + 1), bounds.Width, bounds.Height, bounds.Location, fixedSize: true));
+				newPresets.Add(new VideoSizePreset(string.Format(QuateTia.Screenpresso.Resources2.Ox1FullScreen2, bounds.Width, bounds.Height, screenNumber = screenNumber + 1), bounds.Width, bounds.Height, bounds.Location, fixedSize: true));
 			}
 			// A whole-desktop entry spanning the union of all screens is added only when there is
 			// more than one screen.
 			if (ScreenInfo.AllScreens.Length > 1)
 			{
 				System.Windows.Rect unionBounds = ScreenInfo.UnionBounds;
-				list.Add(new VideoSizePreset(string.Format(QuateTia.Screenpresso.Resources2.Ox1FullDesktop, unionBounds.Width, unionBounds.Height), unionBounds.Width, unionBounds.Height, unionBounds.Location, fixedSize: true));
+				newPresets.Add(new VideoSizePreset(string.Format(QuateTia.Screenpresso.Resources2.Ox1FullDesktop, unionBounds.Width, unionBounds.Height), unionBounds.Width, unionBounds.Height, unionBounds.Location, fixedSize: true));
 			}
 			// Assigned to the field, so no change is raised; this runs only during construction.
-			this.presets = list.ToArray();
+			this.presets = newPresets.ToArray();
 		}
 
 		private void SelectPresetForRect()
@@ -831,20 +831,20 @@ namespace QuateTia.Screenpresso
 			// When no preset has exactly the rect's size, a single trailing custom entry is kept
 			// at the end of the list: the first miss appends a slot, later misses overwrite that
 			// same slot, so the list never grows by more than one custom entry.
-			List<VideoSizePreset> list = new List<VideoSizePreset>(this.presets);
+			List<VideoSizePreset> newPresets = new List<VideoSizePreset>(this.presets);
 			if (!this.customPresetAdded)
 			{
-				list.Add(null);
+				newPresets.Add(null);
 				this.customPresetAdded = true;
 			}
 			// The custom preset carries the rect's location and is fixed size, like the screen
 			// entries; for example a 700 x 500 rect produces the label "700 x 500".
-			list[list.Count - 1] = new VideoSizePreset($"{matcher.rect.Width} x {matcher.rect.Height}", matcher.rect.Width, matcher.rect.Height, matcher.rect.Location, fixedSize: true);
+			newPresets[newPresets.Count - 1] = new VideoSizePreset($"{matcher.rect.Width} x {matcher.rect.Height}", matcher.rect.Width, matcher.rect.Height, matcher.rect.Location, fixedSize: true);
 			// Presets is set through the property so the bound list is told to refresh before the
 			// new entry is selected; selecting first would point at an item the view does not yet
 			// hold.
-			this.Presets = list.ToArray();
-			this.SelectedPreset = list[list.Count - 1];
+			this.Presets = newPresets.ToArray();
+			this.SelectedPreset = newPresets[newPresets.Count - 1];
 		}
 
 		private void OnPropertyChanged([CallerMemberName] string propertyName = null)
