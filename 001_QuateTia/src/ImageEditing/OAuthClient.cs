@@ -179,8 +179,8 @@ namespace ImageEditing
 					StringBuilder stringBuilder = new StringBuilder();
 					for (int i = 0; i < nameValueCollection2.AllKeys.Length; i++)
 					{
-						string text2 = nameValueCollection2.AllKeys[i];
-						stringBuilder.AppendFormat("{0}={1}", System.Uri.EscapeDataString(text2), OAuthClient.EscapeRfc3986(nameValueCollection2[text2]));
+						string key = nameValueCollection2.AllKeys[i];
+						stringBuilder.AppendFormat("{0}={1}", System.Uri.EscapeDataString(key), OAuthClient.EscapeRfc3986(nameValueCollection2[key]));
 						if (i < nameValueCollection2.Count - 1)
 						{
 							stringBuilder.Append("&");
@@ -244,9 +244,9 @@ namespace ImageEditing
 			{
 				requestParameters = new NameValueCollection();
 			}
-			long num = OAuthClient.GetTimestamp();
-			string text = num.ToString();
-			string text2 = OAuthClient.GenerateNonce();
+			long timestamp = OAuthClient.GetTimestamp();
+			string text = timestamp.ToString();
+			string nonce = OAuthClient.GenerateNonce();
 			NameValueCollection nameValueCollection = new NameValueCollection
 			{
 				{
@@ -255,7 +255,7 @@ namespace ImageEditing
 				},
 				{
 					"oauth_nonce",
-					text2
+					nonce
 				},
 				{
 					"oauth_version",
@@ -281,8 +281,8 @@ namespace ImageEditing
 			string[] allKeys = nameValueCollection.AllKeys;
 			for (int i = 0; i < allKeys.Length; i++)
 			{
-				string text3 = allKeys[i];
-				requestParameters.Add(text3, nameValueCollection[text3]);
+				string key = allKeys[i];
+				requestParameters.Add(key, nameValueCollection[key]);
 			}
 			url = OAuthClient.NormalizeUrl(url);
 			string requestParameters2 = OAuthClient.NormalizeParameters(requestParameters);
@@ -308,8 +308,8 @@ namespace ImageEditing
 			for (int i = 0; i < oauthParameters.Count; i++)
 			{
 				string key = oauthParameters.GetKey(i);
-				string str = key + "=\"" + oauthParameters[key] + "\"";
-				stringBuilder.Append(str);
+				string headerPart = key + "=\"" + oauthParameters[key] + "\"";
+				stringBuilder.Append(headerPart);
 				if (i < oauthParameters.Count - 1)
 				{
 					stringBuilder.Append(",");
@@ -381,7 +381,7 @@ namespace ImageEditing
 		private static string NormalizeParameters(NameValueCollection parameters)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			List<OAuthClient.NameValuePair> list = new List<OAuthClient.NameValuePair>();
+			List<OAuthClient.NameValuePair> pairs = new List<OAuthClient.NameValuePair>();
 			string[] allKeys = parameters.AllKeys;
 			for (int i = 0; i < allKeys.Length; i++)
 			{
@@ -392,13 +392,13 @@ namespace ImageEditing
 					Name = text,
 					Value = value
 				};
-				if (list.Contains(item))
+				if (pairs.Contains(item))
 				{
 					throw new ArgumentException("Cannot add duplicate parameters");
 				}
-				list.Add(item);
+				pairs.Add(item);
 			}
-			list.Sort(delegate (OAuthClient.NameValuePair left, OAuthClient.NameValuePair right)
+			pairs.Sort(delegate (OAuthClient.NameValuePair left, OAuthClient.NameValuePair right)
 			{
 				if (!left.Name.Equals(right.Name))
 				{
@@ -406,10 +406,10 @@ namespace ImageEditing
 				}
 				return string.CompareOrdinal(left.Value, right.Value);
 			});
-			foreach (OAuthClient.NameValuePair pair in list)
+			foreach (OAuthClient.NameValuePair pair in pairs)
 			{
 				stringBuilder.Append(pair.Name + "=" + pair.Value);
-				if (list.IndexOf(pair) < list.Count - 1)
+				if (pairs.IndexOf(pair) < pairs.Count - 1)
 				{
 					stringBuilder.Append("&");
 				}

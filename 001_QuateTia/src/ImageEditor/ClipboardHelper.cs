@@ -79,13 +79,13 @@ namespace ImageEditor
         {
           if (dataObject.GetData(DataFormats.Dib, false) is MemoryStream memoryStream && memoryStream.Length > 0L)
           {
-            byte[] array = memoryStream.ToArray();
-            if (ClipboardHelper.IsDibWithinBuffer(array))
+            byte[] dib = memoryStream.ToArray();
+            if (ClipboardHelper.IsDibWithinBuffer(dib))
             {
-              GCHandle gcHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
+              GCHandle gcHandle = GCHandle.Alloc(dib, GCHandleType.Pinned);
               try
               {
-                Bitmap imageFromDib = ClipboardHelper.CreateBitmapFromDib(Marshal.UnsafeAddrOfPinnedArrayElement(array, 0), PixelFormat.Format32bppArgb);
+                Bitmap imageFromDib = ClipboardHelper.CreateBitmapFromDib(Marshal.UnsafeAddrOfPinnedArrayElement(dib, 0), PixelFormat.Format32bppArgb);
                 if (imageFromDib != null)
                   return imageFromDib;
               }
@@ -122,8 +122,8 @@ namespace ImageEditor
       IntPtr scan0 = new IntPtr((long) buffer + structure.Header.Size + structure.Header.Compression * 4);
       if (structure.Header.Height > 0)
       {
-        int num = x * (structure.Header.Height - 1);
-        scan0 = new IntPtr((long) scan0 + num);
+        int lastRowOffset = x * (structure.Header.Height - 1);
+        scan0 = new IntPtr((long) scan0 + lastRowOffset);
         x = -x;
       }
       using (Bitmap bitmap = new Bitmap(structure.Header.Width, structure.Header.Height, x, pixelFormat, scan0))
@@ -188,7 +188,7 @@ namespace ImageEditor
       }
       else
       {
-        MediaFile[] array = filesPaths.Select<string, MediaFile>(filePath => new MediaFile(filePath)).ToArray<MediaFile>();
+        MediaFile[] mediaFiles = filesPaths.Select<string, MediaFile>(filePath => new MediaFile(filePath)).ToArray<MediaFile>();
         ClipboardHelper.Log.Info(nameof (CopyMediaToClipboard), 2, new object[2]
         {
           nameof (clipboardContent),
@@ -198,8 +198,8 @@ namespace ImageEditor
         {
           step = "2";
           DataObject dataObject1 = new DataObject();
-          bool flag1 = ClipboardHelper.ShallCopyAsImage(array, forceClipboardContent);
-          if (filesPaths.Length > 1 || !flag1 || clipboardContent == ClipboardDataType.ImageAndFilePath)
+          bool copyAsImage = ClipboardHelper.ShallCopyAsImage(mediaFiles, forceClipboardContent);
+          if (filesPaths.Length > 1 || !copyAsImage || clipboardContent == ClipboardDataType.ImageAndFilePath)
           {
             step = "3";
             dataObject1.SetData(DataFormats.FileDrop, true, filesPaths);
@@ -207,20 +207,20 @@ namespace ImageEditor
             string data = string.Empty;
             for (int index = 0; index < filesPaths.Length; ++index)
               data = data + filesPaths[index] + Environment.NewLine;
-            string str = data.Trim('\n').Trim('\r');
+            string trimmedData = data.Trim('\n').Trim('\r');
             step = "5";
-            if (!string.IsNullOrEmpty(str))
-              dataObject1.SetData(DataFormats.UnicodeText, false, str);
+            if (!string.IsNullOrEmpty(trimmedData))
+              dataObject1.SetData(DataFormats.UnicodeText, false, trimmedData);
           }
           Bitmap bitmap = null;
-          if (array.Length == 1)
+          if (mediaFiles.Length == 1)
           {
-            MediaFile mediaFile = array[0];
+            MediaFile mediaFile = mediaFiles[0];
             if (mediaFile.FileType == MediaType.Image && (clipboardContent == ClipboardDataType.ImageAndFilePath || clipboardContent == ClipboardDataType.Image))
             {
-              string str = EditableImage.GetPressoFilePath(mediaFile.FilePath, false);
-              if (!string.IsNullOrEmpty(str) && File.Exists(str))
-                dataObject1.SetData("custom1", str);
+              string pressoFilePath = EditableImage.GetPressoFilePath(mediaFile.FilePath, false);
+              if (!string.IsNullOrEmpty(pressoFilePath) && File.Exists(pressoFilePath))
+                dataObject1.SetData("custom1", pressoFilePath);
               step = "6";
               bitmap = ImageHelper.LoadImage(mediaFile.FilePath, true);
               if (bitmap != null)

@@ -349,10 +349,10 @@ namespace ImageEditor
 			{
 				if (e.Data.GetDataPresent(DataFormats.FileDrop))
 				{
-					string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
+					string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
 					// Only the first dropped path is checked to set the cursor effect. The drop
 					// handler filters every path.
-					if (array.Length != 0 && MediaHelper.GetMediaType(array[0], true) == MediaType.Image)
+					if (paths.Length != 0 && MediaHelper.GetMediaType(paths[0], true) == MediaType.Image)
 					{
 						e.Effect = DragDropEffects.Copy;
 						return;
@@ -370,11 +370,11 @@ namespace ImageEditor
 		{
 			try
 			{
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-				if (array != null && array.Length >= 1)
+				string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+				if (paths != null && paths.Length >= 1)
 				{
-					array = this.FilterImageFiles(array);
-					foreach (string filePath in array)
+					paths = this.FilterImageFiles(paths);
+					foreach (string filePath in paths)
 					{
 						this.files.Add(this.CreateFileItem(filePath));
 					}
@@ -597,15 +597,15 @@ namespace ImageEditor
 			{
 				return files;
 			}
-			List<string> list = new List<string>(files.Length);
+			List<string> imageFiles = new List<string>(files.Length);
 			foreach (string text in files)
 			{
 				if (MediaHelper.GetMediaType(text, true) == MediaType.Image && File.Exists(text))
 				{
-					list.Add(text);
+					imageFiles.Add(text);
 				}
 			}
-			return list.ToArray();
+			return imageFiles.ToArray();
 		}
 
 		/// <summary>

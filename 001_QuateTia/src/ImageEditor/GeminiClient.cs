@@ -55,10 +55,10 @@ sealed class GeminiClient : IDisposable
             string value = (string)model["name"];
             // Names come back as "models/<id>"; only the text after the first slash is kept, so
             // "models/gemini-pro" lists as "gemini-pro".
-            int num = value.IndexOf('/');
+            int slashIndex = value.IndexOf('/');
             return new GeminiModel
             {
-                Name = ((num > 0) ? value.Substring(num + 1) : value),
+                Name = ((slashIndex > 0) ? value.Substring(slashIndex + 1) : value),
                 Description = (string)model["description"]
             };
         }).ToArray();
@@ -83,12 +83,12 @@ sealed class GeminiClient : IDisposable
         foreach (string text in imagesPaths ?? Array.Empty<string>())
         {
             cancellationToken.ThrowIfCancellationRequested();
-            string text2 = Path.GetExtension(text).ToLowerInvariant();
+            string extension = Path.GetExtension(text).ToLowerInvariant();
             // Only .jpg, .jpeg, .webp and .png map to a MIME type, compared after lower-casing, so
             // "PHOTO.JPG" is accepted; any other extension aborts the whole request before
             // anything is sent.
-            string text3 = ((text2 == ".jpg" || text2 == ".jpeg") ? "image/jpeg" : ((text2 == ".webp") ? "image/webp" : ((!(text2 == ".png")) ? null : "image/png")));
-            if (text3 == null)
+            string mimeType = ((extension == ".jpg" || extension == ".jpeg") ? "image/jpeg" : ((extension == ".webp") ? "image/webp" : ((!(extension == ".png")) ? null : "image/png")));
+            if (mimeType == null)
             {
                 throw new NotSupportedException("Gemini input must be PNG, JPEG or WebP.");
             }
@@ -96,7 +96,7 @@ sealed class GeminiClient : IDisposable
             {
                 ["inlineData"] = new JObject
                 {
-                    ["mimeType"] = text3,
+                    ["mimeType"] = mimeType,
                     ["data"] = Convert.ToBase64String(File.ReadAllBytes(text))
                 }
             });
@@ -120,8 +120,8 @@ sealed class GeminiClient : IDisposable
         };
         // The model name is escaped as one path segment; a leading "models/" was stripped above so
         // the prefix here is not doubled.
-        JObject obj = await SendRequestAsync(HttpMethod.Post, "models/" + Uri.EscapeDataString(modelName) + ":generateContent", payload, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-        JToken jToken = obj["candidates"]?.FirstOrDefault();
+        JObject response = await SendRequestAsync(HttpMethod.Post, "models/" + Uri.EscapeDataString(modelName) + ":generateContent", payload, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+        JToken jToken = response["candidates"]?.FirstOrDefault();
         if (jToken == null)
         {
             throw new ApplicationException("No response candidates");
@@ -140,8 +140,8 @@ sealed class GeminiClient : IDisposable
         }
         // Both the camelCase and snake_case spellings of the inline data field are accepted.
         JToken jToken4 = jToken3["inlineData"] ?? jToken3["inline_data"];
-        JToken obj2 = ((jToken4 != null) ? jToken4["data"] : null);
-        using MemoryStream stream = new MemoryStream(Convert.FromBase64String((string)obj2));
+        JToken imageData = ((jToken4 != null) ? jToken4["data"] : null);
+        using MemoryStream stream = new MemoryStream(Convert.FromBase64String((string)imageData));
         using Image image = Image.FromStream(stream);
         // The Bitmap is copied out because an image from Image.FromStream needs its stream kept
         // open, and both are disposed when this method returns.

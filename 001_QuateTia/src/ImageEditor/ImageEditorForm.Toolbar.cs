@@ -165,18 +165,18 @@ namespace ImageEditor
                         // ratio. Example: 10×5 in with a 8 in limit becomes 8×4 in.
                         if ((double)val1_1 > (double)val2_1)
                         {
-                            float num1 = val1_2 / val1_1;
+                            float ratio = val1_2 / val1_1;
                             val1_1 = val2_1;
-                            val1_2 = num1 * val1_1;
+                            val1_2 = ratio * val1_1;
                             aiCheck = true;
                         }
                         // The height is checked after the width clamp, so both limits hold at the
                         // end. It also runs when the width did not need clamping.
                         if ((double)val1_2 > (double)val2_2)
                         {
-                            float num1 = val1_1 / val1_2;
+                            float ratio = val1_1 / val1_2;
                             val1_2 = val2_2;
-                            val1_1 = num1 * val1_2;
+                            val1_1 = ratio * val1_2;
                             aiCheck = true;
                         }
                         // DPI is set only if a clamp happened. Example: 1600 px over 8 in gives

@@ -166,15 +166,15 @@ namespace ImageEditor
 			}
 			else
 			{
-				bool flag2 = psel.Count > 0;
-				if (flag2)
+				bool hasSelection = psel.Count > 0;
+				if (hasSelection)
 				{
 					psel.RemoveAt(indexDrawable);
 				}
 			}
 			// When no extra presets remain, the popup has nothing left to list and is closed.
-			bool flag3 = psel.Count == 0;
-			if (flag3)
+			bool noSelection = psel.Count == 0;
+			if (noSelection)
 			{
 				sender2.FindForm().Close();
 			}
@@ -282,8 +282,8 @@ namespace ImageEditor
 				// With blur on, filling is kept at 50 or above. Setting Value here raises
 				// ValueChanged again, and that second call stores the clamped value and updates
 				// the label.
-				bool flag = this.chkBlur.Checked && this.tbFilling.Value < 50;
-				if (flag)
+				bool blurWithLowFilling = this.chkBlur.Checked && this.tbFilling.Value < 50;
+				if (blurWithLowFilling)
 				{
 					this.tbFilling.Value = 50;
 				}
@@ -315,8 +315,8 @@ namespace ImageEditor
 					polygonSettings.BlurFilling = 0.6f;
 					// Turning blur on pushes filling into the range the blur path accepts; the
 					// assignment goes through TbFilling_ValueChanged, which stores it.
-					bool flag = this.tbFilling.Value < 50;
-					if (flag)
+					bool lowFilling = this.tbFilling.Value < 50;
+					if (lowFilling)
 					{
 						this.tbFilling.Value = 50;
 					}

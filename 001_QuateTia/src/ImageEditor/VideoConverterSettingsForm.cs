@@ -74,19 +74,19 @@ namespace ImageEditor
                 btnCancel.Text = Resources2.Cancel;
                 Text = Resources2.VideoFormat;
                 text = "3";
-                string text2 = string.Empty;
+                string durationText = string.Empty;
                 // Returns the width, height and duration (in milliseconds) of the source clip. The
                 // duration is only shown when it is positive.
-                VideoConverter.ExtractSizeAndCodec(videoFilepath, out string text3, out int num, out int num2, out int num3, true);
-                if (num3 > 0)
+                VideoConverter.ExtractSizeAndCodec(videoFilepath, out string codec, out int width, out int height, out int durationMs, true);
+                if (durationMs > 0)
                 {
                     text = "4";
                     // The duration is in milliseconds. Hours excludes whole days, so clips of 24
                     // hours or longer show a wrapped hour count.
-                    TimeSpan timeSpan = new TimeSpan(0, 0, 0, 0, num3);
+                    TimeSpan timeSpan = new TimeSpan(0, 0, 0, 0, durationMs);
                     // Hours, then zero-padded minutes and seconds, then tenths of a second. For
                     // example, 83456 ms becomes "0:01:23.5" because 456 / 100 = 4.56 rounds to 5.
-                    text2 = string.Format("{0}:{1:00}:{2:00}.{3:0}", new object[]
+                    durationText = string.Format("{0}:{1:00}:{2:00}.{3:0}", new object[]
                     {
                         timeSpan.Hours,
                         timeSpan.Minutes,
@@ -97,7 +97,7 @@ namespace ImageEditor
                 text = "5";
                 // Title line: file name without extension, the duration (empty if unknown), and
                 // the file size in parentheses.
-                Text2 = Path.GetFileNameWithoutExtension(this.videoFilepath) + " " + text2 + " (" + FileUtilities.GetTotalSizeText(new string[]
+                Text2 = Path.GetFileNameWithoutExtension(this.videoFilepath) + " " + durationText + " (" + FileUtilities.GetTotalSizeText(new string[]
                 {
                     videoFilepath
                 }) + ")";
@@ -105,12 +105,12 @@ namespace ImageEditor
                 // The item order must match VideoResizePreset, because ResizePreset casts
                 // SelectedIndex directly. Index 0 is the source size, which corresponds to
                 // SameAsOrignal.
-                this.cbDim.Items.Add(string.Format("{0} x {1} : " + Resources2.CurrentSize, num, num2));
+                this.cbDim.Items.Add(string.Format("{0} x {1} : " + Resources2.CurrentSize, width, height));
                 // Scaled sizes use Math.Round, which rounds halves to even. For example, 1366 *
                 // 0.75 = 1024.5 becomes 1024, and 768 * 0.75 gives 576.
-                this.cbDim.Items.Add(string.Format("{0} x {1} : 75%", (int)Math.Round(num * 0.75), (int)Math.Round(num2 * 0.75)));
-                this.cbDim.Items.Add(string.Format("{0} x {1} : 50%", (int)Math.Round(num * 0.5), (int)Math.Round(num2 * 0.5)));
-                this.cbDim.Items.Add(string.Format("{0} x {1} : 25%", (int)Math.Round(num * 0.25), (int)Math.Round(num2 * 0.25)));
+                this.cbDim.Items.Add(string.Format("{0} x {1} : 75%", (int)Math.Round(width * 0.75), (int)Math.Round(height * 0.75)));
+                this.cbDim.Items.Add(string.Format("{0} x {1} : 50%", (int)Math.Round(width * 0.5), (int)Math.Round(height * 0.5)));
+                this.cbDim.Items.Add(string.Format("{0} x {1} : 25%", (int)Math.Round(width * 0.25), (int)Math.Round(height * 0.25)));
                 this.cbDim.Items.Add("640 x 480 : VGA");
                 this.cbDim.Items.Add("800 x 600 : SVGA");
                 this.cbDim.Items.Add("1024 x 768 : XGA");

@@ -136,8 +136,8 @@ namespace ImageEditor
             VideoWorkflow2 videoWorkflow = current.VideoWorkflow;
             // The recording must be paused while the confirmation box is open, so this remembers
             // whether the pause was done here and has to be undone afterwards.
-            bool num = videoWorkflow.CurrentStep == VideoWorkflow2.VideoStep.Recording;
-            if (num)
+            bool wasRecording = videoWorkflow.CurrentStep == VideoWorkflow2.VideoStep.Recording;
+            if (wasRecording)
             {
                 current.menuItemPause.PerformClick();
             }
@@ -147,10 +147,10 @@ namespace ImageEditor
             {
                 return;
             }
-            bool flag = false;
+            bool confirmed = false;
             try
             {
-                flag = (System.Windows.MessageBox.Show(this, Resources2.AreYouSureYouWantToDeleteTheCurrentRecordedVideo, Resources2.RestartRecording, MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes);
+                confirmed = (System.Windows.MessageBox.Show(this, Resources2.AreYouSureYouWantToDeleteTheCurrentRecordedVideo, Resources2.RestartRecording, MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes);
             }
             finally
             {
@@ -158,13 +158,13 @@ namespace ImageEditor
                 // confirm. A recording that was already paused before the click stays paused. The
                 // check sits in finally so that a failing message box never leaves a recording
                 // paused by this handler.
-                if (!(flag || !num) && videoWorkflow.CurrentStep == VideoWorkflow2.VideoStep.Pause)
+                if (!(confirmed || !wasRecording) && videoWorkflow.CurrentStep == VideoWorkflow2.VideoStep.Pause)
                 {
                     current.menuItemPause.PerformClick();
                 }
             }
             // The step is checked again because it may have changed while the modal box was open.
-            if (!flag || videoWorkflow.CurrentStep != VideoWorkflow2.VideoStep.Pause)
+            if (!confirmed || videoWorkflow.CurrentStep != VideoWorkflow2.VideoStep.Pause)
             {
                 return;
             }
@@ -458,10 +458,10 @@ namespace ImageEditor
             }
             Size size = ScreenExtensions.DeviceToLogicalSize(new Size(Width, Height), this);
             // Gap below the area: 19 units scaled by DPI, so 29 at a scale of 1.5.
-            int num = (int)(19f * XForm.ScaleFactor.Height);
+            int gap = (int)(19f * XForm.ScaleFactor.Height);
             // The toolbar is centred horizontally under the area and then clamped so it does not
             // run past the right or bottom edge of the screen.
-            System.Windows.Point result = new System.Windows.Point(rect.Left + (rect.Width - size.Width) / 2.0, rect.Bottom + num);
+            System.Windows.Point result = new System.Windows.Point(rect.Left + (rect.Width - size.Width) / 2.0, rect.Bottom + gap);
             if (screen != null)
             {
                 result.X = Math.Min(result.X, screen.Bounds.Right - size.Width);
@@ -577,27 +577,27 @@ namespace ImageEditor
         {
             try
             {
-                float num = 0f;
-                float num2 = 0f;
+                float microphonePeak = 0f;
+                float systemPeak = 0f;
                 if (audioCapture != null)
                 {
-                    num = audioCapture.GetMicrophonePeak();
-                    num2 = audioCapture.GetLoopbackPeak();
+                    microphonePeak = audioCapture.GetMicrophonePeak();
+                    systemPeak = audioCapture.GetLoopbackPeak();
                 }
                 else
                 {
                     if (microphoneRecorder != null)
                     {
-                        num = AudioRecorder.ComputePeak(microphoneRecorder.GetRecordedBytes());
+                        microphonePeak = AudioRecorder.ComputePeak(microphoneRecorder.GetRecordedBytes());
                     }
                     if (systemRecorder != null)
                     {
-                        num2 = AudioRecorder.ComputePeak(systemRecorder.GetRecordedBytes());
+                        systemPeak = AudioRecorder.ComputePeak(systemRecorder.GetRecordedBytes());
                     }
                 }
                 // A source that is switched off always shows 0, with no decay.
-                vm.AudioRecordMicrophoneLevel = (vm.AudioRecordMicrophone ? ToMeterLevel(num, vm.AudioRecordMicrophoneLevel) : 0.0);
-                vm.AudioRecordSystemLevel = (vm.AudioRecordSystem ? ToMeterLevel(num2, vm.AudioRecordSystemLevel) : 0.0);
+                vm.AudioRecordMicrophoneLevel = (vm.AudioRecordMicrophone ? ToMeterLevel(microphonePeak, vm.AudioRecordMicrophoneLevel) : 0.0);
+                vm.AudioRecordSystemLevel = (vm.AudioRecordSystem ? ToMeterLevel(systemPeak, vm.AudioRecordSystemLevel) : 0.0);
             }
             catch (Exception ie)
             {
@@ -611,11 +611,11 @@ namespace ImageEditor
             // 0..1. Example: peak 0.1 gives -20 dB, so 1 + (-20/60) = 0.667, and peak 0.001 gives
             // -60 dB, so 0. A peak of zero or below skips Log10, which would otherwise return
             // negative infinity or NaN.
-            double num = (peak <= 0f) ? 0.0 : Math.Min(1.0, Math.Max(0.0, 1.0 + 20.0 * Math.Log10((double)peak) / 60.0));
+            double level = (peak <= 0f) ? 0.0 : Math.Min(1.0, Math.Max(0.0, 1.0 + 20.0 * Math.Log10((double)peak) / 60.0));
             // The bar jumps up to a louder reading at once but falls by at most VuMeterDecay
             // (0.06) per tick. At the 80 ms interval that is about 0.75 per second, so a full bar
             // takes roughly 1.3 s to empty.
-            return Math.Max(num, shown - 0.06);
+            return Math.Max(level, shown - 0.06);
         }
 
         private static readonly XLogger Logger = new XLogger("VideoToolbarWindow", false);

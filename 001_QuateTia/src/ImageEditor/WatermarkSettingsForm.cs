@@ -218,8 +218,8 @@ namespace ImageEditor
                 // DragEnter only sets Copy when the first dropped file exists and is an image. Any
                 // other data leaves the effect at None and is refused. Exceptions are swallowed,
                 // so a bad payload never interrupts the drag.
-                string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-                if (array != null && array.Length != 0 && MediaHelper.GetMediaType(array[0], true) == MediaType.Image && File.Exists(array[0]))
+                string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+                if (paths != null && paths.Length != 0 && MediaHelper.GetMediaType(paths[0], true) == MediaType.Image && File.Exists(paths[0]))
                 {
                     e.Effect = DragDropEffects.Copy;
                 }
@@ -238,10 +238,10 @@ namespace ImageEditor
                 {
                     return;
                 }
-                string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
+                string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
                 // The dropped file is stored at full size. Unlike BrowseForImage, it is not capped
                 // at 512 px.
-                settings.WatermarkImage = ImageHelper.LoadImage(array[0], true);
+                settings.WatermarkImage = ImageHelper.LoadImage(paths[0], true);
                 pbImage.Image = settings.WatermarkImage;
                 UpdateSample();
             }
@@ -531,8 +531,8 @@ namespace ImageEditor
             Logger.StartMethod("PbSample_DragEnter");
             try
             {
-                string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-                if (array != null && array.Length != 0 && MediaHelper.GetMediaType(array[0], true) == MediaType.Image && File.Exists(array[0]))
+                string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+                if (paths != null && paths.Length != 0 && MediaHelper.GetMediaType(paths[0], true) == MediaType.Image && File.Exists(paths[0]))
                 {
                     e.Effect = DragDropEffects.Copy;
                 }
@@ -548,10 +548,10 @@ namespace ImageEditor
             Logger.StartMethod("PbSample_DragDrop");
             try
             {
-                string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
+                string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
                 // Only the first dropped file is used. If the data holds no file list, the
                 // resulting exception is reported to the user.
-                SetSampleImage(array[0]);
+                SetSampleImage(paths[0]);
             }
             catch (Exception ex)
             {

@@ -448,10 +448,10 @@ namespace SettingsForms
         /// </summary>
         public static Task StartScheduledRun(Action<string> notify)
         {
-            int num = ImageArchiveService.RetentionDays;
-            if (num > 0)
+            int days = ImageArchiveService.RetentionDays;
+            if (days > 0)
             {
-                return RunAsync(null, num, notify);
+                return RunAsync(null, days, notify);
             }
             if (!ImageEditor.LicenseManager2.ValidLicense && App.Instance.Settings.ArchiveAfterDays > 0)
             {
