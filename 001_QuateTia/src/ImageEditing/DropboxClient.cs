@@ -108,14 +108,14 @@ namespace ImageEditing
                 // Only property names and value types are logged, never values, so token fields
                 // stay out of the log. Example: {"a":1,"b":"x"} gives "object {a:Integer,
                 // b:String}". After 20 properties, "..." is appended.
-                case Newtonsoft.Json.Linq.JObject obj: return "object {" + string.Join(", ",
-                    obj.Properties().Take(20).Select(prop => prop.Name + ":" + prop.Value.Type)) +
-                    (obj.Count > 20 ? ", ..." : string.Empty) + "}";
-                case Newtonsoft.Json.Linq.JArray array:
+                case Newtonsoft.Json.Linq.JObject jsonObject: return "object {" + string.Join(", ",
+                    jsonObject.Properties().Take(20).Select(prop => prop.Name + ":" + prop.Value.Type)) +
+                    (jsonObject.Count > 20 ? ", ..." : string.Empty) + "}";
+                case Newtonsoft.Json.Linq.JArray jsonArray:
                     // Only the first element is described, recursively, to keep the log line
                     // short.
-                    return "array of " + array.Count + (array.Count > 0 ? " starting with " + DescribeReplyShape(
-                        array[0].ToString(Newtonsoft.Json.Formatting.None)) : string.Empty);
+                    return "array of " + jsonArray.Count + (jsonArray.Count > 0 ? " starting with " + DescribeReplyShape(
+                        jsonArray[0].ToString(Newtonsoft.Json.Formatting.None)) : string.Empty);
                 default: return node.Type.ToString();
             }
         }

@@ -192,13 +192,13 @@ namespace ImageEditor
         {
             if (node.Parent != null)
             {
-                var str = GetNodePath(node.Parent);
-                if (!string.IsNullOrEmpty(str) && !str.EndsWith("/"))
+                var path = GetNodePath(node.Parent);
+                if (!string.IsNullOrEmpty(path) && !path.EndsWith("/"))
                 {
-                    str += "/";
+                    path += "/";
                 }
 
-                return str + node.Text;
+                return path + node.Text;
             }
 
             return "/";
@@ -251,12 +251,12 @@ namespace ImageEditor
                     return;
                 }
 
-                var list = (System.Collections.Generic.List<string>)e.Result;
+                var entries = (System.Collections.Generic.List<string>)e.Result;
                 // Listings with 1000 or more entries add no children, so that folder stays empty
                 // in the tree.
-                if (list != null && list.Count > 0 && list.Count < 1000)
+                if (entries != null && entries.Count > 0 && entries.Count < 1000)
                 {
-                    foreach (var item in list)
+                    foreach (var item in entries)
                     {
                         if (node == null)
                         {
@@ -288,16 +288,16 @@ namespace ImageEditor
                     else
                     {
                         string value;
-                        var num = remainingPath.IndexOf('/');
-                        if (num == -1)
+                        var slashIndex = remainingPath.IndexOf('/');
+                        if (slashIndex == -1)
                         {
                             value = remainingPath;
                             remainingPath = null;
                         }
                         else
                         {
-                            value = remainingPath.Substring(0, num);
-                            remainingPath = remainingPath.Substring(num + 1);
+                            value = remainingPath.Substring(0, slashIndex);
+                            remainingPath = remainingPath.Substring(slashIndex + 1);
                         }
 
                         node2 = null;

@@ -58,34 +58,34 @@ namespace ImageEditor
 				// kept.
 				IsCancelled = false;
 				Flush();
-				string str = output.ToString();
-				if (string.IsNullOrEmpty(str))
+				string outputText = output.ToString();
+				if (string.IsNullOrEmpty(outputText))
 				{
 					return null;
 				}
 
 				// These two codec messages are removed first so they are never returned as the
 				// error.
-				str = str.Replace("ERROR: unable to configure codec", string.Empty);
-				str = str.Replace("ERROR: unable to configure video/avc codec at 1080x1920 (err=-1010)", string.Empty);
+				outputText = outputText.Replace("ERROR: unable to configure codec", string.Empty);
+				outputText = outputText.Replace("ERROR: unable to configure video/avc codec at 1080x1920 (err=-1010)", string.Empty);
 				// Usage text with no "error:" anywhere counts as success (null).
-				if (!str.ToLower().Contains("error:") && str.ToLower().Contains("--help"))
+				if (!outputText.ToLower().Contains("error:") && outputText.ToLower().Contains("--help"))
 				{
 					return null;
 				}
 
 				// Returns everything from the last "ERROR:" on. Otherwise "/system/bin/sh:
 				// screenrecord: not found\nmore" gives "/system/bin/sh: screenrecord: not found".
-				int index = str.LastIndexOf("ERROR:");
+				int index = outputText.LastIndexOf("ERROR:");
 				if (index > -1)
 				{
-					return str.Substring(index);
+					return outputText.Substring(index);
 				}
 
-				index = str.IndexOf("not found");
+				index = outputText.IndexOf("not found");
 				if (index > -1)
 				{
-					return str.Substring(0, index + "not found".Length);
+					return outputText.Substring(0, index + "not found".Length);
 				}
 
 				return null;
@@ -307,24 +307,24 @@ namespace ImageEditor
         private void BtnScreenshot_Click(object sender, EventArgs e)
 		{
 			logger.StartMethod("BtnScreenshot_Click", Array.Empty<object>());
-			string str = "1";
+			string step = "1";
 			RawImage rawImage = null;
 			try
 			{
 				if (!App.Instance.Workspace.Processing)
 				{
 					Cursor.Current = Cursors.WaitCursor;
-					str = "2";
+					step = "2";
 					rawImage = this.device.Screenshot;
-					str = "3";
+					step = "3";
 					if (rawImage.Width >= 1 && rawImage.Height >= 1)
 					{
-						str = "4";
+						step = "4";
 						System.Drawing.Image image = rawImage.ToImage();
-						str = "5";
-						// str is passed by ref so FinishCapture can advance the step shown in an
+						step = "5";
+						// step is passed by ref so FinishCapture can advance the step shown in an
 						// exception report.
-						App.Instance.Workspace.Capture.FinishCapture((Bitmap)image, ref str, null, null);
+						App.Instance.Workspace.Capture.FinishCapture((Bitmap)image, ref step, null, null);
 						LicenseManager2.Tracker.TrackEvent("Screenshots", "ScreenshotAndroid");
 					}
 					else
@@ -341,13 +341,13 @@ namespace ImageEditor
 			catch (Exception exception)
 			{
 				// Adds the image size to the step when the screenshot was obtained.
-				string str2 = str;
+				string details = step;
 				if (rawImage != null)
 				{
-					str2 = string.Format("{0}. rawImage.Width={1} rawImage.Height={2}", str, rawImage.Width, rawImage.Height);
+					details = string.Format("{0}. rawImage.Width={1} rawImage.Height={2}", step, rawImage.Width, rawImage.Height);
 				}
 				logger.Exception("BtnScreenshot_Click2", exception);
-				ExceptionReportForm.ShowException(this.FindForm(), exception, "AndroidCenterUserControl.BtnScreenshot_Click", str2, false);
+				ExceptionReportForm.ShowException(this.FindForm(), exception, "AndroidCenterUserControl.BtnScreenshot_Click", details, false);
 			}
 			finally
 			{

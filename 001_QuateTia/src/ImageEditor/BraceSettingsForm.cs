@@ -287,9 +287,9 @@ namespace ImageEditor
 		/// </summary>
 		private static void PresetsFormDisposed(object sender, EventArgs e)
 		{
-			XContextForm obj = (XContextForm)sender;
-			obj.ControlRemoved -= new ControlEventHandler(PresetsFormControlRemoved);
-			obj.Disposed -= new EventHandler(PresetsFormDisposed);
+			XContextForm contextForm = (XContextForm)sender;
+			contextForm.ControlRemoved -= new ControlEventHandler(PresetsFormControlRemoved);
+			contextForm.Disposed -= new EventHandler(PresetsFormDisposed);
 			ActiveContextForm = null;
 		}
 

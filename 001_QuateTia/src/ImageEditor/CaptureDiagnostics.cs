@@ -322,10 +322,10 @@ namespace ImageEditor
             internal Func<bool> shouldSend = delegate
             {
                 CustomSettings settings = App.Instance?.Settings;
-                bool? flag = settings?.SendDiagnosticData;
+                bool? sendDiagnosticData = settings?.SendDiagnosticData;
                 // Diagnostics are sent only when the user setting is on and policies exist without
                 // NoStats.
-                if (!flag.GetValueOrDefault())
+                if (!sendDiagnosticData.GetValueOrDefault())
                 {
                     return false;
                 }

@@ -117,25 +117,25 @@ namespace ImageEditor
             mediaEncodingProfile.Video.ProfileId = H264ProfileIds.High;
             // UltraHigh leaves CompressionQuality null, so it keeps the preset's own rate control
             // and writes neither property.
-            uint? num3 = CompressionQuality;
-            if (num3.HasValue)
+            uint? compressionQuality = CompressionQuality;
+            if (compressionQuality.HasValue)
             {
                 // These two properties are written only together, and only when a compression
                 // quality is set.
                 mediaEncodingProfile.Video.Properties[RateControlModeKey] = QualityRateControlMode;
                 MediaPropertySet properties = mediaEncodingProfile.Video.Properties;
                 Guid key = QualityKey;
-                num3 = CompressionQuality;
-                properties[key] = num3.Value;
+                compressionQuality = CompressionQuality;
+                properties[key] = compressionQuality.Value;
             }
             // This scale factor never exceeds 1, so output is only shrunk to fit 3840×2160 and is
             // never enlarged. For example, 5120×2880 gives min(0.75, 0.75) = 0.75, which produces
             // 3840×2160.
-            double num = Math.Min(1.0, Math.Min(3840.0 / width, 2160.0 / height));
+            double scale = Math.Min(1.0, Math.Min(3840.0 / width, 2160.0 / height));
             // "& -2" rounds down to an even number (1367 becomes 1366), and Max keeps the result
             // at least 2. The same applies to the height below.
-            mediaEncodingProfile.Video.Width = (uint)(Math.Max(2, (int)(width * num) & -2));
-            mediaEncodingProfile.Video.Height = (uint)(Math.Max(2, (int)(height * num) & -2));
+            mediaEncodingProfile.Video.Width = (uint)(Math.Max(2, (int)(width * scale) & -2));
+            mediaEncodingProfile.Video.Height = (uint)(Math.Max(2, (int)(height * scale) & -2));
             mediaEncodingProfile.Video.FrameRate.Numerator = (uint)FrameRate;
             mediaEncodingProfile.Video.FrameRate.Denominator = 1u;
             return mediaEncodingProfile;

@@ -120,38 +120,38 @@ internal class CommandLineResult : CommandVerb
                 return new string[] { };
             }
             step = "3";
-            var list = new List<string>(args);
+            var newArgs = new List<string>(args);
             step = "4";
             // The old switch is replaced by a verb plus its new option, so ["-update", "x"]
             // becomes ["deploy", "--update", "x"], with later arguments kept in order.
             if (args[0] == "-update")
             {
-                list.Insert(0, "deploy");
-                list[1] = "--update";
+                newArgs.Insert(0, "deploy");
+                newArgs[1] = "--update";
             }
             else if (args[0] == "-uninstall")
             {
-                list.Insert(0, "deploy");
-                list[1] = "--uninstall";
+                newArgs.Insert(0, "deploy");
+                newArgs[1] = "--uninstall";
             }
             else if (args[0] == "-update")
             {
-                list.Insert(0, "deploy");
-                list[1] = "--update";
+                newArgs.Insert(0, "deploy");
+                newArgs[1] = "--update";
             }
             else if (args[0] == "-startup")
             {
-                list.Insert(0, "run");
-                list[1] = "--hideworkspace";
+                newArgs.Insert(0, "run");
+                newArgs[1] = "--hideworkspace";
             }
             else if (args[0] == "install")
             {
                 // "install" is renamed in place, so the argument count stays the same.
-                list[0] = "deploy";
+                newArgs[0] = "deploy";
             }
             step = "5";
 
-            args = list.ToArray();
+            args = newArgs.ToArray();
 
             return args;
         }

@@ -84,8 +84,8 @@ namespace ImageEditor
 			try
 			{
 				// If the picker is cancelled, the current path is left as it is.
-				bool flag = this.openFileDialog.ShowDialog(this) != DialogResult.OK;
-				if (!flag)
+				bool cancelled = this.openFileDialog.ShowDialog(this) != DialogResult.OK;
+				if (!cancelled)
 				{
 					this.txtFilePath.Text = this.openFileDialog.FileName;
 				}

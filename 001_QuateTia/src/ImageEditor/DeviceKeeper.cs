@@ -57,17 +57,17 @@ namespace ImageEditor
             try
             {
                 string adapters;
-                bool flag = CheckAdapters(out adapters);
+                bool hasAmd = CheckAdapters(out adapters);
                 // Always starts regardless of hardware. Auto starts only when an attached
                 // adapter's DeviceId contains VEN_1002.
-                bool flag2 = mode == CustomSettings.KeepGpuDeviceMode.Always || (mode == CustomSettings.KeepGpuDeviceMode.Auto && flag);
-                logger.Info("StartIfNeeded", 0, "mode", mode, "amd", flag, "adapters", adapters, "start", flag2);
-                if (flag2)
+                bool shouldStart = mode == CustomSettings.KeepGpuDeviceMode.Always || (mode == CustomSettings.KeepGpuDeviceMode.Auto && hasAmd);
+                logger.Info("StartIfNeeded", 0, "mode", mode, "amd", hasAmd, "adapters", adapters, "start", shouldStart);
+                if (shouldStart)
                 {
                     Start((mode == CustomSettings.KeepGpuDeviceMode.Always) ? "always" : "amd");
                 }
 
-                return flag2;
+                return shouldStart;
             }
             catch (Exception ex)
             {
@@ -79,7 +79,7 @@ namespace ImageEditor
         internal static bool CheckAdapters(out string adapters)
         {
             bool result = false;
-            var list = new List<string>();
+            var adapterNames = new List<string>();
             DisplayDevice displayDevice = default(DisplayDevice);
             // Size must be set before each EnumDisplayDevices call. The struct is reset after
             // every iteration for that reason.
@@ -92,7 +92,7 @@ namespace ImageEditor
                 if ((displayDevice.StateFlags & 1) != 0)
                 {
                     string text = displayDevice.DeviceId ?? string.Empty;
-                    list.Add(displayDevice.DeviceString + " [" + text + "]");
+                    adapterNames.Add(displayDevice.DeviceString + " [" + text + "]");
                     result |= text.IndexOf("VEN_1002", StringComparison.OrdinalIgnoreCase) >= 0;
                 }
 
@@ -102,7 +102,7 @@ namespace ImageEditor
 
             // The same adapter can be listed more than once, so duplicates are removed before
             // joining for the log.
-            adapters = string.Join("; ", list.Distinct());
+            adapters = string.Join("; ", adapterNames.Distinct());
             return result;
         }
 

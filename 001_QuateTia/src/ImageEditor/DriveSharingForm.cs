@@ -82,7 +82,7 @@ namespace ImageEditor
 					// Falls back to the account's stored folder when no tree node is selected,
 					// e.g. when the tree was never initialised.
 					string tag = this.sharingUc.SelectedFolderId ?? this.account.FolderId;
-					string[] array = new string[this.filesPaths.Length];
+					string[] uploadPaths = new string[this.filesPaths.Length];
 					for (int i = 0; i < this.filesPaths.Length; i++)
 					{
 						string text = this.filesPaths[i];
@@ -90,11 +90,11 @@ namespace ImageEditor
 						// from their own path.
 						if (MediaHelper.GetMediaType(text, true) == MediaType.Image)
 						{
-							array[i] = ImageHelper.GetBrandedPath(text);
+							uploadPaths[i] = ImageHelper.GetBrandedPath(text);
 						}
 						else
 						{
-							array[i] = text;
+							uploadPaths[i] = text;
 						}
 					}
 					// The control's scan handler is detached so upload status events are not read
@@ -105,7 +105,7 @@ namespace ImageEditor
 					this.account.GeneratePublicLink = this.sharingUc.ShouldGeneratePublicLink;
 					// The folder id is passed again as the state tag so the success branch can
 					// save it as the account's folder.
-					this.helper.BeginUpload(array, tag, this.sharingUc.ShouldGeneratePublicLink, tag);
+					this.helper.BeginUpload(uploadPaths, tag, this.sharingUc.ShouldGeneratePublicLink, tag);
 				}
 			}
 			catch (Exception exception)

@@ -230,10 +230,10 @@ namespace ImageEditor
 							else
 							{
 								// Each tuple is (folder id, display name).
-								List<Tuple<string, string>> list = (List<Tuple<string, string>>)e.Result;
-								if (list != null)
+								List<Tuple<string, string>> entries = (List<Tuple<string, string>>)e.Result;
+								if (entries != null)
 								{
-									foreach (Tuple<string, string> tuple in list)
+									foreach (Tuple<string, string> tuple in entries)
 									{
 										if (treeNode == null)
 										{
@@ -263,22 +263,22 @@ namespace ImageEditor
 									}
 									else
 									{
-										int num = this.pendingPath.IndexOf('/');
+										int slashIndex = this.pendingPath.IndexOf('/');
 										string text;
-										if (num == -1)
+										if (slashIndex == -1)
 										{
 											text = this.pendingPath;
 											this.pendingPath = null;
 										}
 										else
 										{
-											text = this.pendingPath.Substring(0, num);
-											this.pendingPath = this.pendingPath.Substring(num + 1);
+											text = this.pendingPath.Substring(0, slashIndex);
+											this.pendingPath = this.pendingPath.Substring(slashIndex + 1);
 										}
 										treeNode2 = null;
-										foreach (object obj in treeNode.Nodes)
+										foreach (object node in treeNode.Nodes)
 										{
-											TreeNode treeNode3 = (TreeNode)obj;
+											TreeNode treeNode3 = (TreeNode)node;
 											if (treeNode3.Text == text)
 											{
 												treeNode2 = treeNode3;

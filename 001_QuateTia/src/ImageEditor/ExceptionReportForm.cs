@@ -333,7 +333,7 @@ namespace ImageEditor
         /// </summary>
         private static IEnumerable<string> GetAttachmentPaths()
         {
-            var list = new List<string>(XLogger.GetAllLogFilesPaths());
+            var paths = new List<string>(XLogger.GetAllLogFilesPaths());
             var path = QuateTia.Screenpresso.App.Instance?.Settings?.FilePath;
             if (path == null)
             {
@@ -344,8 +344,8 @@ namespace ImageEditor
                 catch { }
             }
             if (!String.IsNullOrEmpty(path)  &&  File.Exists(path))
-                list.Add(path);
-            return list;
+                paths.Add(path);
+            return paths;
         }
 
         /// <summary>

@@ -47,8 +47,8 @@ namespace ImageEditor
 				folderBrowserDialog.ShowNewFolderButton = true;
 				using (FolderBrowserDialog folderBrowserDialog2 = folderBrowserDialog)
 				{
-					bool flag = folderBrowserDialog2.ShowDialog(this.owner) != DialogResult.OK;
-					if (!flag)
+					bool cancelled = folderBrowserDialog2.ShowDialog(this.owner) != DialogResult.OK;
+					if (!cancelled)
 					{
 						try
 						{

@@ -237,22 +237,22 @@ namespace ImageEditor
 									// The saved folder is walked one segment per completed
 									// listing: for "a/b/c", "a" is matched now, "b/c" stays
 									// pending, and expanding "a" triggers the next listing.
-									int num = this.pendingPath.IndexOf('/');
+									int slashIndex = this.pendingPath.IndexOf('/');
 									string text;
-									if (num == -1)
+									if (slashIndex == -1)
 									{
 										text = this.pendingPath;
 										this.pendingPath = null;
 									}
 									else
 									{
-										text = this.pendingPath.Substring(0, num);
-										this.pendingPath = this.pendingPath.Substring(num + 1);
+										text = this.pendingPath.Substring(0, slashIndex);
+										this.pendingPath = this.pendingPath.Substring(slashIndex + 1);
 									}
 									treeNode2 = null;
-									foreach (object obj in treeNode.Nodes)
+									foreach (object node in treeNode.Nodes)
 									{
-										TreeNode treeNode3 = (TreeNode)obj;
+										TreeNode treeNode3 = (TreeNode)node;
 										if (treeNode3.Text == text)
 										{
 											treeNode2 = treeNode3;

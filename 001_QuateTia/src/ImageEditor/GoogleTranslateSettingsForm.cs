@@ -95,8 +95,8 @@ namespace ImageEditor
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            bool disposeComponents = disposing && this.components != null;
+            if (disposeComponents)
             {
                 this.components.Dispose();
             }

@@ -38,9 +38,9 @@ namespace ImageEditor
 			{
 				TranslationsListResponse listTranslationsResponse = translateService.Translations.List(text, target).Execute();
 				// Only the first translation is used, since a single text is sent.
-				string text2 = HttpUtility.HtmlDecode(listTranslationsResponse.Translations[0].TranslatedText).Replace("<br />", "\r\n");
+				string translation = HttpUtility.HtmlDecode(listTranslationsResponse.Translations[0].TranslatedText).Replace("<br />", "\r\n");
 				LicenseManager2.Tracker.TrackEvent("Sharing", "GoogleTranslate", target);
-				result = text2;
+				result = translation;
 			}
 			return result;
 		}

@@ -142,7 +142,7 @@ namespace ImageEditor
         {
             var xButton = (XButton)e.Control;
             CustomSettings customSettings = App.Instance.Settings;
-            List<LineSettings> list = customSettings.LineSettingsExtraList;
+            List<LineSettings> extraPresets = customSettings.LineSettingsExtraList;
             // Maps the removed button's position in its parent to a preset slot, which assumes two
             // controls per preset entry ahead of the extra list. For example position 5 gives
             // (5+1)/2-2 = 1, so the second extra preset is removed. A negative result means the
@@ -150,19 +150,19 @@ namespace ImageEditor
             int index = (xButton.Parent.Controls.IndexOf(xButton) + 1) / 2 - 2;
             // When the default is removed, the first extra preset becomes the new default and
             // leaves the list, so a default stays set while any extra preset remains.
-            if (index < 0 && list.Count > 0)
+            if (index < 0 && extraPresets.Count > 0)
             {
-                customSettings.LineSettingsDefault = list[0];
-                list.RemoveAt(0);
+                customSettings.LineSettingsDefault = extraPresets[0];
+                extraPresets.RemoveAt(0);
             }
-            else if (list.Count > 0)
+            else if (extraPresets.Count > 0)
             {
-                list.RemoveAt(index);
+                extraPresets.RemoveAt(index);
             }
 
             // With no extra presets left there is nothing more to manage, so the menu's form is
             // closed.
-            if (list.Count == 0)
+            if (extraPresets.Count == 0)
             {
                 xButton.FindForm().Close();
             }

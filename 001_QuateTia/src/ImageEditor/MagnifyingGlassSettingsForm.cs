@@ -194,21 +194,21 @@ namespace ImageEditor
                 // the extra list: (i + 1) / 2 - 2, so positions 3 and 4 give 0 and 5 and 6 give 1.
                 // Anything that changes how many controls sit before the preset buttons, or that
                 // one other control sits between each pair, shifts this mapping.
-                var num = ((xButton.Parent.Controls.IndexOf(xButton) + 1) / 2) - 2;
+                var extraIndex = ((xButton.Parent.Controls.IndexOf(xButton) + 1) / 2) - 2;
                 // A negative index means the removed button stood for the default preset, so the
                 // first extra preset is promoted to default and dropped from the list. If the list
                 // is already empty, nothing is promoted.
-                switch (num < 0 && magnifyingGlassSettingsExtraList.Count > 0)
+                switch (extraIndex < 0 && magnifyingGlassSettingsExtraList.Count > 0)
                 {
                     case true:
                         settings.MagnifyingGlassSettingsDefault = magnifyingGlassSettingsExtraList[0];
                         magnifyingGlassSettingsExtraList.RemoveAt(0);
                         break;
                     default:
-                        // Only the count is checked here, not the upper bound of num, so RemoveAt
+                        // Only the count is checked here, not the upper bound of extraIndex, so RemoveAt
                         // can throw. That exception lands in the catch below and is reported.
                         if (magnifyingGlassSettingsExtraList.Count > 0)
-                            magnifyingGlassSettingsExtraList.RemoveAt(num);
+                            magnifyingGlassSettingsExtraList.RemoveAt(extraIndex);
                         break;
                 }
 

@@ -21,10 +21,10 @@ namespace ImageEditor
 			set
 			{
 				// The replaced item is swapped in allItems too, so refiltering sees the new value.
-				int num = allItems.IndexOf(base[index]);
-				if (num >= 0)
+				int allIndex = allItems.IndexOf(base[index]);
+				if (allIndex >= 0)
 				{
-					allItems[num] = value;
+					allItems[allIndex] = value;
 				}
 				base[index] = value;
 			}
@@ -54,26 +54,26 @@ namespace ImageEditor
 		public List<MediaFile> Filter(string filter, MediaType fileTypes, DateRange dateRange, ICollection<MediaFile> metadataMatches)
 		{
 			base.Clear();
-			List<MediaFile> list = new List<MediaFile>();
+			List<MediaFile> filtered = new List<MediaFile>();
 			// No selected type hides everything, and the returned list is also empty.
 			if (fileTypes == 0)
 			{
-				return list;
+				return filtered;
 			}
-			bool num = !string.IsNullOrWhiteSpace(filter);
+			bool hasFilter = !string.IsNullOrWhiteSpace(filter);
 			DateTime today = DateTime.Today;
 			foreach (MediaFile media in allItems)
 			{
-				if (num && !media.MatchesTitle(filter) && (metadataMatches == null || !metadataMatches.Contains(media)))
+				if (hasFilter && !media.MatchesTitle(filter) && (metadataMatches == null || !metadataMatches.Contains(media)))
 				{
-					list.Add(media);
+					filtered.Add(media);
 				}
 				else if (MatchesFilters(media, fileTypes, dateRange, today))
 				{
 					base.Add(media);
 				}
 			}
-			return list;
+			return filtered;
 		}
 
 		private static bool MatchesFilters(MediaFile media, MediaType fileTypes, DateRange dateRange, DateTime today)

@@ -535,11 +535,11 @@ namespace ImageEditor
 											zipInputStream.GetNextEntry();
 											using (FileStream fileStream2 = File.Create(localFileName))
 											{
-												byte[] array = new byte[81920];
+												byte[] buffer = new byte[81920];
 												int length;
-												while ((length = zipInputStream.Read(array, 0, array.Length)) != 0)
+												while ((length = zipInputStream.Read(buffer, 0, buffer.Length)) != 0)
 												{
-													fileStream2.Write(array, 0, length);
+													fileStream2.Write(buffer, 0, length);
 												}
 											}
 										}

@@ -225,17 +225,17 @@ namespace ImageEditor
 			List<NumSettings> numSettingsExtraList = settings.NumSettingsExtraList;
 			// Maps the removed button's control position to an extra-preset index. Position 1
 			// gives -1, the default preset. Position 3 gives 0 and position 5 gives 1.
-			int num = (xButton.Parent.Controls.IndexOf(xButton) + 1) / 2 - 2;
+			int extraIndex = (xButton.Parent.Controls.IndexOf(xButton) + 1) / 2 - 2;
 			// Removing the default promotes the first extra preset to default. With no extras,
 			// nothing changes.
-			if (num < 0 && numSettingsExtraList.Count > 0)
+			if (extraIndex < 0 && numSettingsExtraList.Count > 0)
 			{
 				settings.NumSettingsDefault = numSettingsExtraList[0];
 				numSettingsExtraList.RemoveAt(0);
 			}
 			else if (numSettingsExtraList.Count > 0)
 			{
-				numSettingsExtraList.RemoveAt(num);
+				numSettingsExtraList.RemoveAt(extraIndex);
 			}
 			// With no extras left, there is nothing more to show, so the context form closes
 			// itself.

@@ -40,14 +40,14 @@ namespace ImageEditor
             requestUri = new Uri(url);
             queryString = HttpUtility.ParseQueryString(requestUri.Query);
             // Null, empty or whitespace-only postData means a GET.
-            bool flag = string.IsNullOrWhiteSpace(postData);
-            if (!flag)
+            bool noPostData = string.IsNullOrWhiteSpace(postData);
+            if (!noPostData)
             {
                 queryString.Add(HttpUtility.ParseQueryString(postData));
             }
-            parameters = BuildOAuthParameters(queryString, url, (flag) ? "GET" : "POST", consumerKey, consumerSecret);
+            parameters = BuildOAuthParameters(queryString, url, (noPostData) ? "GET" : "POST", consumerKey, consumerSecret);
             request = BuildWebRequest(url, parameters, null, false);
-            if (flag)
+            if (noPostData)
             {
                 request.ContentType = "text/html";
             }

@@ -598,8 +598,8 @@ namespace ImageEditor
 		{
 			// The limit is (4 + 1) * 1024 * 1024 * 60 = 314,572,800 bytes, and the message reports
 			// the same amount as (4 + 1) * 60 = 300 MB. A null drive skips the check.
-			bool flag = driveInfo != null && driveInfo.AvailableFreeSpace < (4 + 1) * 1024 * 1024 * 60;
-			if (flag)
+			bool lowSpace = driveInfo != null && driveInfo.AvailableFreeSpace < (4 + 1) * 1024 * 1024 * 60;
+			if (lowSpace)
 			{
 				throw new RiffException(RiffException.ErrorType.DiskFull, string.Format(global::QuateTia.Screenpresso.Resources2.NotEnoughtDriveSpaceAMinimumOf0MBIsNecessary, (4 + 1) * 60));
 			}

@@ -175,13 +175,13 @@ namespace ImageEditor
         
         static long GetTotalSize(string[] filesPaths)
         {
-            long num = 0L;
+            long totalSize = 0L;
             foreach (string fname in filesPaths)
             {
                 FileInfo fileInfo = new FileInfo(fname);
-                num += fileInfo.Length;
+                totalSize += fileInfo.Length;
             }
-            return num;
+            return totalSize;
         }
         
         /// <summary>

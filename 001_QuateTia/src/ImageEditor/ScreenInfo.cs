@@ -213,7 +213,7 @@ namespace ImageEditor
         public static string GetDesktopBoundsStr()
         {
             _logger.StartMethod(XLoggerLevel.Debug, "GetDesktopBoundsStr");
-            return AllScreens.Aggregate(string.Empty, (str, sc) => str += sc.Bounds.ToString() + " ").Trim();
+            return AllScreens.Aggregate(string.Empty, (joined, sc) => joined += sc.Bounds.ToString() + " ").Trim();
         }
 
         public override string ToString()

@@ -137,20 +137,20 @@ namespace ImageEditor
 
             // A result of 0 means start normally. A result of 8 hands the arguments to the running
             // copy with the short 200 ms connect timeout. Any other value is returned as it is.
-            int num = OnInitialize(args);
-            if (num == 0)
+            int result = OnInitialize(args);
+            if (result == 0)
             {
                 if (!SkipServerStart)
                 {
                     // If the server cannot start, OnRun is skipped and 0 is still returned.
                     if (!StartServer(args))
-                        return num;
+                        return result;
                 }
                 OnRun();
             }
-            if (num == 8)
+            if (result == 8)
                 SingleInstanceHost.RemoteRunCommand(args, true);
-            return num;
+            return result;
         }
         protected abstract int OnInitialize(string[] args);
         protected abstract void OnRun();
@@ -435,8 +435,8 @@ namespace ImageEditor
             // are logged, as ASCII.
             if (!ApiRequest.TryDeserialize(requestData, out context.request))
             {
-                string str = Encoding.ASCII.GetString(requestData, 0, Math.Min(requestData.Length, 16));
-                SingleInstanceHost.Logger.Warn(nameof(DataReceivedHandler), 2, new object[] { "invalidRequestLength", requestData.Length, "start", str });
+                string requestStart = Encoding.ASCII.GetString(requestData, 0, Math.Min(requestData.Length, 16));
+                SingleInstanceHost.Logger.Warn(nameof(DataReceivedHandler), 2, new object[] { "invalidRequestLength", requestData.Length, "start", requestStart });
                 ApiResponse apiResponse = new ApiResponse()
                 {
                     ErrorMessage = "Invalid request."

@@ -34,22 +34,22 @@ namespace ImageEditor
 					File.Move(videoFilePath, outputFilePath);
 					return;
 				}
-				long num;
+				long videoLength;
 				try
 				{
 					text = "4";
 					FileInfo fileInfo = new FileInfo(videoFilePath);
-					num = fileInfo.Length;
+					videoLength = fileInfo.Length;
 				}
 				catch (Exception)
 				{
-					num = -1L;
+					videoLength = -1L;
 				}
 				text = "5";
 				converter = new VideoConverter();
 				// Files over 20 MiB (20971520 bytes), or of unknown size, merge in the background
 				// behind a cancellable progress dialog; smaller ones merge synchronously.
-				if (num < 0 || num > 20971520)
+				if (videoLength < 0 || videoLength > 20971520)
 				{
 					text = "6a";
 					progressDialog = new ProgressForm(Resources2.MergingVideoAndSound, delegate

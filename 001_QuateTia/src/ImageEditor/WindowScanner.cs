@@ -172,7 +172,7 @@ namespace ImageEditor
 					return true;
 				}
 
-				int num = param;
+				int depth = param;
 				Stopwatch stopwatch = Stopwatch.StartNew();
 				text = "2";
 				NativeMethods.RECT lpRect;
@@ -216,7 +216,7 @@ namespace ImageEditor
 					text = "5";
 					// A maximized top-level window is set to the working area of the screen that
 					// holds its center. Its window rect can reach past the screen edges.
-					if (num == 0 && NativeMethods.IsZoomed(windowHandle))
+					if (depth == 0 && NativeMethods.IsZoomed(windowHandle))
 					{
 						text = "6";
 						Point locationDesktop = new Point(lpRect.left + (lpRect.right - lpRect.left) / 2, lpRect.top + (lpRect.bottom - lpRect.top) / 2);
@@ -242,13 +242,13 @@ namespace ImageEditor
 
 					if (!rect.IsEmpty)
 					{
-						if (num < maxDepth)
+						if (depth < maxDepth)
 						{
 							text = "9";
 							// The parent's clipped rect goes on the stack only while its children
 							// are enumerated. Push and Pop must stay paired.
 							clipStack.Push(rect);
-							NativeMethods.EnumChildWindows(windowHandle, EvalWindow, num + 1);
+							NativeMethods.EnumChildWindows(windowHandle, EvalWindow, depth + 1);
 							clipStack.Pop();
 						}
 

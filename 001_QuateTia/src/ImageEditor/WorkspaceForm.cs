@@ -3025,12 +3025,12 @@ namespace ImageEditor
             // Cancels any metadata search still running for the previous filter, so its results
             // cannot overwrite this one.
             CancelSearch();
-            var list = medias.Filter(text, fileTypes, dateRange);
+            var filtered = medias.Filter(text, fileTypes, dateRange);
             // A token source is created only when some items still need a metadata search. If it
             // stays null, SearchMetadataAsync returns immediately and "no results" can be shown at
             // once.
-            if (list.Count > 0) searchCancellation = new CancellationTokenSource();
-            return list;
+            if (filtered.Count > 0) searchCancellation = new CancellationTokenSource();
+            return filtered;
         }
 
         private async void SearchMetadataAsync(string text, MediaType fileTypes, DateRange dateRange, List<MediaFile> unresolved)

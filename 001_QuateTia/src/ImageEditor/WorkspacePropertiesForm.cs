@@ -38,12 +38,12 @@ namespace ImageEditor
         {
             // Step marker passed to ScreenStepException so a constructor failure can be traced to
             // the step that threw.
-            string str = "0";
+            string step = "0";
             try
             {
                 Log.StartMethod("ctor", new object[0]);
                 this.InitializeComponent();
-                str = "1";
+                step = "1";
                 // The right edge is read before the labels get their translated text, since
                 // AutoSize labels change width when the text is set. The Location lines further
                 // down right-align the labels to this edge.
@@ -56,7 +56,7 @@ namespace ImageEditor
                 this.btnOk.Text = Resources2.OK;
                 this.btnCancel.Text = Resources2.Cancel;
                 this.Text = Resources2.WorkspaceProperties;
-                str = "2";
+                step = "2";
                 if (workspaceSettings == null)
                 {
                     // New workspace: the name box is still empty here, so the path shown is the
@@ -67,7 +67,7 @@ namespace ImageEditor
                 else
                 {
                     this.txtName.Text = workspaceSettings.Name;
-                    str = "3";
+                    step = "3";
                     // Renaming keeps the parent. For example, "C:\Caps\Work" gives parent
                     // "C:\Caps", and the name "Old" then yields "C:\Caps\Old".
                     this.parentFolder = Path.GetDirectoryName(workspaceSettings.FolderPath);
@@ -75,14 +75,14 @@ namespace ImageEditor
                     Image thumbnailImage = workspaceSettings.ThumbnailImage;
                     if (thumbnailImage != null)
                     {
-                        str = "4";
+                        step = "4";
                         // The picture box gets its own copy, so the settings' thumbnail is not the
                         // same object as the displayed image.
                         this.pbImage.Image = (Bitmap) thumbnailImage.Clone();
                     }
                     else
                     {
-                        str = "5";
+                        step = "5";
                         if (workspaceSettings.Default)
                         {
                             this.pbImage.Image = Resources.logo32;
@@ -92,22 +92,22 @@ namespace ImageEditor
                             this.pbImage.Image = Resources.workspace32;
                         }
                     }
-                    str = "6";
+                    step = "6";
                     // Tag holds the thumbnail path that GetWorkspaceSettings returns as
                     // ThumbnailPath. Null means no custom image.
                     this.pbImage.Tag = workspaceSettings.ThumbnailPath;
                     this.toolTip.SetToolTip(this.pbImage, workspaceSettings.ThumbnailPath);
                     if (workspaceSettings.SyncSettings != null)
                     {
-                        str = "7";
+                        step = "7";
                         this.syncSettings = workspaceSettings.SyncSettings.Clone(true);
                     }
                 }
-                str = "8";
+                step = "8";
                 this.lblPath.Location = new Point(right - this.lblPath.Width, this.lblPath.Location.Y);
                 this.lblName.Location = new Point(right - this.lblName.Width, this.lblName.Location.Y);
                 this.lblImage.Location = new Point(right - this.lblImage.Width, this.lblImage.Location.Y);
-                str = "9";
+                step = "9";
                 // Under the NoSharing policy the sync controls are hidden and never filled, and
                 // any cloned syncSettings are passed through unchanged.
                 if (App.Instance.Policies.NoSharing)
@@ -124,7 +124,7 @@ namespace ImageEditor
             catch (Exception exception)
             {
                 Log.Exception("ctor", exception);
-                throw new ScreenStepException("WorkspacePropertiesForm", "ctor", str, exception);
+                throw new ScreenStepException("WorkspacePropertiesForm", "ctor", step, exception);
             }
         }
 
@@ -183,21 +183,21 @@ namespace ImageEditor
             {
                 if (account.Created)
                 {
-                    int num;
+                    int index;
                     // When the identifier is just the provider name, it is shown once instead of
                     // as "Type (Type)".
                     if (account.Identifier == account.SharingType.ToString())
                     {
-                        num = this.cmbSynchronization.Items.Add(account.Identifier);
+                        index = this.cmbSynchronization.Items.Add(account.Identifier);
                     }
                     else
                     {
-                        num = this.cmbSynchronization.Items.Add(string.Format("{0} ({1})", account.SharingType, account.Identifier));
+                        index = this.cmbSynchronization.Items.Add(string.Format("{0} ({1})", account.SharingType, account.Identifier));
                     }
                     this.syncAccounts.Add(account);
                     if ((this.syncSettings != null) && (this.syncSettings.SharingAccountGuid == account.Guid))
                     {
-                        this.cmbSynchronization.SelectedIndex = num;
+                        this.cmbSynchronization.SelectedIndex = index;
                         // The handler is still detached, so it is called by hand to build the
                         // provider panel. Because the GUID matches, the handler keeps the existing
                         // syncSettings instead of replacing them.
@@ -554,8 +554,8 @@ namespace ImageEditor
             {
                 // Path.Combine throws on invalid characters while the user types. The empty catch
                 // then leaves the last valid path shown, and validation happens on OK instead.
-                string str = Path.Combine(this.parentFolder ?? App.Instance.Settings.DefaultWorkspace, this.txtName.Text).Trim();
-                this.lnkPath.Text = str;
+                string path = Path.Combine(this.parentFolder ?? App.Instance.Settings.DefaultWorkspace, this.txtName.Text).Trim();
+                this.lnkPath.Text = path;
             }
             catch
             {

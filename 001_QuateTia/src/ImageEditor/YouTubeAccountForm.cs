@@ -194,9 +194,9 @@ namespace ImageEditor
 				{
 					// On success the result is shown as the account name and the name, auto-run
 					// option and OK button become available.
-					string text2 = (string)e.Result;
+					string accountName = (string)e.Result;
 					lblAccountName.Visible = true;
-					txtAccountName.Text = text2;
+					txtAccountName.Text = accountName;
 					txtAccountName.Visible = true;
 					chkAutoRun.Visible = true;
 					btnOK.Enabled = true;
