@@ -26,14 +26,14 @@ namespace QuateTia.RalreTro
          // FirstVisibleTab must be non-null here, so at least one tab is needed.
          using (Graphics graphics = this.Owner.CreateGraphics())
          {
-            int num1;
+            int textHeight;
             // Values below Unix are the Win32 and WinCE platforms. On those, the arrow is one
             // pixel taller.
             if (Environment.OSVersion.Platform < PlatformID.Unix)
-               num1 = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height + 1;
+               textHeight = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height + 1;
             else
-               num1 = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height;
-            int height = num1;
+               textHeight = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height;
+            int height = textHeight;
             // Arrow width is the width of "A" in the owner's font plus 4.
             SizeF sizeF = graphics.MeasureString("A", this.Owner.Font);
             size = new Size((int)sizeF.Width + 4, height);

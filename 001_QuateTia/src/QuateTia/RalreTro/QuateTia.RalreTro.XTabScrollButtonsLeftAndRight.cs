@@ -25,14 +25,14 @@ namespace QuateTia.RalreTro
          Size size;
          using (Graphics graphics = this.Owner.CreateGraphics())
          {
-            int num1;
+            int textHeight;
             // Values below Unix are the Win32 and WinCE platforms. On those, the arrow is one
             // pixel taller.
             if (Environment.OSVersion.Platform < PlatformID.Unix)
-               num1 = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height + 1;
+               textHeight = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height + 1;
             else
-               num1 = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height;
-            int height = num1;
+               textHeight = this.Owner.FirstVisibleTab.TabInfo.TextRectangle.Height;
+            int height = textHeight;
             SizeF sizeF = graphics.MeasureString("A", this.Owner.Font);
             size = new Size((int)sizeF.Width + 4, height);
          }

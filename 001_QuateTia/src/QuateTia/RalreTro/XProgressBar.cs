@@ -95,9 +95,9 @@ namespace QuateTia.RalreTro
                 {
                     try
                     {
-                        ITaskbarList3 list = (ITaskbarList3)NativeMethods.CreateComInstance(CLSID_TaskbarList);
-                        list.HrInit();
-                        taskbar = list;
+                        ITaskbarList3 taskbarList = (ITaskbarList3)NativeMethods.CreateComInstance(CLSID_TaskbarList);
+                        taskbarList.HrInit();
+                        taskbar = taskbarList;
                     }
                     catch (Exception)
                     {
@@ -122,13 +122,13 @@ namespace QuateTia.RalreTro
                 SetTaskbarState(mainFormHandle, TBPFLAG.TBPF_INDETERMINATE);
                 return;
             }
-            ITaskbarList3 list = Taskbar;
-            if (list == null)
+            ITaskbarList3 taskbarList = Taskbar;
+            if (taskbarList == null)
                 return;
             try
             {
-                list.SetProgressState(mainFormHandle, TBPFLAG.TBPF_NORMAL);
-                list.SetProgressValue(mainFormHandle, (ulong)(base.Value - Minimum), (ulong)Math.Max(1, Maximum - Minimum));
+                taskbarList.SetProgressState(mainFormHandle, TBPFLAG.TBPF_NORMAL);
+                taskbarList.SetProgressValue(mainFormHandle, (ulong)(base.Value - Minimum), (ulong)Math.Max(1, Maximum - Minimum));
             }
             catch (Exception)
             {
@@ -138,12 +138,12 @@ namespace QuateTia.RalreTro
 
         private static void SetTaskbarState(IntPtr handle, TBPFLAG state)
         {
-            ITaskbarList3 list = Taskbar;
-            if (list == null)
+            ITaskbarList3 taskbarList = Taskbar;
+            if (taskbarList == null)
                 return;
             try
             {
-                list.SetProgressState(handle, state);
+                taskbarList.SetProgressState(handle, state);
             }
             catch (Exception)
             {

@@ -58,15 +58,15 @@ namespace QuateTia.RalreTro
     }
     protected override void PaintContent(Graphics g)
     {
-        // At scale 1 and size 18, num1 is 5 and num2 and num3 are 17, giving strokes from (5,5) to
+        // At scale 1 and size 18, margin is 5 and right and bottom are 17, giving strokes from (5,5) to
         // (12,12) and from (12,5) to (5,12).
-        int num1 = (int)(5f * XForm.ScaleFactor.Width);
+        int margin = (int)(5f * XForm.ScaleFactor.Width);
         Size clientSize = this.ClientSize;
-        int num2 = clientSize.Width - 1;
+        int right = clientSize.Width - 1;
         clientSize = this.ClientSize;
-        int num3 = clientSize.Height - 1;
-        g.DrawLine(this._pen, new Point(num1, num1), new Point(num2 - num1, num3 - num1));
-        g.DrawLine(this._pen, new Point(num2 - num1, num1), new Point(num1, num3 - num1));
+        int bottom = clientSize.Height - 1;
+        g.DrawLine(this._pen, new Point(margin, margin), new Point(right - margin, bottom - margin));
+        g.DrawLine(this._pen, new Point(right - margin, margin), new Point(margin, bottom - margin));
         base.PaintContent(g);
     }
     protected override void Dispose(bool disposing)
