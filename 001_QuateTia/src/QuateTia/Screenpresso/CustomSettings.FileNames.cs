@@ -73,11 +73,11 @@ namespace QuateTia.Screenpresso
 			}
 			if (type == ScreenshotFilenameType.Numbering)
 			{
-				int num = 1;
+				int number = 1;
 				string numbered;
 				do
 				{
-					numbered = Path.Combine(folder, prefix + "_" + num++ + ext);
+					numbered = Path.Combine(folder, prefix + "_" + number++ + ext);
 				}
 				while (File.Exists(numbered));
 				return numbered;

@@ -98,14 +98,14 @@ namespace QuateTia.Screenpresso
 					string[] strArray = new string[this.dFileToUpload.Length];
 					for (int i = 0; i < this.dFileToUpload.Length; i++)
 					{
-						string str = this.dFileToUpload[i];
-						if (FileHelper.GetMediaType(str, true) != MediaType.Image)
+						string filePath = this.dFileToUpload[i];
+						if (FileHelper.GetMediaType(filePath, true) != MediaType.Image)
 						{
-							strArray[i] = str;
+							strArray[i] = filePath;
 						}
 						else
 						{
-							strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(str);
+							strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
 						}
 					}
 					this.sharingUc.UnHook();

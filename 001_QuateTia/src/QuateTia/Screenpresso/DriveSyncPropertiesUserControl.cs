@@ -189,22 +189,22 @@ namespace QuateTia.Screenpresso
                 }
                 else
                 {
-                  string str1;
+                  string firstSegment;
                   int length = this.m_initFolderPath.IndexOf('/');
                   if (length == -1)
                   {
-                    str1 = this.m_initFolderPath;
+                    firstSegment = this.m_initFolderPath;
                     this.m_initFolderPath = null;
                   }
                   else
                   {
-                    str1 = this.m_initFolderPath.Substring(0, length);
+                    firstSegment = this.m_initFolderPath.Substring(0, length);
                     this.m_initFolderPath = this.m_initFolderPath.Substring(length + 1);
                   }
                   TreeNode treeNode2 = null;
                   foreach (TreeNode node in parentNode.Nodes)
                   {
-                    if (node.Text == str1)
+                    if (node.Text == firstSegment)
                     {
                       treeNode2 = node;
                       break;

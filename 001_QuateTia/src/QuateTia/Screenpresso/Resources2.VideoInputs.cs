@@ -210,9 +210,9 @@ namespace QuateTia.Screenpresso
 			{
 				// A single equality test replaces the full language chain, because French is the
 				// only translation here.
-				bool flag = Resources2.lang == Languages.French;
+				bool isFrench = Resources2.lang == Languages.French;
 				string result;
-				if (flag)
+				if (isFrench)
 				{
 					// The \r\n\r\n pairs put a blank line between the three paragraphs. The French
 					// and English texts keep the same shape, with the same {0} twice and the

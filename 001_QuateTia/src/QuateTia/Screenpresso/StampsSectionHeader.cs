@@ -32,13 +32,13 @@ public class StampsSectionHeader : Control
         TextRenderer.DrawText(e.Graphics, Text, base.Font, base.ClientRectangle, ForeColor, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
         // The rule starts half a font height past the caption, e.g. a 9px font and a 100px-wide
         // caption start it at x=104; an empty caption starts it at Font.Height / 2.
-        int num = (string.IsNullOrEmpty(Text) ? 0 : TextRenderer.MeasureText(e.Graphics, Text, base.Font, base.ClientSize, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding).Width) + base.Font.Height / 2;
+        int textWidth = (string.IsNullOrEmpty(Text) ? 0 : TextRenderer.MeasureText(e.Graphics, Text, base.Font, base.ClientSize, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding).Width) + base.Font.Height / 2;
         // With no room left after the caption, no rule is drawn.
-        if (num < base.ClientSize.Width)
+        if (textWidth < base.ClientSize.Width)
         {
             using Pen pen = new Pen(Color.FromArgb(60, ForeColor));
-            int num2 = base.ClientSize.Height / 2;
-            e.Graphics.DrawLine(pen, num, num2, base.ClientSize.Width - 1, num2);
+            int middleY = base.ClientSize.Height / 2;
+            e.Graphics.DrawLine(pen, textWidth, middleY, base.ClientSize.Width - 1, middleY);
         }
     }
 }

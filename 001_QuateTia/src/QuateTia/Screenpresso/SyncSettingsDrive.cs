@@ -152,10 +152,10 @@ namespace QuateTia.Screenpresso
 		public override void SynchronizeSettings(SyncSettings syncSettings)
 		{
 			base.SynchronizeSettings(syncSettings);
-			SyncSettingsDrive obj = (SyncSettingsDrive)syncSettings;
+			SyncSettingsDrive driveSettings = (SyncSettingsDrive)syncSettings;
 			// The folder is copied through ChangeFolder so that the local map and token are
 			// dropped only when the other settings name a different folder.
-			ChangeFolder(obj.RemoteFolderId, obj.RemoteFolderPath);
+			ChangeFolder(driveSettings.RemoteFolderId, driveSettings.RemoteFolderPath);
 		}
 
 		public void ChangeFolder(string folderId, string folderPath)

@@ -109,8 +109,8 @@ namespace QuateTia.Screenpresso
 		public override void SynchronizeSettings(SyncSettings syncSettings)
 		{
 			base.SynchronizeSettings(syncSettings);
-			SyncSettingsDropbox obj = (SyncSettingsDropbox)syncSettings;
-			ChangeFolder(obj.RemoteFolderPath);
+			SyncSettingsDropbox dropboxSettings = (SyncSettingsDropbox)syncSettings;
+			ChangeFolder(dropboxSettings.RemoteFolderPath);
 		}
 
 		public void ChangeFolder(string folderPath)

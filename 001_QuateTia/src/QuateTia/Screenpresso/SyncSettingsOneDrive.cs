@@ -137,8 +137,8 @@ namespace QuateTia.Screenpresso
 		public override void SynchronizeSettings(SyncSettings syncSettings)
 		{
 			base.SynchronizeSettings(syncSettings);
-			SyncSettingsOneDrive obj = (SyncSettingsOneDrive)syncSettings;
-			ChangeFolder(obj.RemoteFolderPath);
+			SyncSettingsOneDrive oneDriveSettings = (SyncSettingsOneDrive)syncSettings;
+			ChangeFolder(oneDriveSettings.RemoteFolderPath);
 		}
 
 		public void ChangeFolder(string folderPath)

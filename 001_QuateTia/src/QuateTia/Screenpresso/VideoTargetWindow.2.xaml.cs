@@ -393,9 +393,9 @@ namespace QuateTia.Screenpresso
             if (resizeType == TargetResizeType.RedimLeft || resizeType == TargetResizeType.RedimTopLeft || resizeType == TargetResizeType.RedimBottomLeft)
             {
                 // Keeps the right edge fixed while the left snaps.
-                double num = rect.Right;
+                double rightEdge = rect.Right;
                 rect.X = FindNearestGuide(rect.X, xLeft, ref found);
-                rect.Width = num - rect.X;
+                rect.Width = rightEdge - rect.X;
             }
 
             if (resizeType == TargetResizeType.RedimRight || resizeType == TargetResizeType.RedimTopRight || resizeType == TargetResizeType.RedimBottomRight)
