@@ -33,7 +33,7 @@ namespace SettingsForms {
         }
 
         internal static DeviceInfo[] PrependDefault(IEnumerable<DeviceInfo> devices, string defaultName) {
-            List<DeviceInfo> list = new List<DeviceInfo> {
+            List<DeviceInfo> withDefault = new List<DeviceInfo> {
                 new DeviceInfo {
                     Id = string.Empty,
                     Name = defaultName
@@ -41,8 +41,8 @@ namespace SettingsForms {
             };
 
             // Devices keep their input order after the default entry, whose Index stays 0.
-            list.AddRange(devices);
-            return list.ToArray();
+            withDefault.AddRange(devices);
+            return withDefault.ToArray();
         }
     }
 }

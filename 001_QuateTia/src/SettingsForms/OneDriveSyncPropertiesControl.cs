@@ -94,21 +94,21 @@ namespace SettingsForms
         /// </summary>
         private string GetNodePath(TreeNode node)
         {
-            string str = null;
+            string path = null;
             if (node.Parent != null)
             {
-                str = GetNodePath(node.Parent);
+                path = GetNodePath(node.Parent);
             }
             else
             {
                 return "/";
             }
 
-            if (!string.IsNullOrEmpty(str) && !str.EndsWith("/"))
+            if (!string.IsNullOrEmpty(path) && !path.EndsWith("/"))
             {
-                str += '/';
+                path += '/';
             }
-            return str + node.Text;
+            return path + node.Text;
         }
 
         private void FolderLoader_StatusChanged(object sender, XAsync.XStatusChangedEventArgs e)

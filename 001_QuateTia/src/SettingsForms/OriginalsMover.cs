@@ -123,8 +123,8 @@ namespace SettingsForms
 			}
 			try
 			{
-				List<string> list = Originals(source).ToList();
-				foreach (string item in list)
+				List<string> originals = Originals(source).ToList();
+				foreach (string item in originals)
 					MoveFile(item, Path.Combine(global::ImageEditor.EditableImage.GetOriginalsFolder(destination), fileName + Path.GetExtension(item)));
 				string text = MediaDetector.GetThumbnailPath(source);
 				if (File.Exists(text))
@@ -132,13 +132,13 @@ namespace SettingsForms
 				// Moved last, so any earlier failure leaves the source in place.
 				MoveFile(source, destination);
 				knownNames?.Add(fileName);
-				movedOriginals.UnionWith(list);
+				movedOriginals.UnionWith(originals);
 			}
 			catch (Exception inner)
 			{
 				if (inner is IOException ex && ImageArchive.IsFileExistsError(ex))
 					knownFolder = null;
-				List<string> list2 = new List<string>();
+				List<string> failures = new List<string>();
 				// Stack enumeration yields the latest move first, undoing in reverse order.
 				foreach (KeyValuePair<string, string> item2 in moved)
 				{
@@ -148,11 +148,11 @@ namespace SettingsForms
 					}
 					catch (Exception ex2)
 					{
-						list2.Add(item2.Value + " -> " + item2.Key + ": " + ex2.Message);
+						failures.Add(item2.Value + " -> " + item2.Key + ": " + ex2.Message);
 					}
 				}
-				if (list2.Count > 0)
-					throw new AggregateException("Partial archive move. Failed to restore " + string.Join(", ", list2), inner);
+				if (failures.Count > 0)
+					throw new AggregateException("Partial archive move. Failed to restore " + string.Join(", ", failures), inner);
 				throw;
 			}
 		}

@@ -66,13 +66,13 @@ namespace SettingsForms
 					this.txtNewTag.Text = string.Empty;
 				}
 				StringBuilder builder = new StringBuilder();
-				foreach (string str in this.tags)
+				foreach (string tag in this.tags)
 				{
 					if (builder.Length > 0)
 					{
 						builder.Append(" ");
 					}
-					builder.Append(str);
+					builder.Append(tag);
 				}
 				return builder.ToString();
 			}

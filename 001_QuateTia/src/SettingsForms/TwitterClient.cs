@@ -115,10 +115,10 @@ namespace SettingsForms
             this.uploadedSize = 0L;
             FileInfo file = new FileInfo(mediaAbsFilePath);
             this.totalSize = file.Length;
-            string str;
-            global::ImageEditor.HttpHelper.UploadForm(request, form.ToArray(), new global::ImageEditor.HttpHelper.UpdateStatusDel(this.UploadProgress), null, out str);
+            string response;
+            global::ImageEditor.HttpHelper.UploadForm(request, form.ToArray(), new global::ImageEditor.HttpHelper.UpdateStatusDel(this.UploadProgress), null, out response);
 
-            Dictionary<string, object> tweet = JsonConvert.DeserializeObject<Dictionary<string, object>>(str);
+            Dictionary<string, object> tweet = JsonConvert.DeserializeObject<Dictionary<string, object>>(response);
             // The link is built from the posted status's id and the author's screen name, both
             // read from the JSON reply.
             string id = tweet["id"].ToString();
