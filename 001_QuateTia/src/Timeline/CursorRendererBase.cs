@@ -51,7 +51,7 @@ namespace Timeline
 		/// </summary>
 		internal virtual bool OnPaint(PaintEventArgs e)
 		{
-			int num, num2;
+			int destX, srcX;
 			if (CachedBitmap == null)
 			{
 				return false;
@@ -62,34 +62,34 @@ namespace Timeline
 			}
 			if (e.ClipRectangle.X > Bounds.X)
 			{
-				num2 = e.ClipRectangle.X - Bounds.X;
-				num = e.ClipRectangle.X;
+				srcX = e.ClipRectangle.X - Bounds.X;
+				destX = e.ClipRectangle.X;
 			}
 			else
 			{
-				num2 = 0;
-				num = Bounds.X;
+				srcX = 0;
+				destX = Bounds.X;
 			}
 			Size clientSize = timeline.ClientSize;
-			int num3;
+			int drawWidth;
 			if (e.ClipRectangle.X + e.ClipRectangle.Width < Bounds.X + Bounds.Width)
 			{
-				num3 = e.ClipRectangle.Width - (num - e.ClipRectangle.X);
-				if (num3 > Bounds.Width)
+				drawWidth = e.ClipRectangle.Width - (destX - e.ClipRectangle.X);
+				if (drawWidth > Bounds.Width)
 				{
-					num3 = Bounds.Width;
+					drawWidth = Bounds.Width;
 				}
 			}
 			else
 			{
-				num3 = Bounds.Width - (num - Bounds.X);
+				drawWidth = Bounds.Width - (destX - Bounds.X);
 			}
-			if (num3 == 0)
+			if (drawWidth == 0)
 			{
 				return false;
 			}
-			Rectangle srcRect = new Rectangle(num2, 0, num3, Bounds.Height);
-			Rectangle destRect = new Rectangle(num, Bounds.Y, num3, Bounds.Height);
+			Rectangle srcRect = new Rectangle(srcX, 0, drawWidth, Bounds.Height);
+			Rectangle destRect = new Rectangle(destX, Bounds.Y, drawWidth, Bounds.Height);
 			e.Graphics.DrawImage(CachedBitmap, destRect, srcRect, GraphicsUnit.Pixel);
 			return true;
 		}

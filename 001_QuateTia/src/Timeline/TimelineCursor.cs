@@ -167,11 +167,11 @@ namespace Timeline
 					this.position = position;
 					// Bounds.X is the marker's left edge, so the marker is centred on PixelX. The
 					// old and new areas are both repainted.
-					int num = (int)(PixelX - Bounds.Width / 2.0);
-					if (Bounds.X != num)
+					int left = (int)(PixelX - Bounds.Width / 2.0);
+					if (Bounds.X != left)
 					{
 						Invalidate();
-						Bounds.X = num;
+						Bounds.X = left;
 						Invalidate();
 					}
 				}
@@ -339,21 +339,21 @@ namespace Timeline
 			}
 			// Pixel to time, then clamped into the clip range. With x 300, width 600 and duration
 			// 20, the time is 10.0.
-			double num = posX * timelineControl.TotalDuration / timelineControl.Width;
+			double time = posX * timelineControl.TotalDuration / timelineControl.Width;
 			var clipView = timelineControl.CurrentMedia;
-			if (num < clipView.ClipStart)
+			if (time < clipView.ClipStart)
 			{
-				num = clipView.ClipStart;
+				time = clipView.ClipStart;
 			}
-			else if (num > clipView.ClipEnd)
+			else if (time > clipView.ClipEnd)
 			{
-				num = clipView.ClipEnd;
-				posX = (int)(num * timelineControl.Width / timelineControl.TotalDuration - Bounds.Width / 2.0);
+				time = clipView.ClipEnd;
+				posX = (int)(time * timelineControl.Width / timelineControl.TotalDuration - Bounds.Width / 2.0);
 			}
-			posX = (int)(num * timelineControl.Width / timelineControl.TotalDuration - Bounds.Width / 2.0);
+			posX = (int)(time * timelineControl.Width / timelineControl.TotalDuration - Bounds.Width / 2.0);
 			if (Bounds.X != posX)
 			{
-				Position = num;
+				Position = time;
 			}
 		}
 
