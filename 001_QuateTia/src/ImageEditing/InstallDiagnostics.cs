@@ -73,12 +73,12 @@ namespace ImageEditing;
 					stringBuilder.AppendLine();
 				// Multi-line values are split so each later line is indented by the same width and
 				// stays under the first value. A null value prints the key alone.
-				string[] strArray = (entry.Value ?? string.Empty).Split(new string[1]
+				string[] lines = (entry.Value ?? string.Empty).Split(new string[1]
 				{
 					Environment.NewLine
 				}, StringSplitOptions.None);
-				stringBuilder.Append(entry.Key.PadRight(keyWidth)).AppendLine(strArray[0]);
-				foreach (string line in strArray.Skip<string>(1))
+				stringBuilder.Append(entry.Key.PadRight(keyWidth)).AppendLine(lines[0]);
+				foreach (string line in lines.Skip<string>(1))
 					stringBuilder.Append(' ', keyWidth).AppendLine(line);
 				if (entry.Key == Resources2.InstallStartWithWindows || entry.Key == Resources2.InstallInstalledCopy)
 					stringBuilder.AppendLine();
@@ -368,8 +368,8 @@ namespace ImageEditing;
 					// stay visible and cannot break the line layout.
 					text = InstallDiagnostics.Quote(stringValue);
 					break;
-				case string[] strArray:
-					text = "[" + string.Join(", ", strArray.Select<string, string>(new Func<string, string>(InstallDiagnostics.Quote))) + "]";
+				case string[] stringValues:
+					text = "[" + string.Join(", ", stringValues.Select<string, string>(new Func<string, string>(InstallDiagnostics.Quote))) + "]";
 					break;
 				default:
 					// Binary values are shown as dash-separated hex, so bytes 1 and 171 become
@@ -429,12 +429,12 @@ namespace ImageEditing;
 					command = key?.GetValue(Application.ProductName) as string;
 				if (!string.IsNullOrWhiteSpace(command))
 				{
-					byte[] numArray;
+					byte[] startupApproved;
 					using (RegistryKey key = registryKey.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\StartupApproved\\run"))
-						numArray = key?.GetValue(Application.ProductName) as byte[];
+						startupApproved = key?.GetValue(Application.ProductName) as byte[];
 					// The entry counts as disabled only when the StartupApproved value exists and
 					// bit 0 of its first byte is set. A missing or empty value means Yes.
-					string withWindowsInformation = numArray == null || numArray.Length == 0 || (numArray[0] & 1) == 0 ? Resources2.InstallYes : Resources2.InstallNo + " " + Resources2.InstallDisabledByUser;
+					string withWindowsInformation = startupApproved == null || startupApproved.Length == 0 || (startupApproved[0] & 1) == 0 ? Resources2.InstallYes : Resources2.InstallNo + " " + Resources2.InstallDisabledByUser;
 					return withWindowsInformation + Environment.NewLine + registryKey.Name + "\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run" + Environment.NewLine + command;
 				}
 			}

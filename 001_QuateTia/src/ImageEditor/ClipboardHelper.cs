@@ -197,12 +197,12 @@ namespace ImageEditor
         try
         {
           step = "2";
-          DataObject dataObject1 = new DataObject();
+          DataObject dataObject = new DataObject();
           bool copyAsImage = ClipboardHelper.ShallCopyAsImage(mediaFiles, forceClipboardContent);
           if (filesPaths.Length > 1 || !copyAsImage || clipboardContent == ClipboardDataType.ImageAndFilePath)
           {
             step = "3";
-            dataObject1.SetData(DataFormats.FileDrop, true, filesPaths);
+            dataObject.SetData(DataFormats.FileDrop, true, filesPaths);
             step = "4";
             string data = string.Empty;
             for (int index = 0; index < filesPaths.Length; ++index)
@@ -210,7 +210,7 @@ namespace ImageEditor
             string trimmedData = data.Trim('\n').Trim('\r');
             step = "5";
             if (!string.IsNullOrEmpty(trimmedData))
-              dataObject1.SetData(DataFormats.UnicodeText, false, trimmedData);
+              dataObject.SetData(DataFormats.UnicodeText, false, trimmedData);
           }
           Bitmap bitmap = null;
           if (mediaFiles.Length == 1)
@@ -220,13 +220,13 @@ namespace ImageEditor
             {
               string pressoFilePath = EditableImage.GetPressoFilePath(mediaFile.FilePath, false);
               if (!string.IsNullOrEmpty(pressoFilePath) && File.Exists(pressoFilePath))
-                dataObject1.SetData("custom1", pressoFilePath);
+                dataObject.SetData("custom1", pressoFilePath);
               step = "6";
               bitmap = ImageHelper.LoadImage(mediaFile.FilePath, true);
               if (bitmap != null)
               {
                 step = "7";
-                dataObject1.SetData(DataFormats.Bitmap, true, bitmap);
+                dataObject.SetData(DataFormats.Bitmap, true, bitmap);
               }
             }
           }
@@ -235,7 +235,7 @@ namespace ImageEditor
           {
             if (owner == null || owner.IsDisposed)
               owner = App.Instance.Workspace;
-            XClipboard.SetDataObject(owner, dataObject1, true);
+            XClipboard.SetDataObject(owner, dataObject, true);
           }
           catch (Exception ex)
           {

@@ -146,43 +146,43 @@ namespace ImageEditor
                     if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.ChangeResolution)
                         image1.SetResolution(QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution, QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution);
                     // AutoResolution keeps the pixels and raises the DPI, so the printed size fits
-                    // within WidthDimMax × HeightDimMax. val1_* are sizes in inches.
+                    // within WidthDimMax × HeightDimMax. The print sizes are in inches.
                     if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.AutoResolution)
                     {
-                        float val1_1 = image1.Width / image1.HorizontalResolution;
-                        float val1_2 = image1.Height / image1.VerticalResolution;
-                        float val2_1 = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.WidthDimMax;
-                        float val2_2 = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.HeightDimMax;
+                        float printWidth = image1.Width / image1.HorizontalResolution;
+                        float printHeight = image1.Height / image1.VerticalResolution;
+                        float maxWidth = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.WidthDimMax;
+                        float maxHeight = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.HeightDimMax;
                         // Centimetre limits are turned into inches, because width divided by DPI
                         // gives inches.
                         if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.SizeUnit == QuateTia.Screenpresso.ResizeUnit.Cm)
                         {
-                            val2_1 /= 2.54f;
-                            val2_2 /= 2.54f;
+                            maxWidth /= 2.54f;
+                            maxHeight /= 2.54f;
                         }
                         bool aiCheck = false;
                         // If too wide, the width is clamped and the height follows the aspect
                         // ratio. Example: 10×5 in with a 8 in limit becomes 8×4 in.
-                        if ((double)val1_1 > (double)val2_1)
+                        if ((double)printWidth > (double)maxWidth)
                         {
-                            float ratio = val1_2 / val1_1;
-                            val1_1 = val2_1;
-                            val1_2 = ratio * val1_1;
+                            float ratio = printHeight / printWidth;
+                            printWidth = maxWidth;
+                            printHeight = ratio * printWidth;
                             aiCheck = true;
                         }
                         // The height is checked after the width clamp, so both limits hold at the
                         // end. It also runs when the width did not need clamping.
-                        if ((double)val1_2 > (double)val2_2)
+                        if ((double)printHeight > (double)maxHeight)
                         {
-                            float ratio = val1_1 / val1_2;
-                            val1_2 = val2_2;
-                            val1_1 = ratio * val1_2;
+                            float ratio = printWidth / printHeight;
+                            printHeight = maxHeight;
+                            printWidth = ratio * printHeight;
                             aiCheck = true;
                         }
                         // DPI is set only if a clamp happened. Example: 1600 px over 8 in gives
                         // 200 DPI.
                         if (aiCheck)
-                            image1.SetResolution(image1.Width / val1_1, image1.Height / val1_2);
+                            image1.SetResolution(image1.Width / printWidth, image1.Height / printHeight);
                     }
                     a = "8";
                     // The new bitmap becomes the current image. From here it is no longer disposed

@@ -158,23 +158,23 @@ namespace ImageEditor
 			// negative result means the default button itself was removed, so the first extra
 			// preset is promoted to default.
 			int indexDrawable = (sender2.Parent.Controls.IndexOf(sender2) + 1) / 2 - 2;
-			bool flag = indexDrawable < 0 && psel.Count > 0;
-			if (flag)
+			bool promoteFirstExtra = indexDrawable < 0 && psel.Count > 0;
+			if (promoteFirstExtra)
 			{
 				settings.PolygonSettingsDefault = psel[0];
 				psel.RemoveAt(0);
 			}
 			else
 			{
-				bool hasSelection = psel.Count > 0;
-				if (hasSelection)
+				bool hasExtraPresets = psel.Count > 0;
+				if (hasExtraPresets)
 				{
 					psel.RemoveAt(indexDrawable);
 				}
 			}
 			// When no extra presets remain, the popup has nothing left to list and is closed.
-			bool noSelection = psel.Count == 0;
-			if (noSelection)
+			bool noExtraPresets = psel.Count == 0;
+			if (noExtraPresets)
 			{
 				sender2.FindForm().Close();
 			}

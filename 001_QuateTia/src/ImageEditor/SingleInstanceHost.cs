@@ -119,9 +119,9 @@ namespace ImageEditor
                 {
                     xNamedPipeClient.Connect((fast ? 200 : 3000));
                     ApiRequest apiRequest = new ApiRequest() { Args = args };
-                    byte[] numArray = apiRequest.Serialize();
+                    byte[] requestBytes = apiRequest.Serialize();
                     SingleInstanceHost.Logger.Info("RemoteRunCommand", 1, new object[] { "request", apiRequest });
-                    ApiResponse apiResponse = ApiResponse.Deserialize(xNamedPipeClient.Write(numArray));
+                    ApiResponse apiResponse = ApiResponse.Deserialize(xNamedPipeClient.Write(requestBytes));
                     SingleInstanceHost.Logger.Info("RemoteRunCommand", 2, new object[] { "response", apiResponse });
                 }
                 // A null result means the running copy accepted the request.

@@ -34,10 +34,10 @@ namespace QuateTia.Screenpresso
 		{
 			XLogger logger = DriveSharingForm.logger;
 			string methodName = "ctor";
-			object[] objArray = new object[2];
-			objArray[0] = "filesPaths";
-			objArray[1] = XLoggerExtensions.ToStringLogger(filesPaths);
-			logger.StartMethod(methodName, objArray);
+			object[] logArgs = new object[2];
+			logArgs[0] = "filesPaths";
+			logArgs[1] = XLoggerExtensions.ToStringLogger(filesPaths);
+			logger.StartMethod(methodName, logArgs);
 			this.InitializeComponent();
 			this.Text = "Google Drive";
 			this.SetSharingLogo(account.Image32, account.ImageKey);
@@ -95,17 +95,17 @@ namespace QuateTia.Screenpresso
 					// Each output slot keeps the position of its source file, so results line up
 					// with the original list; only images are replaced by the path ImageHelper
 					// returns.
-					string[] strArray = new string[this.dFileToUpload.Length];
+					string[] uploadPaths = new string[this.dFileToUpload.Length];
 					for (int i = 0; i < this.dFileToUpload.Length; i++)
 					{
 						string filePath = this.dFileToUpload[i];
 						if (FileHelper.GetMediaType(filePath, true) != MediaType.Image)
 						{
-							strArray[i] = filePath;
+							uploadPaths[i] = filePath;
 						}
 						else
 						{
-							strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
+							uploadPaths[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
 						}
 					}
 					this.sharingUc.UnHook();
@@ -116,7 +116,7 @@ namespace QuateTia.Screenpresso
 					// The folder id is passed both as the target and as the tag, and comes back in
 					// e.Tag to be remembered on success.
 					this.dAccount.GeneratePublicLink = this.sharingUc.ShouldGeneratePublicLink;
-					this.dDriveHelper.BeginUpload(strArray, folderId, this.sharingUc.ShouldGeneratePublicLink, folderId);
+					this.dDriveHelper.BeginUpload(uploadPaths, folderId, this.sharingUc.ShouldGeneratePublicLink, folderId);
 				}
 			}
 			catch (Exception exception)

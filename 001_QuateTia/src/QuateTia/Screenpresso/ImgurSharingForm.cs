@@ -34,10 +34,10 @@ namespace QuateTia.Screenpresso
 		{
 			XLogger logger = ImgurSharingForm.logger;
 			string methodName = "ctor";
-			object[] objArray = new object[2];
-			objArray[0] = "filesPaths";
-			objArray[1] = XLoggerExtensions.ToStringLogger(filesPaths);
-			logger.StartMethod(methodName, objArray);
+			object[] logArgs = new object[2];
+			logArgs[0] = "filesPaths";
+			logArgs[1] = XLoggerExtensions.ToStringLogger(filesPaths);
+			logger.StartMethod(methodName, logArgs);
 			this.InitializeComponent();
 			this.Text = "Imgur";
 			this.SetSharingLogo(account.Image32, account.ImageKey);
@@ -81,17 +81,17 @@ namespace QuateTia.Screenpresso
 					this.fImgurHelper.CancelOperation(1000);
 					Application.DoEvents();
 				}
-				string[] strArray = new string[this.fFileToUpload.Length];
+				string[] uploadPaths = new string[this.fFileToUpload.Length];
 				for (int i = 0; i < this.fFileToUpload.Length; i++)
 				{
 					string filePath = this.fFileToUpload[i];
 					if (FileHelper.GetMediaType(filePath, true) != MediaType.Image)
 					{
-						strArray[i] = filePath;
+						uploadPaths[i] = filePath;
 					}
 					else
 					{
-						strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
+						uploadPaths[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
 					}
 				}
 				this.sharingUc.UnHook();
@@ -99,7 +99,7 @@ namespace QuateTia.Screenpresso
 				this.fImgurHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.ImgurHelper_StatusChanged);
 				// The album hash may be null or empty, meaning no album; the same value is saved
 				// on the account after success.
-				this.fImgurHelper.BeginUpload(strArray, this.sharingUc.AlbumId, null);
+				this.fImgurHelper.BeginUpload(uploadPaths, this.sharingUc.AlbumId, null);
 			}
 			catch (Exception exception)
 			{

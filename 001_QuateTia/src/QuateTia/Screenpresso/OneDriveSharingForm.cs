@@ -34,10 +34,10 @@ namespace QuateTia.Screenpresso
 		{
 			XLogger logger = OneDriveSharingForm.logger;
 			string methodName = "ctor";
-			object[] objArray = new object[2];
-			objArray[0] = "filesPaths";
-			objArray[1] = XLoggerExtensions.ToStringLogger(filesPaths);
-			logger.StartMethod(methodName, objArray);
+			object[] logArgs = new object[2];
+			logArgs[0] = "filesPaths";
+			logArgs[1] = XLoggerExtensions.ToStringLogger(filesPaths);
+			logger.StartMethod(methodName, logArgs);
 			this.InitializeComponent();
 			this.Text = "OneDrive";
 			this.SetSharingLogo(account.Image32, account.ImageKey);
@@ -88,24 +88,24 @@ namespace QuateTia.Screenpresso
 						this.dDropboxHelper.CancelOperation(1000);
 						Application.DoEvents();
 					}
-					string[] strArray = new string[this.dFileToUpload.Length];
+					string[] uploadPaths = new string[this.dFileToUpload.Length];
 					for (int i = 0; i < this.dFileToUpload.Length; i++)
 					{
 						string filePath = this.dFileToUpload[i];
 						if (FileHelper.GetMediaType(filePath, true) != MediaType.Image)
 						{
-							strArray[i] = filePath;
+							uploadPaths[i] = filePath;
 						}
 						else
 						{
-							strArray[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
+							uploadPaths[i] = global::ImageEditor.ImageHelper.GetBrandedPath(filePath);
 						}
 					}
 					this.sharingUc.UnHook();
 					this.dDropboxHelper.ProgressChanged += new EventHandler<XProgressChanged2EventArgs>(this.DropboxHelper_ProgressChanged);
 					this.dDropboxHelper.StatusChanged += new EventHandler<XStatusChangedEventArgs>(this.DropboxHelper_StatusChanged);
 					this.dAccount.GeneratePublicLink = this.sharingUc.GeneratePublicLink;
-					this.dDropboxHelper.BeginUpload(strArray, this.sharingUc.CurrentPath, this.sharingUc.GeneratePublicLink, null);
+					this.dDropboxHelper.BeginUpload(uploadPaths, this.sharingUc.CurrentPath, this.sharingUc.GeneratePublicLink, null);
 				}
 			}
 			catch (Exception exception)
