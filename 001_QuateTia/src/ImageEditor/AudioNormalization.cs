@@ -14,7 +14,7 @@ internal static class AudioNormalization {
     /// ReadMeasurement reads. loudnorm puts out 192 kHz; a conversion brings the sound back to
     /// 48 kHz with "-ar 48000" (an aformat filter after loudnorm failed on an input trimmed with -ss/-t).
     /// </summary>
-    internal static readonly string LoudnormFilter = string.Format(CultureInfo.InvariantCulture, "loudnorm=I={0}:TP={1}:LRA={2}:print_format=json", -14.0, -1.0, 11.0);
+    internal static readonly string LoudnormFilter = string.Format(CultureInfo.InvariantCulture, "loudnorm=I={0}:TP={1}:LRA={2}:print_format=json", IntegratedLoudnessTarget, TruePeakLimit, LoudnessRange);
 
     internal const double IntegratedLoudnessTarget = -14.0;
 

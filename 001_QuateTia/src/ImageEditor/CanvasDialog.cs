@@ -412,9 +412,9 @@ namespace ImageEditor
 					e.Cancel = true;
 					return;
 				}
-				// This 5000 is the same limit as MaxDimension, applied to each side of the
+				// MaxDimension also applies to each side of the
 				// resulting total.
-				if (newWidth > 5000 || newHeight > 5000)
+				if (newWidth > MaxDimension || newHeight > MaxDimension)
 				{
 					this.errorProvider.SetError(this.cbPourcentage, Resources2.TooHighValue);
 					e.Cancel = true;
@@ -429,7 +429,7 @@ namespace ImageEditor
 				this.errorProvider.SetError(this.txtWidth, Resources2.InvalidValue);
 				e.Cancel = true;
 			}
-			else if (width > 5000)
+			else if (width > MaxDimension)
 			{
 				this.errorProvider.SetError(this.txtWidth, Resources2.TooHighValue);
 				e.Cancel = true;
@@ -441,7 +441,7 @@ namespace ImageEditor
 				e.Cancel = true;
 				return;
 			}
-			if (height > 5000)
+			if (height > MaxDimension)
 			{
 				this.errorProvider.SetError(this.txtHeight, Resources2.TooHighValue);
 				e.Cancel = true;

@@ -147,7 +147,7 @@ namespace ImageEditor
                 long delayMs = ((Stopwatch.GetTimestamp() - timestamp) * 1000) / Stopwatch.Frequency;
                 // Triggers older than 10 s or with a negative delay are treated as unrelated and
                 // dropped.
-                if (delayMs >= 0 && delayMs <= 10000.0)
+                if (delayMs >= 0 && delayMs <= MaxTriggerDelayMs)
                 {
                     trigger = source;
                     triggerDelayMs = delayMs;
@@ -184,7 +184,7 @@ namespace ImageEditor
 
                 // The counter increases on every slow allowed capture, so after three sends
                 // nothing more goes out for the process lifetime.
-                if (Interlocked.Increment(ref sentCount) > 3)
+                if (Interlocked.Increment(ref sentCount) > MaxSlowScreenshots)
                 {
                     return;
                 }
@@ -342,7 +342,7 @@ namespace ImageEditor
 
             internal Func<JObject, Task<bool>> sender = (JObject data) => TelemetryClient.SendAsync(data);
 
-            internal long slowThresholdMs = 800L;
+            internal long slowThresholdMs = DefaultSlowThresholdMs;
         }
     }
 }

@@ -169,8 +169,8 @@ namespace ImageEditor
                     IsHitTestVisible = false,
                     Width = 1.0,
                     Height = 1.0,
-                    Left = -32000.0,
-                    Top = -32000.0
+                    Left = OffScreenPosition,
+                    Top = OffScreenPosition
                 };
                 // Showing the window once creates the render device. Hiding it keeps the window
                 // and its dispatcher alive.

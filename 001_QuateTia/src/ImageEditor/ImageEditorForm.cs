@@ -521,7 +521,7 @@ namespace ImageEditor
             // Copies with retry: 5 attempts 100 ms apart, and the data stays on the clipboard
             // after the program exits. A clipboard held by another program can still throw
             // ExternalException, which HandleClipboardError reports.
-            System.Windows.Forms.Clipboard.SetDataObject(dataObject, true, 5, 100);
+            System.Windows.Forms.Clipboard.SetDataObject(dataObject, true, RetryCount, 100);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace ImageEditor
         /// </summary>
         private static bool IsClipboardLockedError(ExternalException ex)
         {
-            return ex.ErrorCode == -2147221040;
+            return ex.ErrorCode == clipboardLockedHResult;
         }
 
         /// <summary>

@@ -204,7 +204,7 @@ namespace ImageEditor
             {
                 // The 16-pixel grip is scaled with the display DPI, e.g. 24 pixels at a 1.5 scale
                 // factor.
-                float handleSize = 16f * QuateTia.RalreTro.XForm.ScaleFactor.Width;
+                float handleSize = ResizeHandleSize * QuateTia.RalreTro.XForm.ScaleFactor.Width;
                 int sz = (int)handleSize;
                 return new Rectangle(0, this.ClientSize.Height - sz, sz, sz);
             }

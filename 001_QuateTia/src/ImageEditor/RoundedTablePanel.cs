@@ -28,7 +28,7 @@ class RoundedTablePanel : TableLayoutPanel
         ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 220f * XForm.ScaleFactor.Width));
         ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
         // The last column width matches DefaultColumnWidth at unit scale.
-        ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 96f * XForm.ScaleFactor.Width));
+        ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, DefaultColumnWidth * XForm.ScaleFactor.Width));
         RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
         // The height argument is in logical units and is scaled here.
         Height = (int)(height * XForm.ScaleFactor.Height);

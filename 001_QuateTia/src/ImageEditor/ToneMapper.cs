@@ -84,7 +84,7 @@ namespace ImageEditor
 			}
 			// For example, with 8,294,400 counted pixels the threshold is 829, so isolated hot
 			// pixels do not set the peak.
-			long threshold = (long)(count * 0.0001);
+			long threshold = (long)(count * HighlightFraction);
 			long total = 0L;
 			for (int bits = 31743; bits > 0; bits--)
 			{
@@ -277,7 +277,7 @@ namespace ImageEditor
 			ToneMapParams result = parameters;
 			// Tone mapping is enabled only when the peak is more than 1% above SDR white.
 			// Otherwise the parameters leave values unchanged.
-			if (peakNits > whiteNits * 1.01f)
+			if (peakNits > whiteNits * ToneMapMargin)
 			{
 				result.SourcePeakPq = PqEncode(peakNits);
 				result.SdrWhiteRatio = PqEncode(whiteNits) / result.SourcePeakPq;

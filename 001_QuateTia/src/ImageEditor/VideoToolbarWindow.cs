@@ -61,7 +61,7 @@ namespace ImageEditor
             this.vm.PropertyChanged += new PropertyChangedEventHandler(Vm_PropertyChanged);
             StartOrStopMonitoringSound(AudioRecorder.SoundType.Microphone, this.vm.AudioRecordMicrophone);
             StartOrStopMonitoringSound(AudioRecorder.SoundType.System, this.vm.AudioRecordSystem);
-            vuMeterTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(80.0) };
+            vuMeterTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(VuMeterIntervalMs) };
             vuMeterTimer.Tick += new EventHandler(VueMeterTimer_Tick);
             vuMeterTimer.Start();
         }
@@ -611,11 +611,11 @@ namespace ImageEditor
             // 0..1. Example: peak 0.1 gives -20 dB, so 1 + (-20/60) = 0.667, and peak 0.001 gives
             // -60 dB, so 0. A peak of zero or below skips Log10, which would otherwise return
             // negative infinity or NaN.
-            double level = (peak <= 0f) ? 0.0 : Math.Min(1.0, Math.Max(0.0, 1.0 + 20.0 * Math.Log10((double)peak) / 60.0));
+            double level = (peak <= 0f) ? 0.0 : Math.Min(1.0, Math.Max(0.0, 1.0 + 20.0 * Math.Log10((double)peak) / VuMeterRangeDb));
             // The bar jumps up to a louder reading at once but falls by at most VuMeterDecay
             // (0.06) per tick. At the 80 ms interval that is about 0.75 per second, so a full bar
             // takes roughly 1.3 s to empty.
-            return Math.Max(level, shown - 0.06);
+            return Math.Max(level, shown - VuMeterDecay);
         }
 
         private static readonly XLogger Logger = new XLogger("VideoToolbarWindow", false);

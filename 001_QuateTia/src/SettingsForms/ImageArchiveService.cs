@@ -40,8 +40,7 @@ namespace SettingsForms
         /// </summary>
         public static readonly TimeSpan MinimumRunInterval = TimeSpan.FromHours(24.0);
         /// <summary>
-        /// Equals the literal that RecordIndexOutcome compares the consecutive unreadable-index
-        /// count against.
+        /// The consecutive unreadable-index count that RecordIndexOutcome compares against.
         /// </summary>
         public const int IndexFailureLimit = 3;
         private static readonly XLogger Log = new XLogger("ImageArchiveService", false);
@@ -365,7 +364,7 @@ namespace SettingsForms
                     customSettings.ArchiveBackfilledKeys = string.Join(";", Enumerable.Concat(customSettings.ArchiveBackfilledKeys.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries), new string[] { key }));
                 }
             }
-            bool result = customSettings.ArchiveIndexFailures == 3;
+            bool result = customSettings.ArchiveIndexFailures == IndexFailureLimit;
             CustomSettings.Save(customSettings, false);
             return result;
         }

@@ -103,10 +103,10 @@ namespace SettingsForms
 
         public string PostStatusWithMedia(string message, string mediaAbsFilePath)
         {
-            if (message.Length > 280)
+            if (message.Length > MaxStatusLength)
             {
                 // Cut to 280 UTF-16 characters, matching MaxStatusLength.
-                message = message.Substring(0, 280);
+                message = message.Substring(0, MaxStatusLength);
             }
             global::ImageEditor.HttpHelper.WebFormParams form = new global::ImageEditor.HttpHelper.WebFormParams();
             form.AddValue("status", message);

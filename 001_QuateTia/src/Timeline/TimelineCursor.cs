@@ -105,7 +105,7 @@ namespace Timeline
 			}
 		}
 
-		public int ScaledWidth => (int)(14f * TimelineControl.ScaleFactor.Width);
+		public int ScaledWidth => (int)(CursorWidth * TimelineControl.ScaleFactor.Width);
 
 		public double Position
 		{

@@ -880,7 +880,7 @@ namespace QuateTia.RalreTro
                 if (selectedBox.X <= -1 || selectedBox.Y <= -1)
                     return;
 
-                var margin = (int)(3 * XForm.ScaleFactor.Width);
+                var margin = (int)(ColorBoxMarginX96Dpi * XForm.ScaleFactor.Width);
                 Point location = new Point(selectedBox.X * (colorBoxUnit + margin) + margin, 0);
 
                 if (selectedBox.Y == 0)

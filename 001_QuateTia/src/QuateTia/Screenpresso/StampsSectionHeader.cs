@@ -36,7 +36,7 @@ public class StampsSectionHeader : Control
         // With no room left after the caption, no rule is drawn.
         if (textWidth < base.ClientSize.Width)
         {
-            using Pen pen = new Pen(Color.FromArgb(60, ForeColor));
+            using Pen pen = new Pen(Color.FromArgb(SeparatorAlpha, ForeColor));
             int middleY = base.ClientSize.Height / 2;
             e.Graphics.DrawLine(pen, textWidth, middleY, base.ClientSize.Width - 1, middleY);
         }

@@ -99,7 +99,7 @@ namespace QuateTia.Screenpresso
             int iMin = -1;
             for (int i = 0, count = guides.Count; i < count; ++i)
             {
-                if (Math.Abs(value - guides[i]) < 10.0)
+                if (Math.Abs(value - guides[i]) < guideSwitchPixels)
                 {
                     if (iMin == -1 || Math.Abs(value - guides[i]) < Math.Abs(value - guides[iMin]))
                     {
