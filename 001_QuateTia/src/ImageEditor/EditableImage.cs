@@ -402,7 +402,7 @@ namespace ImageEditor
 		public void GetImageWithElements(List<DrawableContainer> elements, ref Bitmap imageWithElements, bool useCache = false)
 		{
 			logger.StartMethod("GetImageWithElements", "useCache", useCache);
-			string text = "1";
+			string step = "1";
 			try
 			{
 				if (ImageWithoutElement == null)
@@ -410,41 +410,41 @@ namespace ImageEditor
 					imageWithElements = null;
 					return;
 				}
-				text = "2";
+				step = "2";
 				if (imageWithElements == null || imageWithElements.Width != ImageWithoutElement.Width || imageWithElements.Height != ImageWithoutElement.Height)
 				{
 					if (imageWithElements != null)
 					{
-						text = "3";
+						step = "3";
 						imageWithElements.Dispose();
 					}
-					text = "4";
+					step = "4";
 					logger.Info("GetImageWithElements", 1, "this.ImageWithoutElement.Width", ImageWithoutElement.Width, "this.ImageWithoutElement.Height", ImageWithoutElement.Height, "this.ImageWithoutElement.PixelFormat", ImageWithoutElement.PixelFormat);
 					imageWithElements = new Bitmap(ImageWithoutElement.Width, ImageWithoutElement.Height, ImageWithoutElement.PixelFormat);
 					// libgdiplus may report no resolution (0), which SetResolution refuses.
 					if (ImageWithoutElement.HorizontalResolution > 0)
 						imageWithElements.SetResolution(ImageWithoutElement.HorizontalResolution, ImageWithoutElement.VerticalResolution);
 				}
-				text = "5";
+				step = "5";
 				using (Graphics graphics = Graphics.FromImage(imageWithElements))
 				{
 					graphics.SmoothingMode = SmoothingMode.HighQuality;
 					graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
-					text = "6";
+					step = "6";
 					graphics.Clear(Color.Transparent);
-					text = "7";
+					step = "7";
 					graphics.DrawImage(ImageWithoutElement, Point.Empty);
 					if (elements != null)
 					{
-						text = "9";
+						step = "9";
 						List<DrawableContainer> toDraw = DrawHoles(graphics, elements, useCache);
 						// A null result only comes from null elements, which is checked just
 						// above, so this return is not expected to be reached.
 						if (toDraw == null) return;
-						text = "10";
+						step = "10";
 						foreach (DrawableContainer item in toDraw)
 						{
-							text = $"11 (Width={imageWithElements.Width}, Height={imageWithElements.Height})";
+							step = $"11 (Width={imageWithElements.Width}, Height={imageWithElements.Height})";
 							// When holes were drawn the remaining elements get a different last
 							// flag than when none were.
 							item.Draw(graphics, DrawableContainer.RenderMode.EDIT, imageWithElements, new Rectangle(0, 0, imageWithElements.Width, imageWithElements.Height), toDraw.Count != elements.Count);
@@ -454,7 +454,7 @@ namespace ImageEditor
 			}
 			catch (Exception innerException)
 			{
-				throw new ScreenStepException("EditableImage", "GetImageWithElements", text, innerException);
+				throw new ScreenStepException("EditableImage", "GetImageWithElements", step, innerException);
 			}
 		}
 
@@ -713,7 +713,7 @@ namespace ImageEditor
 		/// </summary>
 		private List<DrawableContainer> DrawHoles(Graphics g, List<DrawableContainer> elements, bool useCache)
 		{
-			string text = "1";
+			string step = "1";
 			List<GraphicsPath> holePaths = new List<GraphicsPath>();
 			GraphicsPath graphicsPath = null;
 			try
@@ -727,35 +727,35 @@ namespace ImageEditor
 				List<DrawableContainer> toDraw = new List<DrawableContainer>(elements.Count);
 				foreach (DrawableContainer element in elements)
 				{
-					text = "2";
+					step = "2";
 					GraphicsPath graphicsPath2 = null;
 					Color? value = null;
 					float value2 = 0f;
 					switch (element.ContainerType)
 					{
 					case DrawableContainerType.Rectangle:
-						text = "2a";
+						step = "2a";
 						graphicsPath2 = ((RectangleContainer)element).GetHoleShape(Point.Empty, out value, out value2);
 						break;
 					case DrawableContainerType.Ellipse:
-						text = "2c";
+						step = "2c";
 						graphicsPath2 = ((EllipseContainer)element).GetHoleShape(Point.Empty, out value, out value2);
 						break;
 					case DrawableContainerType.Polygon:
-						text = "2b";
+						step = "2b";
 						graphicsPath2 = ((PolygonContainer)element).GetHoleShape(Point.Empty, out value, out value2);
 						break;
 					}
-					text = "3";
+					step = "3";
 					if (graphicsPath2 != null && (element.DrawSettings.Filling > 0.5 || value2 > 0.5))
 					{
 						holePaths.Add(graphicsPath2);
-						text = "4";
+						step = "4";
 						if (graphicsPath == null)
 						{
 							graphicsPath = new GraphicsPath(FillMode.Winding);
 						}
-						text = "8";
+						step = "8";
 						graphicsPath.AddPath(graphicsPath2, connect: false);
 						// Only the first hole's color and the first blur value above 0.5 are used
 						// for the whole background.
@@ -787,7 +787,7 @@ namespace ImageEditor
 				}
 				if (val > 0f)
 				{
-					text = "10";
+					step = "10";
 					GraphicsState gstate = g.Save();
 					try
 					{
@@ -801,7 +801,7 @@ namespace ImageEditor
 						g.Restore(gstate);
 					}
 				}
-				text = "17";
+				step = "17";
 				if (color.HasValue)
 				{
 					// For several holes, an overlay bitmap is painted black inside each hole on
@@ -809,7 +809,7 @@ namespace ImageEditor
 					// and already exists.
 					if (holePaths.Count > 1)
 					{
-						text = "18";
+						step = "18";
 						if (this.holesOverlayCache == null)
 						{
 							this.holesOverlayCache = new Bitmap(this.ImageWithoutElement.Width, this.ImageWithoutElement.Height, this.ImageWithoutElement.PixelFormat);
@@ -835,12 +835,12 @@ namespace ImageEditor
 					}
 					else
 					{
-						text = "19";
+						step = "19";
 						using (SolidBrush brush = new SolidBrush(color.Value))
 						{
 							using (GraphicsPath graphicsPath3 = new GraphicsPath())
 							{
-								text = "20";
+								step = "20";
 								// Adding the clip bounds and the hole paths to one path under the
 								// default alternate fill leaves the holes unfilled, so only the
 								// area around them is tinted.
@@ -856,7 +856,7 @@ namespace ImageEditor
 			}
 			catch (Exception innerException)
 			{
-				throw new ScreenStepException("EditableImage", "DrawHoles", text, innerException);
+				throw new ScreenStepException("EditableImage", "DrawHoles", step, innerException);
 			}
 			finally
 			{

@@ -377,26 +377,26 @@ namespace ImageEditor
         {
             // text tracks the last step reached, so the wrapped ScreenStepException reports where
             // a failure happened.
-            string text = "1";
+            string step = "1";
             try
             {
                 this.StopCroppingMode();
-                text = "2";
+                step = "2";
                 this.StopCutOutMode();
-                text = "3";
+                step = "3";
                 this.StopImageSelection();
                 if (this.containers != null && this.containers.Count > 0)
                 {
-                    text = "4";
+                    step = "4";
                     // Unlike single delete, the restore point is taken before clearing, so undo
                     // can bring all elements back.
                     this.CreateRestorePoint(true);
                     this.containers.Clear();
-                    text = "5";
+                    step = "5";
                     this.propertiesBottomUserControl.Reset();
-                    text = "6";
+                    step = "6";
                     this.SetSelectedElement(null);
-                    text = "7";
+                    step = "7";
                     // Bullet metadata is cleared together with the containers; leaving it would
                     // keep numbering for markers that no longer exist.
                     if (this.imageMetadata != null && this.imageMetadata.Bullets != null)
@@ -405,22 +405,22 @@ namespace ImageEditor
                     }
                     this.UpdateNextNumber();
                     this.isModified = true;
-                    text = "8";
+                    step = "8";
                     this.UpdateCanvas();
-                    text = "9";
+                    step = "9";
                     this.drawableCtrl.Invalidate();
                 }
-                text = "10";
+                step = "10";
                 if (this.HasActiveDrawingTool())
                 {
-                    text = "11";
+                    step = "11";
                     this.drawableCtrl.Cursor = Cursors.Cross;
                 }
             }
             catch (Exception exception)
             {
                 logger.Exception("DeleteAllElements", exception);
-                throw new ScreenStepException("ImageEditorFormOld", "DeleteAllElements", text, exception);
+                throw new ScreenStepException("ImageEditorFormOld", "DeleteAllElements", step, exception);
             }
         }
         private void CutSelectedElements()
@@ -646,12 +646,12 @@ namespace ImageEditor
         private void MoveToolbar()
         {
             logger.StartMethod("MoveToolbar", Array.Empty<object>());
-            string a = "0";
+            string step = "0";
             try
             {
                 if (App.Instance.Settings.EditorToolbarToTheRight)
                 {
-                    a = "1";
+                    step = "1";
                     // The extra 2 pixels keep the toolbar off the right edge. The Anchor changes
                     // so the toolbar follows that edge when the window is resized.
                     this.pnlToolbar.Left = this.ClientRectangle.Width - this.pnlToolbar.Width - 2;
@@ -662,7 +662,7 @@ namespace ImageEditor
                 }
                 else
                 {
-                    a = "2";
+                    step = "2";
                     this.pnlToolbar.Left = 1;
                     this.pnlToolbar.Anchor = (AnchorStyles.Top | AnchorStyles.Left);
                     // With the toolbar on the left, the content panels start past it: 37 logical
@@ -677,7 +677,7 @@ namespace ImageEditor
                 logger.Exception("MoveToolbar", exception);
                 // A failure is rethrown with the step marker; the caller's handler shows it to the
                 // user.
-                throw new ScreenStepException("ImageEditor", "TsDisplayToTheRight_Click", a, exception);
+                throw new ScreenStepException("ImageEditor", "TsDisplayToTheRight_Click", step, exception);
             }
         }
         protected override void Dispose(bool disposing)

@@ -99,7 +99,7 @@ namespace ImageEditor
                 StopCroppingMode();
                 return;
             }
-            string a = "1";
+            string step = "1";
             try
             {
                 // Despite being a Rectangle, this holds four margins in unscaled image units: the
@@ -128,7 +128,7 @@ namespace ImageEditor
                 // padding and the picture part are taken out.
                 canvas.Width = rectangle3.Width - rectangle2.Width - canvas.X;
                 canvas.Height = rectangle3.Height - rectangle2.Height - canvas.Y;
-                a = "2";
+                step = "2";
                 // The cropped bitmap replaces the one the control shows. The cached editor state
                 // is then dropped, because it was built for the old size.
                 originalImage = ImageHelper.Clone(originalImage, cropRegion, "CropImage");
@@ -145,21 +145,21 @@ namespace ImageEditor
                 // affected.
                 cropRegion.X = 0;
                 cropRegion.Y = 0;
-                a = "3";
+                step = "3";
                 CenterPictureBoxInPanel();
-                a = "4";
+                step = "4";
                 FullRefresh("CropImage", true);
                 isModified = true;
                 lbImgDim.Text = string.Format("{0} x {1}", originalImage.Width, originalImage.Height);
-                a = "4";
+                step = "4";
                 StopCroppingMode();
-                a = "5";
+                step = "5";
                 CreateRestorePoint();
             }
             catch (System.Exception ex)
             {
                 logger.Exception("CropImage", ex);
-                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.CropImage", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.CropImage", step, false);
             }
         }
         public void CutOutImageVertical(int y1, int y2)
@@ -193,7 +193,7 @@ namespace ImageEditor
                 StopCutOutMode();
                 return;
             }
-            string a = "1";
+            string step = "1";
             try
             {
                 // Only the left edge of defaultImageBounds is kept. Its Y and height become 0, and
@@ -221,10 +221,10 @@ namespace ImageEditor
                 {
                     canvas.Height = originalImage.Height - y2;
                 }
-                a = "2";
+                step = "2";
                 System.Drawing.Bitmap bitmap = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, originalImage.Width, y1), "CutOutImageVertical1");
                 System.Drawing.Bitmap bitmap2 = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, y2, originalImage.Width, originalImage.Height - y2), "CutOutImageVertical2");
-                a = "3";
+                step = "3";
                 // The new height is the rows above y1 plus the rows from y2 on, so exactly y2 - y1
                 // rows are removed.
                 originalImage = new System.Drawing.Bitmap(bitmap.Width, bitmap.Height + bitmap2.Height);
@@ -238,38 +238,38 @@ namespace ImageEditor
                 // wide gives width 800 and 80 teeth. An image under 11 pixels wide gives 0 teeth,
                 // and then both loops add no lines.
                 int teethCount = (int)(width / 10.0);
-                a = "4";
+                step = "4";
                 using (GraphicsPath graphicsPath = new GraphicsPath())
                 {
                     // The zigzag runs along the last row of the top piece. Its points go between
                     // height - 10 and height going right, then between height and height + 10
                     // coming back, which closes a band about 20 pixels tall around the seam.
                     Point point = new Point(left, height - 10);
-                    a = "5";
+                    step = "5";
                     for (int i = 1; i <= teethCount; i++)
                     {
                         Point point3 = new Point(left + i * width / teethCount, height - 10 + i % 2 * 10);
                         graphicsPath.AddLine(point, point3);
                         point = point3;
                     }
-                    a = "6";
+                    step = "6";
                     for (int j = teethCount; j >= 1; j--)
                     {
                         Point point3 = new Point(left + j * width / teethCount, height + 10 - 10 + j % 2 * 10);
                         graphicsPath.AddLine(point, point3);
                         point = point3;
                     }
-                    a = "7";
+                    step = "7";
                     Point point4 = new Point(left, height - 10 + 10);
                     graphicsPath.AddLine(point, point4);
                     point = point4;
                     graphicsPath.CloseFigure();
-                    a = "8";
+                    step = "8";
                     using (Graphics graphics = Graphics.FromImage(originalImage))
                     {
                         graphics.SmoothingMode = SmoothingMode.AntiAlias;
                         graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                        a = "9";
+                        step = "9";
                         // Both pieces are drawn first, so the seam marking is painted over them.
                         graphics.DrawImageUnscaled(bitmap, 0, 0);
                         graphics.DrawImageUnscaled(bitmap2, 0, bitmap.Height);
@@ -278,7 +278,7 @@ namespace ImageEditor
                         // mode leaves the seam unmarked.
                         if (drawMode == DrawMode.Gradient)
                         {
-                            a = "10";
+                            step = "10";
                             graphics.FillPath(Brushes.White, graphicsPath);
                             using (Pen pen = new Pen(Color.DarkGray, 2f))
                             {
@@ -287,7 +287,7 @@ namespace ImageEditor
                         }
                         else if (drawMode == DrawMode.Line)
                         {
-                            a = "11";
+                            step = "11";
                             using (Pen pen2 = new Pen(Color.DarkGray, 2f))
                             {
                                 graphics.DrawLine(pen2, 0, height, width, height);
@@ -295,35 +295,35 @@ namespace ImageEditor
                         }
                     }
                 }
-                a = "12";
+                step = "12";
                 drawableCtrl.Image = originalImage;
                 foreach (DrawableContainer current in containers)
                 {
-                    a = "13";
+                    step = "13";
                     // Only annotations whose top lies below y2 move up by the strip height. Those
                     // that start inside the strip or above it stay where they are.
                     if (current.FullRect.Y > y2)
                     {
-                        a = "14";
+                        step = "14";
                         current.Translate(0, y1 - y2);
                     }
                 }
-                a = "15";
+                step = "15";
                 CenterPictureBoxInPanel();
-                a = "16";
+                step = "16";
                 FullRefresh("CutOutImageVertical", true);
-                a = "17";
+                step = "17";
                 isModified = true;
                 lbImgDim.Text = string.Format("{0} x {1}", originalImage.Width, originalImage.Height);
-                a = "18";
+                step = "18";
                 StopCutOutMode();
-                a = "19";
+                step = "19";
                 CreateRestorePoint();
             }
             catch (System.Exception ex)
             {
                 logger.Exception("CutOutImageVertical", ex);
-                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.CutOutImageVertical", "step " + a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.CutOutImageVertical", "step " + step, false);
             }
         }
         public void CutOutImageHorizontal(int x1, int x2)
@@ -349,7 +349,7 @@ namespace ImageEditor
             {
                 x2--;
             }
-            string a = "0";
+            string step = "0";
             try
             {
                 defaultImageBounds = new System.Drawing.Rectangle(defaultImageBounds.Left, 0, defaultImageBounds.Right, 0);
@@ -369,7 +369,7 @@ namespace ImageEditor
                 {
                     canvas.Width = originalImage.Width - x2;
                 }
-                a = "1";
+                step = "1";
                 System.Drawing.Bitmap bitmap = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, x1, originalImage.Height), "CutOutImageHorizontal1");
                 // If either clone comes back null, the method only logs a warning. Cut mode stays
                 // on and no restore point is made.
@@ -394,7 +394,7 @@ namespace ImageEditor
                     }
                     else
                     {
-                        a = "2";
+                        step = "2";
                         originalImage = new System.Drawing.Bitmap(bitmap.Width + bitmap2.Width, bitmap.Height);
                         originalImage.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
                         editorState?.Dispose();
@@ -405,7 +405,7 @@ namespace ImageEditor
                         // There is one tooth per 10 pixels of height, with the same zigzag shape
                         // as the vertical cut turned on its side and centered on the seam column.
                         int teethCount = (int)(height / 10.0);
-                        a = "3";
+                        step = "3";
                         using (GraphicsPath graphicsPath = new GraphicsPath())
                         {
                             Point point = new Point(width - 10, top);
@@ -425,7 +425,7 @@ namespace ImageEditor
                             graphicsPath.AddLine(point, point4);
                             point = point4;
                             graphicsPath.CloseFigure();
-                            a = "4";
+                            step = "4";
                             using (Graphics graphics = Graphics.FromImage(originalImage))
                             {
                                 graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -458,15 +458,15 @@ namespace ImageEditor
                                 current.Translate(x1 - x2, 0);
                             }
                         }
-                        a = "5";
+                        step = "5";
                         CenterPictureBoxInPanel();
-                        a = "6";
+                        step = "6";
                         FullRefresh("CutOutImageHorizontal", true);
                         isModified = true;
                         lbImgDim.Text = string.Format("{0} x {1}", originalImage.Width, originalImage.Height);
-                        a = "7";
+                        step = "7";
                         StopCutOutMode();
-                        a = "8";
+                        step = "8";
                         CreateRestorePoint();
                     }
                 }
@@ -474,7 +474,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("CutOutImageHorizontal", ex);
-                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.CutOutImageHorizontal", "step " + a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.CutOutImageHorizontal", "step " + step, false);
             }
         }
         public void CreateRestorePoint(bool autoSave = true)
@@ -571,7 +571,7 @@ namespace ImageEditor
                 "forceRefresh",
                 forceRefresh
             });
-            string a = "1";
+            string step = "1";
             try
             {
                 if (base.IsDisposed || !Created || baseImage == null)
@@ -583,12 +583,12 @@ namespace ImageEditor
                 {
                     return;
                 }
-                a = "2";
+                step = "2";
                 int left = baseImage.Width;
                 int top = baseImage.Height;
                 int right = 0;
                 int bottom = 0;
-                a = "3";
+                step = "3";
                 // This collects the bounding box of all annotations except the crop frame, in
                 // image units, with a 5-pixel margin. left and top start at the image size and
                 // right and bottom start at 0, so the box always reaches past the image.
@@ -596,7 +596,7 @@ namespace ImageEditor
                 {
                     if (!(drawableContainer is QuateTia.Screenpresso.CropContainer))
                     {
-                        a = "4";
+                        step = "4";
                         System.Drawing.Rectangle fullRotatedRect = drawableContainer.FullRotatedRect;
                         int shapeLeft = (int)(fullRotatedRect.Left / scaleX) - 5;
                         int shapeRight = (int)(fullRotatedRect.Right / scaleX) + 5;
@@ -620,7 +620,7 @@ namespace ImageEditor
                         }
                     }
                 }
-                a = "5";
+                step = "5";
                 // From here on, the values are measured against the picture area, leaving out the
                 // current padding.
                 left -= canvas.Left;
@@ -646,7 +646,7 @@ namespace ImageEditor
                 {
                     top = 0;
                 }
-                a = "6";
+                step = "6";
                 // Right and bottom overflow are measured past the picture's right and bottom
                 // edges. Anything under 10 pixels gives no padding.
                 right -= originalImage.Width - canvas.Left - canvas.Width;
@@ -659,22 +659,22 @@ namespace ImageEditor
                 {
                     bottom = 0;
                 }
-                a = "7";
+                step = "7";
                 if (left != canvas.Left || top != canvas.Top || right != canvas.Width || bottom != canvas.Height)
                 {
-                    a = "8";
+                    step = "8";
                     UpdateCanvas(left, top, right, bottom, false, forceRefresh, unselect);
                 }
             }
             catch (System.Exception ex)
             {
                 logger.Exception("UpdateCanvas", ex);
-                throw new ScreenStepException("ImageEditorForm", "UpdateCanvas", a, ex);
+                throw new ScreenStepException("ImageEditorForm", "UpdateCanvas", step, ex);
             }
         }
         public void UpdateCanvas(int left, int top, int right, int bottom, bool relative, bool forceRefresh, bool unselect = true)
         {
-            string a = "1";
+            string step = "1";
             try
             {
                 // A relative call with all zeros and no forced refresh does nothing.
@@ -692,13 +692,13 @@ namespace ImageEditor
                 }
                 int width = originalImage.Width - canvas.X - canvas.Width;
                 int height = originalImage.Height - canvas.Y - canvas.Height;
-                a = "2";
+                step = "2";
                 System.Drawing.Bitmap bitmap;
                 // Only the picture area, without the old padding, is copied. If it is empty, the
                 // new bitmap gets just the background.
                 using (System.Drawing.Bitmap bitmap2 = (width <= 0 || height <= 0) ? null : ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(canvas.X, canvas.Y, width, height), "UpdateCanvas"))
                 {
-                    a = "3";
+                    step = "3";
                     // The left and top padding are capped at 4000 pixels. The right and bottom are
                     // capped the same way through their Width and Height.
                     if (canvas.X + left > 4000)
@@ -725,10 +725,10 @@ namespace ImageEditor
                     // 1 pixel.
                     width = Math.Max(1, originalImage.Width + left + right);
                     height = Math.Max(1, originalImage.Height + top + bottom);
-                    a = "4";
+                    step = "4";
                     bitmap = new System.Drawing.Bitmap(width, height, originalImage.PixelFormat);
                     bitmap.SetResolution(originalImage.HorizontalResolution, originalImage.VerticalResolution);
-                    a = "5";
+                    step = "5";
                     using (Graphics graphics = Graphics.FromImage(bitmap))
                     {
                         // An empty or transparent background setting leaves the new pixels at the
@@ -743,7 +743,7 @@ namespace ImageEditor
                         }
                     }
                 }
-                a = "6";
+                step = "6";
                 // Annotations are in zoomed control units, so the padding shift is scaled before
                 // they are moved.
                 int shiftX = (int)(left * scaleX);
@@ -755,17 +755,17 @@ namespace ImageEditor
                     drawableContainer.ResumeLayout();
                 }
                 baseImage = bitmap;
-                a = "7";
+                step = "7";
                 // originalImage becomes a separate clone of baseImage, so edits to one do not
                 // touch the other.
                 System.Drawing.Bitmap bitmap3 = ImageHelper.Clone(baseImage, "ImageEditorForm.UpdateCanvas", default(System.Nullable<PixelFormat>));
                 if (bitmap3 != null)
                 {
-                    a = "8";
+                    step = "8";
                     originalImage = bitmap3;
                     editorState?.Dispose();
                     editorState = null;
-                    a = "9";
+                    step = "9";
                     effectsBaseImage = new System.Drawing.Bitmap(originalImage.Width, originalImage.Height, originalImage.PixelFormat);
                     effectsBaseImage.SetResolution(originalImage.HorizontalResolution, originalImage.VerticalResolution);
                     // EXIF and other property items are copied to the effects buffer so that saved
@@ -774,28 +774,28 @@ namespace ImageEditor
                     {
                         effectsBaseImage.SetPropertyItem(current2);
                     }
-                    a = "10";
+                    step = "10";
                     drawableCtrl.Image = originalImage;
                     drawableCtrl.Bounds = new System.Drawing.Rectangle(0, 0, originalImage.Width, originalImage.Height);
-                    a = "11";
+                    step = "11";
                     fullImageRect = new System.Drawing.Rectangle(0, 0, originalImage.Width, originalImage.Height);
                     defaultImageBounds = fullImageRect;
                     Text2 = Path.GetFileName(currentFilePath);
                     lbImgDim.Text = string.Format("{0} x {1}", originalImage.Width, originalImage.Height);
-                    a = "12"; 
+                    step = "12"; 
                     CenterPictureBoxInPanel();
                     offsetX = 0;
                     offsetY = 0;
-                    a = "13";
+                    step = "13";
                     CenterPictureBoxInPanel();
-                    a = "14";
+                    step = "14";
                     FullRefresh("UpdateCanvas2", unselect);
                 }
             }
             catch (System.Exception ex)
             {
                 logger.Exception("UpdateCanvas2", ex);
-                throw new ScreenStepException("ImageEditorForm", "UpdateCanvas2", a, ex);
+                throw new ScreenStepException("ImageEditorForm", "UpdateCanvas2", step, ex);
             }
         }
         public void SetOrReplaceStamp(System.Drawing.Image newImage, float ratio = 1f)

@@ -5,16 +5,16 @@ namespace ImageEditor
         private void StopCutOutMode()
         {
             logger.StartMethod("StopCutOutMode", new object[0]);
-            string a = "1";
+            string step = "1";
             try
             {
                 if (this.activeContainer != null && this.activeContainer.EndEdit())
                     CreateRestorePoint(true);
                 if (this.cropContainer != null)
                 {
-                    a = "4";
+                    step = "4";
                     this.containers.Remove(this.cropContainer);
-                    a = "5";
+                    step = "5";
                     if (!this.cropContainer.IsDisposed)
                     {
                         this.cropContainer.Selected = false;
@@ -23,7 +23,7 @@ namespace ImageEditor
                             this.SetSelectedElement(null);
                     }
                 }
-                a = "6";
+                step = "6";
                 this.cropContainer = null;
                 this.drawableCtrl.Invalidate();
                 this.drawableCtrl.Cursor = System.Windows.Forms.Cursors.Default;
@@ -42,7 +42,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("StopCutOutMode", ex);
-                throw new ScreenStepException(nameof(ImageEditorForm), "StopCutOutMode", a, ex);
+                throw new ScreenStepException(nameof(ImageEditorForm), "StopCutOutMode", step, ex);
             }
         }
 
@@ -304,20 +304,20 @@ namespace ImageEditor
         private void BtnBorder_Click(object sender, System.EventArgs e)
         {
             logger.StartMethod("BtnBorder_Click", new object[0]);
-            string a = "1";
+            string step = "1";
             try
             {
                 LicenseManager2.Tracker.TrackEvent("Editor", "Effects");
-                a = "2";
+                step = "2";
                 this.StopDrawingMode();
-                a = "3";
+                step = "3";
                 this.StopCroppingMode();
                 this.StopCutOutMode();
                 this.StopImageSelection();
-                a = "4";
+                step = "4";
                 this.FullRefresh("BtnBorder_Click1", true);
 
-                a = "5";
+                step = "5";
                 // The preview fits 480×480 and keeps the aspect ratio. Example: 1000×2000 first
                 // gives height 960, so it becomes 240×480.
                 double aspectRatio = effectsBaseImage.Width / (double)effectsBaseImage.Height;
@@ -328,14 +328,14 @@ namespace ImageEditor
                     optimizedHeight = 480;
                     fixedWidth = (int)(optimizedHeight * aspectRatio);
                 }
-                a = "6";
+                step = "6";
                 // The preview bitmap is disposed when the dialog closes. Only its settings are
                 // used afterwards.
                 using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fixedWidth, optimizedHeight, effectsBaseImage.PixelFormat))
                 {
-                    a = "7";
+                    step = "7";
                     bmp.SetResolution(effectsBaseImage.HorizontalResolution, effectsBaseImage.VerticalResolution);
-                    a = "8";
+                    step = "8";
                     using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
                     {
                         g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -346,7 +346,7 @@ namespace ImageEditor
                                        System.Drawing.GraphicsUnit.Pixel);
                     }
 
-                    a = "9";
+                    step = "9";
                     using (BorderEffectsForm borderForm = new BorderEffectsForm(bmp, QuateTia.Screenpresso.App.Instance.Settings.EffectsSettings.Clone()))
                     {
                         if (borderForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -354,23 +354,23 @@ namespace ImageEditor
                             // The canvas is cleared before the effects are applied, because the
                             // bordered bitmap replaces the image together with its margins.
                             canvas = System.Drawing.Rectangle.Empty;
-                            a = "10";
+                            step = "10";
                             FullRefresh("BtnBorder_Click2", true);
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
                             QuateTia.Screenpresso.App.Instance.Settings.EffectsSettings = borderForm.Settings;
                             QuateTia.Screenpresso.CustomSettings.Save(QuateTia.Screenpresso.App.Instance.Settings, true);
-                            a = "11";
+                            step = "11";
                             // A restore point is taken both before and after the effect, so undo
                             // and redo step over the effect as a single change.
                             CreateRestorePoint(true);
-                            a = "12";
+                            step = "12";
                             // Effects always start from effectsBaseImage, so applying them again
                             // replaces the earlier border rather than adding to it.
                             System.Drawing.Bitmap bitmap = ImageHelper.ApplyEffects(effectsBaseImage, QuateTia.Screenpresso.App.Instance.Settings.EffectsSettings);
-                            a = "13";
+                            step = "13";
                             SetNewImage(bitmap, true, true);
-                            a = "14";
+                            step = "14";
                             isModified = true;
                             CreateRestorePoint(true);
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -381,7 +381,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnBorder_Click", ex);
-                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnBorder_Click", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnBorder_Click", step, false);
             }
         }
 
@@ -392,21 +392,21 @@ namespace ImageEditor
         private void BtnUndo_Click(object sender, System.EventArgs e)
         {
             logger.StartMethod("BtnUndo_Click", new object[0]);
-            string a = "1";
+            string step = "1";
             try
             {
                 LicenseManager2.Tracker.TrackEvent("Editor", "Undo");
-                a = "2";
+                step = "2";
                 this.StopCroppingMode();
                 this.StopCutOutMode();
                 this.StopImageSelection();
-                a = "3";
+                step = "3";
                 this.UndoLastAction();
             }
             catch (System.Exception ex)
             {
                 logger.Exception("BtnUndo_Click", ex);
-                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnUndo_Click", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnUndo_Click", step, false);
             }
         }
 
@@ -446,40 +446,40 @@ namespace ImageEditor
         /// </summary>
         private string ValidateDragDrop(System.Windows.Forms.DragEventArgs e)
         {
-            string a = "1";
+            string step = "1";
             try
             {
                 logger.StartMethod("ValidateDragDrop", new object[0]);
                 this.Focus();
-                a = "2";
+                step = "2";
                 if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
                 {
-                    a = "3";
+                    step = "3";
                     string[] data = (string[])e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop);
-                    a = "4";
+                    step = "4";
                     // Multi-file drops are refused, because only one image can be opened or
                     // inserted at a time.
                     if (data != null && data.Length == 1)
                     {
-                        a = "5";
+                        step = "5";
                         QuateTia.Screenpresso.MediaType mediaType = MediaHelper.GetMediaType(data[0], true);
                         // Dropping the current image's own presso file onto itself is refused.
                         // File names are compared with != on strings, which is case sensitive.
                         if (mediaType == QuateTia.Screenpresso.MediaType.Image || (mediaType == QuateTia.Screenpresso.MediaType.Presso && System.IO.Path.GetFileName(EditableImage.GetPressoFilePath(this.currentFilePath, false)) != System.IO.Path.GetFileName(data[0])))
                         {
-                            a = "6";
+                            step = "6";
                             e.Effect = System.Windows.Forms.DragDropEffects.Copy;
                             return data[0];
                         }
                     }
                 }
-                a = "7";
+                step = "7";
                 e.Effect = System.Windows.Forms.DragDropEffects.None;
                 return string.Empty;
             }
             catch (System.Exception ex)
             {
-                throw new ScreenStepException(nameof(ImageEditorForm), "ValidateDragDrop", a, ex);
+                throw new ScreenStepException(nameof(ImageEditorForm), "ValidateDragDrop", step, ex);
             }
         }
 
@@ -608,7 +608,7 @@ namespace ImageEditor
         private void BtnCanvas_Click(object sender, System.EventArgs e)
         {
             logger.StartMethod("BtnCanvas_Click", new object[0]);
-            string a = "1";
+            string step = "1";
             try
             {
                 LicenseManager2.Tracker.TrackEvent("Editor", "Canvas");
@@ -616,24 +616,24 @@ namespace ImageEditor
                 this.StopCutOutMode();
                 this.StopImageSelection();
                 this.FullRefresh("BtnCanvas_Click1", true);
-                a = "2";
+                step = "2";
                 using (CanvasDialog canvasForm = new CanvasDialog(this.CurrentImage.Width, this.CurrentImage.Height, System.Drawing.Rectangle.Empty, (QuateTia.Screenpresso.CanvasSettings)QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.Clone()))
                 {
                     if (canvasForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
                         this.FullRefresh("BtnCanvas_Click2", true);
-                        a = "3";
+                        step = "3";
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                         QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings = canvasForm.Settings;
                         QuateTia.Screenpresso.CustomSettings.Save(QuateTia.Screenpresso.App.Instance.Settings, true);
                         if (QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.ResizeMode == QuateTia.Screenpresso.CanvasResizeType.Automatic)
                         {
-                            a = "4";
+                            step = "4";
                             this.UpdateCanvas(true, true);
                         }
                         else
                         {
-                            a = "5";
+                            step = "5";
                             // The dialog returns deltas, and adding them to the current canvas
                             // gives the requested canvas.
                             System.Drawing.Rectangle rectangle1 = new System.Drawing.Rectangle(canvasForm.Canvas.Left + this.canvas.Left, canvasForm.Canvas.Top + this.canvas.Top, canvasForm.Canvas.Width + this.canvas.Width, canvasForm.Canvas.Height + this.canvas.Height);
@@ -658,10 +658,10 @@ namespace ImageEditor
                                     rectangle1.Height = 0;
                                 this.CropImage(rectangle2);
                             }
-                            a = "6";
+                            step = "6";
                             this.UpdateCanvas(rectangle1.Left, rectangle1.Top, rectangle1.Width, rectangle1.Height, false, true, true);
                         }
-                        a = "7";
+                        step = "7";
                         this.isModified = true;
                         // The restore point is taken after the change, unlike resize, which also
                         // takes one before.
@@ -673,7 +673,7 @@ namespace ImageEditor
             catch (System.Exception ex)
             {
                 logger.Exception("BtnCanvas_Click", ex);
-                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnCanvas_Click", a, false);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.BtnCanvas_Click", step, false);
             }
         }
 

@@ -19,17 +19,17 @@ namespace ImageEditor
 		{
 			// Step markers record how far Merge got and are passed into the wrapping exception on
 			// failure.
-			string text = "1";
+			string step = "1";
 			try
 			{
 				if (string.IsNullOrWhiteSpace(videoFilePath) || !File.Exists(videoFilePath))
 				{
 					return;
 				}
-				text = "2";
+				step = "2";
 				if (string.IsNullOrWhiteSpace(audioFilePath) || !File.Exists(audioFilePath))
 				{
-					text = "3";
+					step = "3";
 					// Without audio the video is moved as the output, not copied.
 					File.Move(videoFilePath, outputFilePath);
 					return;
@@ -37,7 +37,7 @@ namespace ImageEditor
 				long videoLength;
 				try
 				{
-					text = "4";
+					step = "4";
 					FileInfo fileInfo = new FileInfo(videoFilePath);
 					videoLength = fileInfo.Length;
 				}
@@ -45,24 +45,24 @@ namespace ImageEditor
 				{
 					videoLength = -1L;
 				}
-				text = "5";
+				step = "5";
 				converter = new VideoConverter();
 				// Files over 20 MiB (20971520 bytes), or of unknown size, merge in the background
 				// behind a cancellable progress dialog; smaller ones merge synchronously.
 				if (videoLength < 0 || videoLength > 20971520)
 				{
-					text = "6a";
+					step = "6a";
 					progressDialog = new ProgressForm(Resources2.MergingVideoAndSound, delegate
 					{
 						converter.CancelOperation();
 					}, ProgressBarStyle.Continuous);
-					text = "6b";
+					step = "6b";
 					converter.ProgressChanged += VideoConverter_ProgressChanged;
 					converter.StatusChanged += VideoConverter_StatusChanged;
 					converter.BeginMergeAudioAndVideo(videoFilePath, audioFilePath, outputFilePath, null);
-					text = "7";
+					step = "7";
 					progressDialog.ShowDialog();
-					text = "8";
+					step = "8";
 					// The status handler stores any failure or cancellation in Tag, because the
 					// merge does not run on this thread.
 					if (progressDialog.Tag != null)
@@ -72,22 +72,22 @@ namespace ImageEditor
 				}
 				else
 				{
-					text = "9";
+					step = "9";
 					bool merged = converter.MergeAudioAndVideo(videoFilePath, audioFilePath, outputFilePath);
-					text = "10";
+					step = "10";
 					if (!merged)
 					{
 						throw new OperationCanceledException();
 					}
 				}
-				text = "11";
+				step = "11";
 				// Inputs are deleted only after a merge that was neither cancelled nor failed.
 				DeleteQuietly(audioFilePath);
 				DeleteQuietly(videoFilePath);
 			}
 			catch (Exception innerException)
 			{
-				throw new ScreenStepException("VideoAudioMerger", "Merge", text, innerException);
+				throw new ScreenStepException("VideoAudioMerger", "Merge", step, innerException);
 			}
 		}
 
@@ -118,27 +118,27 @@ namespace ImageEditor
 
 		private void VideoConverter_StatusChanged(object sender, XStatusChangedEventArgs e)
 		{
-			string text = "1";
+			string step = "1";
 			try
 			{
 				if (progressDialog.IsDisposed || (e.Running && !progressDialog.Created))
 				{
 					return;
 				}
-				text = "3";
+				step = "3";
 				if (e.Running)
 				{
 					Cursor.Current = Cursors.AppStarting;
 					return;
 				}
-				text = "4";
+				step = "4";
 				Cursor.Current = Cursors.Default;
-				text = "5";
+				step = "5";
 				if (e.Exception != null)
 				{
 					progressDialog.Tag = e.Exception;
 				}
-				text = "6";
+				step = "6";
 				// A false result is treated as a cancellation.
 				if (e.Cancelled || (e.Result != null && !(bool)e.Result))
 				{
@@ -147,7 +147,7 @@ namespace ImageEditor
 			}
 			catch (Exception innerException)
 			{
-				progressDialog.Tag = new ScreenStepException("VideoAudioMerger", "VideoConverter_StatusChanged", text, innerException);
+				progressDialog.Tag = new ScreenStepException("VideoAudioMerger", "VideoConverter_StatusChanged", step, innerException);
 			}
 			// The delay keeps the dialog in view briefly before it is closed on its own thread
 			// through BeginInvoke.

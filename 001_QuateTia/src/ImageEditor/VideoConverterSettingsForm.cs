@@ -50,13 +50,13 @@ namespace ImageEditor
         {
             // Step marker. It is updated before each stage and passed to the exception in the
             // catch block. Keep it in step when adding stages.
-            string text = "1";
+            string step = "1";
             try
             {
                 this.videoFilepath = videoFilepath;
                 this.InitializeComponent();
                 CustomSettings settings = QuateTia.Screenpresso.App.Instance.Settings;
-                text = "2";
+                step = "2";
                 // French puts a space before the colon, so the trailing "..." becomes " :" in
                 // French and ":" in other languages.
                 lblFormat.Text = Resources2.Format.Replace("...", (Resources2.Lang == Languages.French) ? " :" : ":");
@@ -73,14 +73,14 @@ namespace ImageEditor
                 btnOK.Text = Resources2.OK;
                 btnCancel.Text = Resources2.Cancel;
                 Text = Resources2.VideoFormat;
-                text = "3";
+                step = "3";
                 string durationText = string.Empty;
                 // Returns the width, height and duration (in milliseconds) of the source clip. The
                 // duration is only shown when it is positive.
                 VideoConverter.ExtractSizeAndCodec(videoFilepath, out string codec, out int width, out int height, out int durationMs, true);
                 if (durationMs > 0)
                 {
-                    text = "4";
+                    step = "4";
                     // The duration is in milliseconds. Hours excludes whole days, so clips of 24
                     // hours or longer show a wrapped hour count.
                     TimeSpan timeSpan = new TimeSpan(0, 0, 0, 0, durationMs);
@@ -94,14 +94,14 @@ namespace ImageEditor
                         (int)Math.Round(timeSpan.Milliseconds / 100d)
                     });
                 }
-                text = "5";
+                step = "5";
                 // Title line: file name without extension, the duration (empty if unknown), and
                 // the file size in parentheses.
                 Text2 = Path.GetFileNameWithoutExtension(this.videoFilepath) + " " + durationText + " (" + FileUtilities.GetTotalSizeText(new string[]
                 {
                     videoFilepath
                 }) + ")";
-                text = "6";
+                step = "6";
                 // The item order must match VideoResizePreset, because ResizePreset casts
                 // SelectedIndex directly. Index 0 is the source size, which corresponds to
                 // SameAsOrignal.
@@ -121,7 +121,7 @@ namespace ImageEditor
                 // Always starts at the source size. The saved VideoResize default is written on OK
                 // but never restored here.
                 this.cbDim.SelectedIndex = 0;
-                text = "7";
+                step = "7";
                 // The item order must match VideoResizeType, because ResizeType casts
                 // SelectedIndex and index 0 means NoResizing.
                 this.cbResizeType.Items.Add(Resources2.NoChange);
@@ -150,7 +150,7 @@ namespace ImageEditor
                         ResizePreset = VideoResizePreset.SameAsOrignal;
                     }
                 };
-                text = "8";
+                step = "8";
                 // The order Medium, Low, High must match VideoConvertQualityType, because the
                 // saved setting and QualityType use the raw index.
                 this.cbQuality.Items.Add(Resources2.QualityMedium);
@@ -163,7 +163,7 @@ namespace ImageEditor
             }
             catch (Exception ex)
             {
-                throw new ScreenStepException("VideoConverterSettingsForm", "ctor", text, ex);
+                throw new ScreenStepException("VideoConverterSettingsForm", "ctor", step, ex);
             }
         }
 

@@ -163,7 +163,7 @@ namespace ImageEditor
 		{
 			// Records the last step reached. It is passed into ScreenStepException so that a
 			// failure can be traced to its step.
-			string text = "1";
+			string step = "1";
 
 			try
 			{
@@ -174,7 +174,7 @@ namespace ImageEditor
 
 				int depth = param;
 				Stopwatch stopwatch = Stopwatch.StartNew();
-				text = "2";
+				step = "2";
 				NativeMethods.RECT lpRect;
 				// Skips windows that are already recorded, because a handle can come up again
 				// during enumeration and Dictionary.Add would throw on a duplicate key.
@@ -188,7 +188,7 @@ namespace ImageEditor
 
 					try
 					{
-						text = "3";
+						step = "3";
 						// A cloaked DWM window is not seen on screen even though IsWindowVisible
 						// reports it as visible.
 						NativeMethods.DwmGetWindowAttribute(windowHandle, NativeMethods.DwmWindowAttribute.Cloaked, out var pvAttribute, 4);
@@ -203,7 +203,7 @@ namespace ImageEditor
 
 					if (ExcludeRecorders)
 					{
-						text = "4";
+						step = "4";
 						string processName = GetProcessName(windowHandle);
 						if (processName == "CamRecorder" || processName == "Wondershare Screen Recorder")
 						{
@@ -213,16 +213,16 @@ namespace ImageEditor
 
 					Rect rect = new Rect(lpRect.left, lpRect.top, lpRect.right - lpRect.left, lpRect.bottom - lpRect.top);
 
-					text = "5";
+					step = "5";
 					// A maximized top-level window is set to the working area of the screen that
 					// holds its center. Its window rect can reach past the screen edges.
 					if (depth == 0 && NativeMethods.IsZoomed(windowHandle))
 					{
-						text = "6";
+						step = "6";
 						Point locationDesktop = new Point(lpRect.left + (lpRect.right - lpRect.left) / 2, lpRect.top + (lpRect.bottom - lpRect.top) / 2);
 						foreach (ScreenInfo item in ScreenInfo.AllScreens)
 						{
-							text = "7";
+							step = "7";
 							if (item.Bounds.Contains(locationDesktop))
 							{
 								rect = new Rect(item.WorkingAreaRealBounds.X, item.WorkingAreaRealBounds.Y, item.WorkingAreaRealBounds.Width, item.WorkingAreaRealBounds.Height);
@@ -235,7 +235,7 @@ namespace ImageEditor
 					// beyond the parent.
 					if (clipStack.Count > 0)
 					{
-						text = "8";
+						step = "8";
 						Rect rect2 = clipStack.Peek();
 						rect.Intersect(rect2);
 					}
@@ -244,7 +244,7 @@ namespace ImageEditor
 					{
 						if (depth < maxDepth)
 						{
-							text = "9";
+							step = "9";
 							// The parent's clipped rect goes on the stack only while its children
 							// are enumerated. Push and Pop must stay paired.
 							clipStack.Push(rect);
@@ -252,7 +252,7 @@ namespace ImageEditor
 							clipStack.Pop();
 						}
 
-						text = "10";
+						step = "10";
 						Rect rect3 = RemoveBorder(rect);
 						lock (windowsInfo)
 						{
@@ -289,7 +289,7 @@ namespace ImageEditor
 				}
 				logger.Exception("EvalWindow", ex);
 				// Throws out of the enumeration callback, which ends up in Refresh's catch.
-				throw new ScreenStepException("WindowsScanner", "EvalWindow", text, ex);
+				throw new ScreenStepException("WindowsScanner", "EvalWindow", step, ex);
 			}
 		}
 

@@ -871,7 +871,7 @@ namespace ImageEditor
 		{
 			WorkspacesUserControl.Logger.StartMethod("PropertiesToolStripMenuItem_Click", new object[0]);
 			// text records the last step reached and goes into the exception report.
-			string text = "0";
+			string step = "0";
 			try
 			{
 				WorkspaceSettings workspaceSettings = this.GetTileWorkspace(sender);
@@ -881,10 +881,10 @@ namespace ImageEditor
 				}
 				else
 				{
-					text = "1";
+					step = "1";
 					using (WorkspacePropertiesForm settingsDialog = new WorkspacePropertiesForm(workspaceSettings))
 					{
-						text = "2";
+						step = "2";
 						DialogResult dialogResult = settingsDialog.ShowDialog(this.WorkspaceForm);
 						if (dialogResult != DialogResult.OK)
 						{
@@ -892,24 +892,24 @@ namespace ImageEditor
 						}
 						else
 						{
-							text = "3";
+							step = "3";
 							WorkspaceSettings workspaceSettings2 = settingsDialog.GetWorkspaceSettings();
 							// The old path and sharing account are read before Synchronize, which
 							// may overwrite them with the edited values.
 							string folderPath = workspaceSettings.FolderPath;
 							string sharingAccountGuid = workspaceSettings.GetSharingAccountGuid();
-							text = "4";
+							step = "4";
 							workspaceSettings.Synchronize(workspaceSettings2, true);
 							// The folder on disk is moved only when it is managed; otherwise only
 							// the stored path changes.
 							if (workspaceSettings2.FolderPath != folderPath && workspaceSettings.FolderIsManaged)
 							{
-								text = "5";
+								step = "5";
 								Directory.Move(folderPath, workspaceSettings2.FolderPath);
 								App.Instance.Settings.CurrentWorkspace = workspaceSettings2.FolderPath;
 								this.WorkspaceForm.RefreshList(true);
 							}
-							text = "7";
+							step = "7";
 							App.Instance.SyncEngineManager.Process();
 							// The old account and old path are passed so the sharing folder can be
 							// switched from the previous setup.
@@ -922,7 +922,7 @@ namespace ImageEditor
 			catch (Exception ex)
 			{
 				WorkspacesUserControl.Logger.Exception("PropertiesToolStripMenuItem_Click", ex);
-				ExceptionReportForm.ShowException(this.WorkspaceForm, ex, "WorkspacesUserControl.PropertiesToolStripMenuItem_Click", "step " + text, false);
+				ExceptionReportForm.ShowException(this.WorkspaceForm, ex, "WorkspacesUserControl.PropertiesToolStripMenuItem_Click", "step " + step, false);
 			}
 		}
 

@@ -261,7 +261,7 @@ namespace QuateTia.Screenpresso
 		public WaterMarkSettings Clone()
 		{
 			// Records the step reached, so the wrapped exception shows where cloning failed.
-			string text = "1";
+			string step = "1";
 			WaterMarkSettings result;
 			try
 			{
@@ -270,24 +270,24 @@ namespace QuateTia.Screenpresso
 				WaterMarkSettings waterMarkSettings = (WaterMarkSettings)base.MemberwiseClone();
 				if (this.watermarkImage != null)
 				{
-					text = "2";
+					step = "2";
 					waterMarkSettings.WatermarkImage = (Bitmap)this.watermarkImage.Clone();
 				}
 				if (this.ImageSettings != null)
 				{
-					text = "3";
+					step = "3";
 					waterMarkSettings.ImageSettings = (ImageSettings)waterMarkSettings.ImageSettings.Clone();
 				}
 				if (this.TextSettings != null)
 				{
-					text = "4";
+					step = "4";
 					waterMarkSettings.TextSettings = (TextSettings)waterMarkSettings.TextSettings.Clone();
 				}
 				result = waterMarkSettings;
 			}
 			catch (Exception innerException)
 			{
-				throw new EditorException("WaterMarkSettings", "Clone", text, innerException);
+				throw new EditorException("WaterMarkSettings", "Clone", step, innerException);
 			}
 			return result;
 		}
