@@ -396,7 +396,7 @@ namespace ImageEditor
 
 		/// <summary>
 		/// Recreates the target bitmap only when it is missing or its size differs from the base
-		/// image, otherwise it is redrawn in place. The string text records the step reached, for
+		/// image, otherwise it is redrawn in place. The string step records the step reached, for
 		/// the wrapped exception.
 		/// </summary>
 		public void GetImageWithElements(List<DrawableContainer> elements, ref Bitmap imageWithElements, bool useCache = false)

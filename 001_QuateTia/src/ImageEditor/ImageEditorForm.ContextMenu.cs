@@ -375,7 +375,7 @@ namespace ImageEditor
         }
         private void DeleteAllElements()
         {
-            // text tracks the last step reached, so the wrapped ScreenStepException reports where
+            // step tracks the last step reached, so the wrapped ScreenStepException reports where
             // a failure happened.
             string step = "1";
             try

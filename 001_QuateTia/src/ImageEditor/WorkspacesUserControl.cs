@@ -870,7 +870,7 @@ namespace ImageEditor
 		private void PropertiesToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			WorkspacesUserControl.Logger.StartMethod("PropertiesToolStripMenuItem_Click", new object[0]);
-			// text records the last step reached and goes into the exception report.
+			// step records the last step reached and goes into the exception report.
 			string step = "0";
 			try
 			{
