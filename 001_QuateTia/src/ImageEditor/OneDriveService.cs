@@ -415,7 +415,7 @@ namespace ImageEditor
                             }
                             chunkLength += read;
                         }
-                        // Each chunk is sent with its start offset (offset) and the total length.
+                        // Each chunk is sent with its start offset and the total length.
                         // Offsets run in order from 0, and each chunk starts where the last one
                         // ended.
                         using (HttpResponseMessage httpResponseMessage2 = client.SendAsync(HttpMethod.Put, uploadUrl, chunk, null, cancellation.Token, false, offset, stream.Length).GetAwaiter().GetResult())
