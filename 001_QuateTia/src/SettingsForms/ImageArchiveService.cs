@@ -447,10 +447,10 @@ namespace SettingsForms
         /// </summary>
         public static Task StartScheduledRun(Action<string> notify)
         {
-            int days = ImageArchiveService.RetentionDays;
-            if (days > 0)
+            int num = ImageArchiveService.RetentionDays;
+            if (num > 0)
             {
-                return RunAsync(null, days, notify);
+                return RunAsync(null, num, notify);
             }
             if (!ImageEditor.LicenseManager2.ValidLicense && App.Instance.Settings.ArchiveAfterDays > 0)
             {
