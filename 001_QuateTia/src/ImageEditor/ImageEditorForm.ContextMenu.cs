@@ -764,19 +764,19 @@ namespace ImageEditor
                     ForeColor = ThemedForm.FallbackForeColor,
                     Tag = this
                 };
-                List<string> prompts = new List<string>();
-                prompts.Add(Resources2.PixelsTornEdgeToTheRightSideAndTotallyBlurAllPrices);
-                prompts.Add(Resources2.ResizeToFullhdSetRoundCorners);
+                List<string> list = new List<string>();
+                list.Add(Resources2.PixelsTornEdgeToTheRightSideAndTotallyBlurAllPrices);
+                list.Add(Resources2.ResizeToFullhdSetRoundCorners);
                 contextForm.SetControls(new Control[]
                 {
                 new GeminiPromptForm(new string[]
                 {
                     this.currentFilePath
-                }, prompts, new Action<object>(this.ApplyAiResult), this.busyCancellation.Token, this, null)
+                }, list, new Action<object>(this.ApplyAiResult), this.busyCancellation.Token, this, null)
                 }, default(int?));
-                float padding = 8f;
+                float num = 8f;
                 SizeF scaleFactor = XForm.ScaleFactor;
-                contextForm.Padding = new Padding((int)(padding * scaleFactor.Width));
+                contextForm.Padding = new Padding((int)(num * scaleFactor.Width));
                 contextForm.TopMost = true;
                 contextForm.Show(this);
             }

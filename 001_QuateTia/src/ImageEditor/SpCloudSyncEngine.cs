@@ -33,23 +33,23 @@ namespace ImageEditor
 
 			// NoFile and NotFound mean there is nothing to fetch; any other negative status fails
 			// the run.
-			var listing = service.ListFiles();
-			if (listing.Status < 0)
+			var list = service.ListFiles();
+			if (list.Status < 0)
 			{
-				if (listing.Status == SpCloudUploader.CloupresspResultCode.NoFile || listing.Status == SpCloudUploader.CloupresspResultCode.NotFound)
+				if (list.Status == SpCloudUploader.CloupresspResultCode.NoFile || list.Status == SpCloudUploader.CloupresspResultCode.NotFound)
 				{
 					return;
 				}
-				throw new ApplicationException(listing.Status.ToString());
+				throw new ApplicationException(list.Status.ToString());
 			}
 
-			if (listing.Backoff != null)
+			if (list.Backoff != null)
 			{
-				this.DelayNextSynchronization(listing.Backoff.Value);
+				this.DelayNextSynchronization(list.Backoff.Value);
 			}
 
 			long totalSize = 0;
-			foreach (var entry in listing.Entries)
+			foreach (var entry in list.Entries)
 			{
 				// Entry lengths are scaled by 1024 here to match the byte counts the download
 				// callback reports.
@@ -64,7 +64,7 @@ namespace ImageEditor
 			long currentSize = 0;
 			Exception lastEx = null;
 
-			foreach (var entry in listing.Entries)
+			foreach (var entry in list.Entries)
 			{
 				try
 				{

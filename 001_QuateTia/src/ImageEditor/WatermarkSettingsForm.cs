@@ -238,10 +238,10 @@ namespace ImageEditor
                 {
                     return;
                 }
-                string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+                string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
                 // The dropped file is stored at full size. Unlike BrowseForImage, it is not capped
                 // at 512 px.
-                settings.WatermarkImage = ImageHelper.LoadImage(paths[0], true);
+                settings.WatermarkImage = ImageHelper.LoadImage(array[0], true);
                 pbImage.Image = settings.WatermarkImage;
                 UpdateSample();
             }

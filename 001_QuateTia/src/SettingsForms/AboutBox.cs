@@ -144,9 +144,9 @@ namespace SettingsForms
 			lnkWebSite.Text = Links.ainw;
 			// Both links start 2 px right of the wider label. With label edges at 60 and 75, both
 			// links go to X = 77.
-			int linkLeft = Math.Max(lblWebSite.Bounds.Right + 2, lblSupport.Bounds.Right + 2);
-			lnkWebSite.Location = new System.Drawing.Point(linkLeft, lnkWebSite.Location.Y);
-			lnkSupport.Location = new System.Drawing.Point(linkLeft, lnkSupport.Location.Y);
+			int num = Math.Max(lblWebSite.Bounds.Right + 2, lblSupport.Bounds.Right + 2);
+			lnkWebSite.Location = new System.Drawing.Point(num, lnkWebSite.Location.Y);
+			lnkSupport.Location = new System.Drawing.Point(num, lnkSupport.Location.Y);
 			lblProductName.Text = AppInfo.Title;
 			lblVersion.Text = $"{AppInfo.FormatVersion(AppInfo.Version)} ({AppInfo.Platform}){Environment.NewLine}{AppInfo.BuildDate:yyyy-MM-dd}";
 			Policies policies = App.Instance.Policies;

@@ -130,7 +130,7 @@ namespace SettingsForms {
 
                 var fi = new System.IO.FileInfo(filesPaths[i]);
                 // The message gives whole MiB, truncated, so 314572800 bytes shows as 300.
-                if (fi.Length > MaxFileSize) {
+                if (fi.Length > 209715200L) {
                     throw new ApplicationException(string.Format(
                         Resources2.File0IsTooLargeToBeUploadedFileSize1MaxAllowedFileSize2,
                         fi.Name, fi.Length / 1024L / 1024L, 200));
