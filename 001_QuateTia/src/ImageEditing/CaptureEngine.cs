@@ -124,10 +124,10 @@ namespace ImageEditing
 
                 var windowContext = WindowContext.Snapshot();
                 var img = ScreenCapture.Capture(rectDesktop);
-                var cursor2 = GetCursor(rectDesktop, settings);
+                var cursor = GetCursor(rectDesktop, settings);
                 // No selection bounds are passed because the image already covers exactly the
                 // requested area. The Rect is assigned on the next line instead.
-                CaptureResult captureResult = FinishCapture(img, null, null, cursor2);
+                CaptureResult captureResult = FinishCapture(img, null, null, cursor);
                 captureResult.Rect = rectDesktop;
                 return DoScreenshotFinish(captureResult, windowContext, rectDesktop);
             }
@@ -178,9 +178,9 @@ namespace ImageEditing
 
                 var windowContext = WindowContext.Snapshot();
                 var img = ScreenCapture.Capture(rectangle);
-                var cursor2 = GetCursor(rectangle, settings);
+                var cursor = GetCursor(rectangle, settings);
                 // The handle is passed so the result carries the captured window's handle.
-                var captureResult = FinishCapture(img, null, null, cursor2, handle);
+                var captureResult = FinishCapture(img, null, null, cursor, handle);
                 captureResult.Rect = rectangle;
                 return DoScreenshotFinish(captureResult, windowContext, rectangle);
             }
@@ -208,8 +208,8 @@ namespace ImageEditing
                 var rectangle = screen.Bounds;
                 var windowContext = WindowContext.Snapshot();
                 var img = ScreenCapture.Capture(rectangle);
-                var cursor2 = GetCursor(rectangle, settings);
-                return DoScreenshotFinish(FinishCapture(img, null, null, cursor2), windowContext, rectangle);
+                var cursor = GetCursor(rectangle, settings);
+                return DoScreenshotFinish(FinishCapture(img, null, null, cursor), windowContext, rectangle);
             }
         }
 
@@ -222,8 +222,8 @@ namespace ImageEditing
             {
                 var windowContext = WindowContext.Snapshot();
                 var screenImage = ScreenCapture.Capture();
-                var cursor2 = GetCursor(null, settings);
-                return DoScreenshotFinish(FinishCapture(screenImage, null, null, cursor2), windowContext, ScreenEnvironment.UnionBounds);
+                var cursor = GetCursor(null, settings);
+                return DoScreenshotFinish(FinishCapture(screenImage, null, null, cursor), windowContext, ScreenEnvironment.UnionBounds);
             }
         }
 
@@ -352,11 +352,11 @@ namespace ImageEditing
                 return null;
             }
 
-            var cursor2 = new Cursor2Wpf(cursor);
+            var wpfCursor = new Cursor2Wpf(cursor);
             // Disposed only after Cursor2Wpf has been built from it.
             cursor.Dispose();
 
-            if (ScreenEnvironment.GetFromPoint(cursor2.LocationDesktop) == null)
+            if (ScreenEnvironment.GetFromPoint(wpfCursor.LocationDesktop) == null)
             {
                 return null;
             }
@@ -370,15 +370,15 @@ namespace ImageEditing
 
             // Rect.Contains includes the edges. The location is made relative to the area: a
             // cursor at (1500, 300) in an area starting at (1280, 0) ends up at (220, 300).
-            if (cropFrame.Contains(cursor2.LocationDesktop))
+            if (cropFrame.Contains(wpfCursor.LocationDesktop))
             {
                 var locationClient = new Point(
-                    cursor2.LocationDesktop.X - cropFrame.X,
-                    cursor2.LocationDesktop.Y - cropFrame.Y);
+                    wpfCursor.LocationDesktop.X - cropFrame.X,
+                    wpfCursor.LocationDesktop.Y - cropFrame.Y);
 
-                var cursor3 = new CursorCapture { Image = cursor2.Image, Location = locationClient, Size = cursor2.Size };
+                var cursorCapture = new CursorCapture { Image = wpfCursor.Image, Location = locationClient, Size = wpfCursor.Size };
 
-                return cursor3;
+                return cursorCapture;
             }
             else
             {

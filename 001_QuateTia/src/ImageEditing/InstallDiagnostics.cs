@@ -259,8 +259,8 @@ namespace ImageEditing;
 					// Both pipes are drained asynchronously before waiting, so a tool that writes
 					// more than the pipe buffer cannot block while the wait runs out the 5 second
 					// limit.
-					Task<string> task1 = process.StandardOutput.ReadToEndAsync();
-					Task<string> task2 = process.StandardError.ReadToEndAsync();
+					Task<string> outputTask = process.StandardOutput.ReadToEndAsync();
+					Task<string> errorTask = process.StandardError.ReadToEndAsync();
 					// A tool still running after 5 seconds is killed and reported as a timeout;
 					// the output reads then get one more second before they time out too.
 					if (!process.WaitForExit(5000))
@@ -270,8 +270,8 @@ namespace ImageEditing;
 					}
 					if (!Task.WaitAll(new Task[2]
 					{
-						task1,
-						task2
+						outputTask,
+						errorTask
 					}, 1000))
 						throw new TimeoutException("Reading the version output timed out.");
 					if (process.ExitCode != 0)
@@ -279,7 +279,7 @@ namespace ImageEditing;
 					// Multiline makes ^ match at every line of the combined stdout and stderr.
 					// Each distinct group 1 is kept, so two differing version lines give "1.2,
 					// 1.3".
-					string[] versions = Regex.Matches(task1.Result + Environment.NewLine + task2.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select<Match, string>(match => match.Groups[1].Value).Distinct<string>().ToArray<string>();
+					string[] versions = Regex.Matches(outputTask.Result + Environment.NewLine + errorTask.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select<Match, string>(match => match.Groups[1].Value).Distinct<string>().ToArray<string>();
 					if (versions.Length == 0)
 						throw new InvalidDataException("No version information was found in the command output.");
 					return path + " " + string.Format(Resources2.InstallVersion0, string.Join(", ", versions));

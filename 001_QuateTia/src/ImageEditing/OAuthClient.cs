@@ -150,7 +150,7 @@ namespace ImageEditing
 			NameValueCollection nameValueCollection = HttpUtility.ParseQueryString(uri.Query);
 			// Copy taken before BuildOAuthParameters adds the oauth_* entries to
 			// nameValueCollection. This keeps the POST body to the caller's own query parameters.
-			NameValueCollection nameValueCollection2 = new NameValueCollection(nameValueCollection);
+			NameValueCollection queryParameters = new NameValueCollection(nameValueCollection);
 			NameValueCollection oAuthParameters = OAuthClient.BuildOAuthParameters(nameValueCollection, url, httpMethod, consumerKey, consumerSecret, accesssToken, accessTokenSecret, null);
 			if (httpMethod.ToUpper().Equals("POST"))
 			{
@@ -177,11 +177,11 @@ namespace ImageEditing
 				else
 				{
 					StringBuilder stringBuilder = new StringBuilder();
-					for (int i = 0; i < nameValueCollection2.AllKeys.Length; i++)
+					for (int i = 0; i < queryParameters.AllKeys.Length; i++)
 					{
-						string key = nameValueCollection2.AllKeys[i];
-						stringBuilder.AppendFormat("{0}={1}", System.Uri.EscapeDataString(key), OAuthClient.EscapeRfc3986(nameValueCollection2[key]));
-						if (i < nameValueCollection2.Count - 1)
+						string key = queryParameters.AllKeys[i];
+						stringBuilder.AppendFormat("{0}={1}", System.Uri.EscapeDataString(key), OAuthClient.EscapeRfc3986(queryParameters[key]));
+						if (i < queryParameters.Count - 1)
 						{
 							stringBuilder.Append("&");
 						}
@@ -285,8 +285,8 @@ namespace ImageEditing
 				requestParameters.Add(key, nameValueCollection[key]);
 			}
 			url = OAuthClient.NormalizeUrl(url);
-			string requestParameters2 = OAuthClient.NormalizeParameters(requestParameters);
-			string value = OAuthClient.ComputeSignature(OAuthClient.BuildSignatureBase(url, httpMethod, requestParameters2), consumerSecret, requestTokenSecret);
+			string normalizedParameters = OAuthClient.NormalizeParameters(requestParameters);
+			string value = OAuthClient.ComputeSignature(OAuthClient.BuildSignatureBase(url, httpMethod, normalizedParameters), consumerSecret, requestTokenSecret);
 			// Added after signing, because the signature is not part of its own base string.
 			nameValueCollection.Add("oauth_signature", value);
 			return nameValueCollection;
