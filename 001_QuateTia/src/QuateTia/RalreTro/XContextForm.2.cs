@@ -192,10 +192,10 @@ public partial class XContextForm : XPopupForm
             do
             {
                 comparand = eventHandler;
-                CancelEventHandler handler2 = (CancelEventHandler)Delegate.Combine(comparand, value);
+                CancelEventHandler combined = (CancelEventHandler)Delegate.Combine(comparand, value);
 
                 // Try to combine both events
-                eventHandler = Interlocked.CompareExchange(ref removeButtonClick, handler2, comparand);
+                eventHandler = Interlocked.CompareExchange(ref removeButtonClick, combined, comparand);
             } while (eventHandler != comparand);
         }
         // Same retry loop as add. Removing a handler that was never added leaves the list as it
@@ -208,10 +208,10 @@ public partial class XContextForm : XPopupForm
             do
             {
                 comparand = eventHandler;
-                CancelEventHandler handler2 = (CancelEventHandler)Delegate.Remove(comparand, value);
+                CancelEventHandler remaining = (CancelEventHandler)Delegate.Remove(comparand, value);
 
                 // Try to remove the event
-                eventHandler = Interlocked.CompareExchange(ref removeButtonClick, handler2, comparand);
+                eventHandler = Interlocked.CompareExchange(ref removeButtonClick, remaining, comparand);
             } while (eventHandler != comparand);
         }
 

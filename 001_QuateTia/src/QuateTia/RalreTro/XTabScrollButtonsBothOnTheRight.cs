@@ -38,15 +38,15 @@ namespace QuateTia.RalreTro
             SizeF sizeF = graphics.MeasureString("A", this.Owner.Font);
             size = new Size((int)sizeF.Width + 4, height);
          }
-         Rectangle rectangle1 = new Rectangle(tabsBounds.Right - this.ScrollButtonPadding - size.Width - this.ShadowSize + 1, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding, maxHeight);
-         this.ScrollRightButtonBounds = rectangle1;
+         Rectangle rightButtonBounds = new Rectangle(tabsBounds.Right - this.ScrollButtonPadding - size.Width - this.ShadowSize + 1, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding, maxHeight);
+         this.ScrollRightButtonBounds = rightButtonBounds;
          // The arrow's bottom edge sits 4 pixels above the bottom of its Bounds.
-         Rectangle rectangle2 = new Rectangle(rectangle1.Left, rectangle1.Bottom - 4 - size.Height, size.Width, size.Height);
-         this.ScrollRightButtonClientRectangle = rectangle2;
-         Rectangle rectangle3 = new Rectangle(rectangle2.X - rectangle2.Width, rectangle2.Y, rectangle2.Width, rectangle2.Height);
-         this.ScrollLeftButtonClientRectangle = rectangle3;
-         Rectangle rectangle4 = new Rectangle(rectangle3.X - 1, rectangle1.Y, rectangle3.Width + 1, rectangle1.Height);
-         this.ScrollLeftButtonBounds = rectangle4;
+         Rectangle rightButtonClient = new Rectangle(rightButtonBounds.Left, rightButtonBounds.Bottom - 4 - size.Height, size.Width, size.Height);
+         this.ScrollRightButtonClientRectangle = rightButtonClient;
+         Rectangle leftButtonClient = new Rectangle(rightButtonClient.X - rightButtonClient.Width, rightButtonClient.Y, rightButtonClient.Width, rightButtonClient.Height);
+         this.ScrollLeftButtonClientRectangle = leftButtonClient;
+         Rectangle leftButtonBounds = new Rectangle(leftButtonClient.X - 1, rightButtonBounds.Y, leftButtonClient.Width + 1, rightButtonBounds.Height);
+         this.ScrollLeftButtonBounds = leftButtonBounds;
       }
    }
 }

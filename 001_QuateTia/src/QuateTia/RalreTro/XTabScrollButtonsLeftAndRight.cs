@@ -36,17 +36,17 @@ namespace QuateTia.RalreTro
             SizeF sizeF = graphics.MeasureString("A", this.Owner.Font);
             size = new Size((int)sizeF.Width + 4, height);
          }
-         Rectangle rectangle1 = new Rectangle(tabsBounds.Right - this.ScrollButtonPadding - size.Width - this.ShadowSize - 1, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding + 1, maxHeight);
-         this.ScrollRightButtonBounds = rectangle1;
+         Rectangle rightButtonBounds = new Rectangle(tabsBounds.Right - this.ScrollButtonPadding - size.Width - this.ShadowSize - 1, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding + 1, maxHeight);
+         this.ScrollRightButtonBounds = rightButtonBounds;
          // The right arrow is inset 2 pixels from the left edge of its Bounds.
-         Rectangle rectangle2 = new Rectangle(rectangle1.Left + 2, rectangle1.Bottom - 4 - size.Height, size.Width, size.Height);
-         this.ScrollRightButtonClientRectangle = rectangle2;
-         Rectangle rectangle3 = new Rectangle(tabsBounds.X, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding, maxHeight);
-         this.ScrollLeftButtonBounds = rectangle3;
+         Rectangle rightButtonClient = new Rectangle(rightButtonBounds.Left + 2, rightButtonBounds.Bottom - 4 - size.Height, size.Width, size.Height);
+         this.ScrollRightButtonClientRectangle = rightButtonClient;
+         Rectangle leftButtonBounds = new Rectangle(tabsBounds.X, tabsBounds.Top, size.Width + this.ShadowSize + this.ScrollButtonPadding, maxHeight);
+         this.ScrollLeftButtonBounds = leftButtonBounds;
          // The left arrow is offset by ShadowSize and copies the right arrow's Y and size, so both
          // arrows match.
-         Rectangle rectangle4 = new Rectangle(rectangle3.X + this.ShadowSize, rectangle2.Y, rectangle2.Width, rectangle2.Height);
-         this.ScrollLeftButtonClientRectangle = rectangle4;
+         Rectangle leftButtonClient = new Rectangle(leftButtonBounds.X + this.ShadowSize, rightButtonClient.Y, rightButtonClient.Width, rightButtonClient.Height);
+         this.ScrollLeftButtonClientRectangle = leftButtonClient;
       }
    }
 }

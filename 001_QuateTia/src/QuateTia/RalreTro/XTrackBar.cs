@@ -108,8 +108,8 @@ namespace QuateTia.RalreTro
             do
             {
                 handler = changed;
-                EventHandler<XValueChangedEventArgs> changed2 = (EventHandler<XValueChangedEventArgs>)Delegate.Combine(handler, value);
-                changed = Interlocked.CompareExchange(ref this.ValueChangedPrivate, changed2, handler);
+                EventHandler<XValueChangedEventArgs> combined = (EventHandler<XValueChangedEventArgs>)Delegate.Combine(handler, value);
+                changed = Interlocked.CompareExchange(ref this.ValueChangedPrivate, combined, handler);
             }
             while (changed != handler);
         }
@@ -123,8 +123,8 @@ namespace QuateTia.RalreTro
             do
             {
                 handler = changed;
-                EventHandler<XValueChangedEventArgs> changed2 = (EventHandler<XValueChangedEventArgs>)Delegate.Remove(handler, value);
-                changed = Interlocked.CompareExchange(ref this.ValueChangedPrivate, changed2, handler);
+                EventHandler<XValueChangedEventArgs> remaining = (EventHandler<XValueChangedEventArgs>)Delegate.Remove(handler, value);
+                changed = Interlocked.CompareExchange(ref this.ValueChangedPrivate, remaining, handler);
             }
             while (changed != handler);
         }
