@@ -215,9 +215,9 @@ namespace QuateTia.Screenpresso
 					settings.FilePath = temp;
 					return true;
 				}
-				catch (Exception ex2)
+				catch (Exception tempEx)
 				{
-					Logger.Exception("Save", ex2, temp);
+					Logger.Exception("Save", tempEx, temp);
 					return false;
 				}
 			}

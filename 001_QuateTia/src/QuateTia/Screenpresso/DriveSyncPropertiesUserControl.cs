@@ -139,20 +139,20 @@ namespace QuateTia.Screenpresso
             if (e.Cancelled)
               return;
             TreeNode parentNode = (TreeNode) e.Tag;
-            TreeNode treeNode1 = null;
+            TreeNode addedNode = null;
             if (e.Exception != null)
             {
               this.m_initFolderPath = null;
               if (parentNode == null)
               {
-                treeNode1 = this.treeViewFolder.Nodes.Add(e.Exception.Message);
+                addedNode = this.treeViewFolder.Nodes.Add(e.Exception.Message);
                 // Error nodes are tagged true and get no "@" child, so they never expand.
-                treeNode1.Tag = true;
+                addedNode.Tag = true;
               }
               else
               {
-                treeNode1 = parentNode.Nodes.Add(e.Exception.Message);
-                treeNode1.Tag = true;
+                addedNode = parentNode.Nodes.Add(e.Exception.Message);
+                addedNode.Tag = true;
                 parentNode.Expand();
               }
             }
@@ -165,15 +165,15 @@ namespace QuateTia.Screenpresso
                 {
                   if (parentNode == null)
                   {
-                    treeNode1 = this.treeViewFolder.Nodes.Add(tuple.Item2);
+                    addedNode = this.treeViewFolder.Nodes.Add(tuple.Item2);
                   }
                   else
                   {
-                    treeNode1 = parentNode.Nodes.Add(tuple.Item2);
+                    addedNode = parentNode.Nodes.Add(tuple.Item2);
                     parentNode.Expand();
                   }
-                  treeNode1.Tag = tuple.Item1;
-                  treeNode1.Nodes.Add("@");
+                  addedNode.Tag = tuple.Item1;
+                  addedNode.Nodes.Add("@");
                 }
               }
               // Restores the saved folder one segment per listing, e.g. "A/B" picks node "A" and
@@ -201,27 +201,27 @@ namespace QuateTia.Screenpresso
                     firstSegment = this.m_initFolderPath.Substring(0, length);
                     this.m_initFolderPath = this.m_initFolderPath.Substring(length + 1);
                   }
-                  TreeNode treeNode2 = null;
+                  TreeNode matchingNode = null;
                   foreach (TreeNode node in parentNode.Nodes)
                   {
                     if (node.Text == firstSegment)
                     {
-                      treeNode2 = node;
+                      matchingNode = node;
                       break;
                     }
                   }
-                  if (treeNode2 == null)
+                  if (matchingNode == null)
                   {
                     this.m_initFolderPath = null;
                     this.SelectNode(parentNode);
                   }
                   else if (string.IsNullOrEmpty(this.m_initFolderPath))
                   {
-                    this.SelectNode(treeNode2);
+                    this.SelectNode(matchingNode);
                   }
                   else
                   {
-                    treeNode2.Expand();
+                    matchingNode.Expand();
                   }
                 }
                 this.treeViewFolder.Focus();

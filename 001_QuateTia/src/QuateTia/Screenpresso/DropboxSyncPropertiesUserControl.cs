@@ -130,19 +130,19 @@ namespace QuateTia.Screenpresso
             if (e.Cancelled)
               return;
             TreeNode parentNode = (TreeNode) e.Tag;
-            TreeNode treeNode1 = null;
+            TreeNode addedNode = null;
             if (e.Exception != null)
             {
               this.m_initFolderPath = null;
               if (parentNode == null)
               {
-                treeNode1 = this.treeViewFolder.Nodes.Add(e.Exception.Message);
-                treeNode1.Tag = true;
+                addedNode = this.treeViewFolder.Nodes.Add(e.Exception.Message);
+                addedNode.Tag = true;
               }
               else
               {
-                treeNode1 = parentNode.Nodes.Add(e.Exception.Message);
-                treeNode1.Tag = true;
+                addedNode = parentNode.Nodes.Add(e.Exception.Message);
+                addedNode.Tag = true;
                 parentNode.Expand();
               }
             }
@@ -158,15 +158,15 @@ namespace QuateTia.Screenpresso
                   {
                     if (parentNode == null)
                     {
-                      treeNode1 = this.treeViewFolder.Nodes.Add(dropBoxItem.Name);
+                      addedNode = this.treeViewFolder.Nodes.Add(dropBoxItem.Name);
                     }
                     else
                     {
-                      treeNode1 = parentNode.Nodes.Add(dropBoxItem.Name);
+                      addedNode = parentNode.Nodes.Add(dropBoxItem.Name);
                       parentNode.Expand();
                     }
-                    treeNode1.Tag = false;
-                    treeNode1.Nodes.Add("@");
+                    addedNode.Tag = false;
+                    addedNode.Nodes.Add("@");
                   }
                 }
               }
@@ -195,27 +195,27 @@ namespace QuateTia.Screenpresso
                     firstSegment = this.m_initFolderPath.Substring(0, length);
                     this.m_initFolderPath = this.m_initFolderPath.Substring(length + 1);
                   }
-                  TreeNode treeNode2 = null;
+                  TreeNode matchingNode = null;
                   foreach (TreeNode node in parentNode.Nodes)
                   {
                     if (node.Text == firstSegment)
                     {
-                      treeNode2 = node;
+                      matchingNode = node;
                       break;
                     }
                   }
-                  if (treeNode2 == null)
+                  if (matchingNode == null)
                   {
                     this.m_initFolderPath = null;
                     this.SelectNode(parentNode);
                   }
                   else if (string.IsNullOrEmpty(this.m_initFolderPath))
                   {
-                    this.SelectNode(treeNode2);
+                    this.SelectNode(matchingNode);
                   }
                   else
                   {
-                    treeNode2.Expand();
+                    matchingNode.Expand();
                   }
                 }
                 this.treeViewFolder.Focus();

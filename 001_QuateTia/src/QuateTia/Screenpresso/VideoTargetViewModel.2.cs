@@ -79,27 +79,27 @@ namespace QuateTia.Screenpresso
 			// subscription is lost.
 			add
 			{
-				System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.propertyChanged;
-				System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
+				System.ComponentModel.PropertyChangedEventHandler current = this.propertyChanged;
+				System.ComponentModel.PropertyChangedEventHandler comparand;
 				do
 				{
-					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(propertyChangedEventHandler2, value);
-					propertyChangedEventHandler = global::System.Threading.Interlocked.CompareExchange<global::System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChanged, value2, propertyChangedEventHandler2);
+					comparand = current;
+					System.ComponentModel.PropertyChangedEventHandler combined = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(comparand, value);
+					current = global::System.Threading.Interlocked.CompareExchange<global::System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChanged, combined, comparand);
 				}
-				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+				while ((object)current != comparand);
 			}
 			remove
 			{
-				System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.propertyChanged;
-				System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
+				System.ComponentModel.PropertyChangedEventHandler current = this.propertyChanged;
+				System.ComponentModel.PropertyChangedEventHandler comparand;
 				do
 				{
-					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(propertyChangedEventHandler2, value);
-					propertyChangedEventHandler = global::System.Threading.Interlocked.CompareExchange<global::System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChanged, value2, propertyChangedEventHandler2);
+					comparand = current;
+					System.ComponentModel.PropertyChangedEventHandler remaining = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(comparand, value);
+					current = global::System.Threading.Interlocked.CompareExchange<global::System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChanged, remaining, comparand);
 				}
-				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+				while ((object)current != comparand);
 			}
 		}
 
