@@ -297,10 +297,10 @@ namespace SettingsForms
 				{
 					break;
 				}
-				foreach (File file2 in fileList.Files)
+				foreach (File originalFile in fileList.Files)
 				{
 					// Keys are lower-cased, so two names differing only in case share one entry.
-					dictionary[file2.Name.ToLower()] = file2.Id;
+					dictionary[originalFile.Name.ToLower()] = originalFile.Id;
 				}
 				listRequest.PageToken = fileList.NextPageToken;
 			}
@@ -356,20 +356,20 @@ namespace SettingsForms
 				while (!string.IsNullOrEmpty(listRequest.PageToken));
 				return driveDelta;
 			}
-			DriveDelta driveDelta2 = new DriveDelta
+			DriveDelta changesDelta = new DriveDelta
 			{
 				PageToken = pageToken,
 				Entries = new List<DriveDeltaEntry>()
 			};
 			do
 			{
-				global::Google.Apis.Drive.v3.ChangesResource.ListRequest listRequest2 = driveService.Changes.List(pageToken);
-				listRequest2.Fields = "*";
-				listRequest2.IncludeRemoved = false;
-				ChangeList changeList = listRequest2.Execute();
+				global::Google.Apis.Drive.v3.ChangesResource.ListRequest changesRequest = driveService.Changes.List(pageToken);
+				changesRequest.Fields = "*";
+				changesRequest.IncludeRemoved = false;
+				ChangeList changeList = changesRequest.Execute();
 				foreach (Change change in changeList.Changes)
 				{
-					driveDelta2.Entries.Add(new DriveDeltaEntry
+					changesDelta.Entries.Add(new DriveDeltaEntry
 					{
 						Deleted = (change.Removed == true || change.File?.Trashed == true),
 						ETag = change.ETag,
@@ -385,10 +385,10 @@ namespace SettingsForms
 				pageToken = changeList.NextPageToken;
 				// NewStartPageToken comes only on the last page, so the value kept after the loop
 				// is the one to store for the next call.
-				driveDelta2.PageToken = changeList.NewStartPageToken;
+				changesDelta.PageToken = changeList.NewStartPageToken;
 			}
 			while (pageToken != null);
-			return driveDelta2;
+			return changesDelta;
 		}
 
 		public byte[] Download(string fileId)
@@ -474,7 +474,7 @@ namespace SettingsForms
 					catch (Exception)
 					{
 					}
-					global::Google.Apis.Drive.v3.Data.File file2 = new global::Google.Apis.Drive.v3.Data.File
+					global::Google.Apis.Drive.v3.Data.File metadata = new global::Google.Apis.Drive.v3.Data.File
 					{
 						Name = fileInfo.Name,
 						Description = GoogleAuthorizer.GetFileTitle(text)
@@ -482,7 +482,7 @@ namespace SettingsForms
 					// Without Parents, Drive places a new file in the root.
 					if (!string.IsNullOrEmpty(folderId) && folderId != "root")
 					{
-						file2.Parents = new List<string> { folderId };
+						metadata.Parents = new List<string> { folderId };
 					}
 					FileStream fileStream = fileInfo.OpenRead();
 					try
@@ -491,8 +491,8 @@ namespace SettingsForms
 						if (file == null)
 						{
 							string mimeType = MimeTypes.khk(fileInfo.Name);
-							file2.MimeType = mimeType;
-							global::Google.Apis.Drive.v3.FilesResource.CreateMediaUpload createMediaUpload = files.Create(file2, fileStream, mimeType);
+							metadata.MimeType = mimeType;
+							global::Google.Apis.Drive.v3.FilesResource.CreateMediaUpload createMediaUpload = files.Create(metadata, fileStream, mimeType);
 							createMediaUpload.Fields = "id,webViewLink";
 							resumableUpload = createMediaUpload;
 						}
@@ -500,9 +500,9 @@ namespace SettingsForms
 						{
 							// The lookup does not exclude trashed files, so a matching file in the
 							// trash is restored while being overwritten.
-							file2.Trashed = false;
-							file2.Parents = null;
-							global::Google.Apis.Drive.v3.FilesResource.UpdateMediaUpload updateMediaUpload = files.Update(file2, file.Id, fileStream, file.MimeType);
+							metadata.Trashed = false;
+							metadata.Parents = null;
+							global::Google.Apis.Drive.v3.FilesResource.UpdateMediaUpload updateMediaUpload = files.Update(metadata, file.Id, fileStream, file.MimeType);
 							updateMediaUpload.Fields = "id,webViewLink";
 							resumableUpload = updateMediaUpload;
 						}
@@ -593,11 +593,11 @@ namespace SettingsForms
 				resumableUpload = updateMediaUpload;
 			}
 			resumableUpload.ChunkSize = 262144;
-			resumableUpload.ProgressChanged += delegate(IUploadProgress uploadProgress2)
+			resumableUpload.ProgressChanged += delegate(IUploadProgress progressInfo)
 			{
-				if (uploadProgress2 != null && uploadProgress2.Exception == null)
+				if (progressInfo != null && progressInfo.Exception == null)
 				{
-					progress?.Invoke(uploadProgress2.BytesSent, null);
+					progress?.Invoke(progressInfo.BytesSent, null);
 				}
 			};
 			IUploadProgress uploadProgress = resumableUpload.Upload();

@@ -196,10 +196,10 @@ namespace SettingsForms
             {
                 return status;
             }
-            string folder2 = ImageArchive.NormalizeFolder(folder);
+            string normalizedFolder = ImageArchive.NormalizeFolder(folder);
             foreach (WorkspaceSettings workspaceSettings in App.Instance.Settings.WorkspaceSettings)
             {
-                if (workspaceSettings.GetSharingAccountGuid() != null && ImageArchive.NormalizeFolder(workspaceSettings.GetFolderPath()) == folder2)
+                if (workspaceSettings.GetSharingAccountGuid() != null && ImageArchive.NormalizeFolder(workspaceSettings.GetFolderPath()) == normalizedFolder)
                 {
                     return ArchiveStatus.FriendlyWorkspace;
                 }

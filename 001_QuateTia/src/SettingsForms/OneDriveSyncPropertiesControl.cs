@@ -280,12 +280,12 @@ namespace SettingsForms
             try
             {
                 var controls = new List<Control>(2);
-                var lb1 = new Label
+                var helpLabel = new Label
                 {
                     AutoSize = true,
                     Text = string.Format(Resources2.ThisAllowsSynchronizationWith0, "OneDrive")
                 };
-                controls.Add(lb1);
+                controls.Add(helpLabel);
 
                 var cf = new XContextForm((Control)sender, XContextForm.XLocationStyle.Above, controls.ToArray(), false, false);
                 cf.BackColor = BaseForm.aimf;

@@ -140,15 +140,15 @@ namespace SettingsForms
 					knownFolder = null;
 				List<string> failures = new List<string>();
 				// Stack enumeration yields the latest move first, undoing in reverse order.
-				foreach (KeyValuePair<string, string> item2 in moved)
+				foreach (KeyValuePair<string, string> movedFile in moved)
 				{
 					try
 					{
-						MoveWithRetry(item2.Value, item2.Key);
+						MoveWithRetry(movedFile.Value, movedFile.Key);
 					}
-					catch (Exception ex2)
+					catch (Exception restoreEx)
 					{
-						failures.Add(item2.Value + " -> " + item2.Key + ": " + ex2.Message);
+						failures.Add(movedFile.Value + " -> " + movedFile.Key + ": " + restoreEx.Message);
 					}
 				}
 				if (failures.Count > 0)

@@ -124,9 +124,9 @@ namespace SettingsForms
 				this.txtPinCode.Enabled = true;
 				Cursor.Current = Cursors.Default;
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				using (global::ImageEditor.NetworkErrorForm form = new global::ImageEditor.NetworkErrorForm(ex3.Message, false, "TwitterAccountForm.BtnPinCode_Click"))
+				using (global::ImageEditor.NetworkErrorForm form = new global::ImageEditor.NetworkErrorForm(ex.Message, false, "TwitterAccountForm.BtnPinCode_Click"))
 				{
 					if (form.ShowDialog(this) == DialogResult.Retry)
 					{
@@ -163,9 +163,9 @@ namespace SettingsForms
 							// the else branch, checking whatever tokens the client now holds.
 							this.txtPinCode.Text = string.Empty;
 							this.txtPinCode.Enabled = false;
-							using (global::ImageEditor.NetworkErrorForm form2 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click1"))
+							using (global::ImageEditor.NetworkErrorForm form = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click1"))
 							{
-								if (form2.ShowDialog(this) == DialogResult.Retry)
+								if (form.ShowDialog(this) == DialogResult.Retry)
 								{
 									this.BtnOK_Click(sender, e);
 								}
@@ -176,13 +176,13 @@ namespace SettingsForms
 							}
 						}
 					}
-					catch (Exception ex3)
+					catch (Exception ex)
 					{
 						this.txtPinCode.Text = string.Empty;
 						this.txtPinCode.Enabled = false;
-						using (global::ImageEditor.NetworkErrorForm form3 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidPinID + "\n" + ex3.Message, false, "TwitterAccountForm.BtnOK_Click2"))
+						using (global::ImageEditor.NetworkErrorForm form = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidPinID + "\n" + ex.Message, false, "TwitterAccountForm.BtnOK_Click2"))
 						{
-							if (form3.ShowDialog(this) == DialogResult.Retry)
+							if (form.ShowDialog(this) == DialogResult.Retry)
 							{
 								this.BtnOK_Click(sender, e);
 							}
@@ -207,9 +207,9 @@ namespace SettingsForms
 						}
 						else
 						{
-							using (global::ImageEditor.NetworkErrorForm form4 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click3"))
+							using (global::ImageEditor.NetworkErrorForm form = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount, true, "TwitterAccountForm.BtnOK_Click3"))
 							{
-								if (form4.ShowDialog(this) == DialogResult.Retry)
+								if (form.ShowDialog(this) == DialogResult.Retry)
 								{
 									this.BtnOK_Click(sender, e);
 								}
@@ -220,11 +220,11 @@ namespace SettingsForms
 							}
 						}
 					}
-					catch (Exception ex5)
+					catch (Exception ex)
 					{
-						using (global::ImageEditor.NetworkErrorForm form5 = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount + "\n" + ex5.Message, true, "TwitterAccountForm.BtnOK_Click4"))
+						using (global::ImageEditor.NetworkErrorForm form = new global::ImageEditor.NetworkErrorForm(Resources2.TwitterInvalidAccount + "\n" + ex.Message, true, "TwitterAccountForm.BtnOK_Click4"))
 						{
-							if (form5.ShowDialog(this) == DialogResult.Retry)
+							if (form.ShowDialog(this) == DialogResult.Retry)
 							{
 								this.BtnOK_Click(sender, e);
 							}
@@ -237,9 +237,9 @@ namespace SettingsForms
 				}
 
 			}
-			catch (Exception exception6)
+			catch (Exception ex)
 			{
-				global::ImageEditor.ExceptionReportForm.ShowException(this, exception6, "TwitterAccountForm.BtnOK_Click");
+				global::ImageEditor.ExceptionReportForm.ShowException(this, ex, "TwitterAccountForm.BtnOK_Click");
 			}
 		}
 
