@@ -23,29 +23,29 @@ namespace Timeline
 		{
 			add
 			{
-				CursorStartChangeDelegate cursorStartChangeDelegate = CursorStartChange;
-				CursorStartChangeDelegate cursorStartChangeDelegate2;
+				CursorStartChangeDelegate current = CursorStartChange;
+				CursorStartChangeDelegate comparand;
 				do
 				{
-					cursorStartChangeDelegate2 = cursorStartChangeDelegate;
-					CursorStartChangeDelegate value2 = (CursorStartChangeDelegate)Delegate.Combine(cursorStartChangeDelegate2, value);
+					comparand = current;
+					CursorStartChangeDelegate combined = (CursorStartChangeDelegate)Delegate.Combine(comparand, value);
 					// Compare-exchange retry loop, so subscriptions made at the same time as
 					// another one are not lost.
-					cursorStartChangeDelegate = Interlocked.CompareExchange(ref CursorStartChange, value2, cursorStartChangeDelegate2);
+					current = Interlocked.CompareExchange(ref CursorStartChange, combined, comparand);
 				}
-				while (cursorStartChangeDelegate != cursorStartChangeDelegate2);
+				while (current != comparand);
 			}
 			remove
 			{
-				CursorStartChangeDelegate cursorStartChangeDelegate = CursorStartChange;
-				CursorStartChangeDelegate cursorStartChangeDelegate2;
+				CursorStartChangeDelegate current = CursorStartChange;
+				CursorStartChangeDelegate comparand;
 				do
 				{
-					cursorStartChangeDelegate2 = cursorStartChangeDelegate;
-					CursorStartChangeDelegate value2 = (CursorStartChangeDelegate)Delegate.Remove(cursorStartChangeDelegate2, value);
-					cursorStartChangeDelegate = Interlocked.CompareExchange(ref CursorStartChange, value2, cursorStartChangeDelegate2);
+					comparand = current;
+					CursorStartChangeDelegate remaining = (CursorStartChangeDelegate)Delegate.Remove(comparand, value);
+					current = Interlocked.CompareExchange(ref CursorStartChange, remaining, comparand);
 				}
-				while (cursorStartChangeDelegate != cursorStartChangeDelegate2);
+				while (current != comparand);
 			}
 		}
 
@@ -53,27 +53,27 @@ namespace Timeline
 		{
 			add
 			{
-				CursorChangingDelegate cursorChangingDelegate = CursorChanging;
-				CursorChangingDelegate cursorChangingDelegate2;
+				CursorChangingDelegate current = CursorChanging;
+				CursorChangingDelegate comparand;
 				do
 				{
-					cursorChangingDelegate2 = cursorChangingDelegate;
-					CursorChangingDelegate value2 = (CursorChangingDelegate)Delegate.Combine(cursorChangingDelegate2, value);
-					cursorChangingDelegate = Interlocked.CompareExchange(ref CursorChanging, value2, cursorChangingDelegate2);
+					comparand = current;
+					CursorChangingDelegate combined = (CursorChangingDelegate)Delegate.Combine(comparand, value);
+					current = Interlocked.CompareExchange(ref CursorChanging, combined, comparand);
 				}
-				while (cursorChangingDelegate != cursorChangingDelegate2);
+				while (current != comparand);
 			}
 			remove
 			{
-				CursorChangingDelegate cursorChangingDelegate = CursorChanging;
-				CursorChangingDelegate cursorChangingDelegate2;
+				CursorChangingDelegate current = CursorChanging;
+				CursorChangingDelegate comparand;
 				do
 				{
-					cursorChangingDelegate2 = cursorChangingDelegate;
-					CursorChangingDelegate value2 = (CursorChangingDelegate)Delegate.Remove(cursorChangingDelegate2, value);
-					cursorChangingDelegate = Interlocked.CompareExchange(ref CursorChanging, value2, cursorChangingDelegate2);
+					comparand = current;
+					CursorChangingDelegate remaining = (CursorChangingDelegate)Delegate.Remove(comparand, value);
+					current = Interlocked.CompareExchange(ref CursorChanging, remaining, comparand);
 				}
-				while (cursorChangingDelegate != cursorChangingDelegate2);
+				while (current != comparand);
 			}
 		}
 
@@ -81,27 +81,27 @@ namespace Timeline
 		{
 			add
 			{
-				MethodInvoker methodInvoker = CursorEndChange;
-				MethodInvoker methodInvoker2;
+				MethodInvoker current = CursorEndChange;
+				MethodInvoker comparand;
 				do
 				{
-					methodInvoker2 = methodInvoker;
-					MethodInvoker value2 = (MethodInvoker)Delegate.Combine(methodInvoker2, value);
-					methodInvoker = Interlocked.CompareExchange(ref CursorEndChange, value2, methodInvoker2);
+					comparand = current;
+					MethodInvoker combined = (MethodInvoker)Delegate.Combine(comparand, value);
+					current = Interlocked.CompareExchange(ref CursorEndChange, combined, comparand);
 				}
-				while (methodInvoker != methodInvoker2);
+				while (current != comparand);
 			}
 			remove
 			{
-				MethodInvoker methodInvoker = CursorEndChange;
-				MethodInvoker methodInvoker2;
+				MethodInvoker current = CursorEndChange;
+				MethodInvoker comparand;
 				do
 				{
-					methodInvoker2 = methodInvoker;
-					MethodInvoker value2 = (MethodInvoker)Delegate.Remove(methodInvoker2, value);
-					methodInvoker = Interlocked.CompareExchange(ref CursorEndChange, value2, methodInvoker2);
+					comparand = current;
+					MethodInvoker remaining = (MethodInvoker)Delegate.Remove(comparand, value);
+					current = Interlocked.CompareExchange(ref CursorEndChange, remaining, comparand);
 				}
-				while (methodInvoker != methodInvoker2);
+				while (current != comparand);
 			}
 		}
 
@@ -216,15 +216,15 @@ namespace Timeline
 				int x = width / 2;
 				graphics.DrawLine(pen, x, TimelineControl.aiut, x, bitmap.Height - 1);
 			}
-			int x2;
+			int left;
 			// At position 0 the marker is centred on the left edge. With width 14, X is -7.
 			if (position == 0.0)
 			{
-				x2 = (int)(0.0 - bitmap.Width / 2.0);
+				left = (int)(0.0 - bitmap.Width / 2.0);
 			}
 			else
 			{
-				x2 = (int)(position * TimelineControl.Width / TimelineControl.TotalDuration - bitmap.Width / 2.0);
+				left = (int)(position * TimelineControl.Width / TimelineControl.TotalDuration - bitmap.Width / 2.0);
 			}
 			// The old bitmap is disposed only after the new one is fully drawn.
 			if (CachedBitmap != null)
@@ -233,7 +233,7 @@ namespace Timeline
 				CachedBitmap = null;
 			}
 			CachedBitmap = bitmap;
-			Bounds = new Rectangle(x2, 0, CachedBitmap.Width, CachedBitmap.Height);
+			Bounds = new Rectangle(left, 0, CachedBitmap.Width, CachedBitmap.Height);
 		}
 
 		protected override void Dispose(bool disposing)
