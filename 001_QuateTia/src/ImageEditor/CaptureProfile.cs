@@ -107,10 +107,10 @@ namespace ImageEditor
             {
                 throw new ArgumentOutOfRangeException("width");
             }
-            // 2073600 is 1920 × 1080. A capture larger than that, or a quality level whose numeric
-            // value is 4 or more, starts from the Uhd2160p preset. Everything else starts from
+            // 2073600 is 1920 × 1080. A capture larger than that, or a quality level of VeryHigh
+            // or above, starts from the Uhd2160p preset. Everything else starts from
             // HD1080p.
-            MediaEncodingProfile mediaEncodingProfile = MediaEncodingProfile.CreateMp4((width * (long)height > 2073600L || (int)quality >= 4) ? VideoEncodingQuality.Uhd2160p : VideoEncodingQuality.HD1080p);
+            MediaEncodingProfile mediaEncodingProfile = MediaEncodingProfile.CreateMp4((width * (long)height > 2073600L || quality >= VideoQualityLevel.VeryHigh) ? VideoEncodingQuality.Uhd2160p : VideoEncodingQuality.HD1080p);
             // This scales the preset's bitrate down. For example, Normal (divisor 7) keeps one
             // seventh of it, and a divisor of 1 keeps the preset bitrate unchanged.
             mediaEncodingProfile.Video.Bitrate /= BitrateDivisor;
