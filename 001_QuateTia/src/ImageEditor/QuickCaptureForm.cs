@@ -47,7 +47,7 @@ namespace ImageEditor
                 CreateParams cp = base.CreateParams;
                 // ORs one extra extended window style onto the base styles, so every style the
                 // base class sets is kept.
-                cp.ExStyle |= 0x0080;
+                cp.ExStyle |= NativeMethods.WS_EX_TOOLWINDOW;
                 return cp;
             }
         }

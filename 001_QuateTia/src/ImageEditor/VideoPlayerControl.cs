@@ -794,7 +794,7 @@ namespace ImageEditor
         get
         {
           CreateParams createParams = base.CreateParams;
-          createParams.ExStyle |= 32;
+          createParams.ExStyle |= (int)NativeMethods.WindowStyles.WS_EX_TRANSPARENT;
           return createParams;
         }
       }

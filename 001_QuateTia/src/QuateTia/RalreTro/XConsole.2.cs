@@ -18,7 +18,7 @@ public static class XConsole
     public static bool CanConsole()
     {
         // Attach the program to the console's caller
-        bool result = NativeMethods.AttachConsole(-1);
+        bool result = NativeMethods.AttachConsole(NativeMethods.ATTACH_PARENT_PROCESS);
         // The attach result is the answer; the console is released at once so this check leaves
         // the process with no console attached.
         NativeMethods.FreeConsole();
@@ -37,7 +37,7 @@ public static class XConsole
     {
         // Connect to the console
         // Attach the program to the console's caller
-        if (NativeMethods.AttachConsole(-1))
+        if (NativeMethods.AttachConsole(NativeMethods.ATTACH_PARENT_PROCESS))
         {
             // Output the message
             switch (error ? 1 : 0)
