@@ -59,8 +59,8 @@ namespace ImageEditor
             this.height = height;
             // Ceiling division by 4, so a partial block at the right or bottom edge still gets a
             // slot; width 10 gives 3 columns.
-            this.columns = (width + (1 << 2) - 1) >> 2;
-            this.rows = (height + (1 << 2) - 1) >> 2;
+            this.columns = (width + (1 << Shift) - 1) >> Shift;
+            this.rows = (height + (1 << Shift) - 1) >> Shift;
 
             int blocks = this.BlockColumns * this.BlockRows;
 
@@ -82,8 +82,8 @@ namespace ImageEditor
         /// </summary>
         public bool IsSettled(int x, int y)
         {
-            // Pixel to block index: x >> 2 and y >> 2 pick the 4x4 cell.
-            return this.settledBlocks[(y >> 2) * this.BlockColumns + (x >> 2)];
+            // Pixel to block index: x >> Shift and y >> Shift pick the 4x4 cell.
+            return this.settledBlocks[(y >> Shift) * this.BlockColumns + (x >> Shift)];
         }
 
         /// <summary>
@@ -94,13 +94,13 @@ namespace ImageEditor
             int blocksX = block % this.BlockColumns;
             int blocksY = block / this.BlockColumns;
 
-            int left = blocksX << 2;
-            int top = blocksY << 2;
+            int left = blocksX << Shift;
+            int top = blocksY << Shift;
 
             // Clamped so edge blocks report only their real pixels; width 10, block 2 gives 2
             // pixels wide.
-            int width = Math.Min(1 << 2, this.Width - left);
-            int height = Math.Min(1 << 2, this.Height - top);
+            int width = Math.Min(1 << Shift, this.Width - left);
+            int height = Math.Min(1 << Shift, this.Height - top);
 
             return new System.Drawing.Rectangle(left, top, width, height);
         }
@@ -127,7 +127,7 @@ namespace ImageEditor
 
             for (int y = 0; y < height; y++)
             {
-                int blockI = (y >> 2) * this.BlockColumns;
+                int blockI = (y >> Shift) * this.BlockColumns;
                 int shiftY = y - shift.Y;
                 bool shiftY_inv = shiftY < 0 || shiftY >= height;
                 int memI1_sY = y * width;
@@ -138,9 +138,9 @@ namespace ImageEditor
                     int memI1 = memI1_sY + x;
                     byte texel1 = texels1[memI1];
                     // Differences up to 4 grey levels count as unchanged, absorbing noise.
-                    bool flat = Math.Abs(texel1 - texels0[memI1]) <= 4;
+                    bool flat = Math.Abs(texel1 - texels0[memI1]) <= PixelTolerance;
 
-                    int blockIB = blockI + (x >> 2);
+                    int blockIB = blockI + (x >> Shift);
                     if (!flat)
                         dirtyBlocks[blockIB]++;
 
@@ -163,7 +163,7 @@ namespace ImageEditor
                     else
                     {
                         int memI0 = memI0_sY + shiftX;
-                        bool sX_diff = Math.Abs(texel1 - texels0[memI0]) > 4;
+                        bool sX_diff = Math.Abs(texel1 - texels0[memI0]) > PixelTolerance;
 
                         if (!sX_diff)
                         {
@@ -183,9 +183,9 @@ namespace ImageEditor
                             // Source pixel did not change itself and has local contrast, so the
                             // mismatch is attributed to an edge at the source, counted in the
                             // source block.
-                            bool sourceEdge = Math.Abs(texels1[memI0] - texels0[memI0]) <= 4
+                            bool sourceEdge = Math.Abs(texels1[memI0] - texels0[memI0]) <= PixelTolerance
                                 && IsDetailed(texels1, width, height, shiftX, shiftY);
-                            int sourceBlock = (shiftY >> 2) * this.BlockColumns + (shiftX >> 2);
+                            int sourceBlock = (shiftY >> Shift) * this.BlockColumns + (shiftX >> Shift);
 
                             if (flat)
                             {
@@ -221,11 +221,11 @@ namespace ImageEditor
             {
                 // Only one score moves per frame, in priority moved, then static/edge, then
                 // changed; a block needs at least 2 such pixels to count.
-                if (movedBlocks[blockS] >= 2)
+                if (movedBlocks[blockS] >= MinHits)
                     this.movedScores[blockS]++;
-                else if (stillBlocks[blockS] + edgeBlocks[blockS] >= 2)
+                else if (stillBlocks[blockS] + edgeBlocks[blockS] >= MinHits)
                     this.staticScores[blockS]++;
-                else if (changedBlocks[blockS] >= 2)
+                else if (changedBlocks[blockS] >= MinHits)
                     this.changedScores[blockS]++;
 
                 // Any dirty pixel resets the distance; the cap keeps repeated addition from
@@ -248,13 +248,13 @@ namespace ImageEditor
 
             for (int y = 0; y < height; y++)
             {
-                int blockI = (y >> 2) * this.BlockColumns;
+                int blockI = (y >> Shift) * this.BlockColumns;
                 int memI_sY = y * width;
 
                 for (int x = 0; x < width; x++)
                 {
                     int memI = memI_sY + x;
-                    int blockIB = blockI + (x >> 2);
+                    int blockIB = blockI + (x >> Shift);
                     bool settled = this.settledBlocks[blockIB];
 
                     switch (classes[memI])
@@ -298,19 +298,19 @@ namespace ImageEditor
 
             for (int refY = 0; refY < height; refY++)
             {
-                int blockI = (refY >> 2) * this.BlockColumns;
+                int blockI = (refY >> Shift) * this.BlockColumns;
 
                 for (int refX = 0; refX < width; refX++)
                 {
                     int memI = refY * width + refX;
 
-                    if (this.settledBlocks[blockI + (refX >> 2)])
+                    if (this.settledBlocks[blockI + (refX >> Shift)])
                     {
                         classes[memI] = Static;
                         continue;
                     }
 
-                    if (Math.Abs(texels1[memI] - texels0[memI]) > 4)
+                    if (Math.Abs(texels1[memI] - texels0[memI]) > PixelTolerance)
                     {
                         classes[memI] = Content;
                         continue;
@@ -398,7 +398,7 @@ namespace ImageEditor
             // Two extra block columns past the last margin column, then clamped to the scale
             // limit.
             int scaled = minPos + 2; scaled = Math.Min(scaled, scale);
-            int actual = scaled << 2; actual = Math.Min(actual, this.Width);
+            int actual = scaled << Shift; actual = Math.Min(actual, this.Width);
 
             return actual;
         }
@@ -481,7 +481,7 @@ namespace ImageEditor
                 else if (isFullH && ((minX <= noiseThreshold) || maxX >= columns - 1 - noiseThreshold)) anch = AnchorEdge.Top;
                 else anch = AnchorEdge.None;
 
-                System.Drawing.Rectangle rect = System.Drawing.Rectangle.FromLTRB(minX << 2, minY << 2, System.Math.Min(Width, (maxX + 1) << 2), System.Math.Min(Height, (maxY + 1) << 2));
+                System.Drawing.Rectangle rect = System.Drawing.Rectangle.FromLTRB(minX << Shift, minY << Shift, System.Math.Min(Width, (maxX + 1) << Shift), System.Math.Min(Height, (maxY + 1) << Shift));
 
                 areas.Add(new ChangeRegion(anch, rect, block));
             }
@@ -541,10 +541,10 @@ namespace ImageEditor
             // Fall back when the content is under a quarter of the width or height.
             if ((x - right) * 4 < blocksX || height * 4 < blocksY) return fullRect;
 
-            int textLeft = right << 2;
-            int textTop = left << 2;
-            int textRight = Math.Min(this.Width, x << 2);
-            int textBottom = Math.Min(this.Height, bottom << 2);
+            int textLeft = right << Shift;
+            int textTop = left << Shift;
+            int textRight = Math.Min(this.Width, x << Shift);
+            int textBottom = Math.Min(this.Height, bottom << Shift);
 
             return System.Drawing.Rectangle.FromLTRB(textLeft, textTop, textRight, textBottom);
         }
@@ -683,12 +683,12 @@ namespace ImageEditor
 
         private int BlockPixelCount(int x, int y)
         {
-            // Rounds down to the block origin; must agree with the >> 2 block mapping.
+            // Rounds down to the block origin; must agree with the >> Shift block mapping.
             int blockX = x & ~3;
             int blockY = y & ~3;
 
-            int blockWidth = Math.Min(4, Width - blockX);
-            int blockHeight = Math.Min(4, Height - blockY);
+            int blockWidth = Math.Min(BlockSize, Width - blockX);
+            int blockHeight = Math.Min(BlockSize, Height - blockY);
 
             return blockWidth * blockHeight;
         }
