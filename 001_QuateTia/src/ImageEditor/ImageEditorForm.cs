@@ -398,7 +398,7 @@ namespace ImageEditor
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(memoryStream))
                 {
-                    binaryWriter.Write(1);
+                    binaryWriter.Write(clipboardVersion);
                     binaryWriter.Write(shapes.Count);
                     foreach (DrawableContainer drawableContainer in shapes)
                     {
@@ -429,7 +429,7 @@ namespace ImageEditor
                     {
                         // The first Int32 is the format version; SerializeShapes always writes 1,
                         // matching clipboardVersion.
-                        if (binaryReader.ReadInt32() != 1)
+                        if (binaryReader.ReadInt32() != clipboardVersion)
                         {
                             throw new InvalidDataException("Unsupported shape clipboard version.");
                         }

@@ -87,7 +87,7 @@ namespace QuateTia.Screenpresso
 			{
 				base.GetObjectData(info, context);
 				// Writes 1, the value of the Version constant.
-				info.AddValue("version", 1);
+				info.AddValue("version", Version);
 				info.AddValue("timeStamp", TimeStamp);
 				info.AddValue("id", ID);
 				info.AddValue("relativeFilePath", RelativeFilePath);

@@ -50,7 +50,7 @@ namespace QuateTia.Screenpresso
 			public override void GetObjectData(SerializationInfo info, StreamingContext context)
 			{
 				base.GetObjectData(info, context);
-				info.AddValue("version", 1);
+				info.AddValue("version", Version);
 				info.AddValue("timeStamp", TimeStamp);
 			}
 

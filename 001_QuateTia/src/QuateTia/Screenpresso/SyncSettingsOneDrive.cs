@@ -75,7 +75,7 @@ namespace QuateTia.Screenpresso
 			public override void GetObjectData(SerializationInfo info, StreamingContext context)
 			{
 				base.GetObjectData(info, context);
-				info.AddValue("version", 2);
+				info.AddValue("version", Version);
 				info.AddValue("timeStamp", TimeStamp);
 				// A null Id is written as an empty string, so a round trip turns null into "" and
 				// not null.
