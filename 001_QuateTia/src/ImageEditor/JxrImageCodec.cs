@@ -260,7 +260,7 @@ namespace ImageEditor
             // the SDR white level.
             if (Screen.PrimaryScreen == null)
             {
-                return 80f;
+                return MonitorColor.DefaultSdrWhiteLevel;
             }
 
             return MonitorColor.GetSdrWhiteLevel(Screen.PrimaryScreen.DeviceName);

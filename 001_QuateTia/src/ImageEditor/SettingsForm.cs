@@ -2669,7 +2669,7 @@ namespace ImageEditor
 
             // The initial range -20..10 matches the auto-gain state, because the checkbox below
             // starts checked.
-            numMicrophoneGain = new NumericUpDown { Name = "numMicrophoneGain", Minimum = -20, Maximum = 10, Size = new Size(70, 22) };
+            numMicrophoneGain = new NumericUpDown { Name = "numMicrophoneGain", Minimum = MicrophoneGainCalculator.MinimumGainDb, Maximum = 10, Size = new Size(70, 22) };
             chkMicrophoneAutoGain = new CheckBox { Name = "chkMicrophoneAutoGain", AutoSize = true, Checked = true, UseVisualStyleBackColor = true };
             chkMicrophoneAutoGain.CheckedChanged += (sender, e) => UpdateMicrophoneGainRange();
 

@@ -133,10 +133,10 @@ namespace ImageEditor
             // Only a non-empty area smaller than 64 in either dimension is grown to 64 and then
             // pushed back inside the combined screen bounds, so enlarging never leaves it partly
             // off-screen.
-            if (!area.IsEmpty && (area.Width < 64d || area.Height < 64d))
+            if (!area.IsEmpty && (area.Width < VideoRecorder.MinimumDimension || area.Height < VideoRecorder.MinimumDimension))
             {
-                area.Width = Math.Max(area.Width, 64d);
-                area.Height = Math.Max(area.Height, 64d);
+                area.Width = Math.Max(area.Width, VideoRecorder.MinimumDimension);
+                area.Height = Math.Max(area.Height, VideoRecorder.MinimumDimension);
                 // FitInside runs before the rounding below, so the rounding can still push the
                 // edge a few units past the screen bounds.
                 area = GeometryExtensions.FitInside(area, ScreenInfo.UnionBounds, true);
