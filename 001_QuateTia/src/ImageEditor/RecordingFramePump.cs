@@ -201,7 +201,7 @@ namespace ImageEditor
                         {
                             // Next slot's due time minus the clock, e.g. fps 30 and generatedSlots
                             // 45 gives 1.5 s; if the clock reads 1.48 s the pacer waits 20 ms.
-                            TimeSpan togo = TimeSpan.FromTicks(generatedSlots * 10000000L / fps) - clock.Elapsed;
+                            TimeSpan togo = TimeSpan.FromTicks(generatedSlots * TimeSpan.TicksPerSecond / fps) - clock.Elapsed;
                             if (togo > TimeSpan.Zero) await pacer.WaitAsync(togo, stopSource.Token);
                         }
 
@@ -342,7 +342,7 @@ namespace ImageEditor
             }
         }
 
-        TimeSpan SlotTime(long slot) => TimeSpan.FromTicks(slot * 10000000L / fps);
+        TimeSpan SlotTime(long slot) => TimeSpan.FromTicks(slot * TimeSpan.TicksPerSecond / fps);
 
         async Task PublishAsync(Task previousReadback, VideoTextureReader.ReadbackResult pending, byte[] bytes, long sequence,
                        TimeSpan presentationTime, TimeSpan started, long frameGeneration)

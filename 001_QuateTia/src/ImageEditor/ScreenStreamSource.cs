@@ -326,8 +326,8 @@ namespace ImageEditor
                     // The start moves forward by the bytes cut; ticks are 100 ns, so 480 bytes at
                     // 48 kHz × 4 bytes per frame adds 480 × 10,000,000 / 192,000 = 25,000 ticks
                     // (2.5 ms).
-                    start += TimeSpan.FromTicks(overlap * 10000000L / (properties.SampleRate * frameSize));
-                    duration = TimeSpan.FromTicks(bytes.Length * 10000000L / (properties.SampleRate * frameSize));
+                    start += TimeSpan.FromTicks(overlap * TimeSpan.TicksPerSecond / (properties.SampleRate * frameSize));
+                    duration = TimeSpan.FromTicks(bytes.Length * TimeSpan.TicksPerSecond / (properties.SampleRate * frameSize));
                 }
                 // A gap of more than 20 ms after the previous sample's end marks this sample
                 // discontinuous. The check runs before audioEnd is advanced.
@@ -352,7 +352,7 @@ namespace ImageEditor
                     byte[] rest = new byte[bytes.Length - skipped];
                     System.Buffer.BlockCopy(bytes, skipped, rest, 0, rest.Length);
                     bytes = rest;
-                    duration = TimeSpan.FromTicks(bytes.Length * 10000000L / (properties.SampleRate * frameSize));
+                    duration = TimeSpan.FromTicks(bytes.Length * TimeSpan.TicksPerSecond / (properties.SampleRate * frameSize));
                     timestamp = TimeSpan.Zero;
                     if (bytes.Length == 0)
                     {
@@ -401,15 +401,15 @@ namespace ImageEditor
                     // BGRA, to match the stream's declared subtype.
                     this.finalFrameBytes = (this.framePump?.UsesNv12 ?? false) ? Nv12Converter.ConvertBgraToNv12(this.finalFrame(), this.stride / 4, this.height) : this.FlipRows(this.finalFrame());
                 }
-                MediaStreamSample sample = ScreenStreamSource.CreateSample(this.finalFrameBytes, TimeSpan.FromTicks((this.frameIndex + this.finalFrameCount) * 10000000L / this.fps));
-                sample.Duration = TimeSpan.FromTicks(10000000L / this.fps);
+                MediaStreamSample sample = ScreenStreamSource.CreateSample(this.finalFrameBytes, TimeSpan.FromTicks((this.frameIndex + this.finalFrameCount) * TimeSpan.TicksPerSecond / this.fps));
+                sample.Duration = TimeSpan.FromTicks(TimeSpan.TicksPerSecond / this.fps);
                 sample.KeyFrame = true;
                 request.Sample = sample;
                 if (this.Sink != null)
                 {
                     // Sink times for the still frames continue from the stop time, one frame
                     // period apart.
-                    this.Sink.WriteTime(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * 10000000L / this.fps));
+                    this.Sink.WriteTime(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * TimeSpan.TicksPerSecond / this.fps));
                 }
                 this.finalFrameCount++;
                 return;
@@ -419,7 +419,7 @@ namespace ImageEditor
             request.Sample = null;
             if (this.Sink != null)
             {
-                this.Sink.Complete(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * 10000000L / this.fps));
+                this.Sink.Complete(this.StopTime + TimeSpan.FromTicks(this.finalFrameCount * TimeSpan.TicksPerSecond / this.fps));
             }
         }
 
@@ -544,7 +544,7 @@ namespace ImageEditor
             long index = this.frameIndex;
             // Video timestamps come from a running frame count, not from capture time, so encoded
             // frames are evenly spaced. Frame 30 at 30 fps is exactly 10,000,000 ticks (1 s).
-            TimeSpan t = TimeSpan.FromTicks(index * 10000000L / this.fps);
+            TimeSpan t = TimeSpan.FromTicks(index * TimeSpan.TicksPerSecond / this.fps);
             TimeSpan lag = this.clock.Elapsed - frame.PresentationTime;
             if (this.LowLatency && this.statistics != null && lag > TimeSpan.Zero)
             {
@@ -576,7 +576,7 @@ namespace ImageEditor
                     }
                     this.pendingSamples.Add(entry);
                 }
-                sample.Duration = TimeSpan.FromTicks(10000000L / this.fps);
+                sample.Duration = TimeSpan.FromTicks(TimeSpan.TicksPerSecond / this.fps);
                 sample.KeyFrame = true;
                 sample.Discontinuous = this.discontinuity;
                 this.discontinuity = false;
