@@ -279,7 +279,7 @@ namespace ImageEditor
 			}
 			Win32Exception ex = exception as Win32Exception;
 			// A Win32Exception with this error code is also ignored without logging.
-			if (ex != null && ex.ErrorCode == -2147467259)
+			if (ex != null && ex.ErrorCode == unchecked((int)HResult.E_FAIL))
 			{
 				return;
 			}

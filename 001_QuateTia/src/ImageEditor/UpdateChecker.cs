@@ -173,7 +173,7 @@ namespace ImageEditor
         {
             // A 407 is checked first because any response status otherwise counts as an HTTP
             // error.
-            if (statusCode == 407)
+            if (statusCode == (int)HttpStatusCode.ProxyAuthenticationRequired)
                 return UpdateStatus.ProxyAuthRequired;
             if (statusCode.HasValue)
                 return UpdateStatus.HttpError;
