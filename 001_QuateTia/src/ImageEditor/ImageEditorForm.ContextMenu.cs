@@ -77,9 +77,9 @@ namespace ImageEditor
             {
                 CutSelectedElements();
             }
-            catch (ExternalException e2) when (IsClipboardLockedError(e2))
+            catch (ExternalException ex) when (IsClipboardLockedError(ex))
             {
-                HandleClipboardError(e2, "ContextCut_Click");
+                HandleClipboardError(ex, "ContextCut_Click");
             }
             catch (Exception exception)
             {
@@ -94,9 +94,9 @@ namespace ImageEditor
             {
                 CopySelectedElements();
             }
-            catch (ExternalException e2) when (IsClipboardLockedError(e2))
+            catch (ExternalException ex) when (IsClipboardLockedError(ex))
             {
-                HandleClipboardError(e2, "ContextCopy_Click");
+                HandleClipboardError(ex, "ContextCopy_Click");
             }
             catch (Exception exception)
             {

@@ -131,10 +131,10 @@ namespace ImageEditor
             {
                 // An ApplicationException at the root is an expected OCR failure. It is logged as
                 // a warning and shown as a plain error, not as a crash report.
-                if (ExceptionReportForm.GetRootException(ex) is ApplicationException ex1)
+                if (ExceptionReportForm.GetRootException(ex) is ApplicationException appEx)
                 {
                     logger.Exception(XLoggerLevel.Warning, "ContextMenuCopyOcr_Click", ex);
-                    XMessageBox.ShowError(null, ex1.Message, "ImageEditorForm.ContextMenuCopyOcr_Click");
+                    XMessageBox.ShowError(null, appEx.Message, "ImageEditorForm.ContextMenuCopyOcr_Click");
                 }
                 else
                 {
@@ -729,9 +729,9 @@ namespace ImageEditor
                         // clipboard could crash
                         Paste();
                     }
-                    catch (Exception ex5)
+                    catch (Exception pasteEx)
                     {
-                        ExceptionReportForm.ShowException(this, ex5, "ImageEditorForm.ImageEditorForm_KeyDown.Paste");
+                        ExceptionReportForm.ShowException(this, pasteEx, "ImageEditorForm.ImageEditorForm_KeyDown.Paste");
                     }
                 }
                 else if (e.Control && e.KeyCode == Keys.X)
@@ -741,13 +741,13 @@ namespace ImageEditor
                     {
                         CutSelectedElements();
                     }
-                    catch (ExternalException ex6) when (IsClipboardLockedError(ex6))
+                    catch (ExternalException cutEx) when (IsClipboardLockedError(cutEx))
                     {
-                        HandleClipboardError(ex6, "ImageEditorForm_KeyDown.CutSelectedElement");
+                        HandleClipboardError(cutEx, "ImageEditorForm_KeyDown.CutSelectedElement");
                     }
-                    catch (Exception ex6)
+                    catch (Exception cutEx)
                     {
-                        ExceptionReportForm.ShowException(this, ex6, "ImageEditorForm.ImageEditorForm_KeyDown.CutSelectedElement");
+                        ExceptionReportForm.ShowException(this, cutEx, "ImageEditorForm.ImageEditorForm_KeyDown.CutSelectedElement");
                     }
                 }
                 else if (e.Control && e.KeyCode == Keys.C)
@@ -757,20 +757,20 @@ namespace ImageEditor
                     {
                         CopySelectedElements();
                     }
-                    catch (ExternalException ex7) when (IsClipboardLockedError(ex7))
+                    catch (ExternalException copyEx) when (IsClipboardLockedError(copyEx))
                     {
-                        HandleClipboardError(ex7, "ImageEditorForm_KeyDown.CopySelectedElement");
+                        HandleClipboardError(copyEx, "ImageEditorForm_KeyDown.CopySelectedElement");
                     }
-                    catch (Exception ex7)
+                    catch (Exception copyEx)
                     {
-                        ExceptionReportForm.ShowException(this, ex7, "ImageEditorForm.ImageEditorForm_KeyDown.CopySelectedElement");
+                        ExceptionReportForm.ShowException(this, copyEx, "ImageEditorForm.ImageEditorForm_KeyDown.CopySelectedElement");
                     }
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                logger.Exception("KeyDown", ex2);
-                ExceptionReportForm.ShowException(this, ex2, "ImageEditorForm.KeyDown", step, false);
+                logger.Exception("KeyDown", ex);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.KeyDown", step, false);
             }
         }
         private void ImageEditorForm_KeyUp(object sender, KeyEventArgs e)
@@ -785,10 +785,10 @@ namespace ImageEditor
                     UpdateCursor();
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                logger.Exception("KeyUp", ex3);
-                ExceptionReportForm.ShowException(this, ex3, "ImageEditorForm.KeyUp");
+                logger.Exception("KeyUp", ex);
+                ExceptionReportForm.ShowException(this, ex, "ImageEditorForm.KeyUp");
             }
         }
         #endregion

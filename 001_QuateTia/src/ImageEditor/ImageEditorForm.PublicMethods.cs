@@ -115,19 +115,19 @@ namespace ImageEditor
                 // and top padding and Width/Height are the right and bottom padding. This builds
                 // the area the original picture covers inside the padded image, so it can be
                 // clipped to the crop.
-                System.Drawing.Rectangle rectangle2 = new System.Drawing.Rectangle(canvas.X, canvas.Y, originalImage.Width - canvas.X - canvas.Width, originalImage.Height - canvas.Y - canvas.Height);
-                rectangle2.Intersect(cropRegion);
-                System.Drawing.Rectangle rectangle3 = new System.Drawing.Rectangle(0, 0, originalImage.Width, originalImage.Height);
-                rectangle3.Intersect(cropRegion);
+                System.Drawing.Rectangle pictureArea = new System.Drawing.Rectangle(canvas.X, canvas.Y, originalImage.Width - canvas.X - canvas.Width, originalImage.Height - canvas.Y - canvas.Height);
+                pictureArea.Intersect(cropRegion);
+                System.Drawing.Rectangle imageArea = new System.Drawing.Rectangle(0, 0, originalImage.Width, originalImage.Height);
+                imageArea.Intersect(cropRegion);
                 // After clipping, the new padding is how much of the crop lies outside the picture
                 // area on each side. Math.Max keeps the left and top padding from going negative
                 // when the crop starts inside the picture.
-                canvas.X = Math.Max(0, rectangle2.X - rectangle3.X);
-                canvas.Y = Math.Max(0, rectangle2.Y - rectangle3.Y);
+                canvas.X = Math.Max(0, pictureArea.X - imageArea.X);
+                canvas.Y = Math.Max(0, pictureArea.Y - imageArea.Y);
                 // The right and bottom padding are what remains of the crop once the left or top
                 // padding and the picture part are taken out.
-                canvas.Width = rectangle3.Width - rectangle2.Width - canvas.X;
-                canvas.Height = rectangle3.Height - rectangle2.Height - canvas.Y;
+                canvas.Width = imageArea.Width - pictureArea.Width - canvas.X;
+                canvas.Height = imageArea.Height - pictureArea.Height - canvas.Y;
                 step = "2";
                 // The cropped bitmap replaces the one the control shows. The cached editor state
                 // is then dropped, because it was built for the old size.
@@ -222,18 +222,18 @@ namespace ImageEditor
                     canvas.Height = originalImage.Height - y2;
                 }
                 step = "2";
-                System.Drawing.Bitmap bitmap = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, originalImage.Width, y1), "CutOutImageVertical1");
-                System.Drawing.Bitmap bitmap2 = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, y2, originalImage.Width, originalImage.Height - y2), "CutOutImageVertical2");
+                System.Drawing.Bitmap topPart = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, originalImage.Width, y1), "CutOutImageVertical1");
+                System.Drawing.Bitmap bottomPart = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, y2, originalImage.Width, originalImage.Height - y2), "CutOutImageVertical2");
                 step = "3";
                 // The new height is the rows above y1 plus the rows from y2 on, so exactly y2 - y1
                 // rows are removed.
-                originalImage = new System.Drawing.Bitmap(bitmap.Width, bitmap.Height + bitmap2.Height);
-                originalImage.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+                originalImage = new System.Drawing.Bitmap(topPart.Width, topPart.Height + bottomPart.Height);
+                originalImage.SetResolution(topPart.HorizontalResolution, topPart.VerticalResolution);
                 editorState?.Dispose();
                 editorState = null;
                 int left = 0;
-                int width = bitmap.Width - 1;
-                int height = bitmap.Height - 1;
+                int width = topPart.Width - 1;
+                int height = topPart.Height - 1;
                 // The torn edge has one tooth per 10 pixels of width. For example, an image 801
                 // wide gives width 800 and 80 teeth. An image under 11 pixels wide gives 0 teeth,
                 // and then both loops add no lines.
@@ -248,21 +248,21 @@ namespace ImageEditor
                     step = "5";
                     for (int i = 1; i <= teethCount; i++)
                     {
-                        Point point3 = new Point(left + i * width / teethCount, height - 10 + i % 2 * 10);
-                        graphicsPath.AddLine(point, point3);
-                        point = point3;
+                        Point nextPoint = new Point(left + i * width / teethCount, height - 10 + i % 2 * 10);
+                        graphicsPath.AddLine(point, nextPoint);
+                        point = nextPoint;
                     }
                     step = "6";
                     for (int j = teethCount; j >= 1; j--)
                     {
-                        Point point3 = new Point(left + j * width / teethCount, height + 10 - 10 + j % 2 * 10);
-                        graphicsPath.AddLine(point, point3);
-                        point = point3;
+                        Point nextPoint = new Point(left + j * width / teethCount, height + 10 - 10 + j % 2 * 10);
+                        graphicsPath.AddLine(point, nextPoint);
+                        point = nextPoint;
                     }
                     step = "7";
-                    Point point4 = new Point(left, height - 10 + 10);
-                    graphicsPath.AddLine(point, point4);
-                    point = point4;
+                    Point seamStart = new Point(left, height - 10 + 10);
+                    graphicsPath.AddLine(point, seamStart);
+                    point = seamStart;
                     graphicsPath.CloseFigure();
                     step = "8";
                     using (Graphics graphics = Graphics.FromImage(originalImage))
@@ -271,8 +271,8 @@ namespace ImageEditor
                         graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
                         step = "9";
                         // Both pieces are drawn first, so the seam marking is painted over them.
-                        graphics.DrawImageUnscaled(bitmap, 0, 0);
-                        graphics.DrawImageUnscaled(bitmap2, 0, bitmap.Height);
+                        graphics.DrawImageUnscaled(topPart, 0, 0);
+                        graphics.DrawImageUnscaled(bottomPart, 0, topPart.Height);
                         // In Gradient mode the band is filled white and outlined to look like a
                         // torn edge. Line mode draws a single gray line on the seam row. Any other
                         // mode leaves the seam unmarked.
@@ -288,9 +288,9 @@ namespace ImageEditor
                         else if (drawMode == DrawMode.Line)
                         {
                             step = "11";
-                            using (Pen pen2 = new Pen(Color.DarkGray, 2f))
+                            using (Pen linePen = new Pen(Color.DarkGray, 2f))
                             {
-                                graphics.DrawLine(pen2, 0, height, width, height);
+                                graphics.DrawLine(linePen, 0, height, width, height);
                             }
                         }
                     }
@@ -370,10 +370,10 @@ namespace ImageEditor
                     canvas.Width = originalImage.Width - x2;
                 }
                 step = "1";
-                System.Drawing.Bitmap bitmap = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, x1, originalImage.Height), "CutOutImageHorizontal1");
+                System.Drawing.Bitmap leftPart = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(0, 0, x1, originalImage.Height), "CutOutImageHorizontal1");
                 // If either clone comes back null, the method only logs a warning. Cut mode stays
                 // on and no restore point is made.
-                if (bitmap == null)
+                if (leftPart == null)
                 {
                     logger.Warn("CutOutImageHorizontal", 1, new object[]
                     {
@@ -383,8 +383,8 @@ namespace ImageEditor
                 }
                 else
                 {
-                    System.Drawing.Bitmap bitmap2 = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(x2, 0, originalImage.Width - x2, originalImage.Height), "CutOutImageHorizontal2");
-                    if (bitmap2 == null)
+                    System.Drawing.Bitmap rightPart = ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(x2, 0, originalImage.Width - x2, originalImage.Height), "CutOutImageHorizontal2");
+                    if (rightPart == null)
                     {
                         logger.Warn("CutOutImageHorizontal", 1, new object[]
                         {
@@ -395,13 +395,13 @@ namespace ImageEditor
                     else
                     {
                         step = "2";
-                        originalImage = new System.Drawing.Bitmap(bitmap.Width + bitmap2.Width, bitmap.Height);
-                        originalImage.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
+                        originalImage = new System.Drawing.Bitmap(leftPart.Width + rightPart.Width, leftPart.Height);
+                        originalImage.SetResolution(leftPart.HorizontalResolution, leftPart.VerticalResolution);
                         editorState?.Dispose();
                         editorState = null;
                         int top = 0;
-                        int width = bitmap.Width - 1;
-                        int height = bitmap.Height - 1;
+                        int width = leftPart.Width - 1;
+                        int height = leftPart.Height - 1;
                         // There is one tooth per 10 pixels of height, with the same zigzag shape
                         // as the vertical cut turned on its side and centered on the seam column.
                         int teethCount = (int)(height / 10.0);
@@ -411,27 +411,27 @@ namespace ImageEditor
                             Point point = new Point(width - 10, top);
                             for (int i = 1; i <= teethCount; i++)
                             {
-                                Point point3 = new Point(width - 10 + i % 2 * 10, top + (int)(i * (double)height / teethCount));
-                                graphicsPath.AddLine(point, point3);
-                                point = point3;
+                                Point nextPoint = new Point(width - 10 + i % 2 * 10, top + (int)(i * (double)height / teethCount));
+                                graphicsPath.AddLine(point, nextPoint);
+                                point = nextPoint;
                             }
                             for (int j = teethCount; j >= 1; j--)
                             {
-                                Point point3 = new Point(width + 10 - 10 + j % 2 * 10, top + (int)(j * (double)height / teethCount));
-                                graphicsPath.AddLine(point, point3);
-                                point = point3;
+                                Point nextPoint = new Point(width + 10 - 10 + j % 2 * 10, top + (int)(j * (double)height / teethCount));
+                                graphicsPath.AddLine(point, nextPoint);
+                                point = nextPoint;
                             }
-                            Point point4 = new Point(width - 10 + 10, top);
-                            graphicsPath.AddLine(point, point4);
-                            point = point4;
+                            Point seamStart = new Point(width - 10 + 10, top);
+                            graphicsPath.AddLine(point, seamStart);
+                            point = seamStart;
                             graphicsPath.CloseFigure();
                             step = "4";
                             using (Graphics graphics = Graphics.FromImage(originalImage))
                             {
                                 graphics.SmoothingMode = SmoothingMode.AntiAlias;
                                 graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                                graphics.DrawImageUnscaled(bitmap, 0, 0);
-                                graphics.DrawImageUnscaled(bitmap2, bitmap.Width, 0);
+                                graphics.DrawImageUnscaled(leftPart, 0, 0);
+                                graphics.DrawImageUnscaled(rightPart, leftPart.Width, 0);
                                 if (drawMode == DrawMode.Gradient)
                                 {
                                     graphics.FillPath(Brushes.White, graphicsPath);
@@ -442,9 +442,9 @@ namespace ImageEditor
                                 }
                                 else if (drawMode == DrawMode.Line)
                                 {
-                                    using (Pen pen2 = new Pen(Color.DarkGray, 2f))
+                                    using (Pen linePen = new Pen(Color.DarkGray, 2f))
                                     {
-                                        graphics.DrawLine(pen2, width, 0, width, height);
+                                        graphics.DrawLine(linePen, width, 0, width, height);
                                     }
                                 }
                             }
@@ -696,7 +696,7 @@ namespace ImageEditor
                 System.Drawing.Bitmap bitmap;
                 // Only the picture area, without the old padding, is copied. If it is empty, the
                 // new bitmap gets just the background.
-                using (System.Drawing.Bitmap bitmap2 = (width <= 0 || height <= 0) ? null : ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(canvas.X, canvas.Y, width, height), "UpdateCanvas"))
+                using (System.Drawing.Bitmap picture = (width <= 0 || height <= 0) ? null : ImageHelper.Clone(originalImage, new System.Drawing.Rectangle(canvas.X, canvas.Y, width, height), "UpdateCanvas"))
                 {
                     step = "3";
                     // The left and top padding are capped at 4000 pixels. The right and bottom are
@@ -737,9 +737,9 @@ namespace ImageEditor
                         {
                             graphics.Clear(QuateTia.Screenpresso.App.Instance.Settings.CanvasSettings.BackColor);
                         }
-                        if (bitmap2 != null)
+                        if (picture != null)
                         {
-                            graphics.DrawImageUnscaled(bitmap2, new System.Drawing.Point(canvas.X, canvas.Y));
+                            graphics.DrawImageUnscaled(picture, new System.Drawing.Point(canvas.X, canvas.Y));
                         }
                     }
                 }
@@ -758,11 +758,11 @@ namespace ImageEditor
                 step = "7";
                 // originalImage becomes a separate clone of baseImage, so edits to one do not
                 // touch the other.
-                System.Drawing.Bitmap bitmap3 = ImageHelper.Clone(baseImage, "ImageEditorForm.UpdateCanvas", default(System.Nullable<PixelFormat>));
-                if (bitmap3 != null)
+                System.Drawing.Bitmap baseCopy = ImageHelper.Clone(baseImage, "ImageEditorForm.UpdateCanvas", default(System.Nullable<PixelFormat>));
+                if (baseCopy != null)
                 {
                     step = "8";
-                    originalImage = bitmap3;
+                    originalImage = baseCopy;
                     editorState?.Dispose();
                     editorState = null;
                     step = "9";
@@ -770,9 +770,9 @@ namespace ImageEditor
                     effectsBaseImage.SetResolution(originalImage.HorizontalResolution, originalImage.VerticalResolution);
                     // EXIF and other property items are copied to the effects buffer so that saved
                     // files keep them.
-                    foreach (PropertyItem current2 in originalImage.PropertyItems)
+                    foreach (PropertyItem propertyItem in originalImage.PropertyItems)
                     {
-                        effectsBaseImage.SetPropertyItem(current2);
+                        effectsBaseImage.SetPropertyItem(propertyItem);
                     }
                     step = "10";
                     drawableCtrl.Image = originalImage;
@@ -820,8 +820,8 @@ namespace ImageEditor
             }
             stampContainer = new QuateTia.Screenpresso.ImageContainer(drawableCtrl, newImage);
             QuateTia.Screenpresso.ImageContainer leftContainer = stampContainer;
-            System.Drawing.Point point2 = drawableCtrl.PointToClient(System.Windows.Forms.Cursor.Position);
-            leftContainer.Left = ScaleFromZoom(point2.X) - stampContainer.Width / 2;
+            System.Drawing.Point cursorPoint = drawableCtrl.PointToClient(System.Windows.Forms.Cursor.Position);
+            leftContainer.Left = ScaleFromZoom(cursorPoint.X) - stampContainer.Width / 2;
             QuateTia.Screenpresso.ImageContainer topContainer = stampContainer;
             System.Drawing.Point point = drawableCtrl.PointToClient(System.Windows.Forms.Cursor.Position);
             topContainer.Top = ScaleFromZoom(point.Y) - stampContainer.Height / 2;

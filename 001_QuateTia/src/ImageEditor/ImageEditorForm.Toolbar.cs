@@ -121,15 +121,15 @@ namespace ImageEditor
                     // The new width is the scaled source width plus the offset on both sides.
                     // Example: offsetX 9, scaleX 0.5, width 800 gives 18 + 400 = 418. Math.Max
                     // keeps it at least 1 pixel, because Bitmap rejects a size of zero.
-                    int width4 = System.Math.Max(1, (int)System.Math.Round(2 * this.offsetX + this.scaleX * this.defaultImageBounds.Width));
-                    int height4 = System.Math.Max(1, (int)System.Math.Round(2 * this.offsetY + this.scaleY * this.defaultImageBounds.Height));
-                    a = string.Format("6 - Width={0} Height={1}", width4, height4);
+                    int newWidth = System.Math.Max(1, (int)System.Math.Round(2 * this.offsetX + this.scaleX * this.defaultImageBounds.Width));
+                    int newHeight = System.Math.Max(1, (int)System.Math.Round(2 * this.offsetY + this.scaleY * this.defaultImageBounds.Height));
+                    a = string.Format("6 - Width={0} Height={1}", newWidth, newHeight);
                     // The pixel format and DPI of baseImage carry over, so the result matches the
                     // source unless the resolution settings below change them.
-                    System.Drawing.Bitmap image1 = new System.Drawing.Bitmap(width4, height4, this.baseImage.PixelFormat);
-                    image1.SetResolution(this.baseImage.HorizontalResolution, this.baseImage.VerticalResolution);
+                    System.Drawing.Bitmap resized = new System.Drawing.Bitmap(newWidth, newHeight, this.baseImage.PixelFormat);
+                    resized.SetResolution(this.baseImage.HorizontalResolution, this.baseImage.VerticalResolution);
                     a = "7";
-                    using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image1))
+                    using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(resized))
                     {
                         graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                         graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -139,18 +139,18 @@ namespace ImageEditor
                         // The source is always defaultImageBounds of baseImage, never the image
                         // currently shown. Scaling from this fixed source avoids stacking
                         // resampling losses.
-                        graphics.DrawImage(this.baseImage, new System.Drawing.Rectangle(this.offsetX, this.offsetY, image1.Width - 2 * this.offsetX, image1.Height - 2 * this.offsetY), new System.Drawing.Rectangle(this.defaultImageBounds.Left, this.defaultImageBounds.Top, this.defaultImageBounds.Width, this.defaultImageBounds.Height), System.Drawing.GraphicsUnit.Pixel);
+                        graphics.DrawImage(this.baseImage, new System.Drawing.Rectangle(this.offsetX, this.offsetY, resized.Width - 2 * this.offsetX, resized.Height - 2 * this.offsetY), new System.Drawing.Rectangle(this.defaultImageBounds.Left, this.defaultImageBounds.Top, this.defaultImageBounds.Width, this.defaultImageBounds.Height), System.Drawing.GraphicsUnit.Pixel);
                     }
                     // This explicit DPI replaces the one copied from baseImage. AutoResolution
                     // below can still override it.
                     if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.ChangeResolution)
-                        image1.SetResolution(QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution, QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution);
+                        resized.SetResolution(QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution, QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.Resolution);
                     // AutoResolution keeps the pixels and raises the DPI, so the printed size fits
                     // within WidthDimMax × HeightDimMax. The print sizes are in inches.
                     if (QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.AutoResolution)
                     {
-                        float printWidth = image1.Width / image1.HorizontalResolution;
-                        float printHeight = image1.Height / image1.VerticalResolution;
+                        float printWidth = resized.Width / resized.HorizontalResolution;
+                        float printHeight = resized.Height / resized.VerticalResolution;
                         float maxWidth = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.WidthDimMax;
                         float maxHeight = (float)QuateTia.Screenpresso.App.Instance.Settings.ResizeSettings.HeightDimMax;
                         // Centimetre limits are turned into inches, because width divided by DPI
@@ -182,23 +182,23 @@ namespace ImageEditor
                         // DPI is set only if a clamp happened. Example: 1600 px over 8 in gives
                         // 200 DPI.
                         if (aiCheck)
-                            image1.SetResolution(image1.Width / printWidth, image1.Height / printHeight);
+                            resized.SetResolution(resized.Width / printWidth, resized.Height / printHeight);
                     }
                     a = "8";
                     // The new bitmap becomes the current image. From here it is no longer disposed
                     // by this method.
-                    this.SetNewImage(image1, false, false);
+                    this.SetNewImage(resized, false, false);
                     System.GC.Collect();
                     System.GC.WaitForPendingFinalizers();
                     System.Threading.Thread.Sleep(50);
                     // The old canvas is scaled by the same ratios. Width and height are kept at
                     // zero or more, and the position is not clamped.
-                    int width5 = (int)(tempCanvas.Left * (double)resizeForm.WidthRatio);
-                    int height5 = (int)(tempCanvas.Top * (double)resizeForm.HeightRatio);
-                    int width6 = System.Math.Max(0, (int)(tempCanvas.Width * (double)resizeForm.WidthRatio));
-                    int height6 = System.Math.Max(0, (int)(tempCanvas.Height * (double)resizeForm.HeightRatio));
-                    a = string.Format("9 - x1={0} y1={1} width1={2} height1={3}", width5, height5, width6, height6);
-                    this.UpdateCanvas(width5, height5, width6, height6, false, false, true);
+                    int canvasLeft = (int)(tempCanvas.Left * (double)resizeForm.WidthRatio);
+                    int canvasTop = (int)(tempCanvas.Top * (double)resizeForm.HeightRatio);
+                    int canvasWidth = System.Math.Max(0, (int)(tempCanvas.Width * (double)resizeForm.WidthRatio));
+                    int canvasHeight = System.Math.Max(0, (int)(tempCanvas.Height * (double)resizeForm.HeightRatio));
+                    a = string.Format("9 - x1={0} y1={1} width1={2} height1={3}", canvasLeft, canvasTop, canvasWidth, canvasHeight);
+                    this.UpdateCanvas(canvasLeft, canvasTop, canvasWidth, canvasHeight, false, false, true);
                     a = "10";
                     // A second restore point is taken after the resize, so redo can bring back the
                     // resized state.
@@ -636,30 +636,30 @@ namespace ImageEditor
                             step = "5";
                             // The dialog returns deltas, and adding them to the current canvas
                             // gives the requested canvas.
-                            System.Drawing.Rectangle rectangle1 = new System.Drawing.Rectangle(canvasForm.Canvas.Left + this.canvas.Left, canvasForm.Canvas.Top + this.canvas.Top, canvasForm.Canvas.Width + this.canvas.Width, canvasForm.Canvas.Height + this.canvas.Height);
+                            System.Drawing.Rectangle requestedCanvas = new System.Drawing.Rectangle(canvasForm.Canvas.Left + this.canvas.Left, canvasForm.Canvas.Top + this.canvas.Top, canvasForm.Canvas.Width + this.canvas.Width, canvasForm.Canvas.Height + this.canvas.Height);
                             // Negative parts of the requested canvas mean image pixels are cut
-                            // away. rectangle2 is the part of the picture (originalImage less the
+                            // away. keptPicture is the part of the picture (originalImage less the
                             // current canvas margins) that remains. Example: X = -10 on a 100-wide
                             // picture without margins gives the crop (10, 0, 90, …).
                             System.Drawing.Rectangle picture = new System.Drawing.Rectangle(this.canvas.X, this.canvas.Y, this.originalImage.Width - this.canvas.X - this.canvas.Width, this.originalImage.Height - this.canvas.Y - this.canvas.Height);
-                            System.Drawing.Rectangle rectangle2 = new System.Drawing.Rectangle(picture.X - System.Math.Min(0, rectangle1.X), picture.Y - System.Math.Min(0, rectangle1.Y), picture.Width + System.Math.Min(0, rectangle1.Width) + System.Math.Min(0, rectangle1.X), picture.Height + System.Math.Min(0, rectangle1.Height) + System.Math.Min(0, rectangle1.Y));
+                            System.Drawing.Rectangle keptPicture = new System.Drawing.Rectangle(picture.X - System.Math.Min(0, requestedCanvas.X), picture.Y - System.Math.Min(0, requestedCanvas.Y), picture.Width + System.Math.Min(0, requestedCanvas.Width) + System.Math.Min(0, requestedCanvas.X), picture.Height + System.Math.Min(0, requestedCanvas.Height) + System.Math.Min(0, requestedCanvas.Y));
                             // A crop runs only when some side actually cuts into the picture. After
                             // the crop, the negative canvas values are set to zero, because they
                             // are now taken up by the crop.
-                            if (rectangle2 != picture)
+                            if (keptPicture != picture)
                             {
-                                if (rectangle1.X < 0)
-                                    rectangle1.X = 0;
-                                if (rectangle1.Y < 0)
-                                    rectangle1.Y = 0;
-                                if (rectangle1.Width < 0)
-                                    rectangle1.Width = 0;
-                                if (rectangle1.Height < 0)
-                                    rectangle1.Height = 0;
-                                this.CropImage(rectangle2);
+                                if (requestedCanvas.X < 0)
+                                    requestedCanvas.X = 0;
+                                if (requestedCanvas.Y < 0)
+                                    requestedCanvas.Y = 0;
+                                if (requestedCanvas.Width < 0)
+                                    requestedCanvas.Width = 0;
+                                if (requestedCanvas.Height < 0)
+                                    requestedCanvas.Height = 0;
+                                this.CropImage(keptPicture);
                             }
                             step = "6";
-                            this.UpdateCanvas(rectangle1.Left, rectangle1.Top, rectangle1.Width, rectangle1.Height, false, true, true);
+                            this.UpdateCanvas(requestedCanvas.Left, requestedCanvas.Top, requestedCanvas.Width, requestedCanvas.Height, false, true, true);
                         }
                         step = "7";
                         this.isModified = true;

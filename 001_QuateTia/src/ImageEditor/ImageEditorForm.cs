@@ -249,26 +249,26 @@ namespace ImageEditor
                 // Shapes are ordered by position along the axis. The first and last stay fixed,
                 // and the inner shapes are placed with equal gaps between them.
                 int[] order = Enumerable.Range(0, shapes.Count).OrderBy(new System.Func<int, int>(ahp.GetPosition)).ToArray<int>();
-                System.Drawing.Rectangle rectangle = ahp.bounds[order[0]];
-                System.Drawing.Rectangle rectangle2 = ahp.bounds[order[order.Length - 1]];
-                int start = ahp.horizontal ? rectangle.Left : rectangle.Top;
-                int end = ahp.horizontal ? rectangle2.Right : rectangle2.Bottom;
+                System.Drawing.Rectangle firstBounds = ahp.bounds[order[0]];
+                System.Drawing.Rectangle lastBounds = ahp.bounds[order[order.Length - 1]];
+                int start = ahp.horizontal ? firstBounds.Left : firstBounds.Top;
+                int end = ahp.horizontal ? lastBounds.Right : lastBounds.Bottom;
                 double totalSize = (double)ahp.bounds.Sum(new System.Func<System.Drawing.Rectangle, double>(ahp.GetSize));
                 // Free space is the span from the first start to the last end, minus the sum of
                 // all sizes; it is split into count-1 equal gaps. Example: span 0..100 with sizes
                 // 10, 20, 10 leaves 60, so gaps of 30 and the middle shape starts at 10+30=40.
                 double freeSpace = end - start - totalSize;
                 double gapCount = shapes.Count - 1.0;
-                double value = start + (ahp.horizontal ? rectangle.Width : rectangle.Height) + freeSpace / gapCount;
+                double value = start + (ahp.horizontal ? firstBounds.Width : firstBounds.Height) + freeSpace / gapCount;
                 for (int i = 1; i < order.Length - 1; i++)
                 {
                     int shapeIndex = order[i];
-                    System.Drawing.Rectangle rectangle3 = ahp.bounds[shapeIndex];
+                    System.Drawing.Rectangle shapeBounds = ahp.bounds[shapeIndex];
                     // The position is accumulated as a double and rounded only per shape, so
                     // rounding errors do not add up across many shapes.
                     int position = (int)System.Math.Round(value, System.MidpointRounding.AwayFromZero);
-                    offsets[shapeIndex] = (ahp.horizontal ? new System.Drawing.Point(position - rectangle3.Left, 0) : new System.Drawing.Point(0, position - rectangle3.Top));
-                    value += (ahp.horizontal ? rectangle3.Width : rectangle3.Height) + freeSpace / gapCount;
+                    offsets[shapeIndex] = (ahp.horizontal ? new System.Drawing.Point(position - shapeBounds.Left, 0) : new System.Drawing.Point(0, position - shapeBounds.Top));
+                    value += (ahp.horizontal ? shapeBounds.Width : shapeBounds.Height) + freeSpace / gapCount;
                 }
             }
             else
@@ -276,28 +276,28 @@ namespace ImageEditor
 
                 for (int j = 0; j < ahp.bounds.Length; j++)
                 {
-                    System.Drawing.Rectangle rectangle4 = ahp.bounds[j];
+                    System.Drawing.Rectangle itemBounds = ahp.bounds[j];
                     switch (alignment)
                     {
                         case ImageEditorForm.AlignmentKind.Left:
-                            offsets[j].X = bounds.Left - rectangle4.Left;
+                            offsets[j].X = bounds.Left - itemBounds.Left;
                             break;
                         case ImageEditorForm.AlignmentKind.Center:
                             // Centres on the union's centre using integer halves. For a union at 0
                             // width 101 and a shape at 40 width 21, the offset is 0+50-40-10=0.
-                            offsets[j].X = bounds.Left + bounds.Width / 2 - rectangle4.Left - rectangle4.Width / 2;
+                            offsets[j].X = bounds.Left + bounds.Width / 2 - itemBounds.Left - itemBounds.Width / 2;
                             break;
                         case ImageEditorForm.AlignmentKind.Right:
-                            offsets[j].X = bounds.Right - rectangle4.Right;
+                            offsets[j].X = bounds.Right - itemBounds.Right;
                             break;
                         case ImageEditorForm.AlignmentKind.Top:
-                            offsets[j].Y = bounds.Top - rectangle4.Top;
+                            offsets[j].Y = bounds.Top - itemBounds.Top;
                             break;
                         case ImageEditorForm.AlignmentKind.Middle:
-                            offsets[j].Y = bounds.Top + bounds.Height / 2 - rectangle4.Top - rectangle4.Height / 2;
+                            offsets[j].Y = bounds.Top + bounds.Height / 2 - itemBounds.Top - itemBounds.Height / 2;
                             break;
                         case ImageEditorForm.AlignmentKind.Bottom:
-                            offsets[j].Y = bounds.Bottom - rectangle4.Bottom;
+                            offsets[j].Y = bounds.Bottom - itemBounds.Bottom;
                             break;
                         default:
                             return;
@@ -345,7 +345,7 @@ namespace ImageEditor
             {
                 using (SolidBrush solidBrush = new SolidBrush(Color.FromArgb(69, 114, 158)))
                 {
-                    using (SolidBrush solidBrush2 = new SolidBrush(Color.FromArgb(70, 70, 70)))
+                    using (SolidBrush darkBrush = new SolidBrush(Color.FromArgb(70, 70, 70)))
                     {
                         if (alignment == ImageEditorForm.AlignmentKind.Top || alignment == ImageEditorForm.AlignmentKind.Middle || alignment == ImageEditorForm.AlignmentKind.Bottom || alignment == ImageEditorForm.AlignmentKind.DistributeVertically)
                         {
@@ -357,15 +357,15 @@ namespace ImageEditor
                             graphics.FillRectangle(solidBrush, 6, 12, 8, 22);
                             graphics.FillRectangle(solidBrush, 20, 6, 8, 34);
                             graphics.FillRectangle(solidBrush, 34, 16, 8, 14);
-                            graphics.FillRectangle(solidBrush2, 4, 43, 40, 2);
-                            graphics.FillRectangle(solidBrush2, 4, 40, 2, 8);
-                            graphics.FillRectangle(solidBrush2, 42, 40, 2, 8);
+                            graphics.FillRectangle(darkBrush, 4, 43, 40, 2);
+                            graphics.FillRectangle(darkBrush, 4, 40, 2, 8);
+                            graphics.FillRectangle(darkBrush, 42, 40, 2, 8);
                         }
                         else
                         {
                             bool centered = alignment == ImageEditorForm.AlignmentKind.Center || alignment == ImageEditorForm.AlignmentKind.Middle;
                             bool farSide = alignment == ImageEditorForm.AlignmentKind.Right || alignment == ImageEditorForm.AlignmentKind.Bottom;
-                            graphics.FillRectangle(solidBrush2, centered ? 23 : (farSide ? 42 : 4), 4, 2, 40);
+                            graphics.FillRectangle(darkBrush, centered ? 23 : (farSide ? 42 : 4), 4, 2, 40);
                             graphics.FillRectangle(solidBrush, centered ? 12 : (farSide ? 16 : 8), 9, 24, 12);
                             graphics.FillRectangle(solidBrush, centered ? 17 : (farSide ? 26 : 8), 27, 14, 12);
                         }
@@ -402,12 +402,12 @@ namespace ImageEditor
                     binaryWriter.Write(shapes.Count);
                     foreach (DrawableContainer drawableContainer in shapes)
                     {
-                        using (MemoryStream memoryStream2 = new MemoryStream())
+                        using (MemoryStream shapeStream = new MemoryStream())
                         {
-                            using (BinaryWriter binaryWriter2 = new BinaryWriter(memoryStream2))
+                            using (BinaryWriter shapeWriter = new BinaryWriter(shapeStream))
                             {
-                                drawableContainer.Serialize(binaryWriter2);
-                                byte[] shapeBytes = memoryStream2.ToArray();
+                                drawableContainer.Serialize(shapeWriter);
+                                byte[] shapeBytes = shapeStream.ToArray();
                                 binaryWriter.Write(shapeBytes.Length);
                                 binaryWriter.Write(shapeBytes);
                             }
@@ -452,11 +452,11 @@ namespace ImageEditor
                             {
                                 throw new InvalidDataException("Invalid shape clipboard length.");
                             }
-                            using (MemoryStream memoryStream2 = new MemoryStream(binaryReader.ReadBytes(shapeLength)))
+                            using (MemoryStream shapeStream = new MemoryStream(binaryReader.ReadBytes(shapeLength)))
                             {
-                                using (BinaryReader binaryReader2 = new BinaryReader(memoryStream2))
+                                using (BinaryReader shapeReader = new BinaryReader(shapeStream))
                                 {
-                                    DrawableContainer drawableContainer = DrawableContainer.Deserialize(binaryReader2, shapeLength, null);
+                                    DrawableContainer drawableContainer = DrawableContainer.Deserialize(shapeReader, shapeLength, null);
                                     shapes.Add(drawableContainer);
                                     // The shape is added to the list before this check so that the
                                     // catch below disposes it too. Crop shapes and image shapes
@@ -482,9 +482,9 @@ namespace ImageEditor
             }
             catch
             {
-                foreach (DrawableContainer drawableContainer2 in shapes)
+                foreach (DrawableContainer shape in shapes)
                 {
-                    drawableContainer2.Dispose();
+                    shape.Dispose();
                 }
                 throw;
             }
@@ -545,9 +545,9 @@ namespace ImageEditor
             {
                 text = XClipboard.GetLockingProcess();
             }
-            catch (System.Exception ex2)
+            catch (System.Exception lockEx)
             {
-                ImageEditorForm.logger.Exception(location + ".GetLockingProcess", ex2);
+                ImageEditorForm.logger.Exception(location + ".GetLockingProcess", lockEx);
             }
             ImageEditorForm.logger.Info(location, 1, new object[]
             {
@@ -572,25 +572,25 @@ namespace ImageEditor
                 System.Drawing.Rectangle rectangle = System.Drawing.Rectangle.Empty;
                 foreach (DrawableContainer drawableContainer in shapes)
                 {
-                    DrawableContainer drawableContainer2 = drawableContainer.Clone();
-                    clones.Add(drawableContainer2);
-                    drawableContainer2.InitDrawing();
-                    System.Drawing.Rectangle rectangle2 = drawableContainer2.ComputeDrawingRect();
+                    DrawableContainer clone = drawableContainer.Clone();
+                    clones.Add(clone);
+                    clone.InitDrawing();
+                    System.Drawing.Rectangle drawingRect = clone.ComputeDrawingRect();
                     using (GraphicsPath graphicsPath = new GraphicsPath())
                     {
                         using (Matrix matrix = new Matrix())
                         {
-                            graphicsPath.AddRectangle(rectangle2);
+                            graphicsPath.AddRectangle(drawingRect);
                             // Rotates the drawing rectangle about its centre, then rounds the
                             // bounds outward with Floor and Ceiling so antialiased edges are not
                             // cut off. Example: bounds 10.4..20.6 become 10..21.
-                            matrix.RotateAt(drawableContainer2.RotationAngle, new PointF(rectangle2.Left + rectangle2.Width / 2f, rectangle2.Top + rectangle2.Height / 2f));
+                            matrix.RotateAt(clone.RotationAngle, new PointF(drawingRect.Left + drawingRect.Width / 2f, drawingRect.Top + drawingRect.Height / 2f));
                             graphicsPath.Transform(matrix);
                             System.Drawing.RectangleF rectangleF = graphicsPath.GetBounds();
-                            System.Drawing.Rectangle rectangle3 = System.Drawing.Rectangle.FromLTRB((int)System.Math.Floor((double)rectangleF.Left), (int)System.Math.Floor((double)rectangleF.Top), (int)System.Math.Ceiling((double)rectangleF.Right), (int)System.Math.Ceiling((double)rectangleF.Bottom));
+                            System.Drawing.Rectangle rotatedBounds = System.Drawing.Rectangle.FromLTRB((int)System.Math.Floor((double)rectangleF.Left), (int)System.Math.Floor((double)rectangleF.Top), (int)System.Math.Ceiling((double)rectangleF.Right), (int)System.Math.Ceiling((double)rectangleF.Bottom));
                             // The first shape's bounds seed the union; otherwise the union would
                             // include the origin from Rectangle.Empty.
-                            rectangle = ((clones.Count == 1) ? rectangle3 : System.Drawing.Rectangle.Union(rectangle, rectangle3));
+                            rectangle = ((clones.Count == 1) ? rotatedBounds : System.Drawing.Rectangle.Union(rectangle, rotatedBounds));
                         }
                     }
                 }
@@ -602,9 +602,9 @@ namespace ImageEditor
                     graphics.Clear(Color.White);
                     // Shifts drawing so the top-left of the union lands on pixel 0,0.
                     graphics.TranslateTransform((float)(-(float)rectangle.Left), (float)(-(float)rectangle.Top));
-                    foreach (DrawableContainer drawableContainer3 in clones)
+                    foreach (DrawableContainer cloneToDraw in clones)
                     {
-                        drawableContainer3.Draw(graphics, DrawableContainer.RenderMode.EXPORT, this.originalImage, new System.Drawing.Rectangle(System.Drawing.Point.Empty, this.originalImage.Size), true);
+                        cloneToDraw.Draw(graphics, DrawableContainer.RenderMode.EXPORT, this.originalImage, new System.Drawing.Rectangle(System.Drawing.Point.Empty, this.originalImage.Size), true);
                     }
                 }
                 return bitmap;
@@ -619,9 +619,9 @@ namespace ImageEditor
             }
             finally
             {
-                foreach (DrawableContainer drawableContainer4 in clones)
+                foreach (DrawableContainer cloneToDispose in clones)
                 {
-                    drawableContainer4.Dispose();
+                    cloneToDispose.Dispose();
                 }
             }
         }
@@ -654,9 +654,9 @@ namespace ImageEditor
             }
             catch
             {
-                foreach (DrawableContainer drawableContainer2 in shapes)
+                foreach (DrawableContainer pastedShape in shapes)
                 {
-                    drawableContainer2.Dispose();
+                    pastedShape.Dispose();
                 }
                 throw;
             }
