@@ -231,19 +231,19 @@ namespace ImageEditor
                 // The Tag on the status is the node passed to StartListDirectoryDetail, so the
                 // results are attached under the folder that was listed.
                 var node = (TreeNode)e.Tag;
-                TreeNode node2 = null;
+                TreeNode childNode = null;
                 if (e.Exception != null)
                 {
                     if (node == null)
                     {
-                        node2 = treeViewFolder.Nodes.Add(e.Exception.Message);
+                        childNode = treeViewFolder.Nodes.Add(e.Exception.Message);
                         // Tag true keeps error-message nodes from being selected as a destination.
-                        node2.Tag = true;
+                        childNode.Tag = true;
                     }
                     else
                     {
-                        node2 = node.Nodes.Add(e.Exception.Message);
-                        node2.Tag = true;
+                        childNode = node.Nodes.Add(e.Exception.Message);
+                        childNode.Tag = true;
                         node.Expand();
                     }
 
@@ -260,18 +260,18 @@ namespace ImageEditor
                     {
                         if (node == null)
                         {
-                            node2 = treeViewFolder.Nodes.Add(item);
+                            childNode = treeViewFolder.Nodes.Add(item);
                         }
                         else
                         {
-                            node2 = node.Nodes.Add(item);
+                            childNode = node.Nodes.Add(item);
                             node.Expand();
                         }
 
-                        node2.Tag = false;
+                        childNode.Tag = false;
                         // Each folder that is added gets its own "@" placeholder so it can be
                         // listed lazily when the user expands it.
-                        node2.Nodes.Add("@");
+                        childNode.Nodes.Add("@");
                     }
                 }
 
@@ -300,28 +300,28 @@ namespace ImageEditor
                             remainingPath = remainingPath.Substring(slashIndex + 1);
                         }
 
-                        node2 = null;
+                        childNode = null;
                         foreach (TreeNode tn in node.Nodes)
                         {
                             if (tn.Text == value)
                             {
-                                node2 = tn;
+                                childNode = tn;
                                 break;
                             }
                         }
 
-                        if (node2 == null)
+                        if (childNode == null)
                         {
                             remainingPath = null;
                             SelectNode(node);
                         }
                         else if (string.IsNullOrEmpty(remainingPath))
                         {
-                            SelectNode(node2);
+                            SelectNode(childNode);
                         }
                         else
                         {
-                            node2.Expand();
+                            childNode.Expand();
                         }
                     }
                 }

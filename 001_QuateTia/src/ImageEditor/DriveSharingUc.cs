@@ -209,20 +209,20 @@ namespace ImageEditor
 						if (!e.Cancelled)
 						{
 							TreeNode treeNode = (TreeNode)e.Tag;
-							TreeNode treeNode2 = null;
+							TreeNode childNode = null;
 							if (e.Exception != null)
 							{
 								if (treeNode == null)
 								{
-									treeNode2 = this.treeViewFolder.Nodes.Add(e.Exception.Message);
+									childNode = this.treeViewFolder.Nodes.Add(e.Exception.Message);
 									// Error nodes get a non-string Tag so they stay selectable
 									// without being treated as a folder id.
-									treeNode2.Tag = true;
+									childNode.Tag = true;
 								}
 								else
 								{
-									treeNode2 = treeNode.Nodes.Add(e.Exception.Message);
-									treeNode2.Tag = true;
+									childNode = treeNode.Nodes.Add(e.Exception.Message);
+									childNode.Tag = true;
 									treeNode.Expand();
 								}
 								this.pendingPath = null;
@@ -237,17 +237,17 @@ namespace ImageEditor
 									{
 										if (treeNode == null)
 										{
-											treeNode2 = this.treeViewFolder.Nodes.Add(tuple.Item2);
+											childNode = this.treeViewFolder.Nodes.Add(tuple.Item2);
 										}
 										else
 										{
-											treeNode2 = treeNode.Nodes.Add(tuple.Item2);
+											childNode = treeNode.Nodes.Add(tuple.Item2);
 											treeNode.Expand();
 										}
-										treeNode2.Tag = tuple.Item1;
+										childNode.Tag = tuple.Item1;
 										// Every new folder gets a placeholder so it can be
 										// expanded and scanned later.
-										treeNode2.Nodes.Add("@");
+										childNode.Nodes.Add("@");
 									}
 								}
 								// Restores the saved folder one level per scan: each finished scan
@@ -275,30 +275,30 @@ namespace ImageEditor
 											text = this.pendingPath.Substring(0, slashIndex);
 											this.pendingPath = this.pendingPath.Substring(slashIndex + 1);
 										}
-										treeNode2 = null;
+										childNode = null;
 										foreach (object node in treeNode.Nodes)
 										{
-											TreeNode treeNode3 = (TreeNode)node;
-											if (treeNode3.Text == text)
+											TreeNode subNode = (TreeNode)node;
+											if (subNode.Text == text)
 											{
-												treeNode2 = treeNode3;
+												childNode = subNode;
 												break;
 											}
 										}
 										// If the saved segment no longer exists, the walk stops at
 										// the deepest folder found.
-										if (treeNode2 == null)
+										if (childNode == null)
 										{
 											this.pendingPath = null;
 											this.SelectNode(treeNode);
 										}
 										else if (string.IsNullOrEmpty(this.pendingPath))
 										{
-											this.SelectNode(treeNode2);
+											this.SelectNode(childNode);
 										}
 										else
 										{
-											treeNode2.Expand();
+											childNode.Expand();
 										}
 									}
 								}

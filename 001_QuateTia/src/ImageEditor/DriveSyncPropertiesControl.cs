@@ -52,12 +52,12 @@ namespace ImageEditor
 
             // The root node starts with a "@" placeholder child so it shows an expander; expanding
             // it right away starts the first listing.
-            var t1 = this.treeViewFolder.Nodes.Add("/");
-            t1.Nodes.Add("@");
+            var rootNode = this.treeViewFolder.Nodes.Add("/");
+            rootNode.Nodes.Add("@");
             // Tag is passed to BeginScanDirectory as the folder to list, and to ChangeFolder on
             // select; error nodes get a bool tag instead.
-            t1.Tag = "root";
-            t1.Expand();
+            rootNode.Tag = "root";
+            rootNode.Expand();
         }
 
         private void TreeViewFolder_BeforeExpand(object sender, TreeViewCancelEventArgs e)

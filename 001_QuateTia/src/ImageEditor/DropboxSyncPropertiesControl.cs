@@ -53,12 +53,12 @@ namespace ImageEditor
             
             // The root node starts with a "@" placeholder child so it shows an expander; expanding
             // it right away starts the first listing.
-            var t1 = this.treeViewFolder.Nodes.Add("/");
-            t1.Nodes.Add("@");
+            var rootNode = this.treeViewFolder.Nodes.Add("/");
+            rootNode.Nodes.Add("@");
             // Tag false marks a selectable folder; true marks an error node. BeforeSelect casts
             // the Tag to bool, so every node needs a bool Tag.
-            t1.Tag = false;
-            t1.Expand();
+            rootNode.Tag = false;
+            rootNode.Expand();
         }
 
         private void TreeViewFolder_BeforeExpand(object sender, TreeViewCancelEventArgs e)

@@ -184,20 +184,20 @@ namespace ImageEditor
 						if (!e.Cancelled)
 						{
 							TreeNode treeNode = (TreeNode)e.Tag;
-							TreeNode treeNode2 = null;
+							TreeNode childNode = null;
 							if (e.Exception != null)
 							{
 								if (treeNode == null)
 								{
 									// With no parent node the error is shown at the root; the true
 									// Tag keeps it from being selected as a folder.
-									treeNode2 = this.treeViewFolder.Nodes.Add(e.Exception.Message);
-									treeNode2.Tag = true;
+									childNode = this.treeViewFolder.Nodes.Add(e.Exception.Message);
+									childNode.Tag = true;
 								}
 								else
 								{
-									treeNode2 = treeNode.Nodes.Add(e.Exception.Message);
-									treeNode2.Tag = true;
+									childNode = treeNode.Nodes.Add(e.Exception.Message);
+									childNode.Tag = true;
 									treeNode.Expand();
 								}
 								this.pendingPath = null;
@@ -210,17 +210,17 @@ namespace ImageEditor
 									{
 										if (treeNode == null)
 										{
-											treeNode2 = this.treeViewFolder.Nodes.Add(ftpFileInfo.Filename);
+											childNode = this.treeViewFolder.Nodes.Add(ftpFileInfo.Filename);
 										}
 										else
 										{
-											treeNode2 = treeNode.Nodes.Add(ftpFileInfo.Filename);
+											childNode = treeNode.Nodes.Add(ftpFileInfo.Filename);
 											treeNode.Expand();
 										}
-										treeNode2.Tag = false;
+										childNode.Tag = false;
 										// Each listed subfolder gets the placeholder so it loads
 										// on demand when first expanded.
-										treeNode2.Nodes.Add("@");
+										childNode.Nodes.Add("@");
 									}
 								}
 								if (string.IsNullOrEmpty(this.pendingPath))
@@ -249,30 +249,30 @@ namespace ImageEditor
 										text = this.pendingPath.Substring(0, slashIndex);
 										this.pendingPath = this.pendingPath.Substring(slashIndex + 1);
 									}
-									treeNode2 = null;
+									childNode = null;
 									foreach (object node in treeNode.Nodes)
 									{
-										TreeNode treeNode3 = (TreeNode)node;
-										if (treeNode3.Text == text)
+										TreeNode subNode = (TreeNode)node;
+										if (subNode.Text == text)
 										{
-											treeNode2 = treeNode3;
+											childNode = subNode;
 											break;
 										}
 									}
 									// If the saved segment no longer exists on the server, the
 									// deepest folder reached is selected instead.
-									if (treeNode2 == null)
+									if (childNode == null)
 									{
 										this.pendingPath = null;
 										this.SelectNode(treeNode);
 									}
 									else if (string.IsNullOrEmpty(this.pendingPath))
 									{
-										this.SelectNode(treeNode2);
+										this.SelectNode(childNode);
 									}
 									else
 									{
-										treeNode2.Expand();
+										childNode.Expand();
 									}
 								}
 							}

@@ -126,21 +126,21 @@ sealed class GeminiClient : IDisposable
         {
             throw new ApplicationException("No response candidates");
         }
-        JToken jToken2 = jToken["content"];
-        if (jToken2 == null || jToken2.Type == JTokenType.Null)
+        JToken content = jToken["content"];
+        if (content == null || content.Type == JTokenType.Null)
         {
             // A candidate without content (for example a blocked one) is reported through its
             // finishReason, which may itself be null.
             throw new ApplicationException((string)jToken["finishReason"]);
         }
-        JToken jToken3 = jToken2["parts"]?.FirstOrDefault(part => part is JObject partObject && (partObject["inlineData"] ?? partObject["inline_data"]) != null);
-        if (jToken3 == null)
+        JToken imagePart = content["parts"]?.FirstOrDefault(part => part is JObject partObject && (partObject["inlineData"] ?? partObject["inline_data"]) != null);
+        if (imagePart == null)
         {
             throw new ApplicationException("No response part");
         }
         // Both the camelCase and snake_case spellings of the inline data field are accepted.
-        JToken jToken4 = jToken3["inlineData"] ?? jToken3["inline_data"];
-        JToken imageData = ((jToken4 != null) ? jToken4["data"] : null);
+        JToken inlineData = imagePart["inlineData"] ?? imagePart["inline_data"];
+        JToken imageData = ((inlineData != null) ? inlineData["data"] : null);
         using MemoryStream stream = new MemoryStream(Convert.FromBase64String((string)imageData));
         using Image image = Image.FromStream(stream);
         // The Bitmap is copied out because an image from Image.FromStream needs its stream kept

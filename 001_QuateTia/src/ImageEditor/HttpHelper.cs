@@ -482,9 +482,9 @@ namespace ImageEditor
                 }
             }
             string responseText = string.Empty;
-            using (Stream stream2 = httpWebResponse.GetResponseStream())
+            using (Stream responseStream = httpWebResponse.GetResponseStream())
             {
-                using (StreamReader streamReader = new StreamReader(stream2))
+                using (StreamReader streamReader = new StreamReader(responseStream))
                 {
                     responseText = streamReader.ReadToEnd();
                 }
@@ -507,15 +507,15 @@ namespace ImageEditor
             Hashtable domainTable = (Hashtable)typeof(CookieContainer).InvokeMember("m_domainTable", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, cookieContainer, new object[0]);
             // Keys are copied first because the table is changed inside the loop.
             System.Collections.ArrayList arrayList = new System.Collections.ArrayList(domainTable.Keys);
-            foreach (string item3 in arrayList)
+            foreach (string key in arrayList)
             {
-                string text = item3;
+                string text = key;
                 if (text[0] == '.')
                 {
                     // The copy shares the same value object, so later changes to one entry show in
                     // both.
                     string item = text.Remove(0, 1);
-                    domainTable[item] = domainTable[item3];
+                    domainTable[item] = domainTable[key];
                 }
             }
         }
@@ -580,9 +580,9 @@ namespace ImageEditor
                 httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 // Runs after the response so that cookies just set by this response are included.
                 FixCookieDomains(currentCookies);
-                using (Stream stream2 = httpWebResponse.GetResponseStream())
+                using (Stream responseStream = httpWebResponse.GetResponseStream())
                 {
-                    using (StreamReader streamReader = new StreamReader(stream2))
+                    using (StreamReader streamReader = new StreamReader(responseStream))
                     {
                         text = streamReader.ReadToEnd();
                     }
@@ -709,9 +709,9 @@ namespace ImageEditor
                 {
                     FixCookieDomains(webRequest.CookieContainer);
                 }
-                using (Stream stream2 = httpWebResponse.GetResponseStream())
+                using (Stream responseStream = httpWebResponse.GetResponseStream())
                 {
-                    using (StreamReader streamReader = new StreamReader(stream2))
+                    using (StreamReader streamReader = new StreamReader(responseStream))
                     {
                         text = streamReader.ReadToEnd();
                     }
@@ -751,24 +751,24 @@ namespace ImageEditor
                     }
                 }
             }
-            catch (WebException ex3)
+            catch (WebException webEx)
             {
                 // An error response's body replaces the exception message so the server's
                 // explanation reaches the log and the caller.
-                HttpWebResponse httpWebResponse2 = (HttpWebResponse)ex3.Response;
-                if (httpWebResponse2 != null)
+                HttpWebResponse errorResponse = (HttpWebResponse)webEx.Response;
+                if (errorResponse != null)
                 {
-                    using (Stream stream3 = httpWebResponse2.GetResponseStream())
+                    using (Stream errorStream = errorResponse.GetResponseStream())
                     {
-                        using (StreamReader streamReader = new StreamReader(stream3))
+                        using (StreamReader streamReader = new StreamReader(errorStream))
                         {
-                            Exception ex2 = new WebException(streamReader.ReadToEnd(), ex3.InnerException, ex3.Status, httpWebResponse2);
-                            log.Exception("MakeWebRequest", ex2);
-                            throw ex2;
+                            Exception detailedEx = new WebException(streamReader.ReadToEnd(), webEx.InnerException, webEx.Status, errorResponse);
+                            log.Exception("MakeWebRequest", detailedEx);
+                            throw detailedEx;
                         }
                     }
                 }
-                log.Exception("MakeWebRequest", ex3);
+                log.Exception("MakeWebRequest", webEx);
                 throw;
             }
             finally
@@ -816,29 +816,29 @@ namespace ImageEditor
                     {
                         FixCookieDomains(webRequest.CookieContainer);
                     }
-                    using (Stream stream2 = httpWebResponse.GetResponseStream())
+                    using (Stream responseStream = httpWebResponse.GetResponseStream())
                     {
-                        return FileUtilities.ReadToEnd(stream2, httpWebResponse.ContentLength, progress);
+                        return FileUtilities.ReadToEnd(responseStream, httpWebResponse.ContentLength, progress);
                     }
                 }
             }
             catch (WebException ex)
             {
                 log.Exception("MakeWebRequestBinary1", ex);
-                HttpWebResponse httpWebResponse2 = (HttpWebResponse)ex.Response;
-                if (httpWebResponse2 == null)
+                HttpWebResponse errorResponse = (HttpWebResponse)ex.Response;
+                if (errorResponse == null)
                 {
                     throw;
                 }
                 // Error bodies are read as text for the exception message even when the request
                 // expects binary data.
-                using (Stream stream3 = httpWebResponse2.GetResponseStream())
+                using (Stream errorStream = errorResponse.GetResponseStream())
                 {
-                    using (StreamReader streamReader = new StreamReader(stream3))
+                    using (StreamReader streamReader = new StreamReader(errorStream))
                     {
-                        Exception ex2 = new WebException(streamReader.ReadToEnd(), ex.InnerException, ex.Status, httpWebResponse2);
-                        log.Exception("MakeWebRequestBinary2", ex2);
-                        throw ex2;
+                        Exception detailedEx = new WebException(streamReader.ReadToEnd(), ex.InnerException, ex.Status, errorResponse);
+                        log.Exception("MakeWebRequestBinary2", detailedEx);
+                        throw detailedEx;
                     }
                 }
             }
@@ -861,7 +861,7 @@ namespace ImageEditor
         {
             bool noContentType = webRequest.ContentType == null;
             response = string.Empty;
-            bool cancel2 = false;
+            bool cancelled = false;
             long bytesSent = 0L;
             try
             {
@@ -896,11 +896,11 @@ namespace ImageEditor
                         if (parameters != null)
                         {
                             HttpHelper.WebFormParam[] array2 = parameters;
-                            foreach (HttpHelper.WebFormParam webFormParam2 in array2)
+                            foreach (HttpHelper.WebFormParam formParam in array2)
                             {
                                 if (noContentType)
                                 {
-                                    byte[] formHeader = webFormParam2.GetFormHeader();
+                                    byte[] formHeader = formParam.GetFormHeader();
                                     stream.Write(formHeader, 0, formHeader.Length);
                                     stream.Flush();
                                     bytesSent += formHeader.Length;
@@ -909,10 +909,10 @@ namespace ImageEditor
                                     percent = (int)(bytesSent / (double)totalLength * 100.0);
                                     if (notifyProgress != null)
                                     {
-                                        notifyProgress(percent, formHeader.Length, out cancel2);
+                                        notifyProgress(percent, formHeader.Length, out cancelled);
                                     }
                                 }
-                                byte[] formData = webFormParam2.GetFormData();
+                                byte[] formData = formParam.GetFormData();
                                 // Data goes out in 16 KB chunks so progress and cancellation are
                                 // checked between chunks; a null result, for a missing file,
                                 // writes nothing.
@@ -925,9 +925,9 @@ namespace ImageEditor
                                     percent = (int)(bytesSent / (double)totalLength * 100.0);
                                     if (notifyProgress != null)
                                     {
-                                        notifyProgress(percent, chunkLength, out cancel2);
+                                        notifyProgress(percent, chunkLength, out cancelled);
                                     }
-                                    if (cancel2)
+                                    if (cancelled)
                                     {
                                         if (cancel != null)
                                         {
@@ -945,12 +945,12 @@ namespace ImageEditor
                                     percent = (int)(bytesSent / (double)totalLength * 100.0);
                                     if (notifyProgress != null)
                                     {
-                                        notifyProgress(percent, formData.Length, out cancel2);
+                                        notifyProgress(percent, formData.Length, out cancelled);
                                     }
                                 }
                                 // A cancel asked for from the header or footer callback is only
                                 // acted on here, once per part.
-                                if (cancel2)
+                                if (cancelled)
                                 {
                                     if (cancel != null)
                                     {
@@ -971,46 +971,46 @@ namespace ImageEditor
                             percent = (int)(bytesSent / (double)totalLength * 100.0);
                             if (notifyProgress != null)
                             {
-                                notifyProgress(percent, bytes.Length, out cancel2);
+                                notifyProgress(percent, bytes.Length, out cancelled);
                             }
                         }
                     }
-                    catch (WebException ex2)
+                    catch (WebException webEx)
                     {
-                        log.Exception("UploadForm1", ex2);
+                        log.Exception("UploadForm1", webEx);
                         // A failure after the user cancelled is reported as a cancellation, not
                         // thrown.
-                        if (cancel2)
+                        if (cancelled)
                         {
                             if (cancel != null)
                             {
-                                cancel(ex2.Message);
+                                cancel(webEx.Message);
                             }
                             return false;
                         }
-                        HttpWebResponse httpWebResponse = (HttpWebResponse)ex2.Response;
+                        HttpWebResponse httpWebResponse = (HttpWebResponse)webEx.Response;
                         if (httpWebResponse == null)
                         {
                             throw;
                         }
-                        using (Stream stream2 = httpWebResponse.GetResponseStream())
+                        using (Stream responseStream = httpWebResponse.GetResponseStream())
                         {
-                            using (StreamReader streamReader = new StreamReader(stream2))
+                            using (StreamReader streamReader = new StreamReader(responseStream))
                             {
-                                Exception ex3 = new WebException(streamReader.ReadToEnd(), ex2.InnerException, ex2.Status, httpWebResponse);
-                                log.Exception("UploadForm2", ex3);
-                                throw ex3;
+                                Exception detailedEx = new WebException(streamReader.ReadToEnd(), webEx.InnerException, webEx.Status, httpWebResponse);
+                                log.Exception("UploadForm2", detailedEx);
+                                throw detailedEx;
                             }
                         }
                     }
-                    catch (Exception ex4)
+                    catch (Exception ex)
                     {
-                        log.Exception("UploadForm3", ex4);
-                        if (cancel2)
+                        log.Exception("UploadForm3", ex);
+                        if (cancelled)
                         {
                             if (cancel != null)
                             {
-                                cancel(ex4.Message);
+                                cancel(ex.Message);
                             }
                             return false;
                         }
@@ -1034,25 +1034,25 @@ namespace ImageEditor
                 {
                     // Final report passes the total bytes sent as the length; any cancel it asks
                     // for is ignored because the body is already sent.
-                    notifyProgress(percent, bytesSent, out cancel2);
+                    notifyProgress(percent, bytesSent, out cancelled);
                 }
-                using (HttpWebResponse httpWebResponse2 = (HttpWebResponse)webRequest.GetResponse())
+                using (HttpWebResponse finalResponse = (HttpWebResponse)webRequest.GetResponse())
                 {
-                    using (StreamReader streamReader2 = new StreamReader(httpWebResponse2.GetResponseStream()))
+                    using (StreamReader finalReader = new StreamReader(finalResponse.GetResponseStream()))
                     {
-                        response = streamReader2.ReadToEnd();
+                        response = finalReader.ReadToEnd();
                         log.Info("UploadForm", 2, "response", response);
                     }
                 }
             }
-            catch (Exception ex5)
+            catch (Exception finalEx)
             {
-                log.Exception("UploadForm4", ex5);
-                if (cancel2)
+                log.Exception("UploadForm4", finalEx);
+                if (cancelled)
                 {
                     if (cancel != null)
                     {
-                        cancel(ex5.Message);
+                        cancel(finalEx.Message);
                     }
                     return false;
                 }
@@ -1069,7 +1069,7 @@ namespace ImageEditor
         public static bool CommandFile(HttpWebRequest webRequest, byte[] content, HttpHelper.UpdateStatusDel notifyProgress, HttpHelper.CancelledDel cancel, out string response)
         {
             response = string.Empty;
-            bool cancel2 = false;
+            bool cancelled = false;
             try
             {
                 webRequest.AutomaticDecompression = DecompressionMethods.GZip;
@@ -1090,7 +1090,7 @@ namespace ImageEditor
                         stream.Flush();
                     }
                 }
-                if (cancel2)
+                if (cancelled)
                 {
                     if (cancel != null)
                     {
@@ -1107,13 +1107,13 @@ namespace ImageEditor
                 }
                 if (content != null && notifyProgress != null)
                 {
-                    notifyProgress(100, content.Length, out cancel2);
+                    notifyProgress(100, content.Length, out cancelled);
                 }
             }
             catch (Exception ex)
             {
                 log.Exception("CommandFile", ex);
-                if (cancel2)
+                if (cancelled)
                 {
                     if (cancel != null)
                     {

@@ -173,9 +173,9 @@ namespace ImageEditor
                 }
                 step = "2";
                 clbLabels.Items.Clear();
-                foreach (var item2 in team.Labels.Nodes)
+                foreach (var label in team.Labels.Nodes)
                 {
-                    clbLabels.Items.Add(item2);
+                    clbLabels.Items.Add(label);
                 }
             }
             catch (Exception ex)

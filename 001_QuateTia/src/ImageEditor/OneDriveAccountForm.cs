@@ -105,12 +105,12 @@ namespace ImageEditor
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
                 // Same guard as above: showing an error owned by a disposed form must be avoided.
                 if (!base.IsDisposed && !base.Disposing)
                 {
-                    XMessageBox.ShowError(this, exception1.Message, this.Text);
+                    XMessageBox.ShowError(this, ex.Message, this.Text);
                 }
             }
             finally
@@ -131,9 +131,9 @@ namespace ImageEditor
                 global::SettingsForms.AboutBox.OpenInDefaultBrowser("https://onedrive.live.com", false);
                 this.lnkCreateAnAccount.LinkVisited = true;
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                XMessageBox.ShowError(this, exception1.Message, this.Text);
+                XMessageBox.ShowError(this, ex.Message, this.Text);
             }
         }
 
@@ -161,11 +161,11 @@ namespace ImageEditor
                 this.lnkCreateAnAccount.Visible = false;
                 Cursor.Current = Cursors.Default;
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
                 // On failure the form returns to the not-linked state, with OK disabled, so the
                 // dialog cannot be accepted without account details.
-                XMessageBox.ShowError(this, exception1.Message, "OneDriveAccountForm.FillFromAccount");
+                XMessageBox.ShowError(this, ex.Message, "OneDriveAccountForm.FillFromAccount");
                 this.lblAccountName.Visible = false;
                 this.txtAccountName.Visible = false;
                 this.btnOK.Enabled = false;
@@ -190,10 +190,10 @@ namespace ImageEditor
                     this.btnRequestToken.Visible = true;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
                 // Errors here are shown beside the grant button instead of in a message box.
-                this.errorProvider.SetError(this.btnRequestToken, exception1.Message);
+                this.errorProvider.SetError(this.btnRequestToken, ex.Message);
             }
         }
     }

@@ -270,9 +270,9 @@ namespace ImageEditor
                     {
                         throw new InvalidOperationException("Invalid OneDrive download URL.");
                     }
-                    using (HttpResponseMessage httpResponseMessage2 = client.SendAsync(HttpMethod.Get, location.AbsoluteUri, null, null, cancellation.Token, false).GetAwaiter().GetResult())
+                    using (HttpResponseMessage response = client.SendAsync(HttpMethod.Get, location.AbsoluteUri, null, null, cancellation.Token, false).GetAwaiter().GetResult())
                     {
-                        return ReadResponse(httpResponseMessage2, progress);
+                        return ReadResponse(response, progress);
                     }
                 }
                 return ReadResponse(httpResponseMessage, progress);
@@ -418,9 +418,9 @@ namespace ImageEditor
                         // Each chunk is sent with its start offset and the total length.
                         // Offsets run in order from 0, and each chunk starts where the last one
                         // ended.
-                        using (HttpResponseMessage httpResponseMessage2 = client.SendAsync(HttpMethod.Put, uploadUrl, chunk, null, cancellation.Token, false, offset, stream.Length).GetAwaiter().GetResult())
+                        using (HttpResponseMessage chunkResponse = client.SendAsync(HttpMethod.Put, uploadUrl, chunk, null, cancellation.Token, false, offset, stream.Length).GetAwaiter().GetResult())
                         {
-                            JObject jobject = JObject.Parse(httpResponseMessage2.Content.ReadAsStringAsync().GetAwaiter().GetResult());
+                            JObject jobject = JObject.Parse(chunkResponse.Content.ReadAsStringAsync().GetAwaiter().GetResult());
                             // The offset moves forward only after a reply to the chunk has come
                             // back and parsed. A failed send or unparsable body leaves it
                             // unchanged and ends the upload.
@@ -432,7 +432,7 @@ namespace ImageEditor
                             // A 200 or 201 reply means the last chunk was committed, and its body
                             // is the finished item. Any other success reply must report where the
                             // next chunk starts.
-                            if (httpResponseMessage2.StatusCode == HttpStatusCode.OK || httpResponseMessage2.StatusCode == HttpStatusCode.Created)
+                            if (chunkResponse.StatusCode == HttpStatusCode.OK || chunkResponse.StatusCode == HttpStatusCode.Created)
                             {
                                 return jobject.ToObject<OneDriveItem>();
                             }
@@ -527,7 +527,7 @@ namespace ImageEditor
                 // match "C:\\ab". For "C:\\a\\x\\y", "\\x\\y" becomes "/x/y".
                 string value = (directoryName.StartsWith(text + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase) ? directoryName.Substring(text.Length).Replace('\\', '/') : string.Empty);
                 string filePath = localPath;
-                string folder2 = (folder ?? string.Empty).TrimEnd(new char[] { '/' }) + value;
+                string targetFolder = (folder ?? string.Empty).TrimEnd(new char[] { '/' }) + value;
                 FileUtilities.ProgressDelegate onProgress = delegate (long bytes, long? length)
                 {
                     // sent is shared by every file's callback, so the percentage covers the whole
@@ -539,7 +539,7 @@ namespace ImageEditor
                     // session.
                     return !CancellationPending;
                 };
-                oneDriveItem = Upload(filePath, folder2, onProgress);
+                oneDriveItem = Upload(filePath, targetFolder, onProgress);
             }
             FireProgressChanged(100.0);
             List<string> links = new List<string>

@@ -312,13 +312,13 @@ namespace ImageEditor
 				// only files of the root folder are tracked
 				if (String.IsNullOrEmpty(Path.GetDirectoryName(file)))
 				{
-					if (!files.TryGetValue(file, out SyncSettingsOneDrive.OneDriveSyncFile se1))
+					if (!files.TryGetValue(file, out SyncSettingsOneDrive.OneDriveSyncFile syncFile))
 					{
-						se1 = new SyncSettingsOneDrive.OneDriveSyncFile();
+						syncFile = new SyncSettingsOneDrive.OneDriveSyncFile();
 					}
-					se1.TimeStamp = File.GetLastWriteTime(localFile);
-					se1.Id = item.Id;
-					files[file] = se1;
+					syncFile.TimeStamp = File.GetLastWriteTime(localFile);
+					syncFile.Id = item.Id;
+					files[file] = syncFile;
 				}
 			}
 		}
@@ -378,13 +378,13 @@ namespace ImageEditor
 					// only files of the root folder are tracked
 					if (String.IsNullOrEmpty(Path.GetDirectoryName(relativeFilepath)))
 					{
-						if (!files.TryGetValue(relativeFilepath, out SyncSettingsOneDrive.OneDriveSyncFile se1))
+						if (!files.TryGetValue(relativeFilepath, out SyncSettingsOneDrive.OneDriveSyncFile syncFile))
 						{
-							se1 = new SyncSettingsOneDrive.OneDriveSyncFile();
+							syncFile = new SyncSettingsOneDrive.OneDriveSyncFile();
 						}
-						se1.TimeStamp = File.GetLastWriteTime(localFile);
-						se1.Id = uploaded.Id;
-						files[relativeFilepath] = se1;
+						syncFile.TimeStamp = File.GetLastWriteTime(localFile);
+						syncFile.Id = uploaded.Id;
+						files[relativeFilepath] = syncFile;
 					}
 				}
 			}
@@ -473,7 +473,7 @@ namespace ImageEditor
 				var localFile = this.GetFullFilePath(relativeFilepath);
 				// Only exact equality of the write time counts as unchanged; any difference, or a
 				// file not yet tracked, queues an upload.
-				if (this.files.TryGetValue(relativeFilepath, out SyncSettingsOneDrive.OneDriveSyncFile f1) && f1.TimeStamp == File.GetLastWriteTime(localFile))
+				if (this.files.TryGetValue(relativeFilepath, out SyncSettingsOneDrive.OneDriveSyncFile syncFile) && syncFile.TimeStamp == File.GetLastWriteTime(localFile))
 				{
 					// unchanged since the last synchronization
 					continue;
