@@ -73,9 +73,9 @@ namespace ImageEditor
 					}
 				}
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "DesktopSettingsForm.OnFormClosing");
+				ExceptionReportForm.ShowException(this, ex, "DesktopSettingsForm.OnFormClosing");
 			}
 		}
 
@@ -90,9 +90,9 @@ namespace ImageEditor
 					this.txtFilePath.Text = this.openFileDialog.FileName;
 				}
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "DesktopSettingsForm.BtnFilePath_Click");
+				ExceptionReportForm.ShowException(this, ex, "DesktopSettingsForm.BtnFilePath_Click");
 			}
 		}
 

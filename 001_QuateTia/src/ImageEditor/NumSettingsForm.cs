@@ -301,9 +301,9 @@ namespace ImageEditor
 				XTrackBar xTrackBar = (XTrackBar)sender;
 				xTrackBar.Text = $"{xTrackBar.Value} %";
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.TbOpacity_ValueChanged");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.TbOpacity_ValueChanged");
 			}
 		}
 
@@ -318,9 +318,9 @@ namespace ImageEditor
 				XTrackBar xTrackBar = (XTrackBar)sender;
 				xTrackBar.Text = xTrackBar.Value.ToString();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.TbSize_ValueChanged");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.TbSize_ValueChanged");
 			}
 		}
 
@@ -333,9 +333,9 @@ namespace ImageEditor
 				XTrackBar xTrackBar = (XTrackBar)sender;
 				xTrackBar.Text = $"{xTrackBar.Value} %";
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.TbShadow_ValueChanged");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.TbShadow_ValueChanged");
 			}
 		}
 
@@ -348,9 +348,9 @@ namespace ImageEditor
 				// it is showing.
 				contextFormVisible = form.Visible;
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.BtnSetDefaultClick");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.BtnSetDefaultClick");
 			}
 		}
 
@@ -372,9 +372,9 @@ namespace ImageEditor
 				numContainer.OptimizedInvalidate();
 				numContainer.OptimizedInvalidate();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.BtnLine_Click");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.BtnLine_Click");
 			}
 		}
 
@@ -392,9 +392,9 @@ namespace ImageEditor
 				numContainer.OptimizedInvalidate();
 				numContainer.OptimizedInvalidate();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.BtnBullet_Click");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.BtnBullet_Click");
 			}
 		}
 
@@ -412,9 +412,9 @@ namespace ImageEditor
 				numContainer.OptimizedInvalidate();
 				numContainer.OptimizedInvalidate();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.BtnArrow_Click");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.BtnArrow_Click");
 			}
 		}
 
@@ -429,9 +429,9 @@ namespace ImageEditor
 				((NumSettings)numContainer.DrawSettings).NumberingType = NumberingDisplayType.Pin;
 				numContainer.OptimizedInvalidate();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.BtnPin_Click");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.BtnPin_Click");
 			}
 		}
 
@@ -442,9 +442,9 @@ namespace ImageEditor
 				((NumSettings)numContainer.DrawSettings).Display = NumberingValueDisplayType.Number;
 				numContainer.OptimizedInvalidate();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.RbNumber_Click");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.RbNumber_Click");
 			}
 		}
 
@@ -455,9 +455,9 @@ namespace ImageEditor
 				((NumSettings)numContainer.DrawSettings).Display = NumberingValueDisplayType.Letter;
 				numContainer.OptimizedInvalidate();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.RbLetter_Click");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.RbLetter_Click");
 			}
 		}
 
@@ -468,9 +468,9 @@ namespace ImageEditor
 				((NumSettings)numContainer.DrawSettings).Display = NumberingValueDisplayType.Roman;
 				numContainer.OptimizedInvalidate();
 			}
-			catch (Exception e2)
+			catch (Exception ex)
 			{
-				ExceptionReportForm.ShowException(this, e2, "NumSettingsForm.RbRoman_Click");
+				ExceptionReportForm.ShowException(this, ex, "NumSettingsForm.RbRoman_Click");
 			}
 		}
 

@@ -150,14 +150,14 @@ namespace ImageEditor
 		}
 		private static void ContextForm_ControlRemoved(object sender, ControlEventArgs e)
 		{
-			XButton sender2 = (XButton)e.Control;
+			XButton removedButton = (XButton)e.Control;
 			CustomSettings settings = App.Instance.Settings;
 			List<QuateTia.Screenpresso.PolygonSettings> psel = settings.PolygonSettingsExtraList;
 			// The context form holds controls in a layout where each preset button sits at an odd
 			// position after two leading entries; for example IndexOf 5 gives (5+1)/2-2 = 1. A
 			// negative result means the default button itself was removed, so the first extra
 			// preset is promoted to default.
-			int indexDrawable = (sender2.Parent.Controls.IndexOf(sender2) + 1) / 2 - 2;
+			int indexDrawable = (removedButton.Parent.Controls.IndexOf(removedButton) + 1) / 2 - 2;
 			bool promoteFirstExtra = indexDrawable < 0 && psel.Count > 0;
 			if (promoteFirstExtra)
 			{
@@ -176,7 +176,7 @@ namespace ImageEditor
 			bool noExtraPresets = psel.Count == 0;
 			if (noExtraPresets)
 			{
-				sender2.FindForm().Close();
+				removedButton.FindForm().Close();
 			}
 			// Any removal resets the current preset, since the stored index may now point at a
 			// different or missing entry.

@@ -963,10 +963,10 @@ namespace ImageEditor
             {
                 if (ctrl is HotKeyControl && ctrl != sender)
                 {
-                    HotKeyControl ctrl2 = (HotKeyControl)ctrl;
-                    if (ctrl2.CurrentHotKey != null && src.Group == ctrl2.Group && e.KeyCode != Keys.None)
+                    HotKeyControl otherControl = (HotKeyControl)ctrl;
+                    if (otherControl.CurrentHotKey != null && src.Group == otherControl.Group && e.KeyCode != Keys.None)
                     {
-                        if (e.CompleteKeyPress == ctrl2.CurrentHotKey.CompleteKeyPress)
+                        if (e.CompleteKeyPress == otherControl.CurrentHotKey.CompleteKeyPress)
                         {
                             e.Valid = false;
                         }

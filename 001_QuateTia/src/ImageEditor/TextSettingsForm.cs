@@ -188,9 +188,9 @@ namespace ImageEditor
                 btnBold.Checked = !btnBold.Checked;
                 UpdateFont();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.BtnBoldClick");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.BtnBoldClick");
             }
         }
 
@@ -201,9 +201,9 @@ namespace ImageEditor
                 btnItalic.Checked = !btnItalic.Checked;
                 UpdateFont();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.BtnItalicClick");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.BtnItalicClick");
             }
         }
 
@@ -214,9 +214,9 @@ namespace ImageEditor
                 btnUnderline.Checked = !btnUnderline.Checked;
                 UpdateFont();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.BtnUnderlineClick");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.BtnUnderlineClick");
             }
         }
 
@@ -252,9 +252,9 @@ namespace ImageEditor
 
                 textContainer.OptimizedInvalidate();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.BtnAlign_Click");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.BtnAlign_Click");
             }
         }
 
@@ -309,9 +309,9 @@ namespace ImageEditor
 
                 textContainer.OptimizedInvalidate();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.BtnTextColorSelectedColorChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.BtnTextColorSelectedColorChanged");
             }
         }
 
@@ -321,9 +321,9 @@ namespace ImageEditor
             {
                 UpdateFont();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.CbFontsSelectedIndexChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.CbFontsSelectedIndexChanged");
             }
         }
 
@@ -336,9 +336,9 @@ namespace ImageEditor
                 var trackBar = (XTrackBar)sender;
                 trackBar.Text = string.Format("{0} px", trackBar.Value);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.TbFontSizeValueChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.TbFontSizeValueChanged");
             }
         }
 
@@ -355,9 +355,9 @@ namespace ImageEditor
                 var trackBar = (XTrackBar)sender;
                 trackBar.Text = string.Format("{0} %", trackBar.Value);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.TbOpacityValueChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.TbOpacityValueChanged");
             }
         }
 
@@ -374,9 +374,9 @@ namespace ImageEditor
                 var trackBar = (XTrackBar)sender;
                 trackBar.Text = string.Format("{0} %", trackBar.Value);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.TbShadow_ValueChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.TbShadow_ValueChanged");
             }
         }
 
@@ -412,9 +412,9 @@ namespace ImageEditor
                 var trackBar = (XTrackBar)sender;
                 trackBar.Text = string.Format("{0} px", trackBar.Value);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.TbGlowWidth_ValueChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.TbGlowWidth_ValueChanged");
             }
         }
 
@@ -431,9 +431,9 @@ namespace ImageEditor
                 var trackBar = (XTrackBar)sender;
                 trackBar.Text = string.Format("{0}", trackBar.Value);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.TbGlowBlur_ValueChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.TbGlowBlur_ValueChanged");
             }
         }
 
@@ -446,9 +446,9 @@ namespace ImageEditor
 
                 textContainer.OptimizedInvalidate();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.BtnGlowColor_SelectedColorChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.BtnGlowColor_SelectedColorChanged");
             }
         }
 
@@ -467,9 +467,9 @@ namespace ImageEditor
                 var trackBar = (XTrackBar)sender;
                 trackBar.Text = string.Format("{0}", trackBar.Value);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ExceptionReportForm.ShowException(this, e2, "TextSettingsForm.TbRotationAngle_ValueChanged");
+                ExceptionReportForm.ShowException(this, ex, "TextSettingsForm.TbRotationAngle_ValueChanged");
             }
         }
 

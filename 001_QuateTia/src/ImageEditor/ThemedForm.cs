@@ -100,11 +100,11 @@ internal class ThemedForm : XForm
         {
           tabPage.BackColor = this.BackColor;
           tabPage.ForeColor = this.ForeColor;
-          foreach (Control control1 in tabPage.Controls)
+          foreach (Control tabChild in tabPage.Controls)
           {
-            if (control1 is LinkLabel tabLinkLabel)
+            if (tabChild is LinkLabel tabLinkLabel)
               tabLinkLabel.LinkColor = this.ForeColor;
-            if (control1 is GroupBox tabGroupBox)
+            if (tabChild is GroupBox tabGroupBox)
               tabGroupBox.ForeColor = this.ForeColor;
           }
         }
@@ -115,9 +115,9 @@ internal class ThemedForm : XForm
         groupBox.ForeColor = this.ForeColor;
       if (control is SplitContainer splitContainer)
       {
-        foreach (Control control2 in splitContainer.Panel2.Controls)
+        foreach (Control panelChild in splitContainer.Panel2.Controls)
         {
-          if (control2 is ListView panelListView)
+          if (panelChild is ListView panelListView)
           {
             // List views use the secondary colour pair rather than the window colours.
             if (App.Instance.Settings.WindowsBackColor2.HasValue)
