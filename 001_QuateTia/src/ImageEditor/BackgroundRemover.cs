@@ -155,11 +155,11 @@ namespace ImageEditor
                 }
                 else if (whiteBackground)
                 {
-                    Bitmap bitmap2 = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
+                    Bitmap onWhite = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
                     try
                     {
-                        bitmap2.SetResolution(source.HorizontalResolution, source.VerticalResolution);
-                        using (Graphics graphics = Graphics.FromImage(bitmap2))
+                        onWhite.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+                        using (Graphics graphics = Graphics.FromImage(onWhite))
                         {
                             graphics.Clear(System.Drawing.Color.White);
                             // The extracted foreground is composited over white at the same size,
@@ -169,12 +169,12 @@ namespace ImageEditor
                     }
                     catch
                     {
-                        bitmap2.Dispose();
+                        onWhite.Dispose();
                         throw;
                     }
 
                     result.Dispose();
-                    result = bitmap2;
+                    result = onWhite;
                 }
 
                 cancellationToken.ThrowIfCancellationRequested();

@@ -86,11 +86,11 @@ namespace ImageEditor
 							{
 								continue;
 							}
-							using (Output6 output2 = output.QueryInterfaceOrNull<Output6>())
+							using (Output6 output6 = output.QueryInterfaceOrNull<Output6>())
 							{
 								// HDR means the output uses the PQ / BT.2020 color space. Outputs
 								// that do not expose Output6 are always treated as SDR.
-								hdr = (ignoreHdrSetting || (App.Instance?.Settings.ScreenshotHdr ?? true)) && output2 != null && output2.Description1.ColorSpace == ColorSpaceType.RgbFullG2084NoneP2020;
+								hdr = (ignoreHdrSetting || (App.Instance?.Settings.ScreenshotHdr ?? true)) && output6 != null && output6.Description1.ColorSpace == ColorSpaceType.RgbFullG2084NoneP2020;
 							}
 							AdapterDescription1 description = adapter.Description1;
 							Logger.Info("FindAdapter", 1, new object[]
@@ -267,7 +267,7 @@ namespace ImageEditor
 						for (int outputIndex = 0; outputIndex < outputCount; outputIndex++)
 						{
 							using Output output = adapter.GetOutput(outputIndex);
-							using Output6 output2 = output.QueryInterfaceOrNull<Output6>();
+							using Output6 output6 = output.QueryInterfaceOrNull<Output6>();
 							OutputDescription outputDescription = output.Description;
 							RawRectangle rectangle = outputDescription.DesktopBounds;
 							JObject item2 = new JObject
@@ -278,8 +278,8 @@ namespace ImageEditor
 								["attached"] = (bool)outputDescription.IsAttachedToDesktop,
 								["monitor"] = outputDescription.MonitorHandle.ToInt64(),
 								["rotation"] = outputDescription.Rotation.ToString(),
-								["colorSpace"] = output2?.Description1.ColorSpace.ToString(),
-								["bitsPerColor"] = output2?.Description1.BitsPerColor
+								["colorSpace"] = output6?.Description1.ColorSpace.ToString(),
+								["bitsPerColor"] = output6?.Description1.BitsPerColor
 							};
 							lock (Diagnostics_lock)
 							{
@@ -293,8 +293,8 @@ namespace ImageEditor
 								"attached", (bool)outputDescription.IsAttachedToDesktop,
 								"monitor", outputDescription.MonitorHandle,
 								"rotation", outputDescription.Rotation,
-								"colorSpace", output2?.Description1.ColorSpace,
-								"bitsPerColor", output2?.Description1.BitsPerColor
+								"colorSpace", output6?.Description1.ColorSpace,
+								"bitsPerColor", output6?.Description1.BitsPerColor
 							});
 						}
 					}

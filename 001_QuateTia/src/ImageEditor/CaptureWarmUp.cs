@@ -76,9 +76,9 @@ namespace ImageEditor
                         elapsedMilliseconds = watch.ElapsedMilliseconds;
                         logger.Info(nameof(Run), 2, new object[] { "reason", reason, "createdMs", createdMilliseconds, "elapsedMs", elapsedMilliseconds });
                     }
-                    catch (Exception ex2)
+                    catch (Exception closeEx)
                     {
-                        logger.Exception(nameof(Run) + ".close", ex2);
+                        logger.Exception(nameof(Run) + ".close", closeEx);
                     }
                     finally
                     {

@@ -511,9 +511,9 @@ namespace ImageEditor
 				{
 					image = session.Finish();
 				}
-				catch (Exception error2)
+				catch (Exception ex)
 				{
-					error = error2;
+					error = ex;
 				}
 				finally
 				{

@@ -69,11 +69,11 @@ namespace ImageEditor
                 // The image is snapshotted before Clear, because clearing n would wipe the pixels
                 // we draw back. The result keeps n's size, with see-through areas showing the
                 // chosen colour.
-                using (Bitmap source2 = ImageHelper.Clone(n, "EffectForm.ApplyEffet", null))
+                using (Bitmap snapshot = ImageHelper.Clone(n, "EffectForm.ApplyEffet", null))
                 using (Graphics graphics = Graphics.FromImage(n))
                 {
                     graphics.Clear(backgroundColor);
-                    graphics.DrawImageUnscaled(source2, Point.Empty);
+                    graphics.DrawImageUnscaled(snapshot, Point.Empty);
                 }
             }
             return n;

@@ -119,11 +119,11 @@ internal sealed partial class ScreenCapture2
     // The window DC of the null handle covers the whole virtual screen, so rect.X and rect.Y can
     // be negative on multi-monitor layouts.
     var windowDC = NativeMethods.GetWindowDC(IntPtr.Zero);
-    Bitmap bitmap2 = null;
+    Bitmap captured = null;
     try {
-      bitmap2 = new Bitmap((int)rect.Width,
+      captured = new Bitmap((int)rect.Width,
         (int)rect.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
-      using (var graphics = Graphics.FromImage(bitmap2)) {
+      using (var graphics = Graphics.FromImage(captured)) {
         NativeMethods.BitBlt(graphics.GetHdc(), 0, 0, (int)rect.Width, (int)rect.Height,
           windowDC, (int)rect.X, (int)rect.Y,
           NativeMethods.BitBltRop.SRCCOPY | NativeMethods.BitBltRop.CAPTUREBLT);
@@ -132,12 +132,12 @@ internal sealed partial class ScreenCapture2
       }
       logger_.Info("CaptureBitmap", 2, "backend", "GDI", "elapsedMs", stopWatch.ElapsedMilliseconds);
       RecordCaptureSample("GDI", rect, stopWatch.ElapsedMilliseconds);
-      SetScreenResolution(rect.TopLeft, bitmap2);
-      return bitmap2;
+      SetScreenResolution(rect.TopLeft, captured);
+      return captured;
     } catch (Exception ex) {
       // Disposing here avoids leaking the bitmap when BitBlt or setting the resolution throws; it
       // is returned undisposed only on success.
-      bitmap2?.Dispose();
+      captured?.Dispose();
       throw new SystemException("Failed to capture screen", ex);
     } finally {
       NativeMethods.ReleaseDC(IntPtr.Zero, windowDC);

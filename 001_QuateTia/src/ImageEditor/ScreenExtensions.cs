@@ -80,10 +80,10 @@ internal static class ScreenExtensions
     if (translate)
       nullable = new Point?(element.PointFromScreen(rect.TopLeft));
     Matrix transformFromDevice = PresentationSource.FromVisual(element).CompositionTarget.TransformFromDevice;
-    Rect rect1 = new ScaleTransform(transformFromDevice.M11, transformFromDevice.M22).TransformBounds(rect);
+    Rect deviceRect = new ScaleTransform(transformFromDevice.M11, transformFromDevice.M22).TransformBounds(rect);
     if (translate)
-      rect1.Location = nullable.Value;
-    return rect1;
+      deviceRect.Location = nullable.Value;
+    return deviceRect;
   }
 
   public static Rect WindowToDesktop(this Rect rect, UIElement element)
@@ -108,10 +108,10 @@ internal static class ScreenExtensions
       step = "6";
       // The inverse transform multiplies by the DPI scale, turning the element's units into
       // desktop pixels; the location is then replaced by the PointToScreen result.
-      Rect rect1 = desktopTransform.Inverse.TransformBounds(rect);
+      Rect desktopRect = desktopTransform.Inverse.TransformBounds(rect);
       step = "7";
-      rect1.Location = screen;
-      return rect1;
+      desktopRect.Location = screen;
+      return desktopRect;
     }
     catch (Exception ex)
     {

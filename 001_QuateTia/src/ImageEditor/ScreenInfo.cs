@@ -261,10 +261,10 @@ namespace ImageEditor
                     {
                         // The fallback uses Bounds as the working area and a fixed 96 DPI, so
                         // taskbar space and scaling are not reflected.
-                        var screen2 = new ScreenInfo(scr.DeviceName, scr.Primary, scr.Bounds.ToWindowsRect(), scr.Bounds.ToWindowsRect(), new Point(96, 96));  // HighDPINOK on sait que les coordonnees sont floues a ce stade mais bon c'est du fallback
+                        var screenInfo = new ScreenInfo(scr.DeviceName, scr.Primary, scr.Bounds.ToWindowsRect(), scr.Bounds.ToWindowsRect(), new Point(96, 96));  // HighDPINOK on sait que les coordonnees sont floues a ce stade mais bon c'est du fallback
                         // Add throws on a duplicate device name, and that exception is rethrown as
                         // ScreenStepException.
-                        screens.Add(screen2.DeviceName, screen2);
+                        screens.Add(screenInfo.DeviceName, screenInfo);
                     }
                 }
 
@@ -325,10 +325,10 @@ namespace ImageEditor
                         }
 
                         step = "5";
-                        var screen2 = new ScreenInfo(monitorInfoEx.DeviceName, monitorInfoEx.Primary, monitorInfoEx.Bounds.ToWindowsRect(), monitorInfoEx.WorkingArea.ToWindowsRect(), new Point(dpiX, dpiY));
+                        var screenInfo = new ScreenInfo(monitorInfoEx.DeviceName, monitorInfoEx.Primary, monitorInfoEx.Bounds.ToWindowsRect(), monitorInfoEx.WorkingArea.ToWindowsRect(), new Point(dpiX, dpiY));
                         // Keyed by device name, so two monitors with the same name make Add throw
                         // and abort the whole enumeration.
-                        screens.Add(screen2.DeviceName, screen2);  // HighDPINOK coordonnees reelles
+                        screens.Add(screenInfo.DeviceName, screenInfo);  // HighDPINOK coordonnees reelles
                     }
 
                     step = "6";

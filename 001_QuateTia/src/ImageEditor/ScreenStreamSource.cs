@@ -559,7 +559,7 @@ namespace ImageEditor
             // A repeated frame in low-latency mode is stamped no earlier than the current clock,
             // so the timeline sink never goes backwards. Only the sink gets this time; the encoder
             // sample uses the frame-index time t.
-            TimeSpan t2 = isRepeat && this.LowLatency ? TimeSpan.FromTicks(Math.Max(frame.PresentationTime.Ticks, this.clock.Elapsed.Ticks)) : frame.PresentationTime;
+            TimeSpan sampleTime = isRepeat && this.LowLatency ? TimeSpan.FromTicks(Math.Max(frame.PresentationTime.Ticks, this.clock.Elapsed.Ticks)) : frame.PresentationTime;
             ScreenStreamSource.PendingSample entry = null;
             try
             {
@@ -584,7 +584,7 @@ namespace ImageEditor
                 this.frameIndex = index + 1L;
                 if (this.Sink != null)
                 {
-                    this.Sink.WriteTime(t2);
+                    this.Sink.WriteTime(sampleTime);
                 }
                 if (this.statistics != null)
                 {

@@ -1169,13 +1169,13 @@ namespace ImageEditor
 
 			String videpFilePath = videoFilePaths[0];
 
-			String folderName2 = Path.GetFileNameWithoutExtension(htmlFilePath) + "_player";
-			String folderPath = Path.Combine(Path.GetDirectoryName(htmlFilePath), folderName2);
+			String playerFolderName = Path.GetFileNameWithoutExtension(htmlFilePath) + "_player";
+			String folderPath = Path.Combine(Path.GetDirectoryName(htmlFilePath), playerFolderName);
 			// The player assets and preview.png go into "<html name>_player" beside the HTML file.
 			// The page refers to them by that relative folder name.
 			Directory.CreateDirectory(folderPath);
 
-			String previewFilePointedByHtml = Path.Combine(folderName2, "preview.png");
+			String previewFilePointedByHtml = Path.Combine(playerFolderName, "preview.png");
 			String previewFilePointedByFFMPEG = Path.Combine(Path.GetDirectoryName(htmlFilePath), previewFilePointedByHtml);
 			String ffmpegResult = RunCommand(@"-i """ + videpFilePath + @""" -r 1 -t 00:00:01 -f image2 """ + previewFilePointedByFFMPEG + "\"", true);
 			// RunCommand returns stderr text, so a failed preview grab is detected from these
@@ -1203,7 +1203,7 @@ namespace ImageEditor
 				}
 			}
 
-			beginFileContent = beginFileContent.Replace(@"%%SUBFOLDER%%", folderName2);
+			beginFileContent = beginFileContent.Replace(@"%%SUBFOLDER%%", playerFolderName);
 			beginFileContent = beginFileContent.Replace(@"%%VIDEONAME%%", Path.GetFileName(videoFilePaths[0]));
 			beginFileContent = beginFileContent.Replace(@"%%PREVIEWNAME%%", previewFilePointedByHtml.Replace(@"\", "/"));
 			beginFileContent = beginFileContent.Replace(@"%%WIDTH%%", width.ToString());
@@ -1213,7 +1213,7 @@ namespace ImageEditor
 			if (!String.IsNullOrEmpty(mp4FilePath))
 			{
 				beginFileContent = beginFileContent.Replace(@"%%SOURCE_MP4VIDEO%%", "<source src=\"" + Path.GetFileName(mp4FilePath) + "\" type='video/mp4; codecs=\"avc1.42E01E, mp4a.40.2\"' />");
-				beginFileContent = beginFileContent.Replace(@"%%DOWNLOAD_MP4VIDEO%%", "<tr>\n<th><img src=\"" + folderName2 + "/iconvideo.jpg\"/></th><th>&nbsp;&nbsp;<a href=\"" + Path.GetFileName(mp4FilePath) + "\">Download the MP4 video file (" + GetFileSize(mp4FilePath) + ")</a><br/></th>\n</tr>");
+				beginFileContent = beginFileContent.Replace(@"%%DOWNLOAD_MP4VIDEO%%", "<tr>\n<th><img src=\"" + playerFolderName + "/iconvideo.jpg\"/></th><th>&nbsp;&nbsp;<a href=\"" + Path.GetFileName(mp4FilePath) + "\">Download the MP4 video file (" + GetFileSize(mp4FilePath) + ")</a><br/></th>\n</tr>");
 			}
 			else
 			{
@@ -1224,7 +1224,7 @@ namespace ImageEditor
 			if (!String.IsNullOrEmpty(webmFilePath))
 			{
 				beginFileContent = beginFileContent.Replace(@"%%SOURCE_WEBMVIDEO%%", "<source src=\"" + Path.GetFileName(webmFilePath) + "\" type='video/webm; codecs=\"vp8, vorbis\"' />");
-				beginFileContent = beginFileContent.Replace(@"%%DOWNLOAD_WEBMVIDEO%%", "<tr>\n<th><img src=\"" + folderName2 + "/iconvideo.jpg\"/></th><th>&nbsp;&nbsp;<a href=\"" + Path.GetFileName(webmFilePath) + "\">Download the WebM video file (" + GetFileSize(webmFilePath) + ")</a><br/></th>\n</tr>");
+				beginFileContent = beginFileContent.Replace(@"%%DOWNLOAD_WEBMVIDEO%%", "<tr>\n<th><img src=\"" + playerFolderName + "/iconvideo.jpg\"/></th><th>&nbsp;&nbsp;<a href=\"" + Path.GetFileName(webmFilePath) + "\">Download the WebM video file (" + GetFileSize(webmFilePath) + ")</a><br/></th>\n</tr>");
 			}
 			else
 			{
@@ -1235,7 +1235,7 @@ namespace ImageEditor
 			if (!String.IsNullOrEmpty(ogvFilePath))
 			{
 				beginFileContent = beginFileContent.Replace(@"%%SOURCE_OGVVIDEO%%", "<source src=\"" + Path.GetFileName(ogvFilePath) + "\" type='video/ogg; codecs=\"theora, vorbis\"' />");
-				beginFileContent = beginFileContent.Replace(@"%%DOWNLOAD_OGVVIDEO%%", "<tr>\n<th><img src=\"" + folderName2 + "/iconvideo.jpg\"/></th><th>&nbsp;&nbsp;<a href=\"" + Path.GetFileName(ogvFilePath) + "\">Download the Ogv video file (" + GetFileSize(ogvFilePath) + ")</a><br/></th>\n</tr>");
+				beginFileContent = beginFileContent.Replace(@"%%DOWNLOAD_OGVVIDEO%%", "<tr>\n<th><img src=\"" + playerFolderName + "/iconvideo.jpg\"/></th><th>&nbsp;&nbsp;<a href=\"" + Path.GetFileName(ogvFilePath) + "\">Download the Ogv video file (" + GetFileSize(ogvFilePath) + ")</a><br/></th>\n</tr>");
 			}
 			else
 			{
@@ -1247,7 +1247,7 @@ namespace ImageEditor
 
 			using (Stream stream = new MemoryStream(QuateTia.Screenpresso.Properties.Resources.html5))
 			{
-				Installer.DeflateAll(stream, Path.Combine(Path.GetDirectoryName(htmlFilePath), folderName2), false);
+				Installer.DeflateAll(stream, Path.Combine(Path.GetDirectoryName(htmlFilePath), playerFolderName), false);
 			}
 
 			return true;
@@ -1898,22 +1898,22 @@ namespace ImageEditor
 
 			lock (VideoDurationRegex)
 			{
-				Match match1 = VideoDurationRegex.Match(e.Data);
+				Match durationMatch = VideoDurationRegex.Match(e.Data);
 				// ex: Duration: 00:00:10.00,
-				if (match1.Success)
-					m_VideoDuration = Int32.Parse(match1.Groups[1].Value) * 3600 * 100 +
-									  Int32.Parse(match1.Groups[2].Value) * 60 * 100 +
-									  Int32.Parse(match1.Groups[3].Value) * 100 +
-									  Int32.Parse(match1.Groups[4].Value);
+				if (durationMatch.Success)
+					m_VideoDuration = Int32.Parse(durationMatch.Groups[1].Value) * 3600 * 100 +
+									  Int32.Parse(durationMatch.Groups[2].Value) * 60 * 100 +
+									  Int32.Parse(durationMatch.Groups[3].Value) * 100 +
+									  Int32.Parse(durationMatch.Groups[4].Value);
 
-				Match match2 = VideoTimeRegex.Match(e.Data);
+				Match timeMatch = VideoTimeRegex.Match(e.Data);
 				// ex: time=00:00:23.56 
-				if (match2.Success && m_VideoDuration > 0)
+				if (timeMatch.Success && m_VideoDuration > 0)
 				{
-					Int32 currentTime = Int32.Parse(match2.Groups[1].Value) * 3600 * 100 +
-										Int32.Parse(match2.Groups[2].Value) * 60 * 100 +
-										Int32.Parse(match2.Groups[3].Value) * 100 +
-										Int32.Parse(match2.Groups[4].Value);
+					Int32 currentTime = Int32.Parse(timeMatch.Groups[1].Value) * 3600 * 100 +
+										Int32.Parse(timeMatch.Groups[2].Value) * 60 * 100 +
+										Int32.Parse(timeMatch.Groups[3].Value) * 100 +
+										Int32.Parse(timeMatch.Groups[4].Value);
 					// Progress is spread across passes. Example: two passes, halfway through pass
 					// index 1, gives 50/2 + 1*100/2 = 75. Values above 100 are ignored, and
 					// progress only ever increases, so events are never reported backwards.

@@ -143,9 +143,9 @@ internal class VideoWorkflow2
                         systray.Invoke(new Action<Exception>(Stop), ex);
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception invokeEx)
                 {
-                    ReportFailure(ex2, "Stop.Invoke");
+                    ReportFailure(invokeEx, "Stop.Invoke");
                 }
 
                 return;
@@ -576,7 +576,7 @@ internal class VideoWorkflow2
             if (ex != null)
             {
                 step = "2";
-                var ex2 = ExceptionReportForm.GetRootException(ex);
+                var rootEx = ExceptionReportForm.GetRootException(ex);
                 // Read before OnAbort, which sets videoRecorder to null.
                 var retainedPath = videoRecorder?.ExistingOutputPath;
                 if (retainedPath != null)
@@ -586,11 +586,11 @@ internal class VideoWorkflow2
                     // Dropped so the steps below do not handle these files as a finished
                     // recording.
                     tempVideoFilePaths = null;
-                    KeepRetainedRecording(ex2.Message, retainedPath);
+                    KeepRetainedRecording(rootEx.Message, retainedPath);
                     return;
                 }
 
-                if (ex2 is RiffException riffEx)
+                if (rootEx is RiffException riffEx)
                 {
                     log.Exception("StopVideoRecordingMf3", riffEx);
                     // For a full disk the files are not deleted and the list is kept, so the part
@@ -614,16 +614,16 @@ internal class VideoWorkflow2
                 else
                 {
                     step = "6a";
-                    if ((ex2 is COMException) && tempVideoFilePaths is { Count: > 0 })
+                    if ((rootEx is COMException) && tempVideoFilePaths is { Count: > 0 })
                     {
                         try
                         {
                             // Double-check for Out Of Disk Space because sink writer error code can be generic
                             DiskSpaceGuard.CheckDiskSpace(new DriveInfo(tempVideoFilePaths[0]));
                         }
-                        catch (Exception ex3)
+                        catch (Exception diskEx)
                         {
-                            ex2 = ex3;
+                            rootEx = diskEx;
                         }
                     }
 
@@ -633,14 +633,14 @@ internal class VideoWorkflow2
                     step = "6c";
 
                     tempVideoFilePaths = null;
-                    if (ex2 is OperationCanceledException)
+                    if (rootEx is OperationCanceledException)
                     {
                         return;
                     }
 
-                    if (ex2 is ApplicationException || ex2.Message.Contains("Access is denied"))
+                    if (rootEx is ApplicationException || rootEx.Message.Contains("Access is denied"))
                     {
-                        XMessageBox.ShowError(systray, ex2.Message, "VideoWorkflow.StopVideoRecordingMf3");
+                        XMessageBox.ShowError(systray, rootEx.Message, "VideoWorkflow.StopVideoRecordingMf3");
                         return;
                     }
 
@@ -675,7 +675,7 @@ internal class VideoWorkflow2
                     RecordingSaveException? unavailable = null;
                     ReportFailure(dex, nameof(StopVideoRecordingMf) + ".Finalize", step, quickStop);
                     tempVideoFilePaths = null;
-                    var ex2 = ExceptionReportForm.GetRootException(dex);
+                    var rootEx = ExceptionReportForm.GetRootException(dex);
                     unavailable = RecordingSaveException.Find(dex);
 
                     if (unavailable != null)
@@ -688,17 +688,17 @@ internal class VideoWorkflow2
                     var retainedPath = recorder.ExistingOutputPath;
                     if (retainedPath != null)
                     {
-                        KeepRetainedRecording(ex2.Message, retainedPath);
+                        KeepRetainedRecording(rootEx.Message, retainedPath);
                     }
                     else if (unavailable != null)
                     {
                         ShowRetainedRecording(unavailable.Message, unavailable.FilePath, "It will be moved next to your other videos at the next recording once the folder is reachable again.");
                     }
-                    else if (ex2 is ApplicationException or RiffException)
+                    else if (rootEx is ApplicationException or RiffException)
                     {
-                        XMessageBox.ShowError(systray, ex2.Message, "VideoWorkflow.StopVideoRecordingMf5");
+                        XMessageBox.ShowError(systray, rootEx.Message, "VideoWorkflow.StopVideoRecordingMf5");
                     }
-                    else if (ex2 is not OperationCanceledException)
+                    else if (rootEx is not OperationCanceledException)
                     {
                         ExceptionDispatchInfo.Capture(dex).Throw();
                     }
@@ -815,10 +815,10 @@ internal class VideoWorkflow2
                     }
                     catch (Exception previewEx)
                     {
-                        var ex2 = ExceptionReportForm.GetRootException(previewEx);
-                        if (ex2 is ApplicationException)
+                        var rootEx = ExceptionReportForm.GetRootException(previewEx);
+                        if (rootEx is ApplicationException)
                         {
-                            log.Error(nameof(StopVideoRecordingMf), 4, "ex", ex2.Message);
+                            log.Error(nameof(StopVideoRecordingMf), 4, "ex", rootEx.Message);
                         }
                         else
                         {

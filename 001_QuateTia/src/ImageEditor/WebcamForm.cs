@@ -280,11 +280,11 @@ internal class WebcamForm : XForm
 		DsError.ThrowExceptionForHR(captureGraphBuilder.RenderStream(PinCategory.Preview, MediaType.Video, captureFilter, (IBaseFilter)sampleGrabber, null));
 		// The connected type can differ from the requested partial type, so the transform is built
 		// from what was actually negotiated.
-		AMMediaType aMMediaType2 = new AMMediaType();
+		AMMediaType mediaType = new AMMediaType();
 		try
 		{
-			DsError.ThrowExceptionForHR(sampleGrabber.GetConnectedMediaType(aMMediaType2));
-			mirrorTransform = new WebcamMirrorTransform(aMMediaType2);
+			DsError.ThrowExceptionForHR(sampleGrabber.GetConnectedMediaType(mediaType));
+			mirrorTransform = new WebcamMirrorTransform(mediaType);
 			mirrorTransform.Enabled = vm.WebcamMirrorVideo;
 			// Reattaches any existing segmenter, since this transform replaces the one discarded
 			// by Stop.
@@ -293,7 +293,7 @@ internal class WebcamForm : XForm
 		}
 		finally
 		{
-			DsUtils.FreeAMMediaType(aMMediaType2);
+			DsUtils.FreeAMMediaType(mediaType);
 		}
 	}
 
@@ -685,27 +685,27 @@ internal class WebcamForm : XForm
 				WebcamLocationType webcamPosition = vm.WebcamPosition;
 				dropDownItem.Checked = value == webcamPosition.ToString();
 			}
-			foreach (ToolStripMenuItem dropDownItem2 in tsSizes.DropDownItems)
+			foreach (ToolStripMenuItem sizeItem in tsSizes.DropDownItems)
 			{
-				dropDownItem2.Checked = (string)dropDownItem2.Tag == vm.WebcamSize.ToString();
+				sizeItem.Checked = (string)sizeItem.Tag == vm.WebcamSize.ToString();
 			}
-			foreach (ToolStripMenuItem dropDownItem3 in tsShapes.DropDownItems)
+			foreach (ToolStripMenuItem shapeItem in tsShapes.DropDownItems)
 			{
-				dropDownItem3.Checked = (string)dropDownItem3.Tag == vm.WebcamShape.ToString();
+				shapeItem.Checked = (string)shapeItem.Tag == vm.WebcamShape.ToString();
 			}
 			tsNoTaskbarOverlay.Checked = vm.WebcamNoTaskbarOverlay;
 			tsMirrorVideo.Checked = vm.WebcamMirrorVideo;
 			// Mirroring and background options need the sample-grabber path; they are disabled
 			// when the graph fell back to the plain preview render.
 			tsMirrorVideo.Enabled = mirrorTransform != null;
-			foreach (ToolStripMenuItem dropDownItem4 in tsBackground.DropDownItems)
+			foreach (ToolStripMenuItem backgroundItem in tsBackground.DropDownItems)
 			{
-				dropDownItem4.Checked = (string)dropDownItem4.Tag == vm.WebcamBackground.ToString();
+				backgroundItem.Checked = (string)backgroundItem.Tag == vm.WebcamBackground.ToString();
 			}
 			tsBackground.Enabled = mirrorTransform != null && mirrorTransform.SupportsBackground;
-			foreach (ToolStripMenuItem dropDownItem5 in tsResolutions.DropDownItems)
+			foreach (ToolStripMenuItem resolutionItem in tsResolutions.DropDownItems)
 			{
-				dropDownItem5.Checked = dropDownItem5.Text == currentResolution.ToString();
+				resolutionItem.Checked = resolutionItem.Text == currentResolution.ToString();
 			}
 		}
 		catch (Exception ex)
@@ -975,15 +975,15 @@ internal class WebcamForm : XForm
 						ExceptionReportForm.ShowException(this, ex, "WebcamForm.BackgroundEffect");
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception showEx)
 				{
-					Log.Exception("BackgroundEffect_Failed", ex2);
+					Log.Exception("BackgroundEffect_Failed", showEx);
 				}
 			}));
 		}
-		catch (InvalidOperationException ex2)
+		catch (InvalidOperationException invokeEx)
 		{
-			Log.Exception("BackgroundEffect_Failed", ex2);
+			Log.Exception("BackgroundEffect_Failed", invokeEx);
 		}
 	}
 
@@ -1300,16 +1300,16 @@ internal class WebcamForm : XForm
 							{
 								continue;
 							}
-							VideoStreamConfigCaps structure2 = new VideoStreamConfigCaps();
-							Marshal.PtrToStructure(intPtr, structure2);
+							VideoStreamConfigCaps caps = new VideoStreamConfigCaps();
+							Marshal.PtrToStructure(intPtr, caps);
 							CaptureFormat item = new CaptureFormat
 							{
 								SubType = ppmt.subType,
 								Width = structure.BmiHeader.Width,
 								Height = structure.BmiHeader.Height,
 								BitCount = structure.BmiHeader.BitCount,
-								FrameInterval = structure2.MinFrameInterval,
-								Fps = 10000000 / structure2.MinFrameInterval
+								FrameInterval = caps.MinFrameInterval,
+								Fps = 10000000 / caps.MinFrameInterval
 							};
 							// Only a fixed list of common sizes is offered, for example 1280x720
 							// and 1920x1080; other modes the device reports are dropped.
@@ -1430,9 +1430,9 @@ internal class WebcamForm : XForm
 				// A 10-pixel margin from the area edges applies to every size except 100%.
 				int margin = ((vm.WebcamSize == 100) ? 0 : 10);
 				System.Drawing.Size srcSize = FrameLayout.FitVideoSize(area, vm.WebcamSize, videoAspectRatio, margin);
-				Rectangle bounds2 = new Rectangle(FrameLayout.Position(area, new RectangleF(Point.Empty, srcSize), contentAlignment, margin), srcSize);
-				base.Bounds = bounds2;
-				base.Bounds = bounds2;
+				Rectangle bounds = new Rectangle(FrameLayout.Position(area, new RectangleF(Point.Empty, srcSize), contentAlignment, margin), srcSize);
+				base.Bounds = bounds;
+				base.Bounds = bounds;
 				RectangleF rectangleF = ClientRectangle;
 				switch (vm.WebcamShape)
 				{
@@ -1448,10 +1448,10 @@ internal class WebcamForm : XForm
 					break;
 				}
 				case WebcamShapeType.Elipse:
-					using (GraphicsPath graphicsPath2 = CreateRoundedPath(ClientSize, vm.WebcamSize, base.DeviceDpi / 96f))
+					using (GraphicsPath roundedPath = CreateRoundedPath(ClientSize, vm.WebcamSize, base.DeviceDpi / 96f))
 					{
-						rectangleF = graphicsPath2.GetBounds();
-						base.Region = new Region(graphicsPath2);
+						rectangleF = roundedPath.GetBounds();
+						base.Region = new Region(roundedPath);
 					}
 					break;
 				}
@@ -1479,9 +1479,9 @@ internal class WebcamForm : XForm
 						videoWindow.SetWindowPosition((base.Width - videoWidth) / 2, (base.Height - height) / 2, videoWidth, height);
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception positionEx)
 				{
-					Log.Exception("UpdateWindowBounds2", ex2);
+					Log.Exception("UpdateWindowBounds2", positionEx);
 				}
 			});
 		}

@@ -60,12 +60,12 @@ namespace ImageEditor
 				{
 					// Two times the system metrics SM_CYCAPTION (index 4) and SM_CXBORDER (index 5). Both values are doubled and
 					// then used as the border inset that RemoveBorder trims from child windows.
-					int systemMetrics = NativeMethods.GetSystemMetrics((int)NativeMethods.SystemMetrics.SM_CYCAPTION) * 2;
-					int systemMetrics2 = NativeMethods.GetSystemMetrics((int)NativeMethods.SystemMetrics.SM_CXBORDER) * 2;
+					int captionInset = NativeMethods.GetSystemMetrics((int)NativeMethods.SystemMetrics.SM_CYCAPTION) * 2;
+					int borderInset = NativeMethods.GetSystemMetrics((int)NativeMethods.SystemMetrics.SM_CXBORDER) * 2;
 					// Offset is (metric5*2, metric4*2). Size is (metric5*4, metric4*2 +
 					// metric5*2). For example, metric4=1 and metric5=1 give x=2, y=2, width=4,
 					// height=4.
-					borderRect = new Rect(systemMetrics2, systemMetrics, systemMetrics2 * 2, systemMetrics + systemMetrics2);
+					borderRect = new Rect(borderInset, captionInset, borderInset * 2, captionInset + borderInset);
 					this.maxDepth = maxDepth;
 					// A new dictionary is made for each scan. Readers that locked the old instance
 					// keep using that old one.
@@ -236,8 +236,8 @@ namespace ImageEditor
 					if (clipStack.Count > 0)
 					{
 						step = "8";
-						Rect rect2 = clipStack.Peek();
-						rect.Intersect(rect2);
+						Rect clipRect = clipStack.Peek();
+						rect.Intersect(clipRect);
 					}
 
 					if (!rect.IsEmpty)
@@ -253,12 +253,12 @@ namespace ImageEditor
 						}
 
 						step = "10";
-						Rect rect3 = RemoveBorder(rect);
+						Rect innerRect = RemoveBorder(rect);
 						lock (windowsInfo)
 						{
 							// The first rect has the border removed. The second is the clipped
 							// rect, which becomes HotRect for hit testing.
-							windowsInfo.Add(windowHandle, new WindowInfo(windowHandle, rect3, rect));
+							windowsInfo.Add(windowHandle, new WindowInfo(windowHandle, innerRect, rect));
 						}
 					}
 				}
@@ -280,9 +280,9 @@ namespace ImageEditor
 				try
 				{
 					string processName3 = GetProcessName(windowHandle);
-					StringBuilder stringBuilder2 = new StringBuilder(500);
-					NativeMethods.GetWindowText(windowHandle, stringBuilder2, 255);
-					logger.Error("EvalWindow", 1, "processName", processName3, "title", stringBuilder2);
+					StringBuilder titleBuilder = new StringBuilder(500);
+					NativeMethods.GetWindowText(windowHandle, titleBuilder, 255);
+					logger.Error("EvalWindow", 1, "processName", processName3, "title", titleBuilder);
 				}
 				catch
 				{

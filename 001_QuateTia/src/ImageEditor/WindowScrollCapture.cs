@@ -81,7 +81,7 @@ namespace ImageEditor
 				text = "5";
 				// Strip along the right edge of the window. Its image is compared between steps to
 				// detect that the scrollbar stopped moving.
-				Rectangle rectangle2 = new Rectangle(rectangle.Right - scrollbarWidth, rectangle.Top, scrollbarWidth, rectangle.Height);
+				Rectangle scrollBarRect = new Rectangle(rectangle.Right - scrollbarWidth, rectangle.Top, scrollbarWidth, rectangle.Height);
 				Bitmap bitmap = null;
 				Stopwatch stopwatch = new Stopwatch();
 				stopwatch.Start();
@@ -109,8 +109,8 @@ namespace ImageEditor
 					}
 					text = $"6.captureRect={rectangle}";
 					Bitmap bmp = ScreenCapture2.CaptureBitmap(rectangle);
-					text = $"7.rectScrollBar={rectangle2}";
-					Bitmap bitmap2 = ScreenCapture2.CaptureBitmap(rectangle2);
+					text = $"7.rectScrollBar={scrollBarRect}";
+					Bitmap scrollBarShot = ScreenCapture2.CaptureBitmap(scrollBarRect);
 					text = "8";
 					shots.Add(bmp);
 					if (!stepLocked && shots.Count > 1)
@@ -142,7 +142,7 @@ namespace ImageEditor
 					if (bitmap != null)
 					{
 						text = "12";
-						int difference = ImageEffects.CompareImagesDiff(bitmap, bitmap2);
+						int difference = ImageEffects.CompareImagesDiff(bitmap, scrollBarShot);
 						text = "13";
 						// An unchanged scrollbar strip means the last scroll did nothing. The
 						// newest shot duplicates the previous one.
@@ -173,7 +173,7 @@ namespace ImageEditor
 							break;
 						}
 					}
-					bitmap = bitmap2;
+					bitmap = scrollBarShot;
 				}
 				if (shots.Count == 1)
 				{
@@ -193,12 +193,12 @@ namespace ImageEditor
 				Thread.Sleep(60);
 				text = $"17 - bitmaps.Count={shots.Count} bitmaps[0].Width={shots[0].Width} scrollbarWidth={scrollbarWidth} newHeight={newHeight}";
 				// The scrollbar column is cut from the output width.
-				Bitmap bitmap3 = new Bitmap(shots[0].Width - scrollbarWidth, newHeight);
-				bitmap3.SetResolution(shots[0].HorizontalResolution, shots[0].VerticalResolution);
+				Bitmap stitched = new Bitmap(shots[0].Width - scrollbarWidth, newHeight);
+				stitched.SetResolution(shots[0].HorizontalResolution, shots[0].VerticalResolution);
 				int destTop = 0;
 				text = "18";
 
-                using (var graphics = Graphics.FromImage(bitmap3))
+                using (var graphics = Graphics.FromImage(stitched))
                 {
                     text = "19";
                     graphics.DrawImageUnscaled(shots[0], 0, 0);
@@ -211,14 +211,14 @@ namespace ImageEditor
                         // content already placed. This hides headers that are not repeated, which
                         // only holds while 5*step ≤ shot height. With step 140 and y=600, the
                         // strip covers 40..740.
-                        graphics.DrawImage(image: shots[l], destRect: new Rectangle(0, destTop - 4 * offsets[l - 1], bitmap3.Width, offsets[l - 1] * 5), srcRect: new Rectangle(0, shots[l].Height - offsets[l - 1] * 5, bitmap3.Width, offsets[l - 1] * 5), srcUnit: GraphicsUnit.Pixel);
+                        graphics.DrawImage(image: shots[l], destRect: new Rectangle(0, destTop - 4 * offsets[l - 1], stitched.Width, offsets[l - 1] * 5), srcRect: new Rectangle(0, shots[l].Height - offsets[l - 1] * 5, stitched.Width, offsets[l - 1] * 5), srcUnit: GraphicsUnit.Pixel);
                         destTop += offsets[l - 1];
                         shots[l].Dispose();
                     }
                 }
 				text = "21";
                 stopwatch.Stop();
-                return bitmap3;
+                return stitched;
 			}
 			catch (Exception innerException)
 			{
