@@ -208,9 +208,9 @@ namespace ImageEditor
 				{
 					device.FileSystem.DeleteNoCheck("/sdcard/recording.mp4");
 				}
-				catch (Exception exception1)
+				catch (Exception deleteException)
 				{
-					logger.Exception("BtnVideo_Click12", exception1);
+					logger.Exception("BtnVideo_Click12", deleteException);
 				}
 
 				step = "11";
@@ -258,9 +258,9 @@ namespace ImageEditor
 						Thread.Sleep(200);
 						File.SetCreationTime(defaultVideoFilePath, DateTime.Now);
 					}
-					catch (Exception exception2)
+					catch (Exception retryException)
 					{
-						logger.Exception("BtnVideo_Click13", exception2);
+						logger.Exception("BtnVideo_Click13", retryException);
 					}
 				}
 
@@ -291,11 +291,11 @@ namespace ImageEditor
 				UpdateDisplayForRecording(false);
 				XMessageBox.ShowError(FindForm(), adbException.Message, AppInfo.Title);
 			}
-			catch (Exception exception3)
+			catch (Exception ex)
 			{
-				logger.Exception("BtnVideo_Click2", exception3);
+				logger.Exception("BtnVideo_Click2", ex);
 				UpdateDisplayForRecording(false);
-				ExceptionReportForm.ShowException(FindForm(), exception3, "AndroidCenterUserControl.BtnVideo_Click", step, false);
+				ExceptionReportForm.ShowException(FindForm(), ex, "AndroidCenterUserControl.BtnVideo_Click", step, false);
 			}
 			finally
 			{

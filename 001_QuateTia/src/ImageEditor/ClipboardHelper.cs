@@ -44,29 +44,29 @@ namespace ImageEditor
           MemoryStream data = dataObject.GetData("PNG", false) as MemoryStream;
           if (data != null)
           {
-            Image image1 = Image.FromStream(data, false, true);
+            Image pngImage = Image.FromStream(data, false, true);
             if (dataObject.GetDataPresent(DataFormats.Bitmap, true))
             {
               try
               {
-                if (dataObject.GetData(DataFormats.Bitmap) is Image image2)
+                if (dataObject.GetData(DataFormats.Bitmap) is Image bitmapImage)
                 {
-                  int width1 = image1.Width;
-                  Size size = image2.Size;
-                  int width2 = size.Width;
-                  if (width1 != width2 || image1.Height != size.Height)
+                  int pngWidth = pngImage.Width;
+                  Size size = bitmapImage.Size;
+                  int bitmapWidth = size.Width;
+                  if (pngWidth != bitmapWidth || pngImage.Height != size.Height)
                   {
-                    image1.Dispose();
-                    return image2;
+                    pngImage.Dispose();
+                    return bitmapImage;
                   }
-                  image2.Dispose();
+                  bitmapImage.Dispose();
                 }
               }
               catch
               {
               }
             }
-            return image1;
+            return pngImage;
           }
         }
         catch

@@ -381,9 +381,9 @@ namespace ImageEditor
 					// Image.FromStream needs its stream kept open for the bitmap's lifetime, which
 					// is why this MemoryStream is not disposed.
 					byte[] containerBytes = new byte[binaryReader.ReadInt32()];
-					int count2 = binaryReader.Read(containerBytes, 0, containerBytes.Length);
-					MemoryStream memoryStream = new MemoryStream(count2);
-					memoryStream.Write(containerBytes, 0, count2);
+					int bytesRead = binaryReader.Read(containerBytes, 0, containerBytes.Length);
+					MemoryStream memoryStream = new MemoryStream(bytesRead);
+					memoryStream.Write(containerBytes, 0, bytesRead);
 					memoryStream.Flush();
 					memoryStream.Seek(0L, SeekOrigin.Begin);
 					Bitmap bitmap = (Bitmap)Image.FromStream(memoryStream, useEmbeddedColorManagement: true, validateImageData: true);
@@ -512,11 +512,11 @@ namespace ImageEditor
 			if (this.Containers != null)
 			{
 				savedContainers = new List<DrawableContainer>(this.Containers.Count);
-				foreach (DrawableContainer item2 in this.Containers)
+				foreach (DrawableContainer container in this.Containers)
 				{
-					if (item2.ContainerType != DrawableContainerType.Crop)
+					if (container.ContainerType != DrawableContainerType.Crop)
 					{
-						savedContainers.Add(item2);
+						savedContainers.Add(container);
 					}
 				}
 			}
@@ -530,7 +530,7 @@ namespace ImageEditor
 				{
 					using (MemoryStream memoryStream = new MemoryStream())
 					{
-						using (BinaryWriter binaryWriter2 = new BinaryWriter(memoryStream))
+						using (BinaryWriter containerWriter = new BinaryWriter(memoryStream))
 						{
 							binaryWriter.Write(Version);
 							(Metadata ?? new EditableImageMetadata()).Serialize(binaryWriter);
@@ -551,7 +551,7 @@ namespace ImageEditor
 									// length keeps a previous container's bytes out of the next
 									// record.
 									memoryStream.SetLength(0L);
-									item.Serialize(binaryWriter2);
+									item.Serialize(containerWriter);
 									memoryStream.Flush();
 									memoryStream.Seek(0L, SeekOrigin.Begin);
 									binaryWriter.Write((int)memoryStream.Length);
@@ -728,49 +728,49 @@ namespace ImageEditor
 				foreach (DrawableContainer element in elements)
 				{
 					step = "2";
-					GraphicsPath graphicsPath2 = null;
+					GraphicsPath holeShape = null;
 					Color? value = null;
-					float value2 = 0f;
+					float blurRadius = 0f;
 					switch (element.ContainerType)
 					{
 					case DrawableContainerType.Rectangle:
 						step = "2a";
-						graphicsPath2 = ((RectangleContainer)element).GetHoleShape(Point.Empty, out value, out value2);
+						holeShape = ((RectangleContainer)element).GetHoleShape(Point.Empty, out value, out blurRadius);
 						break;
 					case DrawableContainerType.Ellipse:
 						step = "2c";
-						graphicsPath2 = ((EllipseContainer)element).GetHoleShape(Point.Empty, out value, out value2);
+						holeShape = ((EllipseContainer)element).GetHoleShape(Point.Empty, out value, out blurRadius);
 						break;
 					case DrawableContainerType.Polygon:
 						step = "2b";
-						graphicsPath2 = ((PolygonContainer)element).GetHoleShape(Point.Empty, out value, out value2);
+						holeShape = ((PolygonContainer)element).GetHoleShape(Point.Empty, out value, out blurRadius);
 						break;
 					}
 					step = "3";
-					if (graphicsPath2 != null && (element.DrawSettings.Filling > 0.5 || value2 > 0.5))
+					if (holeShape != null && (element.DrawSettings.Filling > 0.5 || blurRadius > 0.5))
 					{
-						holePaths.Add(graphicsPath2);
+						holePaths.Add(holeShape);
 						step = "4";
 						if (graphicsPath == null)
 						{
 							graphicsPath = new GraphicsPath(FillMode.Winding);
 						}
 						step = "8";
-						graphicsPath.AddPath(graphicsPath2, connect: false);
+						graphicsPath.AddPath(holeShape, connect: false);
 						// Only the first hole's color and the first blur value above 0.5 are used
 						// for the whole background.
 						if (!color.HasValue)
 						{
 							color = value;
 						}
-						if (val == 0f && value2 > 0.5)
+						if (val == 0f && blurRadius > 0.5)
 						{
-							val = value2;
+							val = blurRadius;
 						}
 					}
 					else
 					{
-						graphicsPath2?.Dispose();
+						holeShape?.Dispose();
 						toDraw.Add(element);
 					}
 				}
@@ -838,16 +838,16 @@ namespace ImageEditor
 						step = "19";
 						using (SolidBrush brush = new SolidBrush(color.Value))
 						{
-							using (GraphicsPath graphicsPath3 = new GraphicsPath())
+							using (GraphicsPath tintPath = new GraphicsPath())
 							{
 								step = "20";
 								// Adding the clip bounds and the hole paths to one path under the
 								// default alternate fill leaves the holes unfilled, so only the
 								// area around them is tinted.
-								graphicsPath3.AddRectangle(g.VisibleClipBounds);
-								graphicsPath3.AddPath(graphicsPath, connect: true);
+								tintPath.AddRectangle(g.VisibleClipBounds);
+								tintPath.AddPath(graphicsPath, connect: true);
 								g.SmoothingMode = SmoothingMode.AntiAlias;
-								g.FillPath(brush, graphicsPath3);
+								g.FillPath(brush, tintPath);
 							}
 						}
 					}
@@ -863,9 +863,9 @@ namespace ImageEditor
 				// Hole paths belong to this method and are disposed on every exit, including the
 				// early return and exceptions.
 				graphicsPath?.Dispose();
-				foreach (GraphicsPath item2 in holePaths)
+				foreach (GraphicsPath holePath in holePaths)
 				{
-					item2.Dispose();
+					holePath.Dispose();
 				}
 			}
 		}

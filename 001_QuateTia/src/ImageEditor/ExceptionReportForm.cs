@@ -283,9 +283,9 @@ namespace ImageEditor
                     // on WinForms or on any still-working window.
                     MessageBoxW(IntPtr.Zero, simpleMessage, Application.ProductName, MbTaskModal | MbIconError);
                 }
-                catch (Exception err2)
+                catch (Exception messageBoxEx)
                 {
-                    log.Exception("ShowReportDialog.MessageBox", err2);
+                    log.Exception("ShowReportDialog.MessageBox", messageBoxEx);
                 }
             }
         }

@@ -2170,9 +2170,9 @@ namespace ImageEditor
 					}
 				}
 			}
-			catch (Exception ex1)
+			catch (Exception alertEx)
 			{
-				log.Exception(nameof(AlertException), ex1);
+				log.Exception(nameof(AlertException), alertEx);
 			}
 		}
 

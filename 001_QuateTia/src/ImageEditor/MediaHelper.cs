@@ -443,12 +443,12 @@ namespace ImageEditor
                 var root = Path.GetDirectoryName(AppInfo.ExecutableFile);
                 return Path.Combine(root, MediaHelper.TemplateFileName);
             }
-            var filename2 = Path.Combine(Installer.DefaultInstallFolder, MediaHelper.TemplateFileName);
-            if (File.Exists(filename2))
-                return filename2;
-            var filename3 = Path.Combine(Installer.ProgramFilesInstallFolder, MediaHelper.TemplateFileName);
-            if (File.Exists(filename3))
-                return filename3;
+            var defaultInstallPath = Path.Combine(Installer.DefaultInstallFolder, MediaHelper.TemplateFileName);
+            if (File.Exists(defaultInstallPath))
+                return defaultInstallPath;
+            var programFilesPath = Path.Combine(Installer.ProgramFilesInstallFolder, MediaHelper.TemplateFileName);
+            if (File.Exists(programFilesPath))
+                return programFilesPath;
             return Path.Combine(CustomSettings.GetConfigFolder(true), MediaHelper.TemplateFileName);
         }
 
@@ -960,9 +960,9 @@ namespace ImageEditor
                 WidthDimMax = maxImageWidth,
                 HeightDimMax = maxImageHeight
             };
-            using( var bitmap2 = ImageHelper.ResizeImage( bitmap, rs, SmoothingMode.HighQuality, InterpolationMode.HighQualityBicubic ) )
+            using( var resized = ImageHelper.ResizeImage( bitmap, rs, SmoothingMode.HighQuality, InterpolationMode.HighQualityBicubic ) )
             {
-                var picture = CreatePicture( section.Document, bitmap2 );
+                var picture = CreatePicture( section.Document, resized );
                 section.Blocks.Add( new Paragraph( section.Document, picture )
                 {
                     ParagraphFormat = new ParagraphFormat

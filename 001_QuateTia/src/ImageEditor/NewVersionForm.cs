@@ -210,9 +210,9 @@ namespace ImageEditor
 				thread.Start();
 				thread.Join();
 			}
-			catch (Exception exception2)
+			catch (Exception ex)
 			{
-				Log.Exception(XLoggerLevel.Warning, "CanUseIE8WebBrowser2", exception2);
+				Log.Exception(XLoggerLevel.Warning, "CanUseIE8WebBrowser2", ex);
 				works = false;
 			}
 			return works;
@@ -533,13 +533,13 @@ namespace ImageEditor
 										using (ZipInputStream zipInputStream = new ZipInputStream(fileStream))
 										{
 											zipInputStream.GetNextEntry();
-											using (FileStream fileStream2 = File.Create(localFileName))
+											using (FileStream entryFile = File.Create(localFileName))
 											{
 												byte[] buffer = new byte[81920];
 												int length;
 												while ((length = zipInputStream.Read(buffer, 0, buffer.Length)) != 0)
 												{
-													fileStream2.Write(buffer, 0, length);
+													entryFile.Write(buffer, 0, length);
 												}
 											}
 										}
@@ -580,10 +580,10 @@ namespace ImageEditor
 								else
 									Application.Exit();
 							}
-							catch (Exception exception2)
+							catch (Exception ex)
 							{
-								Log.Exception("UnzipAndInstall", exception2);
-								XMessageBox.ShowError(this, exception2.Message, Resources2.LiveUpdateError);
+								Log.Exception("UnzipAndInstall", ex);
+								XMessageBox.ShowError(this, ex.Message, Resources2.LiveUpdateError);
 							}
 						}
 					}

@@ -148,9 +148,9 @@ namespace ImageEditor
     /// </summary>
     internal static bool TryRecoverFromInvalidPrinter(Exception exception)
     {
-      var exception2 = exception as InvalidPrinterException;
+      var printerException = exception as InvalidPrinterException;
 
-      if (exception2 == null || !IsThrownByPrintPreviewControl(exception2))
+      if (printerException == null || !IsThrownByPrintPreviewControl(printerException))
       {
         return false;
       }
@@ -185,8 +185,8 @@ namespace ImageEditor
       ownerForm.btnPrint.Enabled = false;
       ownerForm.lblImageDim.Text = string.Empty;
 
-      logger.Exception(XLoggerLevel.Warning, "Preview", exception2);
-      XMessageBox.ShowError(ownerForm, exception2.Message, ownerForm.Text);
+      logger.Exception(XLoggerLevel.Warning, "Preview", printerException);
+      XMessageBox.ShowError(ownerForm, printerException.Message, ownerForm.Text);
 
       return true;
     }

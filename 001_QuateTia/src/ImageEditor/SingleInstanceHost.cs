@@ -477,15 +477,15 @@ namespace ImageEditor
                 }
 
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                SingleInstanceHost.Logger.Exception(nameof(DataReceivedHandler), exception1);
+                SingleInstanceHost.Logger.Exception(nameof(DataReceivedHandler), ex);
                 // The error is shown to the user locally and its message is also returned to the
                 // calling process.
-                ExceptionReportForm.ShowException(null, exception1, "ApiServer.DataReceivedHandler");
+                ExceptionReportForm.ShowException(null, ex, "ApiServer.DataReceivedHandler");
                 ApiResponse apiResponse1 = new ApiResponse()
                 {
-                    ErrorMessage = exception1.Message
+                    ErrorMessage = ex.Message
                 };
                 responseData = apiResponse1.Serialize();
             }

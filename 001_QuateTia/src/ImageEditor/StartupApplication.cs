@@ -486,15 +486,15 @@ namespace ImageEditor
                     }
                 }));
             }
-            catch (InvalidOperationException ex2)
+            catch (InvalidOperationException invalidOpEx)
             {
                 // handle is not yet created?
-                logger.Exception("OnRunNextInstance1", ex2);
+                logger.Exception("OnRunNextInstance1", invalidOpEx);
             }
-            catch (Exception ex3)
+            catch (Exception nextInstanceEx)
             {
-                logger.Exception("OnRunNextInstance", ex3);
-                throw new ScreenStepException("App2", "OnRunNextInstance", string.Empty, ex3);
+                logger.Exception("OnRunNextInstance", nextInstanceEx);
+                throw new ScreenStepException("App2", "OnRunNextInstance", string.Empty, nextInstanceEx);
             }
         }
     }

@@ -162,10 +162,10 @@ namespace ImageEditor
 
 		private static bool WarnForPrintScreenKeyForSnipping(FirstTimeSettings settings)
 		{
-			CustomSettings settings2 = App.Instance.Settings;
+			CustomSettings customSettings = App.Instance.Settings;
 			// Masking with KeyCode drops the modifier bits, so Ctrl+PrintScreen also counts as
 			// using the Print Screen key.
-			if (!settings.NoPrintScreenKeyForSnippingWarning && PackageInfo.Current.IsPackaged && ((settings2.CaptureShortcutKey & Keys.KeyCode) == Keys.Snapshot || (settings2.CaptureShortcutKey2 & Keys.KeyCode) == Keys.Snapshot) && PrivacyHelper.IsPrintScreenKeyForSnippingEnabled())
+			if (!settings.NoPrintScreenKeyForSnippingWarning && PackageInfo.Current.IsPackaged && ((customSettings.CaptureShortcutKey & Keys.KeyCode) == Keys.Snapshot || (customSettings.CaptureShortcutKey2 & Keys.KeyCode) == Keys.Snapshot) && PrivacyHelper.IsPrintScreenKeyForSnippingEnabled())
 			{
 				StartupHelper.Logger.StartMethod("WarnForPrintScreenKeyForSnipping", new object[0]);
 				// The flag is set before the question, so the warning is shown once whatever the

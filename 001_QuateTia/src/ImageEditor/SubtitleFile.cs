@@ -140,11 +140,11 @@ namespace ImageEditor
 
             VideoClip videoClip = parameters.EditableVideo?.Clip;
             string shifted = ShiftSubtitles(File.ReadAllText(path), videoClip?.ClipStart ?? 0.0, videoClip?.Duration, parameters.Speed);
-            string path2 = Path.ChangeExtension(parameters.OutputFilePath, ".srt");
-            File.WriteAllText(path2, shifted, Encoding.UTF8);
+            string srtPath = Path.ChangeExtension(parameters.OutputFilePath, ".srt");
+            File.WriteAllText(srtPath, shifted, Encoding.UTF8);
             // The previous sidecar is removed unless it is the new output or belongs to the
             // original video.
-            if (!string.Equals(previousSubtitles, path2, StringComparison.OrdinalIgnoreCase) && !string.Equals(previousSubtitles, text, StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(previousSubtitles, srtPath, StringComparison.OrdinalIgnoreCase) && !string.Equals(previousSubtitles, text, StringComparison.OrdinalIgnoreCase))
             {
                 File.Delete(previousSubtitles);
             }

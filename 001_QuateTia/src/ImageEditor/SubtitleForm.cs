@@ -260,9 +260,9 @@ namespace ImageEditor
 				{
 					message = Resources2.SubtitleFileInUse + ex.Message;
 				}
-				catch (UnauthorizedAccessException ex2)
+				catch (UnauthorizedAccessException accessEx)
 				{
-					message = ex2.Message;
+					message = accessEx.Message;
 				}
 				if (XMessageBox.Show(this, string.Format(Resources2.SubtitleCannotOverwrite, Path.GetFileName(destination), message), Text, MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation) != DialogResult.Retry)
 				{

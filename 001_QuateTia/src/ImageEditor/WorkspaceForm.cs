@@ -1334,10 +1334,10 @@ namespace ImageEditor
             }
             else if (settings.WorkspaceScreenScaleFactor.HasValue)
             {
-                ScreenInfo screen2 = ScreenInfo.GetFromPoint(GeometryExtensions.ToWindowsPoint(Location));
-                if (screen2 == null || screen2.ScaleFactor.X != settings.WorkspaceScreenScaleFactor)
+                ScreenInfo currentScreen = ScreenInfo.GetFromPoint(GeometryExtensions.ToWindowsPoint(Location));
+                if (currentScreen == null || currentScreen.ScaleFactor.X != settings.WorkspaceScreenScaleFactor)
                 {
-                    logger.Info(nameof(SetFormSizePrivate), 5, "screen.ScaleFactor.X", screen2?.ScaleFactor.X,
+                    logger.Info(nameof(SetFormSizePrivate), 5, "screen.ScaleFactor.X", currentScreen?.ScaleFactor.X,
                         "settings.WorkspaceScreenScaleFactor", settings.WorkspaceScreenScaleFactor);
                     return false;
                 }

@@ -136,20 +136,20 @@ namespace ImageEditor
         {
             Log.StartMethod("GetWorkspaceSettings", new object[0]);
             CustomSettings settings = App.Instance.Settings;
-            WorkspaceSettings settings2 = new WorkspaceSettings {
+            WorkspaceSettings workspaceSettings = new WorkspaceSettings {
                 Name = this.txtName.Text.Trim(),
                 ThumbnailPath = (string) this.pbImage.Tag
             };
             if (this.parentFolder != null)
             {
-                settings2.FolderPath = Path.Combine(this.parentFolder, settings2.Name).Trim();
+                workspaceSettings.FolderPath = Path.Combine(this.parentFolder, workspaceSettings.Name).Trim();
             }
             else
             {
-                settings2.FolderPath = Path.Combine(settings.DefaultWorkspace, settings2.Name).Trim();
+                workspaceSettings.FolderPath = Path.Combine(settings.DefaultWorkspace, workspaceSettings.Name).Trim();
             }
-            settings2.SyncSettings = this.syncSettings;
-            return settings2;
+            workspaceSettings.SyncSettings = this.syncSettings;
+            return workspaceSettings;
         }
 
         protected override void Dispose(bool disposing)

@@ -133,15 +133,15 @@ namespace ImageEditor
 					int i = 0;
 					while (i < workspaceSettings.Count)
 					{
-						WorkspaceSettings workspaceSettings2 = workspaceSettings[i];
+						WorkspaceSettings workspace = workspaceSettings[i];
 						// A missing non-default folder is recreated; if that fails the entry is
 						// removed and i is not advanced, because RemoveAt shifts the next entry
 						// into slot i.
-						if (!workspaceSettings2.Default && !Directory.Exists(workspaceSettings2.FolderPath))
+						if (!workspace.Default && !Directory.Exists(workspace.FolderPath))
 						{
 							try
 							{
-								Directory.CreateDirectory(workspaceSettings2.FolderPath);
+								Directory.CreateDirectory(workspace.FolderPath);
 							}
 							catch
 							{
@@ -158,14 +158,14 @@ namespace ImageEditor
 				// step records the last step reached; it is appended to the exception report so a
 				// failure can be traced to a step.
 				step = 1;
-				WorkspaceSettingsCollection workspaceSettings3 = settings.WorkspaceSettings;
+				WorkspaceSettingsCollection workspaces = settings.WorkspaceSettings;
 				if (settings.WorkspacesSort)
 				{
 					try
 					{
 						// A failed sort is logged and the unsorted order is shown instead of
 						// aborting the refresh.
-						workspaceSettings3.Sort();
+						workspaces.Sort();
 					}
 					catch (Exception ex)
 					{
@@ -174,15 +174,15 @@ namespace ImageEditor
 				}
 				string text = null;
 				XButton xbutton = null;
-				foreach (WorkspaceSettings workspaceSettings4 in workspaceSettings3)
+				foreach (WorkspaceSettings workspace in workspaces)
 				{
 					step = 2;
-					if (workspaceSettings4.Default)
+					if (workspace.Default)
 					{
-						workspaceSettings4.Name = Resources2.Default;
+						workspace.Name = Resources2.Default;
 					}
 					Image image;
-					if (workspaceSettings4.ThumbnailImage == null)
+					if (workspace.ThumbnailImage == null)
 					{
 						image = Resources.workspace32;
 						text = "workspace";
@@ -192,7 +192,7 @@ namespace ImageEditor
 						// The tile gets a clone so the settings object keeps its own bitmap;
 						// reading Width throws if the image is unusable, and then the thumbnail is
 						// cleared.
-						image = (Bitmap)workspaceSettings4.ThumbnailImage.Clone();
+						image = (Bitmap)workspace.ThumbnailImage.Clone();
 						text = null;
 						try
 						{
@@ -200,34 +200,34 @@ namespace ImageEditor
 						}
 						catch
 						{
-							workspaceSettings4.ThumbnailImage = null;
+							workspace.ThumbnailImage = null;
 							// This reads back the cleared thumbnail, so image becomes null and
 							// text stays null for this tile.
-							image = workspaceSettings4.ThumbnailImage;
+							image = workspace.ThumbnailImage;
 						}
 					}
 					step = 3;
 					WorkspacesUserControl.Logger.Info("RefreshWorkspaces", 1, new object[]
 					{
 						"Adding",
-						workspaceSettings4.GetFolderPath()
+						workspace.GetFolderPath()
 					});
 					// The tile whose path equals the current workspace starts checked and is later
 					// scrolled into view and focused.
-					bool isCurrent = workspaceSettings4.GetFolderPath() == currentWorkspace;
-					XButton xbutton2 = this.AddToFlowLayout(workspaceSettings4.Name, image, text, workspaceSettings4, isCurrent, new EventHandler(this.BtnWorkspace_Click), true, workspaceSettings4.GetSharingAccountGuid());
-					if (xbutton2 != null)
+					bool isCurrent = workspace.GetFolderPath() == currentWorkspace;
+					XButton workspaceButton = this.AddToFlowLayout(workspace.Name, image, text, workspace, isCurrent, new EventHandler(this.BtnWorkspace_Click), true, workspace.GetSharingAccountGuid());
+					if (workspaceButton != null)
 					{
 						step = 4;
-						if (!this.isReadOnly && !workspaceSettings4.Default)
+						if (!this.isReadOnly && !workspace.Default)
 						{
 							// The move-up/down tooltip goes only on movable tiles: not the default
 							// one, and not when read-only.
-							this.toolTip.SetToolTip(xbutton2, Resources2.ControlUpDown);
+							this.toolTip.SetToolTip(workspaceButton, Resources2.ControlUpDown);
 						}
 						if (isCurrent)
 						{
-							xbutton = xbutton2;
+							xbutton = workspaceButton;
 						}
 					}
 				}
@@ -236,11 +236,11 @@ namespace ImageEditor
 					step = 5;
 					// The "New" tile is always added last and carries no settings in Tag, so code
 					// that reads Tag as WorkspaceSettings gets null for it.
-					XButton xbutton3 = this.AddToFlowLayout(Resources2.New, Resources.plus32, "plus", null, false, new EventHandler(this.BtnNewWorkspace_Click), false, null);
-					if (xbutton3 != null)
+					XButton newButton = this.AddToFlowLayout(Resources2.New, Resources.plus32, "plus", null, false, new EventHandler(this.BtnNewWorkspace_Click), false, null);
+					if (newButton != null)
 					{
-						xbutton3.DropDownMenuStrip = this.newWorkspaceContextMenuStrip;
-						xbutton3.HotColor = Color.Orange;
+						newButton.DropDownMenuStrip = this.newWorkspaceContextMenuStrip;
+						newButton.HotColor = Color.Orange;
 					}
 				}
 				step = 6;
@@ -254,10 +254,10 @@ namespace ImageEditor
 					xbutton.Focus();
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception refreshEx)
 			{
-				WorkspacesUserControl.Logger.Exception("RefreshWorkspaces", ex2);
-				ExceptionReportForm.ShowException(this.WorkspaceForm, ex2, "WorkspacesUserControl.RefreshWorkspaces.step" + step);
+				WorkspacesUserControl.Logger.Exception("RefreshWorkspaces", refreshEx);
+				ExceptionReportForm.ShowException(this.WorkspaceForm, refreshEx, "WorkspacesUserControl.RefreshWorkspaces.step" + step);
 			}
 		}
 
@@ -465,8 +465,8 @@ namespace ImageEditor
 						{
 							foreach (object control in this.Controls)
 							{
-								XButton xbutton2 = (XButton)control;
-								xbutton2.Checked = false;
+								XButton button = (XButton)control;
+								button.Checked = false;
 							}
 							xbutton.Checked = true;
 							if (this.WorkspaceForm != null)
@@ -758,10 +758,10 @@ namespace ImageEditor
 				WorkspacesUserControl.Logger.Exception("Button_DragDrop1", ex);
 				XMessageBox.ShowError(this.WorkspaceForm, ex.Message, "WorkspacesUserControl.Button_DragDrop");
 			}
-			catch (Exception ex2)
+			catch (Exception dropEx)
 			{
-				WorkspacesUserControl.Logger.Exception("Button_DragDrop", ex2);
-				ExceptionReportForm.ShowException(this.WorkspaceForm, ex2, "WorkspacesUserControl.Button_DragDrop");
+				WorkspacesUserControl.Logger.Exception("Button_DragDrop", dropEx);
+				ExceptionReportForm.ShowException(this.WorkspaceForm, dropEx, "WorkspacesUserControl.Button_DragDrop");
 			}
 			finally
 			{
@@ -893,20 +893,20 @@ namespace ImageEditor
 						else
 						{
 							step = "3";
-							WorkspaceSettings workspaceSettings2 = settingsDialog.GetWorkspaceSettings();
+							WorkspaceSettings newSettings = settingsDialog.GetWorkspaceSettings();
 							// The old path and sharing account are read before Synchronize, which
 							// may overwrite them with the edited values.
 							string folderPath = workspaceSettings.FolderPath;
 							string sharingAccountGuid = workspaceSettings.GetSharingAccountGuid();
 							step = "4";
-							workspaceSettings.Synchronize(workspaceSettings2, true);
+							workspaceSettings.Synchronize(newSettings, true);
 							// The folder on disk is moved only when it is managed; otherwise only
 							// the stored path changes.
-							if (workspaceSettings2.FolderPath != folderPath && workspaceSettings.FolderIsManaged)
+							if (newSettings.FolderPath != folderPath && workspaceSettings.FolderIsManaged)
 							{
 								step = "5";
-								Directory.Move(folderPath, workspaceSettings2.FolderPath);
-								App.Instance.Settings.CurrentWorkspace = workspaceSettings2.FolderPath;
+								Directory.Move(folderPath, newSettings.FolderPath);
+								App.Instance.Settings.CurrentWorkspace = newSettings.FolderPath;
 								this.WorkspaceForm.RefreshList(true);
 							}
 							step = "7";
