@@ -175,9 +175,9 @@ namespace ImageEditor
                 // Showing the window once creates the render device. Hiding it keeps the window
                 // and its dispatcher alive.
                 window.Show();
-                long elapsedMilliseconds2 = stopwatch.ElapsedMilliseconds - elapsedMilliseconds;
+                long showMilliseconds = stopwatch.ElapsedMilliseconds - elapsedMilliseconds;
                 window.Hide();
-                logger.Info("Run", 1, "renderTier", i, "tierMs", elapsedMilliseconds, "showMs", elapsedMilliseconds2, "processRenderMode", RenderOptions.ProcessRenderMode);
+                logger.Info("Run", 1, "renderTier", i, "tierMs", elapsedMilliseconds, "showMs", showMilliseconds, "processRenderMode", RenderOptions.ProcessRenderMode);
                 Ready.Set();
                 // Blocks and pumps messages until Stop shuts the dispatcher down.
                 Dispatcher.Run();

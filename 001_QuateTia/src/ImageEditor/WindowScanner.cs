@@ -267,10 +267,10 @@ namespace ImageEditor
 				// title.
 				if (stopwatch.ElapsedMilliseconds > 100)
 				{
-					string processName2 = GetProcessName(windowHandle);
+					string slowProcessName = GetProcessName(windowHandle);
 					StringBuilder stringBuilder = new StringBuilder(500);
 					NativeMethods.GetWindowText(windowHandle, stringBuilder, 255);
-					logger.Warn("EvalWindow", 1, "processName", processName2, "title", stringBuilder, "time", stopwatch.ElapsedMilliseconds);
+					logger.Warn("EvalWindow", 1, "processName", slowProcessName, "title", stringBuilder, "time", stopwatch.ElapsedMilliseconds);
 				}
 
 				return true;
@@ -279,10 +279,10 @@ namespace ImageEditor
 			{
 				try
 				{
-					string processName3 = GetProcessName(windowHandle);
+					string failedProcessName = GetProcessName(windowHandle);
 					StringBuilder titleBuilder = new StringBuilder(500);
 					NativeMethods.GetWindowText(windowHandle, titleBuilder, 255);
-					logger.Error("EvalWindow", 1, "processName", processName3, "title", titleBuilder);
+					logger.Error("EvalWindow", 1, "processName", failedProcessName, "title", titleBuilder);
 				}
 				catch
 				{
