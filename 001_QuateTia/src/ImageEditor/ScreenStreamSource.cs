@@ -136,8 +136,7 @@ namespace ImageEditor
             // as start, so a stop that races with start cannot be lost or overwritten.
             this.stopRegistration = stop.Register(delegate()
             {
-                object obj = this.startLock;
-                lock (obj)
+                lock (this.startLock)
                 {
                     this.clock.Stop();
                     // The compare-exchange against -1 keeps the first stop time if the callback
@@ -207,8 +206,7 @@ namespace ImageEditor
             // position zero.
             if (Interlocked.Exchange(ref this.started, 1) == 0)
             {
-                object obj = this.startLock;
-                lock (obj)
+                lock (this.startLock)
                 {
                     // If stop came first, the clock and capture are never started, and the stop
                     // time recorded earlier stays as it is.
@@ -254,8 +252,7 @@ namespace ImageEditor
             // The deferral lets the request finish on a worker task. It is completed right away if
             // disposal has already begun.
             MediaStreamSourceSampleRequestDeferral deferral = request.GetDeferral();
-            object obj = this.pendingLock;
-            lock (obj)
+            lock (this.pendingLock)
             {
                 if (this.disposing)
                 {
@@ -565,8 +562,7 @@ namespace ImageEditor
             {
                 MediaStreamSample sample = ScreenStreamSource.CreateSample(frame.Pixels, t);
                 entry = new ScreenStreamSource.PendingSample(this, frame, sample);
-                object obj = this.pendingLock;
-                lock (obj)
+                lock (this.pendingLock)
                 {
                     // At most 64 samples may be held by the encoder at once. Above that the
                     // request fails rather than keep holding frame buffers without limit.
