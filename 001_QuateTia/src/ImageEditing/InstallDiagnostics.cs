@@ -62,7 +62,7 @@ namespace ImageEditing;
 			// Values start two columns after the longest key. With a longest key of 12 characters,
 			// every value begins at column 14. Max throws on an empty list, so entries must not be
 			// empty.
-			int keyWidth = entries.Max<KeyValuePair<string, string>>(entry => entry.Key.Length) + 2;
+			int keyWidth = entries.Max(entry => entry.Key.Length) + 2;
 			StringBuilder stringBuilder = new StringBuilder();
 			foreach (KeyValuePair<string, string> entry in (IEnumerable<KeyValuePair<string, string>>) entries)
 			{
@@ -78,7 +78,7 @@ namespace ImageEditing;
 					Environment.NewLine
 				}, StringSplitOptions.None);
 				stringBuilder.Append(entry.Key.PadRight(keyWidth)).AppendLine(lines[0]);
-				foreach (string line in lines.Skip<string>(1))
+				foreach (string line in lines.Skip(1))
 					stringBuilder.Append(' ', keyWidth).AppendLine(line);
 				if (entry.Key == Resources2.InstallStartWithWindows || entry.Key == Resources2.InstallInstalledCopy)
 					stringBuilder.AppendLine();
@@ -203,7 +203,7 @@ namespace ImageEditing;
 		  string programFiles,
 		  string exeFolder)
 		{
-			string[] candidates = CustomSettings.GetSettingsTemplateCandidates(programData, programFiles, exeFolder).ToArray<string>();
+			string[] candidates = CustomSettings.GetSettingsTemplateCandidates(programData, programFiles, exeFolder).ToArray();
 			List<string> source = new List<string>()
 			{
 			  Resources2.InstallSettingsTemplateRule
@@ -219,14 +219,14 @@ namespace ImageEditing;
 		{
 			// Duplicates are dropped ignoring case, and the first occurrence keeps its position.
 			// Each line is marked found or missing.
-			foreach (string path in paths.Distinct<string>(StringComparer.OrdinalIgnoreCase))
+			foreach (string path in paths.Distinct(StringComparer.OrdinalIgnoreCase))
 				yield return string.Format("{0}. {1} {2}", first++, path, File.Exists(path) ? Resources2.InstallFileFound : Resources2.InstallFileMissing);
 		}
 
 		private static string GetFfmpegInformation()
 		{
 			// The first existing candidate wins; later copies are not probed.
-			string path = ImageEditor.Installer.VideoPackCandidatePaths.FirstOrDefault<string>(new Func<string, bool>(File.Exists));
+			string path = ImageEditor.Installer.VideoPackCandidatePaths.FirstOrDefault(new Func<string, bool>(File.Exists));
 			return path == null ? string.Format(Resources2.InstallNotInstalled0, ImageEditor.Installer.FFmpegExeName) : GetToolDetails(path, "-version", "^ffmpeg version\\s+(\\S+)");
 		}
 
@@ -279,7 +279,7 @@ namespace ImageEditing;
 					// Multiline makes ^ match at every line of the combined stdout and stderr.
 					// Each distinct group 1 is kept, so two differing version lines give "1.2,
 					// 1.3".
-					string[] versions = Regex.Matches(outputTask.Result + Environment.NewLine + errorTask.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select<Match, string>(match => match.Groups[1].Value).Distinct<string>().ToArray<string>();
+					string[] versions = Regex.Matches(outputTask.Result + Environment.NewLine + errorTask.Result, versionPattern, RegexOptions.Multiline | RegexOptions.IgnoreCase).Cast<Match>().Select(match => match.Groups[1].Value).Distinct().ToArray();
 					if (versions.Length == 0)
 						throw new InvalidDataException("No version information was found in the command output.");
 					return path + " " + string.Format(Resources2.InstallVersion0, string.Join(", ", versions));
@@ -352,7 +352,7 @@ namespace ImageEditing;
 			List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 			foreach (string name in Policies.PolicyNames)
 				InstallDiagnostics.Add(entries, "HKEY_LOCAL_MACHINE\\" + Policies.PolicyKeyPath + "\\" + name, () => readValue(name));
-			return Resources2.InstallRegistryPoliciesInfo + Environment.NewLine + string.Join(Environment.NewLine, entries.Select<KeyValuePair<string, string>, string>(entry => entry.Key + " = " + entry.Value));
+			return Resources2.InstallRegistryPoliciesInfo + Environment.NewLine + string.Join(Environment.NewLine, entries.Select(entry => entry.Key + " = " + entry.Value));
 		}
 
 		/// <summary>Formats a policy value along with its registry kind.</summary>
@@ -369,7 +369,7 @@ namespace ImageEditing;
 					text = InstallDiagnostics.Quote(stringValue);
 					break;
 				case string[] stringValues:
-					text = "[" + string.Join(", ", stringValues.Select<string, string>(new Func<string, string>(InstallDiagnostics.Quote))) + "]";
+					text = "[" + string.Join(", ", stringValues.Select(new Func<string, string>(InstallDiagnostics.Quote))) + "]";
 					break;
 				default:
 					// Binary values are shown as dash-separated hex, so bytes 1 and 171 become
