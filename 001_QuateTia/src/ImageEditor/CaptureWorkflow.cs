@@ -1200,7 +1200,7 @@ namespace ImageEditor
 				step = "3";
 				List<SharingAccount> sharingAcounts = (from sa in App.Instance.Settings.SharingAccounts
 				where sa.AutoRun && sa.SupportedMedias.HasFlag(MediaType.Image)
-				select sa).ToList<SharingAccount>();
+				select sa).ToList();
 				step = "4";
 				CaptureWorkflow.Log.Info("PerformAfterScreenshotActions", 1, new object[]
 				{

@@ -188,7 +188,7 @@ namespace ImageEditor
       }
       else
       {
-        MediaFile[] mediaFiles = filesPaths.Select<string, MediaFile>(filePath => new MediaFile(filePath)).ToArray<MediaFile>();
+        MediaFile[] mediaFiles = filesPaths.Select(filePath => new MediaFile(filePath)).ToArray();
         ClipboardHelper.Log.Info(nameof (CopyMediaToClipboard), 2, new object[2]
         {
           nameof (clipboardContent),

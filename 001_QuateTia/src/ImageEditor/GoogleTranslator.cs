@@ -19,7 +19,7 @@ namespace ImageEditor
 				// Language names come back in the UI language.
 				listRequest.Target = GoogleTranslator.GetTargetLanguage();
 				result = (from language in listRequest.Execute().Languages
-				select new KeyValuePair<string, string>(language.Language, language.Name)).ToList<KeyValuePair<string, string>>();
+				select new KeyValuePair<string, string>(language.Language, language.Name)).ToList();
 			}
 			return result;
 		}

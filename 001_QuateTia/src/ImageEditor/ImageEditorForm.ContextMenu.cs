@@ -832,7 +832,7 @@ namespace ImageEditor
         }
         private void UpdateRenumberMenuVisibility()
         {
-            this.contextRenumber.Visible = this.GetSelectedNumContainers().Any<NumContainer>();
+            this.contextRenumber.Visible = this.GetSelectedNumContainers().Any();
         }
         private void ContextRenumber_Click(object sender, EventArgs e)
         {
@@ -848,10 +848,10 @@ namespace ImageEditor
         }
         private void RenumberSelectedItems()
         {
-            List<NumContainer> u = this.GetSelectedNumContainers().ToList<NumContainer>();
+            List<NumContainer> u = this.GetSelectedNumContainers().ToList();
             // Renumbering is skipped when the items already read 1, 2, 3 and so on in list order,
             // so no needless restore point is created.
-            if (!u.Where((NumContainer item, int index) => item.NumericValue != index + 1).Any<NumContainer>())
+            if (!u.Where((NumContainer item, int index) => item.NumericValue != index + 1).Any())
             {
                 return;
             }

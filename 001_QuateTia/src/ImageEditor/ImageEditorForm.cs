@@ -240,7 +240,7 @@ namespace ImageEditor
             {
                 return;
             }
-            ahp.bounds = shapes.Select(new System.Func<DrawableContainer, System.Drawing.Rectangle>(ImageEditorForm.AlignmentDelegates.Instance.GetFullRotatedRect)).ToArray<System.Drawing.Rectangle>();
+            ahp.bounds = shapes.Select(new System.Func<DrawableContainer, System.Drawing.Rectangle>(ImageEditorForm.AlignmentDelegates.Instance.GetFullRotatedRect)).ToArray();
             System.Drawing.Rectangle bounds = ahp.bounds.Aggregate(new System.Func<System.Drawing.Rectangle, System.Drawing.Rectangle, System.Drawing.Rectangle>(System.Drawing.Rectangle.Union));
             System.Drawing.Point[] offsets = new System.Drawing.Point[shapes.Count];
             if (distribute)
@@ -248,7 +248,7 @@ namespace ImageEditor
                 ahp.horizontal = (alignment == ImageEditorForm.AlignmentKind.DistributeHorizontally);
                 // Shapes are ordered by position along the axis. The first and last stay fixed,
                 // and the inner shapes are placed with equal gaps between them.
-                int[] order = Enumerable.Range(0, shapes.Count).OrderBy(new System.Func<int, int>(ahp.GetPosition)).ToArray<int>();
+                int[] order = Enumerable.Range(0, shapes.Count).OrderBy(new System.Func<int, int>(ahp.GetPosition)).ToArray();
                 System.Drawing.Rectangle firstBounds = ahp.bounds[order[0]];
                 System.Drawing.Rectangle lastBounds = ahp.bounds[order[order.Length - 1]];
                 int start = ahp.horizontal ? firstBounds.Left : firstBounds.Top;
@@ -383,7 +383,7 @@ namespace ImageEditor
         {
             return (from element in this.containers
                     where this.visibleElements.Contains(element) && IsImageEditable(element)
-                    select element).ToList<DrawableContainer>();
+                    select element).ToList();
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace ImageEditor
 				// Names are lowercased once, so the lowercase substring checks below match
 				// regardless of how the process name is cased.
 				foreach (string text in (from p in Process.GetProcesses()
-					select p.ProcessName.ToLower()).ToArray<string>())
+					select p.ProcessName.ToLower()).ToArray())
 				{
 					if (!firstTimeSettings.NoAvgDetection && text.Contains("avgui"))
 					{

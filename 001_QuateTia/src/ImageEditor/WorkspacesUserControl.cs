@@ -436,7 +436,7 @@ namespace ImageEditor
 				this.reactivateCloudTimer.Stop();
 				(from c in this.Controls.Cast<Control>()
 				where c.Controls.Count > 0
-				select c).Select((Control c) => c.Controls[0]).ToList<Control>().ForEach(delegate(Control c)
+				select c).Select((Control c) => c.Controls[0]).ToList().ForEach(delegate(Control c)
 				{
 					c.Enabled = true;
 				});
