@@ -95,8 +95,7 @@ namespace ImageEditor
 
         protected override void Dispose(bool disposing)
         {
-            bool disposeComponents = disposing && this.components != null;
-            if (disposeComponents)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

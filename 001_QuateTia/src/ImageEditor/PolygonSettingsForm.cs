@@ -61,8 +61,7 @@ namespace ImageEditor
 			}
 			// A closed polygon has no free ends, so the end-point choosers are hidden; their
 			// values are still loaded and kept.
-			bool polygonIsClosed = this.polygonContainer.PolygonIsClosed;
-			if (polygonIsClosed)
+			if (this.polygonContainer.PolygonIsClosed)
 			{
 				this.lblStartPoint.Visible = false;
 				this.lblEndPoint.Visible = false;
@@ -226,8 +225,7 @@ namespace ImageEditor
 				xButton.ForeColor = Color.Gray;
 			}
 			xButton.Text = btnText;
-			bool flag = selected;
-			if (flag)
+			if (selected)
 			{
 				xButton.BorderColor = Color.White;
 				xButton.BorderWidth = 2f;
@@ -307,8 +305,7 @@ namespace ImageEditor
 			try
 			{
 				QuateTia.Screenpresso.PolygonSettings polygonSettings = (QuateTia.Screenpresso.PolygonSettings)this.polygonContainer.DrawSettings;
-				bool @checked = this.chkBlur.Checked;
-				if (@checked)
+				if (this.chkBlur.Checked)
 				{
 					// BlurFilling is read back as a flag by ContainerToForm, which treats anything
 					// above 0.5 as checked; 0.6 and 0.5 sit on either side of that threshold.
