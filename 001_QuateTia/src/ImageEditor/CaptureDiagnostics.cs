@@ -281,8 +281,7 @@ namespace ImageEditor
         private static JObject ReadDisplay()
         {
             JArray screens = new JArray();
-            ScreenInfo[] allScreens = ScreenInfo.AllScreens;
-            foreach (ScreenInfo screen in allScreens)
+            foreach (ScreenInfo screen in ScreenInfo.AllScreens)
             {
                 screens.Add(new JObject
                 {

@@ -372,8 +372,7 @@ namespace ImageEditor
                     Array.Sort(notebookNames);
                     if (notebookNames != null && notebookNames.Length > 0)
                     {
-                      ComboBox.ObjectCollection objects = this.cmbNoteBook.Items;
-                      objects.AddRange(notebookNames);
+                      this.cmbNoteBook.Items.AddRange(notebookNames);
                     }
                   }
 
@@ -547,8 +546,7 @@ namespace ImageEditor
         }
         else
         {
-          EDAMErrorCode error = edamEx.ErrorCode;
-          message = error.ToString() + " : " + edamEx.Parameter;
+          message = edamEx.ErrorCode.ToString() + " : " + edamEx.Parameter;
         }
       }
       else

@@ -895,8 +895,7 @@ namespace ImageEditor
                     {
                         if (parameters != null)
                         {
-                            HttpHelper.WebFormParam[] array2 = parameters;
-                            foreach (HttpHelper.WebFormParam formParam in array2)
+                            foreach (HttpHelper.WebFormParam formParam in parameters)
                             {
                                 if (noContentType)
                                 {

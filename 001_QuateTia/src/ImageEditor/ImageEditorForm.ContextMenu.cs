@@ -233,8 +233,7 @@ namespace ImageEditor
             {
                 return;
             }
-            Rectangle clientRectangle = this.drawableCtrl.ClientRectangle;
-            if (!clientRectangle.Contains(location))
+            if (!this.drawableCtrl.ClientRectangle.Contains(location))
             {
                 return;
             }

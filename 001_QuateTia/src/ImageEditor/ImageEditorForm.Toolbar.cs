@@ -86,13 +86,11 @@ namespace ImageEditor
                     // The canvas is copied before it is cleared on the next line. Steps 149 to 154
                     // rebuild it from this copy, scaled by the same ratios.
                     System.Drawing.Rectangle tempCanvas = this.canvas;
-                    string str1 = "3 - tempCanvas=" + tempCanvas.ToString();
-                    a = str1;
+                    a = "3 - tempCanvas=" + tempCanvas.ToString();
                     // Passing the negated canvas values shrinks the canvas away, so the steps
                     // below work on the bare image. tempCanvas keeps the old values.
                     this.UpdateCanvas(-this.canvas.X, -this.canvas.Y, -this.canvas.Width, -this.canvas.Height, true, false, true);
-                    string str2 = "4 - this.elements.Count=" + this.containers.Count.ToString();
-                    a = str2;
+                    a = "4 - this.elements.Count=" + this.containers.Count.ToString();
                     // This first pass undoes the current scale (factor 1/scale at offset 0), so
                     // every container is back in unscaled image units before the new scale is
                     // applied.
@@ -109,8 +107,7 @@ namespace ImageEditor
                     // relative to defaultImageBounds.
                     this.scaleX *= resizeForm.WidthRatio;
                     this.scaleY *= resizeForm.HeightRatio;
-                    string str3 = "5 - this.elements.Count=" + this.containers.Count.ToString();
-                    a = str3;
+                    a = "5 - this.elements.Count=" + this.containers.Count.ToString();
                     // The second pass places every container with the new offset and the new total
                     // scale. It must run after scaleX and scaleY are updated.
                     foreach (QuateTia.Screenpresso.DrawableContainer container in this.containers)

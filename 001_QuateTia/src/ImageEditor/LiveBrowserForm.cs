@@ -109,8 +109,7 @@ namespace ImageEditor
                 // 1.5) = 187, a width of 0.8 gives 80, and exactly 1.0 leaves the zoom alone.
                 if (!this.webBrowser.Visible)
                 {
-                    var ratio = QuateTia.RalreTro.XForm.ScaleFactor;
-                    if (ratio.Width > 1.0f)
+                    if (QuateTia.RalreTro.XForm.ScaleFactor.Width > 1.0f)
                     {
                         this.webBrowser.Zoom((int)(100 * QuateTia.RalreTro.XForm.ScaleFactor.Width * 1.5));
                     }

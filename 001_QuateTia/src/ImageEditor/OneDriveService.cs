@@ -519,8 +519,7 @@ namespace ImageEditor
             // the target folder.
             string text = Path.GetDirectoryName(paths[0]);
             OneDriveItem oneDriveItem = null;
-            string[] array = paths;
-            foreach (string localPath in array)
+            foreach (string localPath in paths)
             {
                 string directoryName = Path.GetDirectoryName(localPath);
                 // The separator is added before the prefix test, so a base of "C:\\a" does not

@@ -208,8 +208,7 @@ namespace ImageEditor
             continue;
           }
 
-          var declaringType = methodBase.DeclaringType;
-          if (declaringType == typeof(PrintPreviewControl))
+          if (methodBase.DeclaringType == typeof(PrintPreviewControl))
           {
             return true;
           }

@@ -2794,8 +2794,7 @@ namespace ImageEditor
                     Control parent = Parent;
                     while (parent != null)
                     {
-                        Color c = parent.BackColor;
-                        if (c.A == 255) { return parent.BackColor; }
+                        if (parent.BackColor.A == 255) { return parent.BackColor; }
                         parent = parent.Parent;
                     }
                     return SystemColors.Control;

@@ -212,8 +212,7 @@ namespace ImageEditor
 
         private void AddEmptyState()
         {
-            var panel = this.SharingLinks;
-            panel.Add(new Label
+            this.SharingLinks.Add(new Label
             {
                 ForeColor = Color.FromArgb(154, 154, 154),
                 Height = (int)(XForm.ScaleFactor.Height * 60),

@@ -201,9 +201,8 @@ namespace ImageEditor
 					noFirstTimeMessages = new bool?(policies.NoFirstTimeMessages);
 				}
 			}
-			bool? flag2 = noFirstTimeMessages;
 			// A missing App instance or missing Policies counts as "messages allowed".
-			bool valueOrDefault = flag2.GetValueOrDefault();
+			bool valueOrDefault = noFirstTimeMessages.GetValueOrDefault();
 			// The match ignores case, so it works on both raw and lowercased process names.
 			if (!valueOrDefault && !settings.NoEvoluentDetection && !string.IsNullOrEmpty(processName) && processName.IndexOf("EvoMouseExec", StringComparison.OrdinalIgnoreCase) >= 0)
 			{
@@ -347,8 +346,7 @@ namespace ImageEditor
 				{
 					// Newtonsoft.Json is loaded from embedded bytes and never from the references
 					// folder.
-					byte[] newtonsoft_Json = Resources47.Newtonsoft_Json;
-					return global::System.Reflection.Assembly.Load(newtonsoft_Json);
+					return global::System.Reflection.Assembly.Load(Resources47.Newtonsoft_Json);
 				}
 				Dictionary<string, string> dictionary = new Dictionary<string, string>
 				{

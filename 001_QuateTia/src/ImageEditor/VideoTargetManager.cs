@@ -194,8 +194,7 @@ namespace ImageEditor
             if (tbar != null && App.Instance.Settings.VideoHideToolbarDuringRecording)
             {
                 var tbarRect = ScreenExtensions.DeviceToLogicalRect(new Rect(tbar.Left, tbar.Top, tbar.Width, tbar.Height), tbar);
-                var rect = vm.Rect;
-                if (rect.IntersectsWith(tbarRect))
+                if (vm.Rect.IntersectsWith(tbarRect))
                 {
                     tbar.Closed -= TbarClosed;
                     tbar.Close();

@@ -83,8 +83,7 @@ namespace ImageEditor
 			// has no owner window.
 			using (WorkspacePropertiesForm settingsDialog = new WorkspacePropertiesForm(workspaceSettings))
 			{
-				DialogResult dialogResult = settingsDialog.ShowDialog(this.WorkspaceForm);
-				if (dialogResult != DialogResult.OK)
+				if (settingsDialog.ShowDialog(this.WorkspaceForm) != DialogResult.OK)
 				{
 					result = false;
 				}
@@ -410,8 +409,7 @@ namespace ImageEditor
 				// fetched from the server again.
 				if (Control.ModifierKeys.HasFlag(Keys.Control))
 				{
-					DialogResult dialogResult = XMessageBox.Show(this.WorkspaceForm, Resources2.DoYouWantToRetrieveAllFilesFromRemoteServer, Resources2.Confirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-					if (dialogResult == DialogResult.Yes)
+					if (XMessageBox.Show(this.WorkspaceForm, Resources2.DoYouWantToRetrieveAllFilesFromRemoteServer, Resources2.Confirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 						WorkspaceSettings workspaceSettings = (WorkspaceSettings)xbutton.Parent.Tag;
 						workspaceSettings.SyncSettings.ResetDatabase();
@@ -885,8 +883,7 @@ namespace ImageEditor
 					using (WorkspacePropertiesForm settingsDialog = new WorkspacePropertiesForm(workspaceSettings))
 					{
 						step = "2";
-						DialogResult dialogResult = settingsDialog.ShowDialog(this.WorkspaceForm);
-						if (dialogResult != DialogResult.OK)
+						if (settingsDialog.ShowDialog(this.WorkspaceForm) != DialogResult.OK)
 						{
 							WorkspacesUserControl.Logger.Info("PropertiesToolStripMenuItem_Click", 2, new object[0]);
 						}

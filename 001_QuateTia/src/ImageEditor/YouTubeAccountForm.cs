@@ -99,8 +99,7 @@ namespace ImageEditor
 			}
 			catch (Exception ex)
 			{
-				Exception exception = ex;
-				XMessageBox.ShowError(this, exception.Message, "YouTubeAccountForm.OnShown");
+				XMessageBox.ShowError(this, ex.Message, "YouTubeAccountForm.OnShown");
 			}
 		}
 
@@ -115,8 +114,7 @@ namespace ImageEditor
 			}
 			catch (Exception ex)
 			{
-				Exception exception = ex;
-				XMessageBox.ShowError(this, exception.Message, "YouTubeAccountForm.OnFormClosing");
+				XMessageBox.ShowError(this, ex.Message, "YouTubeAccountForm.OnFormClosing");
 			}
 		}
 
@@ -128,8 +126,7 @@ namespace ImageEditor
 			}
 			catch (Exception ex)
 			{
-				Exception exception = ex;
-				XMessageBox.ShowError(this, exception.Message, "YouTubeAccountForm.BtnRequestToken_Click");
+				XMessageBox.ShowError(this, ex.Message, "YouTubeAccountForm.BtnRequestToken_Click");
 			}
 		}
 
@@ -142,8 +139,7 @@ namespace ImageEditor
 			}
 			catch (Exception ex)
 			{
-				Exception exception = ex;
-				XMessageBox.ShowError(this, exception.Message, Text);
+				XMessageBox.ShowError(this, ex.Message, Text);
 			}
 		}
 
@@ -155,8 +151,7 @@ namespace ImageEditor
 			}
 			catch (Exception ex)
 			{
-				Exception exception = ex;
-				XMessageBox.ShowError(this, exception.Message, "YouTubeAccountForm.FillFromAccount");
+				XMessageBox.ShowError(this, ex.Message, "YouTubeAccountForm.FillFromAccount");
 			}
 		}
 
@@ -206,8 +201,7 @@ namespace ImageEditor
 			}
 			catch (Exception ex)
 			{
-				Exception caughtexception = ex;
-				ExceptionReportForm.ShowException(null, caughtexception, "YouTubeAccountForm_StatusChanged");
+				ExceptionReportForm.ShowException(null, ex, "YouTubeAccountForm_StatusChanged");
 			}
 		}
 
