@@ -1396,8 +1396,7 @@ namespace QuateTia.RalreTro
 			if(! owner.CloseButtonIsVisible(tabPage))
 				return;
 			
-			XTabInfo tabInfo = tabPage.TabInfo;
-			buttonRectangle = tabInfo.CloseButtonRectangle;
+			buttonRectangle = tabPage.TabInfo.CloseButtonRectangle;
 			
 			// A zero-sized close button rectangle means layout reserved no room for it.
 			if(buttonRectangle.Width == 0 || buttonRectangle.Height == 0)

@@ -164,8 +164,7 @@ namespace QuateTia.Screenpresso
         {
             mousePos.X = mousePos.X * 100 / ZoomFactor;
             mousePos.Y = mousePos.Y * 100 / ZoomFactor;
-            Rectangle rect = Rect;
-            return rect.Contains(mousePos);
+            return Rect.Contains(mousePos);
         }
     }
 }

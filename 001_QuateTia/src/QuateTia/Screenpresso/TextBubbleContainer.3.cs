@@ -226,8 +226,7 @@ namespace QuateTia.Screenpresso
             UpdateTextBoxBounds();
             txtText.Text = ChildLabel.Text;
             txtText.Font = textBubbleSettings.TextFont;
-            TextAlignmentType altype = textBubbleSettings.TextAlignment;
-            switch (altype)
+            switch (textBubbleSettings.TextAlignment)
             {
                 case TextAlignmentType.Left:
                     txtText.TextAlign = HorizontalAlignment.Left;
