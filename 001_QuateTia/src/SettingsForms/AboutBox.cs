@@ -173,8 +173,7 @@ namespace SettingsForms
 		/// </summary>
 		public DialogResult ShowOrActivate(IWin32Window owner)
 		{
-			Form[] openForms = GetOpenForms();
-			foreach (Form form in openForms)
+			foreach (Form form in GetOpenForms())
 			{
 				form.Activate();
 				return DialogResult.Cancel;

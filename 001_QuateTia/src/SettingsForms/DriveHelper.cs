@@ -441,8 +441,7 @@ namespace SettingsForms
 				// finished files.
 				uploadedSize = 0L;
 				totalSize = GetTotalSize(filesPaths);
-				string[] array = filesPaths;
-				foreach (string text in array)
+				foreach (string text in filesPaths)
 				{
 					FileInfo fileInfo = new FileInfo(text);
 					// 9663676416 = 9 × 1024³ bytes. Files earlier in the array are already

@@ -128,8 +128,7 @@ internal partial class EllipseSettingsForm : DrawableSettingsForm
 		// 50 is the midpoint and shows as 0 %. Here 0 shows as -100 % and 100 shows as 100 %.
 		tbFilling.Text = $"{2 * (tbFilling.Value - 50)} %";
 		tbShadow.Text = $"{tbShadow.Value} %";
-		DashStyle dashStyle = ellipseSettings.DashStyle;
-		switch (dashStyle)
+		switch (ellipseSettings.DashStyle)
 		{
 		case DashStyle.Dash:
 			btnSolid.Checked = false;
