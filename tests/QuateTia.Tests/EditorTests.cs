@@ -896,5 +896,37 @@ namespace QuateTia.Tests
         }
 
         #endregion
+
+        #region preset popups
+
+        [Fact]
+        public void TheRemoveButtonOfAPresetDropsThatPreset()
+        {
+            CustomSettings settings = Running.Settings;
+            List<LineSettings> previous = settings.LineSettingsExtraList;
+            settings.LineSettingsExtraList = new List<LineSettings> { new LineSettings { Thickness = 4 }, new LineSettings { Thickness = 10 }, new LineSettings { Thickness = 22 } };
+            try
+            {
+                using (var editor = new Form())
+                {
+                    var toolButton = new Button();
+                    editor.Controls.Add(toolButton);
+                    editor.Show();
+                    // The arrow tool's presets popup: the default, then the three saved presets.
+                    LineSettingsForm.ShowPopup(toolButton);
+                    XContextForm popup = LineSettingsForm.ActiveContextForm;
+                    // The remove button of the first saved preset, as its click runs it.
+                    popup.RemoveControl(Field<List<Control>>(popup, "controls")[1]);
+                    Assert.Equal(new[] { 10, 22 }, settings.LineSettingsExtraList.Select(line => line.Thickness));
+                    popup.Close();
+                }
+            }
+            finally
+            {
+                settings.LineSettingsExtraList = previous;
+            }
+        }
+
+        #endregion
     }
 }

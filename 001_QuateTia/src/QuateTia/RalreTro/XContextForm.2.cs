@@ -702,15 +702,16 @@ public partial class XContextForm : XPopupForm
                 rowHeight = 0;
             }
             control.Location = new Point(pnlControls.Padding.Left + x + control.Margin.Left, pnlControls.Padding.Top + y + control.Margin.Top);
-            pnlControls.Controls.Add(control);
+            // Each remove button goes just before its control (drawn over it), so the panel holds
+            // [remove, control] pairs: the presets' ControlRemoved handlers read the index from that.
             if (showRemoveBtn)
             {
                 var removeButton = new XContextFormCloseButton { Tag = control };
                 removeButton.Location = new Point(control.Right - removeButton.Width, control.Top);
                 removeButton.Click += OnCloseButtonClicked;
                 pnlControls.Controls.Add(removeButton);
-                removeButton.BringToFront();
             }
+            pnlControls.Controls.Add(control);
             x += control.Width + control.Margin.Horizontal;
             rowHeight = Math.Max(rowHeight, control.Height + control.Margin.Vertical);
         }
