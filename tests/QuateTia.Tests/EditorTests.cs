@@ -927,6 +927,36 @@ namespace QuateTia.Tests
             }
         }
 
+        [Fact]
+        public void APresetClickedAfterAnotherWasRemovedIsTheOneChosen()
+        {
+            CustomSettings settings = Running.Settings;
+            List<LineSettings> previous = settings.LineSettingsExtraList;
+            settings.LineSettingsExtraList = new List<LineSettings> { new LineSettings { Thickness = 4 }, new LineSettings { Thickness = 10 }, new LineSettings { Thickness = 22 } };
+            try
+            {
+                using (var editor = new Form())
+                {
+                    var toolButton = new Button();
+                    editor.Controls.Add(toolButton);
+                    editor.Show();
+                    LineSettingsForm.ShowPopup(toolButton);
+                    XContextForm popup = LineSettingsForm.ActiveContextForm;
+                    List<Control> buttons = Field<List<Control>>(popup, "controls");
+                    Control medium = buttons[2];
+                    // The first saved preset is removed, then the medium one is clicked in the same popup.
+                    popup.RemoveControl(buttons[1]);
+                    ((Button)medium).PerformClick();
+                    Assert.Equal(10, settings.LineSettingsExtraList[settings.CurrentLineSettingsIndex].Thickness);
+                }
+            }
+            finally
+            {
+                settings.LineSettingsExtraList = previous;
+                settings.CurrentLineSettingsIndex = -1;
+            }
+        }
+
         #endregion
     }
 }

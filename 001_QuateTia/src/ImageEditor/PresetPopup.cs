@@ -46,7 +46,8 @@ namespace ImageEditor
                 int index = i;
                 button.Click += (o, e) =>
                 {
-                    select(index);
+                    // The preset's place now: a preset removed from the open popup moves the later ones.
+                    select(index < 0 ? -1 : extras.IndexOf(settings));
                     ((Control)o).FindForm()?.Close();
                 };
                 controls.Add(button);
