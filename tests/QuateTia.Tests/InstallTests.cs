@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using ImageEditor;
 using Managed.Adb;
@@ -241,6 +243,65 @@ namespace QuateTia.Tests
                 Control("btnScreenshot", control, c => Assert.True(c.Enabled));
                 Control("btnVideo", control, c => Assert.True(c.Enabled));
                 Control("lblStatus", control, c => Assert.Contains("Online", c.Text));
+            }
+        }
+
+        // With no adb server here a recording fails at once and the failure is shown; the next
+        // click then starts a new recording (which fails and is shown again) instead of only
+        // cancelling the failed one.
+        [Fact]
+        public void AFailedRecordingLetsTheNextClickRecordAgain()
+        {
+            int shown = StartTests.WithApp(app =>
+            {
+                int boxes = 0;
+                var thread = new Thread(() =>
+                {
+                    using (var systray = new SystrayForm(false))
+                    using (var form = new AndroidCenterForm())
+                    using (var control = new AndroidCenterControl(new Device("emulator-5554", DeviceState.Online)))
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                    {
+                        SynchronizationContext.SetSynchronizationContext(new FormThreadContext(form));
+                        typeof(StartupApplication).GetProperty("Workspace").SetValue(app, systray);
+                        form.Controls.Add(control);
+                        timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form && f != systray && f.Visible && !f.InvokeRequired).ToList().ForEach(box => { boxes++; box.Close(); });
+                        timer.Start();
+                        for (int click = 1; click <= 2; click++)
+                        {
+                            NonPublic.Call(control, "BtnVideo_Click", null, EventArgs.Empty);
+                            for (int i = 0; i < 60 && boxes < click; i++)
+                            {
+                                Application.DoEvents();
+                                Thread.Sleep(50);
+                            }
+                        }
+                    }
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                Assert.True(thread.Join(30000), "a dialog stayed open");
+                return boxes;
+            });
+
+            Assert.Equal(2, shown);
+        }
+
+        // Runs the awaited rest of a click on the form's thread, as on the program's UI thread (Mono's
+        // WindowsFormsSynchronizationContext posts to the thread that first made one, maybe another test's).
+        sealed class FormThreadContext : SynchronizationContext
+        {
+            readonly Form form;
+
+            public FormThreadContext(Form form)
+            {
+                this.form = form;
+                _ = form.Handle;
+            }
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                form.BeginInvoke(callback, state);
             }
         }
 

@@ -287,13 +287,16 @@ namespace ImageEditor
 			catch (AdbException adbException)
 			{
 				logger.Exception("BtnVideo_Click1", adbException);
-				// Restores the button and re-enables closing the parent form.
+				// Clears the receiver so the next click starts a new recording, restores the
+				// button and re-enables closing the parent form.
+				outputReceiver = null;
 				UpdateDisplayForRecording(false);
 				XMessageBox.ShowError(FindForm(), adbException.Message, AppInfo.Title);
 			}
 			catch (Exception ex)
 			{
 				logger.Exception("BtnVideo_Click2", ex);
+				outputReceiver = null;
 				UpdateDisplayForRecording(false);
 				ExceptionReportForm.ShowException(FindForm(), ex, "AndroidCenterUserControl.BtnVideo_Click", step, false);
 			}
