@@ -230,16 +230,16 @@ namespace ImageEditor
 						DialogResult dialogResult = player.ShowDialog();
 						player.Dispose();
 						step = "14";
-						// Rejecting the preview deletes the pulled file. If the after-capture
-						// action opens the workspace, it opens empty and the handler stops here.
+						// Rejecting the preview deletes the pulled file and the handler stops here.
+						// If the after-capture action opens the workspace, it opens empty.
 						if (dialogResult != DialogResult.OK)
 						{
 							File.Delete(defaultVideoFilePath);
 							if (settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.DoNothing && settings.ActionAfterScreenshot != CustomSettings.ScreenshotAction.Print)
 							{
 								App.Instance.Workspace.DisplayWorkspace("AndroidCenterUserControl.OnFormClosed");
-								return;
 							}
+							return;
 						}
 						player.UpdateVideoConvertionParameters(videoConverterParameter);
 					}
