@@ -87,10 +87,6 @@ namespace ImageEditing
 					logger.Info("Paste", "No data to paste");
 					return;
 				}
-				step = "9";
-				// Taken before the container is added, so undo returns to the state without the
-				// pasted item.
-				CreateRestorePoint(true);
 				step = "10";
 				// Offset that centres the container on the cursor in unzoomed image coordinates.
 				// For a cursor at 100, a width of 40 and a Left of 10, the offset is 100 - 20 - 10
@@ -110,6 +106,8 @@ namespace ImageEditing
 				containerToAdd.OptimizedInvalidate();
 				SetActiveElements(containerToAdd);
 				UpdateCanvas();
+				// As after every other edit, the restore point holds the pasted item.
+				CreateRestorePoint(true);
 			}
 			catch (Exception ex)
 			{
