@@ -389,8 +389,6 @@ namespace ImageEditing {
 			try {
 				AnalyticsHub.ActionTracker.Track("Editor", "Rotate", left.ToString());
 				FullRefresh("Rotate", true);
-				// The restore point precedes the rotation, so undo gives the unrotated image.
-				CreateRestorePoint(true);
 				text = "2";
 				// -90 rotates left and 90 right; uncovered corners are transparent.
 				Bitmap image = BorderEffectRenderer.RotateCenter(overlayImage, left ? -90 : 90, Color.Transparent);
@@ -398,6 +396,9 @@ namespace ImageEditing {
 				SetNewImage(image, true, true);
 				text = "4";
 				isModified = true;
+				// As after every other edit, the restore point holds the rotated image: undo
+				// returns to the one before, redo comes back to this one.
+				CreateRestorePoint(true);
 			} catch (Exception ex) {
 				logger.Exception("Rotate", ex);
 				throw new EditorException("ImageEditorForm", "Rotate", text, ex);
