@@ -268,6 +268,19 @@ namespace QuateTia.Tests
         }
 
         [Fact]
+        public void AKeyTypedInTheListGoesAtTheEndOfTheFilterText()
+        {
+            var text = Field<TextBox>(Field<WorkspaceFilter>(form, "filterUc"), "txtFilter");
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+            Key(Keys.Control | Keys.F);
+            text.Text = "ga";
+            Call(form, "ListViewThumbnail_KeyPress", Field<ListView>(form, "listViewThumbnail"), new KeyPressEventArgs('m'));
+            Assert.Equal("gam", text.Text);
+            Assert.Equal(3, text.SelectionStart);
+        }
+
+        [Fact]
         public void TheSettingsButtonOpensItsMenuWhoseEntriesAct()
         {
             var menu = Field<ContextMenuStrip>(form, "settingsContextMenu");

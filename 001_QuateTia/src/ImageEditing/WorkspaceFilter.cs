@@ -173,11 +173,9 @@ internal partial class WorkspaceFilter : UserControl
 	{
 		txtFilter.Text += c.ToString();
 		Visible = true;
-		// With one character, the caret is moved after it so further typing follows it.
-		if (txtFilter.Text.Length < 2)
-		{
-			txtFilter.SelectionStart = txtFilter.Text.Length;
-		}
+		// Setting Text puts the caret at the start, so it is moved after the new character for
+		// further typing to follow it.
+		txtFilter.SelectionStart = txtFilter.Text.Length;
 		txtFilter.Focus();
 	}
 

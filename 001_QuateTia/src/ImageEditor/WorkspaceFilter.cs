@@ -168,15 +168,12 @@ namespace ImageEditor
 
         public void AppendFilterChar(char c)
         {
-            // Only the first two typed characters are appended and reveal the bar; after that the
-            // key only moves focus so the text box receives further typing itself.
-            if (txtFilter.Text.Length < 2)
-            {
-                Visible = true;
-                txtFilter.Text += c;
-                // Caret goes to the end so the next keystroke lands after the appended character.
-                txtFilter.SelectionStart = txtFilter.Text.Length;
-            }
+            // The key is appended and reveals the bar; focus then moves so the text box receives
+            // further typing itself.
+            Visible = true;
+            txtFilter.Text += c;
+            // Caret goes to the end so the next keystroke lands after the appended character.
+            txtFilter.SelectionStart = txtFilter.Text.Length;
             txtFilter.Focus();
         }
 
