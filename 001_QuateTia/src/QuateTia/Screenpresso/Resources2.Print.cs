@@ -568,7 +568,7 @@ namespace QuateTia.Screenpresso
                                 case Languages.Italian:
                                     return "Verticale";
                                 case Languages.Japanese:
-                                    return "横向き";
+                                    return "縦向き";
                                 case Languages.Korean:
                                     return "세로";
                                 case Languages.Norwegian:
