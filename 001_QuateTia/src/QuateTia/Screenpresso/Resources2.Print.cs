@@ -645,7 +645,7 @@ namespace QuateTia.Screenpresso
                                 case Languages.Italian:
                                     return "Orizzontale";
                                 case Languages.Japanese:
-                                    return "縦向き";
+                                    return "横向き";
                                 case Languages.Korean:
                                     return "가로";
                                 case Languages.Norwegian:
