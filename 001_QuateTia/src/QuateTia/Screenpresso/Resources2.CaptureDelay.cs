@@ -270,7 +270,7 @@ namespace QuateTia.Screenpresso
                     case Languages.Swedish:
                         return "MediaFoundation stöds inte. Använd inte Direct MP4-inspelning.";
                     case Languages.Czech:
-                        return "MediaFoundation není podporovaná. Prosím použijte Přímé MP4 nahrávání.";
+                        return "MediaFoundation není podporovaná. Prosím nepoužívejte Přímé MP4 nahrávání.";
                     case Languages.Norwegian:
                         return "MediaFoundation støttes ikke. Vennligst ikke bruk direkte MP4-opptak.";
                     case Languages.Vietnamese:
