@@ -900,7 +900,7 @@ namespace QuateTia.Tests
         #region preset popups
 
         [Fact]
-        public void TheRemoveButtonOfAPresetDropsThatPreset()
+        public void TheRemoveButtonOfAPresetDropsThatPresetAndALaterClickChoosesItsOwn()
         {
             CustomSettings settings = Running.Settings;
             List<LineSettings> previous = settings.LineSettingsExtraList;
@@ -915,37 +915,12 @@ namespace QuateTia.Tests
                     // The arrow tool's presets popup: the default, then the three saved presets.
                     LineSettingsForm.ShowPopup(toolButton);
                     XContextForm popup = LineSettingsForm.ActiveContextForm;
-                    // The remove button of the first saved preset, as its click runs it.
-                    popup.RemoveControl(Field<List<Control>>(popup, "controls")[1]);
-                    Assert.Equal(new[] { 10, 22 }, settings.LineSettingsExtraList.Select(line => line.Thickness));
-                    popup.Close();
-                }
-            }
-            finally
-            {
-                settings.LineSettingsExtraList = previous;
-            }
-        }
-
-        [Fact]
-        public void APresetClickedAfterAnotherWasRemovedIsTheOneChosen()
-        {
-            CustomSettings settings = Running.Settings;
-            List<LineSettings> previous = settings.LineSettingsExtraList;
-            settings.LineSettingsExtraList = new List<LineSettings> { new LineSettings { Thickness = 4 }, new LineSettings { Thickness = 10 }, new LineSettings { Thickness = 22 } };
-            try
-            {
-                using (var editor = new Form())
-                {
-                    var toolButton = new Button();
-                    editor.Controls.Add(toolButton);
-                    editor.Show();
-                    LineSettingsForm.ShowPopup(toolButton);
-                    XContextForm popup = LineSettingsForm.ActiveContextForm;
                     List<Control> buttons = Field<List<Control>>(popup, "controls");
                     Control medium = buttons[2];
-                    // The first saved preset is removed, then the medium one is clicked in the same popup.
+                    // The remove button of the first saved preset, as its click runs it.
                     popup.RemoveControl(buttons[1]);
+                    Assert.Equal(new[] { 10, 22 }, settings.LineSettingsExtraList.Select(line => line.Thickness));
+                    // Then the medium one is clicked in the same popup.
                     ((Button)medium).PerformClick();
                     Assert.Equal(10, settings.LineSettingsExtraList[settings.CurrentLineSettingsIndex].Thickness);
                 }
