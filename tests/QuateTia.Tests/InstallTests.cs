@@ -262,7 +262,7 @@ namespace QuateTia.Tests
                     using (var control = new AndroidCenterControl(new Device("emulator-5554", DeviceState.Online)))
                     using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
                     {
-                        SynchronizationContext.SetSynchronizationContext(new FormThreadContext(form));
+                        SynchronizationContext.SetSynchronizationContext(new SharingTests.ThreadContext());
                         typeof(StartupApplication).GetProperty("Workspace").SetValue(app, systray);
                         form.Controls.Add(control);
                         timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form && f != systray && f.Visible && !f.InvokeRequired).ToList().ForEach(box => { boxes++; box.Close(); });
@@ -285,24 +285,6 @@ namespace QuateTia.Tests
             });
 
             Assert.Equal(2, shown);
-        }
-
-        // Runs the awaited rest of a click on the form's thread, as on the program's UI thread (Mono's
-        // WindowsFormsSynchronizationContext posts to the thread that first made one, maybe another test's).
-        sealed class FormThreadContext : SynchronizationContext
-        {
-            readonly Form form;
-
-            public FormThreadContext(Form form)
-            {
-                this.form = form;
-                _ = form.Handle;
-            }
-
-            public override void Post(SendOrPostCallback callback, object state)
-            {
-                form.BeginInvoke(callback, state);
-            }
         }
 
         static void Control(string name, System.Windows.Forms.Control parent, Action<System.Windows.Forms.Control> check)

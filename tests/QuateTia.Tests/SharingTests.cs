@@ -582,7 +582,7 @@ namespace QuateTia.Tests
             Assert.Null(error);
         }
 
-        private sealed class ThreadContext : SynchronizationContext
+        internal sealed class ThreadContext : SynchronizationContext
         {
             private readonly Control control = new Control();
 
