@@ -463,6 +463,22 @@ namespace QuateTia.Tests
             Assert.Equal("class X {}", script.Body);
         }
 
+        // A synced workspace's database of files is written with the settings and read back.
+        [Fact]
+        public void SyncDatabaseSurvivesSettingsFile()
+        {
+            var stamp = new DateTime(2024, 5, 6, 7, 8, 9);
+            var drive = new SyncSettingsDrive { Files = new Dictionary<string, SyncSettingsDrive.DriveSyncFile> { { "id1", new SyncSettingsDrive.DriveSyncFile { ID = "id1", RelativeFilePath = "a.png", TimeStamp = stamp } } } };
+            var settings = new CustomSettings();
+            settings.WorkspaceSettings.Add(new WorkspaceSettings(folder) { SyncSettings = drive });
+
+            WorkspaceSettingsCollection loaded = SaveAndLoad(settings).WorkspaceSettings;
+
+            SyncSettingsDrive.DriveSyncFile file = Assert.IsType<SyncSettingsDrive>(loaded[1].SyncSettings).Files["id1"];
+            Assert.Equal("a.png", file.RelativeFilePath);
+            Assert.Equal(stamp, file.TimeStamp);
+        }
+
         private CustomSettings SaveAndLoad(CustomSettings settings)
         {
             string path = Path.Combine(folder, "settings.xml");

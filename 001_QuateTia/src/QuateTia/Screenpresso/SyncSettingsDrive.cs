@@ -22,6 +22,7 @@ namespace QuateTia.Screenpresso
 {
 	public class SyncSettingsDrive : SyncSettings
 	{
+		[Serializable]
 		public class DriveSyncFile : SyncFile
 		{
 			public const int Version = 1;

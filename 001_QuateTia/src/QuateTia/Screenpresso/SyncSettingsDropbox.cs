@@ -16,6 +16,7 @@ namespace QuateTia.Screenpresso
 {
 	public class SyncSettingsDropbox : SyncSettings
 	{
+		[Serializable]
 		public class DropboxSyncFile : SyncFile
 		{
 			public const int Version = 1;

@@ -18,6 +18,7 @@ namespace QuateTia.Screenpresso
 {
 	public class SyncSettingsOneDrive : SyncSettings
 	{
+		[Serializable]
 		public class OneDriveSyncFile : SyncFile
 		{
 			public const int Version = 2;
