@@ -469,14 +469,17 @@ namespace QuateTia.Tests
         {
             var stamp = new DateTime(2024, 5, 6, 7, 8, 9);
             var drive = new SyncSettingsDrive { Files = new Dictionary<string, SyncSettingsDrive.DriveSyncFile> { { "id1", new SyncSettingsDrive.DriveSyncFile { ID = "id1", RelativeFilePath = "a.png", TimeStamp = stamp } } } };
+            var dropbox = new SyncSettingsDropbox { Files = new Dictionary<string, SyncSettingsDropbox.DropboxSyncFile> { { "b.png", new SyncSettingsDropbox.DropboxSyncFile { TimeStamp = stamp } } } };
             var settings = new CustomSettings();
             settings.WorkspaceSettings.Add(new WorkspaceSettings(folder) { SyncSettings = drive });
+            settings.WorkspaceSettings.Add(new WorkspaceSettings(folder) { SyncSettings = dropbox });
 
             WorkspaceSettingsCollection loaded = SaveAndLoad(settings).WorkspaceSettings;
 
             SyncSettingsDrive.DriveSyncFile file = Assert.IsType<SyncSettingsDrive>(loaded[1].SyncSettings).Files["id1"];
             Assert.Equal("a.png", file.RelativeFilePath);
             Assert.Equal(stamp, file.TimeStamp);
+            Assert.Equal(stamp, Assert.IsType<SyncSettingsDropbox>(loaded[2].SyncSettings).Files["b.png"].TimeStamp);
         }
 
         private CustomSettings SaveAndLoad(CustomSettings settings)

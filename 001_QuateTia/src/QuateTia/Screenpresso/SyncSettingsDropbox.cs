@@ -71,9 +71,9 @@ namespace QuateTia.Screenpresso
 		{
 			get
 			{
-				// Values are upcast to SyncFile before encoding, and when Files is null the null
-				// passes through to DictionaryToBase64.
-				return this.DictionaryToBase64(Files?.ToDictionary((KeyValuePair<string, DropboxSyncFile> kvp) => kvp.Key, (KeyValuePair<string, DropboxSyncFile> kvp) => (SyncFile)kvp.Value));
+				// Files is encoded as the map of DropboxSyncFile that the setter reads back, and when
+				// Files is null the null passes through to DictionaryToBase64.
+				return this.DictionaryToBase64(Files);
 			}
 			set
 			{

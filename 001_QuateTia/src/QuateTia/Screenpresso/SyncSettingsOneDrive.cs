@@ -99,9 +99,9 @@ namespace QuateTia.Screenpresso
 		{
 			get
 			{
-				// Values are upcast to SyncFile for encoding, and a null Files passes null
-				// through.
-				return this.DictionaryToBase64(Files?.ToDictionary((KeyValuePair<string, OneDriveSyncFile> kvp) => kvp.Key, (KeyValuePair<string, OneDriveSyncFile> kvp) => (SyncFile)kvp.Value));
+				// Files is encoded as the map of OneDriveSyncFile that the setter reads back, and a
+				// null Files passes null through.
+				return this.DictionaryToBase64(Files);
 			}
 			set
 			{
